@@ -1,0 +1,14 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace AlviNia.My
+{
+	[System.CodeDom.Compiler.GeneratedCode("MyTemplate", "11.0.0.0")]
+	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+	internal class MyApplication : Microsoft.VisualBasic.ApplicationServices.ApplicationBase
+	{
+		public MyApplication()
+		{
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.Diagnostics;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace AlviNia.My
+{
+	[System.CodeDom.Compiler.GeneratedCode("MyTemplate", "11.0.0.0")]
+	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+	internal class MyComputer : Microsoft.VisualBasic.Devices.Computer
+	{
+		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+		[DebuggerHidden]
+		public MyComputer()
+		{
+		}
+	}
+}

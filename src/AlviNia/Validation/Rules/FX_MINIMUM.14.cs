@@ -1,0 +1,280 @@
+#pragma warning disable
+namespace AlviNia.Validation.Rules
+{
+    internal partial class FX_MINIMUM : CompiledRuleSet
+    {
+        internal sealed partial class fn
+        {
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> gib(EvalContext context)
+            {
+                System.Collections.Generic.List<object> lineItems = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null);
+                // Only line settlements that pass IsExemptLineWithReason are kept, so lines in
+                // category O with a different reason code or reason text add nothing to
+                // calculatedAmountBT131.
+                System.Collections.Generic.List<object> summations = RT.Axis(RT.Axis(lineItems, context, "child", "name", "SpecifiedLineTradeSettlement", "ram", new XFunc[] { fdv ?? (fdv = new XFunc(FX_MINIMUM.fn.eud.IsExemptLineWithReason)) }), context, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null);
+                // Casting each LineTotalAmount to xs:decimal keeps the sum in decimal arithmetic.
+                // Text that cannot be read as a number makes the cast raise an error instead of
+                // being skipped.
+                System.Collections.Generic.List<object> lineTotals = RT.FilterStep(summations, context, fdw ?? (fdw = new XFunc(FX_MINIMUM.fn.eud.LineTotalAmountValue)), null);
+                // Multiplying by 100, rounding, then dividing rounds the sum to cents. For
+                // example, 10.005 becomes 1000.5, which XPath round takes up to 1001, giving
+                // 10.01. A sum over no matching lines is 0, so the variable is bound to 0 rather
+                // than left empty.
+                System.Collections.Generic.List<object> amount = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Arith("div", RT.Call(context, "round", new System.Collections.Generic.List<object>[] {
+                                RT.Arith("*", RT.Call(context, "sum", new System.Collections.Generic.List<object>[] { lineTotals }), RT.I(100m))}), RT.I(100m))});
+                // Each bind method passes control to the next through ForEach, so the variables
+                // nest in a fixed order: calculatedAmountBT131, calculatedAmountBT131ini,
+                // allowancesAmountBT92, allowancesAmountBT92ini, chargesAmountBT99,
+                // chargesAmountBT99ini, nbLineItems, nbLineItemsini, nbAllowancesOrCharges. A
+                // later step can read every variable bound before it, so reordering the chain
+                // hides variables from the steps that follow.
+                return RT.ForEach(context, "calculatedAmountBT131", amount, ffe ?? (ffe = new XFunc(FX_MINIMUM.fn.eud.BindCalculatedAmountIni)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptLineWithReason(EvalContext context)
+            {
+                // The "=" comparison is the general XPath one. It holds if any CategoryCode child
+                // equals "O", so a settlement with several ApplicableTradeTax entries passes as
+                // soon as one of them matches.
+                bool hasExemptCode = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
+                // The && short-circuits, so the reason text is compared only once the code check
+                // has passed. The result is true only when category, code and text all match.
+                bool hasExemptReason = RT.EBV(RT.B(hasExemptCode))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
+                return RT.B(hasExemptReason);
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> LineTotalAmountValue(EvalContext context)
+            {
+                return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Axis(RT.Dot(context), context, "child", "name", "LineTotalAmount", "ram", null)});
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindCalculatedAmountIni(EvalContext context)
+            {
+                // This repeats gib without the reason checks. Here every category-O line counts,
+                // so comparing calculatedAmountBT131 with calculatedAmountBT131ini shows whether
+                // some exempt lines have a wrong code or text.
+                System.Collections.Generic.List<object> lineItems = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null);
+                System.Collections.Generic.List<object> summations = RT.Axis(RT.Axis(lineItems, context, "child", "name", "SpecifiedLineTradeSettlement", "ram", new XFunc[] { fdx ?? (fdx = new XFunc(FX_MINIMUM.fn.eud.IsExemptLine)) }), context, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null);
+                System.Collections.Generic.List<object> lineTotals = RT.FilterStep(summations, context, fdy ?? (fdy = new XFunc(FX_MINIMUM.fn.eud.ExemptLineTotalAmountValue)), null);
+                System.Collections.Generic.List<object> amount = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Arith("div", RT.Call(context, "round", new System.Collections.Generic.List<object>[] {
+                                RT.Arith("*", RT.Call(context, "sum", new System.Collections.Generic.List<object>[] { lineTotals }), RT.I(100m))}), RT.I(100m))});
+                return RT.ForEach(context, "calculatedAmountBT131ini", amount, ffd ?? (ffd = new XFunc(FX_MINIMUM.fn.eud.BindAllowancesAmount)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptLine(EvalContext context)
+            {
+                // This is the category test alone; it does not look at ExemptionReasonCode or
+                // ExemptionReason.
+                return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O"));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> ExemptLineTotalAmountValue(EvalContext context)
+            {
+                return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Axis(RT.Dot(context), context, "child", "name", "LineTotalAmount", "ram", null)});
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindAllowancesAmount(EvalContext context)
+            {
+                System.Collections.Generic.List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
+                System.Collections.Generic.List<object> allowances = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { fdz ?? (fdz = new XFunc(FX_MINIMUM.fn.eud.IsExemptAllowanceWithReason)) });
+                System.Collections.Generic.List<object> actualAmounts = RT.FilterStep(allowances, context, fea ?? (fea = new XFunc(FX_MINIMUM.fn.eud.AllowanceActualAmountValue)), null);
+                System.Collections.Generic.List<object> amount = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Arith("div", RT.Call(context, "round", new System.Collections.Generic.List<object>[] {
+                                RT.Arith("*", RT.Call(context, "sum", new System.Collections.Generic.List<object>[] { actualAmounts }), RT.I(100m))}), RT.I(100m))});
+                return RT.ForEach(context, "allowancesAmountBT92", amount, ffc ?? (ffc = new XFunc(FX_MINIMUM.fn.eud.BindAllowancesAmountIni)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptAllowanceWithReason(EvalContext context)
+            {
+                // A ChargeIndicator of false marks an allowance. Comparing against false()
+                // compares booleans, so the Indicator text has to be readable as a boolean for the
+                // test to hold.
+                bool isExemptAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0])))
+                    && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
+                bool hasExemptCode = RT.EBV(RT.B(isExemptAllowance))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
+                // This holds only when the allowance is in category O and its normalized code and
+                // text both equal exempReasonCode and exempReasonText.
+                bool hasExemptReason = RT.EBV(RT.B(hasExemptCode))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
+                return RT.B(hasExemptReason);
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> AllowanceActualAmountValue(EvalContext context)
+            {
+                return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindAllowancesAmountIni(EvalContext context)
+            {
+                // The allowance total again, this time by category only, for comparison with
+                // allowancesAmountBT92.
+                System.Collections.Generic.List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
+                System.Collections.Generic.List<object> allowances = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { feb ?? (feb = new XFunc(FX_MINIMUM.fn.eud.IsExemptAllowance)) });
+                System.Collections.Generic.List<object> actualAmounts = RT.FilterStep(allowances, context, fec ?? (fec = new XFunc(FX_MINIMUM.fn.eud.ExemptAllowanceActualAmountValue)), null);
+                System.Collections.Generic.List<object> amount = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Arith("div", RT.Call(context, "round", new System.Collections.Generic.List<object>[] {
+                                RT.Arith("*", RT.Call(context, "sum", new System.Collections.Generic.List<object>[] { actualAmounts }), RT.I(100m))}), RT.I(100m))});
+                return RT.ForEach(context, "allowancesAmountBT92ini", amount, ffb ?? (ffb = new XFunc(FX_MINIMUM.fn.eud.BindChargesAmount)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptAllowance(EvalContext context)
+            {
+                // Unlike IsExemptAllowanceWithReason, this test stops after the indicator and
+                // category checks.
+                bool isExemptAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0])))
+                    && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
+                return RT.B(isExemptAllowance);
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> ExemptAllowanceActualAmountValue(EvalContext context)
+            {
+                return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindChargesAmount(EvalContext context)
+            {
+                System.Collections.Generic.List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
+                System.Collections.Generic.List<object> charges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { fed ?? (fed = new XFunc(FX_MINIMUM.fn.eud.IsExemptChargeWithReason)) });
+                System.Collections.Generic.List<object> actualAmounts = RT.FilterStep(charges, context, fee ?? (fee = new XFunc(FX_MINIMUM.fn.eud.ChargeActualAmountValue)), null);
+                System.Collections.Generic.List<object> amount = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Arith("div", RT.Call(context, "round", new System.Collections.Generic.List<object>[] {
+                                RT.Arith("*", RT.Call(context, "sum", new System.Collections.Generic.List<object>[] { actualAmounts }), RT.I(100m))}), RT.I(100m))});
+                return RT.ForEach(context, "chargesAmountBT99", amount, ffa ?? (ffa = new XFunc(FX_MINIMUM.fn.eud.BindChargesAmountIni)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptChargeWithReason(EvalContext context)
+            {
+                // A ChargeIndicator of true marks a charge, so this filter selects the complement
+                // of the allowance filters over the same SpecifiedTradeAllowanceCharge elements.
+                bool isExemptCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0])))
+                    && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
+                bool hasExemptCode = RT.EBV(RT.B(isExemptCharge))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
+                bool hasExemptReason = RT.EBV(RT.B(hasExemptCode))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
+                return RT.B(hasExemptReason);
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> ChargeActualAmountValue(EvalContext context)
+            {
+                return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindChargesAmountIni(EvalContext context)
+            {
+                // The charge total again, by category only, for comparison with chargesAmountBT99.
+                System.Collections.Generic.List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
+                System.Collections.Generic.List<object> charges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { fef ?? (fef = new XFunc(FX_MINIMUM.fn.eud.IsExemptCharge)) });
+                System.Collections.Generic.List<object> actualAmounts = RT.FilterStep(charges, context, feg ?? (feg = new XFunc(FX_MINIMUM.fn.eud.ExemptChargeActualAmountValue)), null);
+                System.Collections.Generic.List<object> amount = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Arith("div", RT.Call(context, "round", new System.Collections.Generic.List<object>[] {
+                                RT.Arith("*", RT.Call(context, "sum", new System.Collections.Generic.List<object>[] { actualAmounts }), RT.I(100m))}), RT.I(100m))});
+                return RT.ForEach(context, "chargesAmountBT99ini", amount, fez ?? (fez = new XFunc(FX_MINIMUM.fn.eud.BindLineItemCount)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptCharge(EvalContext context)
+            {
+                bool isExemptCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0])))
+                    && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
+                return RT.B(isExemptCharge);
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> ExemptChargeActualAmountValue(EvalContext context)
+            {
+                return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindLineItemCount(EvalContext context)
+            {
+                System.Collections.Generic.List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null);
+                System.Collections.Generic.List<object> lineItems = RT.Axis(transaction, context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[] { feh ?? (feh = new XFunc(FX_MINIMUM.fn.eud.IsExemptLineItemWithReason)) });
+                // count is cast to xs:decimal so it compares with the amount variables in the same
+                // numeric type. With no matching line items it is 0.
+                System.Collections.Generic.List<object> count = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Call(context, "count", new System.Collections.Generic.List<object>[] { lineItems })});
+                return RT.ForEach(context, "nbLineItems", count, fey ?? (fey = new XFunc(FX_MINIMUM.fn.eud.BindLineItemCountIni)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptLineItemWithReason(EvalContext context)
+            {
+                // Here the context node is the line item itself rather than its settlement, so the
+                // path starts one step higher, at SpecifiedLineTradeSettlement. The conditions are
+                // otherwise the same as in IsExemptLineWithReason.
+                bool hasExemptCode = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
+                bool hasExemptReason = RT.EBV(RT.B(hasExemptCode))
+                    && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
+                                        RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
+                return RT.B(hasExemptReason);
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindLineItemCountIni(EvalContext context)
+            {
+                System.Collections.Generic.List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null);
+                // This counts every category-O line item whatever its reason. Comparing it with
+                // nbLineItems shows lines whose exemption code or text does not match.
+                System.Collections.Generic.List<object> lineItems = RT.Axis(transaction, context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[] { fei ?? (fei = new XFunc(FX_MINIMUM.fn.eud.IsExemptLineItem)) });
+                System.Collections.Generic.List<object> count = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Call(context, "count", new System.Collections.Generic.List<object>[] { lineItems })});
+                return RT.ForEach(context, "nbLineItemsini", count, fex ?? (fex = new XFunc(FX_MINIMUM.fn.eud.BindAllowanceOrChargeCount)));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> IsExemptLineItem(EvalContext context)
+            {
+                return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O"));
+            }
+            
+            [System.Runtime.CompilerServices.SpecialName()]
+            internal System.Collections.Generic.List<object> BindAllowanceOrChargeCount(EvalContext context)
+            {
+                System.Collections.Generic.List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
+                // The filter used for this count is defined elsewhere in the class, as is the step
+                // run once nbAllowancesOrCharges is bound.
+                System.Collections.Generic.List<object> allowancesOrCharges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { fej ?? (fej = new XFunc(FX_MINIMUM.fn.eud.giz)) });
+                System.Collections.Generic.List<object> count = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
+                            RT.Call(context, "count", new System.Collections.Generic.List<object>[] { allowancesOrCharges })});
+                return RT.ForEach(context, "nbAllowancesOrCharges", count, few ?? (few = new XFunc(FX_MINIMUM.fn.eud.gja)));
+            }
+        }
+    }
+}

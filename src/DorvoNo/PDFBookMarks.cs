@@ -1,0 +1,174 @@
+using System;
+using System.ComponentModel;
+using Microsoft.VisualBasic;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace DorvoNo
+{
+    internal partial class PDFBookMarks : UserControl
+    {
+        /// <summary>
+        /// Hosts receive the node already cast to myTreeNode alongside the TreeView arguments.
+        /// </summary>
+        public delegate void AfterSelectEventHandler(object sender, System.Windows.Forms.TreeViewEventArgs e, myTreeNode MyNode);
+
+        public delegate void RightMouseUPEventHandler(object sender, System.Windows.Forms.MouseEventArgs e, myTreeNode MyNode);
+
+        public delegate void Mouse_HoverEventHandler(object sender, EventArgs e);
+
+        public event AfterSelectEventHandler AfterSelect;
+
+        public event RightMouseUPEventHandler RightMouseUP;
+
+        public event Mouse_HoverEventHandler Mouse_Hover;
+
+        private object PDF;
+        private int Bookmarks;
+        private bool TreeView1_AfterSelectLock;
+
+        /// <summary>
+        /// Read-only; it stays 0 unless something other than the constructor changes Bookmarks.
+        /// </summary>
+        public int PDFBookmarks
+        {
+            get
+            {
+                int PDFBookmarksRet = default;
+                PDFBookmarksRet = Bookmarks;
+
+                return PDFBookmarksRet;
+            }
+        }
+
+        public object PDFObject
+        {
+            set
+            {
+                // Every assignment, null included, runs CreateBookmarks at once, so setting the
+                // same document again runs it again.
+                PDF = RuntimeHelpers.GetObjectValue(value);
+                CreateBookmarks();
+            }
+        }
+
+        public PDFBookMarks()
+        {
+            // This call is required by the Windows Form Designer.
+            PDF = null;
+            Bookmarks = 0;
+            TreeView1_AfterSelectLock = false;
+            InitializeComponent();
+
+            // Double buffering is switched on after the designer code and applies to the whole
+            // control.
+            SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+            // Add any initialization after the InitializeComponent() call
+
+        }
+
+        [IndexerName("myNode")]
+        // Default
+        public myTreeNode this[int Index]
+        {
+            get
+            {
+                myTreeNode IndexRet = default;
+                // Any failure, such as an index out of range or a top-level node that is not a
+                // myTreeNode, yields null instead of an exception. Only top-level nodes are
+                // reachable here.
+                try
+                {
+                    IndexRet = (myTreeNode)TreeView1.Nodes[Index];
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Exception CatchException1 = ex;
+                    IndexRet = null;
+                    ProjectData.ClearProjectError();
+                }
+
+                return IndexRet;
+            }
+        }
+
+        public myTreeNode Select_Node
+        {
+            set
+            {
+                // Setting SelectedNode raises the tree's AfterSelect. Focus is taken again
+                // afterwards so the tree keeps it even if a handler moved it. A null value clears
+                // the selection.
+                TreeView1.BringToFront();
+                TreeView1.Focus();
+                TreeView1.SelectedNode = value;
+                TreeView1.BringToFront();
+                TreeView1.Focus();
+            }
+        }
+    }
+
+    #region "MyTreeNode"
+    /// <summary>
+    /// Plain storage for a bookmark's target with no validation. Page and ID start at 0 and WebLink
+    /// at null.
+    /// </summary>
+    internal class myTreeNode : TreeNode
+    {
+        private int PDF_ID;
+        private int PDF_Page;
+        private string Web_link;
+
+        public string WebLink
+        {
+            get
+            {
+                string WebLinkRet = default;
+                WebLinkRet = Web_link;
+
+                return WebLinkRet;
+            }
+
+            set
+            {
+                Web_link = value;
+            }
+        }
+
+        public int Page
+        {
+            get
+            {
+                int PageRet = default;
+                PageRet = PDF_Page;
+
+                return PageRet;
+            }
+
+            set
+            {
+                PDF_Page = value;
+            }
+        }
+
+        public int ID
+        {
+            get
+            {
+                int IDRet = default;
+                IDRet = PDF_ID;
+
+                return IDRet;
+            }
+
+            set
+            {
+                PDF_ID = value;
+            }
+        }
+    }
+    #endregion
+}

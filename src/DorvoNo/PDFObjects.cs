@@ -1,0 +1,9 @@
+namespace DorvoNo
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    internal class PDFObjects
+    {
+    }
+}

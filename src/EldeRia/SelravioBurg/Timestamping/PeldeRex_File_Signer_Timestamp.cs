@@ -1,0 +1,216 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Org.BouncyCastle.Security.Certificates;
+using Org.BouncyCastle.Tsp;
+using Org.BouncyCastle.X509;
+using Org.BouncyCastle.X509.Store;
+
+namespace EldeRia.SelravioBurg.Timestamping
+{
+    [Serializable]
+    internal class TimestampAccuracy
+    {
+        public string Microseconds;
+        public string Milliseconds;
+        public string Seconds;
+
+        public TimestampAccuracy()
+        {
+        }
+
+        public void MyHandler(object sender, UnhandledExceptionEventArgs args)
+        {
+            Information.Err().Clear();
+        }
+    }
+
+    [Serializable]
+    internal class CreateTimestamp
+    {
+        public CreateTimestamp()
+        {
+        }
+
+        private static byte[] CreateTimeStamp_exp(byte[] HashBytes, ref Org.BouncyCastle.Crypto.AsymmetricKeyParameter Key, ref X509Certificate cert, [Optional, DefaultParameterValue("1.3.6.1.4.1.5309.1.2.3")] string tsaPolicyOID, [Optional, DefaultParameterValue("")] ref string LastError, bool isRequest = false)
+        {
+            byte[] result;
+            IList certList = null;
+            IX509Store x509CollectionStore = null;
+            byte[] timeStamp = new byte[0];
+            bool CertReq = false;
+            result = timeStamp;
+
+            string method = "";
+            if (tsaPolicyOID == null | Strings.Split(tsaPolicyOID, ".").Length < 2)
+            {
+                tsaPolicyOID = "1.3.6.1.4.1.5309.1.2.3";
+            }
+
+            // To accept a nonce, and put it in the reply:
+            Org.BouncyCastle.Math.BigInteger nonce = new Org.BouncyCastle.Math.BigInteger(64, new Org.BouncyCastle.Security.SecureRandom());
+
+            if (HashBytes.Length != 16 & HashBytes.Length != 32 & HashBytes.Length != 20 & HashBytes.Length != 48 & HashBytes.Length != 64)
+            {
+                isRequest = true; // Try to reconstruct the request.
+            }
+
+            if (HashBytes.Length == 16 | HashBytes.Length == 32 | HashBytes.Length == 20 | HashBytes.Length == 48 | HashBytes.Length == 64 | isRequest) // MD5, SHA256, SHA1, SHA384 or SHA512
+            {
+                Org.BouncyCastle.Tsp.TimeStampRequestGenerator reqGenerator = new Org.BouncyCastle.Tsp.TimeStampRequestGenerator();
+                Org.BouncyCastle.Tsp.TimeStampRequest Request = null;
+
+                if (isRequest)
+                {
+                    try
+                    {
+                        Request = new TimeStampRequest(HashBytes);
+                    }
+                    catch (Exception exception1)
+                    {
+                        ProjectData.SetProjectError(exception1);
+                        Exception exception = exception1;
+                        LastError = exception.Message;
+                        ProjectData.ClearProjectError();
+                    }
+
+                    try
+                    {
+                        if (Request.CertReq)
+                        {
+                            CertReq = true;
+                            Request.GetMessageImprintDigest();
+                            string MessageImprintAlgOid = Request.MessageImprintAlgOid;
+                            if (Operators.CompareString(Strings.Trim(MessageImprintAlgOid), "", false) != 0)
+                            {
+                                method = MessageImprintAlgOid;
+                            }
+                        }
+                    }
+                    catch (Exception exception3)
+                    {
+                        ProjectData.SetProjectError(exception3);
+                        Exception exception2 = exception3;
+                        ProjectData.ClearProjectError();
+                    }
+                }
+                else
+                {
+                    try
+                    {
+                        reqGenerator.SetCertReq(true);
+                    }
+                    catch (Exception exception5)
+                    {
+                        ProjectData.SetProjectError(exception5);
+                        Exception exception4 = exception5;
+                        ProjectData.ClearProjectError();
+                    }
+                    CertReq = true;
+                    switch (checked((short)HashBytes.Length))
+                    {
+                        case 16:
+                            Request = reqGenerator.Generate(TspAlgorithms.MD5, HashBytes);
+                            method = TspAlgorithms.MD5;
+                            break;
+
+                        case 20:
+                            Request = reqGenerator.Generate(TspAlgorithms.Sha1, HashBytes);
+                            method = TspAlgorithms.Sha1;
+                            break;
+
+                        case 32:
+                            Request = reqGenerator.Generate(TspAlgorithms.Sha256, HashBytes);
+                            method = TspAlgorithms.Sha256;
+                            break;
+
+                        case 48:
+                            Request = reqGenerator.Generate(TspAlgorithms.Sha384, HashBytes);
+                            method = TspAlgorithms.Sha384;
+                            break;
+
+                        case 64:
+                            Request = reqGenerator.Generate(TspAlgorithms.Sha512, HashBytes);
+                            method = TspAlgorithms.Sha512;
+                            break;
+                    }
+                }
+
+                TimeStampTokenGenerator tsTokenGen = null;
+                try
+                {
+                    tsTokenGen = new TimeStampTokenGenerator(Key, cert, method, tsaPolicyOID);
+                }
+                catch (Exception exception6)
+                {
+                    ProjectData.SetProjectError(exception6);
+                    Exception exception = exception6;
+                    LastError = exception.Message;
+                    ProjectData.ClearProjectError();
+                }
+
+                if (tsTokenGen == null)
+                {
+                    return result;
+                }
+
+                if (CertReq)
+                {
+                    certList = new ArrayList();
+                    try
+                    {
+                        certList.Add(cert);
+                        x509CollectionStore = X509StoreFactory.Create("Certificate/Collection", new X509CollectionStoreParameters(certList));
+                        tsTokenGen.SetCertificates(x509CollectionStore);
+                    }
+                    catch (Exception exception8)
+                    {
+                        ProjectData.SetProjectError(exception8);
+                        Exception exception = exception8;
+                        LastError = exception.Message;
+                        ProjectData.ClearProjectError();
+                    }
+                }
+
+                DateTime time = DateTime.UtcNow;
+                tsTokenGen.SetAccuracySeconds(300);
+                IList hashAlgs = new ArrayList();
+                hashAlgs.Add(method);
+                IList policyOIdList = new ArrayList();
+                policyOIdList.Add(tsaPolicyOID);
+                Org.BouncyCastle.Asn1.X509.GeneralName GenName = new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.DnsName, "example.com");
+                try
+                {
+                    TimeStampResponseGenerator responseGenerator = new TimeStampResponseGenerator(tsTokenGen, hashAlgs, policyOIdList);
+                    timeStamp = responseGenerator.Generate(Request, nonce, DateAndTime.Now.ToUniversalTime()).GetEncoded();
+                }
+                catch (Exception exception9)
+                {
+                    ProjectData.SetProjectError(exception9);
+                    Exception exception = exception9;
+                    LastError = exception.Message;
+                    ProjectData.ClearProjectError();
+                }
+                if (timeStamp.Length == 0)
+                {
+                    try
+                    {
+                        timeStamp = tsTokenGen.Generate(Request, nonce, time).GetEncoded();
+                    }
+                    catch (Exception exception10)
+                    {
+                        ProjectData.SetProjectError(exception10);
+                        Exception exception = exception10;
+                        LastError = exception.Message;
+                        ProjectData.ClearProjectError();
+                    }
+                }
+                result = timeStamp;
+            }
+            return result;
+        }
+    }
+}
