@@ -9,7 +9,6 @@ using System.ServiceProcess;
 using System.Web;
 using System.Web.Hosting;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

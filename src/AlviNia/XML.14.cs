@@ -3,7 +3,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Windows;
-using System.Windows.Controls;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -135,7 +134,7 @@ namespace AlviNia
                 string LicKey = LicenseKey;
                 // The version is fixed, and it is held in a local because SaveXML takes it by ref.
                 var ver = iXML.ZUGFeRDVersion.xInvoice;
-                base.SaveXML(FilePath, LicKey, ref ver);
+                this.SaveXML(FilePath, LicKey, ref ver);
             }
             catch (Exception ex)
             {

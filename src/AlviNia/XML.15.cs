@@ -9,7 +9,7 @@ using Microsoft.VisualBasic;
 
 namespace AlviNia
 {
-    public partial class XML : _XML, iXML
+    public partial class XML : XML._XML, iXML
     {
  
         /// <summary>

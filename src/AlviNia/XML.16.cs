@@ -775,7 +775,7 @@ namespace AlviNia
         /// </summary>
         /// <returns>The business process specified document context parameter for the given invoice context.</returns>
         [SpecialName()]
-        public string get_BusinessProcessSpecifiedDocumentContextParameter()
+        public string BusinessProcessSpecifiedDocumentContextParameter { get
         {
             string functionReturnValue = "";
             try
@@ -800,7 +800,7 @@ namespace AlviNia
 
 
         [SpecialName()]
-        public void set_BusinessProcessSpecifiedDocumentContextParameter(string value)
+        set
         {
             if (value == null) value = "";
             // Stored trimmed. Null is stored as "" and, like blank, leaves the KOSIT flags and
@@ -812,7 +812,7 @@ namespace AlviNia
                 ZUGfeRDStandard = iXML.ZUGFeRDVersion.xInvoice;
                 if (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.not_assigned) ZUGFeRD_Profile = iXML.ZUGFeRDProfile.comfort;
             }
-        } // BusinessProcessSpecifiedDocumentContextParameter
+        } // BusinessProcessSpecifiedDocumentContextParameter }
 
 
         /// <summary>

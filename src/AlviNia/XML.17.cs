@@ -116,12 +116,12 @@ namespace AlviNia
             return result;
         }
 
-        public iXML.DocumentDate get_TodayDate()
+        public iXML.DocumentDate TodayDate { get
         {
             // Uses the local clock. "102" is the format qualifier paired with the yyyyMMdd text.
             string text = DateAndTime.Now.ToString("yyyyMMdd");
             return new iXML.DocumentDate { Document_Date = text, Document_DateFormat = "102" };
-        }
+        } }
 
         public string get_TodayDateSTR()
         {

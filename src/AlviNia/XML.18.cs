@@ -821,25 +821,25 @@ namespace AlviNia
 			return this.ValidateInvoiceXMLString(XMLText, LicenseKey);
 		}
 
-		public string get_ValidationScenario()
+		public string ValidationScenario { get
 		{
 			return this.QA_ValidationResult().Scenario;
-		}
+		} }
 
-		public int get_ValidationErrorCount()
+		public int ValidationErrorCount { get
 		{
 			return this.QA_ValidationResult().Count("error");
-		}
+		} }
 
-		public int get_ValidationWarningCount()
+		public int ValidationWarningCount { get
 		{
 			return this.QA_ValidationResult().Count("warning");
-		}
+		} }
 
-		public int get_ValidationMessageCount()
+		public int ValidationMessageCount { get
 		{
 			return this.QA_ValidationResult().Messages.Count;
-		}
+		} }
 
 		/// <summary>
 		/// A null message yields an empty string instead of an exception.

@@ -64,22 +64,22 @@ namespace AlviNia
 			return ValidationMessageLocation(Index);
 		}
 
-		public string get_ValidationReport()
+		public string ValidationReport { get
 		{
 			return QA_ValidationResult().Report();
-		}
+		} }
 
-		public string get_ValidationRulesVersion()
+		public string ValidationRulesVersion { get
 		{
 			return "beta: EN 16931 CII and UBL validation artefacts 1.3.16 (CEN/TC 434); XRechnung 3.0.2 Schematron 2.6.0 (KoSIT); scenarios as KoSIT configuration 2026-08-31; Factur-X 1.09.2 / ZUGFeRD 2.5.2 MINIMUM, BASIC WL, BASIC, EXTENDED (FNFE-MPE / FeRD); UBL 2.1 XSD (OASIS); PDF: XMP metadata and invoice attachment (no PDF/A check)";
-		}
+		} }
 
-		public string get_ValidationLanguage()
+		public string ValidationLanguage { get
 		{
 			return QA_ValidationResult().Language;
 		}
 
-		public void set_ValidationLanguage(string value)
+		set
 		{
 			if (value == null)
 			{
@@ -92,7 +92,7 @@ namespace AlviNia
 				value = "de";
 			}
 			QA_ValidationResult().Language = value;
-		}
+		} }
 
 		public virtual bool SetTradeAllowanceChargeExemption(int Index, string ExemptionReason, string ExemptionReasonCode = "")
 		{
@@ -436,10 +436,10 @@ namespace AlviNia
 			return CheckPDFTextAgainstXML(PDFPath, LicenseKey);
 		}
 
-		public string get_PDFTextCheckReport()
+		public string PDFTextCheckReport { get
 		{
 			return (QA_PdfTextCheckReportText == null) ? "" : QA_PdfTextCheckReportText;
-		}
+		} }
 
 		private string QA_ExtractPdfText(string PDFPath)
 		{
@@ -875,11 +875,12 @@ namespace AlviNia
 					}
 				}
 
-				/// <summary>
-				/// This property is write-only. There is no getter for the line ID on this wrapper.
-				/// </summary>
 				public string PositionNumber_LineID
 				{
+					get
+					{
+						return _T_Item.PositionNumber_LineID;
+					}
 					set
 					{
 						Information.Err().Clear();

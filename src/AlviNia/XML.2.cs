@@ -4,7 +4,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 namespace AlviNia
 {
-        public partial class XML : _XML, iXML, System.Runtime.Serialization.ISerializable, System.IDisposable
+        public partial class XML : XML._XML, iXML, System.Runtime.Serialization.ISerializable, System.IDisposable
         {
             /// <summary>
             /// Only the upper bound is checked. A negative index throws inside the try, and the
@@ -600,7 +600,7 @@ namespace AlviNia
                 return GetTradeItemAsObject(index);
             }
 
-            public bool get_UseASIIOnSave()
+            public bool UseASIIOnSave { get
             {
                 // Clears the VB Err object so it holds no earlier error when this property
                 // returns.
@@ -608,27 +608,27 @@ namespace AlviNia
                 return ASIIOnSave;
             }
 
-            public void set_UseASIIOnSave(bool value)
+            set
             {
                 Information.Err().Clear();
                 ASIIOnSave = value;
                 Information.Err().Clear();
-            }
+            } }
 
             /// <summary>
             /// Shares its NoUTF8 flag with SaveWithoutBOM.
             /// </summary>
-            public bool get_SaveWithoutUTF8Header()
+            public bool SaveWithoutUTF8Header { get
             {
                 Information.Err().Clear();
                 return NoUTF8;
             }
 
-            public void set_SaveWithoutUTF8Header(bool value)
+            set
             {
                 Information.Err().Clear();
                 NoUTF8 = value;
-            }
+            } }
 
             /// <summary>
             /// Reads and writes the same NoUTF8 flag as SaveWithoutUTF8Header, so setting either

@@ -115,12 +115,12 @@ namespace AlviNia
         /// zur überbrückung nochmal gesehen werden.
         /// </summary>
         /// <returns> letzter Error aus dem ZUGFeRD Prozess. RESET bei get_IsBasicCompliant </returns>
-        public string get_LastError()
+        public string LastError { get
         {
             // Reading does not reset Last_Error; it keeps its value until a check overwrites it.
             Information.Err().Clear();
             return Last_Error;
-        }
+        } set { Last_Error = value; } }
 
         /// <summary>
         /// Prüft ob die übergebenen Parameter für eine Basic Compliance ausreichen. Dazu gehören:
@@ -132,7 +132,7 @@ namespace AlviNia
         /// Hat der User Fehler in den Parametern so ist false
         /// </summary>
         /// <returns>false falls validierung nicht erfolgreich </returns>
-        public bool get_IsBasicCompliant()
+        public bool IsBasicCompliant { get
         {
             bool IsBasicCompliant = default;
             string Temp_Check_String = "";
@@ -285,7 +285,7 @@ namespace AlviNia
                 Last_Error = "Header is NOT BASIC compliant, value missing? " + IsBasicCompliantResult;
             }
             return IsBasicCompliant;
-        }
+        } }
 
 
 

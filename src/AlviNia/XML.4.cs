@@ -6,8 +6,6 @@ using System.Runtime.Serialization;
 
 namespace AlviNia
 {
-    [ComClass("869696A9-48E1-4c45-B28F-2ECE68505B6A", "06584123-BA3C-4513-81F9-EB61A50262A8", "03C040BC-FE37-4fee-A950-B88B0F31D5BF"), ComVisible(true), ClassInterface(ClassInterfaceType.None), Guid("869696A9-48E1-4c45-B28F-2ECE68505B6A")]
-    [Serializable]
     public partial class XML : XML._XML, iXML, ISerializable, IDisposable
     {
         /// <summary>

@@ -2,12 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using iTextSharp.text.pdf;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using iTextSharp.text;
 using System.Windows.Forms;
-using MiscFunktionsLib;
 
 namespace AlviNia
 {
@@ -176,7 +173,7 @@ namespace AlviNia
 		/// Returns inner count of invoice payment means nodes
 		/// </summary>
 		/// <returns></returns>
-		public int get_InvoicePaymentMeansCount()
+		public int InvoicePaymentMeansCount { get
 		{
 			int result = 0;
 			try
@@ -194,7 +191,7 @@ namespace AlviNia
 			}
 
 			return result;
-		}
+		} }
 
 		/// <summary>
 		/// Returns a specific payment means structure

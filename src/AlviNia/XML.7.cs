@@ -787,7 +787,7 @@ namespace AlviNia
                 value = default;
                 value.Document_Date = DeliveryDate;
                 value.Document_DateFormat = DeliveryDateFormat;
-                set_ActualDeliveryDate(value);
+                ActualDeliveryDate = value;
             }
             catch (Exception ex)
             {
@@ -810,11 +810,11 @@ namespace AlviNia
         /// <summary>
         /// Unlike most members here, this has no catch, so exceptions reach the caller.
         /// </summary>
-        public void set_ActualDeliveryDate(iXML.DocumentDate value)
+        public iXML.DocumentDate ActualDeliveryDate { get { return ZUGFeRDData.SupplyChain.ActualDeliveryDate; } set
         {
             Information.Err().Clear();
             ZUGFeRDData.SupplyChain.ActualDeliveryDate = value;
-        }
+        } }
 
         /// <summary>
         /// A negative Position or a blank date is ignored, and a blank format becomes "102". Date
@@ -869,29 +869,29 @@ namespace AlviNia
         /// <summary>
         /// The seller getters return the stored value with no null-to-empty mapping.
         /// </summary>
-        public string get_SellerPostCode()
+        public string SellerPostCode { get
         {
             Information.Err().Clear();
             return ZUGFeRDData.Seller.PostCode;
-        }
+        } set { ZUGFeRDData.Seller.PostCode = value; } }
 
-        public string get_SellerAddressLine2()
+        public string SellerAddressLine2 { get
         {
             Information.Err().Clear();
             return ZUGFeRDData.Seller.AddressLine2;
-        }
+        } set { ZUGFeRDData.Seller.AddressLine2 = value; } }
 
-        public string get_SellerAddressLine3()
+        public string SellerAddressLine3 { get
         {
             Information.Err().Clear();
             return ZUGFeRDData.Seller.AddressLine3;
-        }
+        } set { ZUGFeRDData.Seller.AddressLine3 = value; } }
 
-        public string get_SellerCity()
+        public string SellerCity { get
         {
             Information.Err().Clear();
             return ZUGFeRDData.Seller.City;
-        }
+        } set { ZUGFeRDData.Seller.City = value; } }
 
         /// <summary>
         /// All three outputs are reset to "" first, so the caller's prior values never survive,

@@ -1625,5 +1625,15 @@ namespace AlviNia
 
 
 
+        /// <summary>
+        /// A value cannot hold a line break, since every line of a file is one record: breaks are
+        /// written as the two characters \n (or \r\n), and this turns them back into line breaks.
+        /// </summary>
+        private static string replaceCRLFrevert(string value)
+        {
+            if (value == null) return "";
+            return value.Replace("\\r\\n", Environment.NewLine).Replace("\\n", Environment.NewLine);
+        }
+
     }
 }

@@ -69,6 +69,63 @@ namespace DorvoNo
 
         }
 
+        /// <summary>
+        /// Fills the tree from the engine's outlines: one node per outline with its title, page
+        /// and id, children under their parent.
+        /// </summary>
+        private void CreateBookmarks()
+        {
+            TreeView1.Nodes.Clear();
+            Bookmarks = 0;
+            if (PDF == null)
+                return;
+            Bookmarks = Conversions.ToInteger(NewLateBinding.LateGet(PDF, null, "OutlineCount", new object[0], null, null, null));
+            TreeView1.BeginUpdate();
+            AddBookmarks(TreeView1.Nodes, Conversions.ToInteger(NewLateBinding.LateGet(PDF, null, "GetFirstOutline", new object[0], null, null, null)));
+            TreeView1.EndUpdate();
+        }
+
+        private void AddBookmarks(TreeNodeCollection Nodes, int ID)
+        {
+            while (ID != 0)
+            {
+                myTreeNode node = new myTreeNode();
+                node.ID = ID;
+                node.Text = Conversions.ToString(NewLateBinding.LateGet(PDF, null, "OutlineTitle", new object[] { ID }, null, null, null));
+                node.Page = Conversions.ToInteger(NewLateBinding.LateGet(PDF, null, "GetOutlinePage", new object[] { ID }, null, null, null));
+                Nodes.Add(node);
+                AddBookmarks(node.Nodes, Conversions.ToInteger(NewLateBinding.LateGet(PDF, null, "GetFirstChildOutline", new object[] { ID }, null, null, null)));
+                ID = Conversions.ToInteger(NewLateBinding.LateGet(PDF, null, "GetNextOutline", new object[] { ID }, null, null, null));
+            }
+        }
+
+        private void TreeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // A host that selects another node from its handler does not re-enter.
+            if (TreeView1_AfterSelectLock)
+                return;
+            TreeView1_AfterSelectLock = true;
+            try
+            {
+                AfterSelect?.Invoke(sender, e, e.Node as myTreeNode);
+            }
+            finally
+            {
+                TreeView1_AfterSelectLock = false;
+            }
+        }
+
+        private void TreeView1_MouseHover(object sender, EventArgs e)
+        {
+            Mouse_Hover?.Invoke(sender, e);
+        }
+
+        private void TreeView1_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                RightMouseUP?.Invoke(sender, e, TreeView1.GetNodeAt(e.X, e.Y) as myTreeNode);
+        }
+
         [IndexerName("myNode")]
         // Default
         public myTreeNode this[int Index]

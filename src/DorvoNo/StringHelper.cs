@@ -53,6 +53,17 @@ namespace DorvoNo
 			return result;
 		}
 
+		// Text from bytes and back (UTF-8)
+		public static string ByteArrayToTextString(ref byte[] Bytes)
+		{
+			return System.Text.Encoding.UTF8.GetString(Bytes);
+		}
+
+		public static byte[] TextStringToByteArray(ref string Text)
+		{
+			return System.Text.Encoding.UTF8.GetBytes(Text);
+		}
+
 		// Stream object from byte array
 		public static Stream get_StreamFromArray(byte[] byteArray)
 		{

@@ -243,7 +243,7 @@ namespace DorvoNo
                 Bitmap bitmap = new Bitmap(10, 10, PixelFormat.Format32bppArgb);
                 // Derives the DPI from that resolution. For example, at 96 dpi a width of 1224 on
                 // a 612-point page gives 96 * 2 = 192 DPI.
-                long num = checked((long)Math.Round((double)bitmap.HorizontalResolution * ((double)width / (double)this.get_X(PageNumber))));
+                long num = checked((long)Math.Round((double)Graphics.FromImage(bitmap).DpiX * ((double)width / (double)this.get_X(PageNumber))));
                 num = Conversion.Int(num);
                 bitmap = null;
                 Bitmap bitmap2;

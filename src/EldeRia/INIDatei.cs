@@ -12,6 +12,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Diagnostics;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using SelravioCrypto.Helper;
 namespace EldeRia
 {
     [Serializable]
@@ -705,6 +706,7 @@ namespace EldeRia
                         try
                         {
                             m_keys.Remove(Key.Name);
+                            m_pIniFile.DataChanged = true;
                             return true;
                         }
                         catch (Exception ex)
@@ -1855,6 +1857,573 @@ namespace EldeRia
             }
         }
 
+    }
+
+    partial class INIDatei
+    {
+        private bool WriteLockOnFlush;
+
+        public INIDatei()
+        {
+            ConstMaxLockWaitTimeMilliSEC = 5000;
+            Pfad = "";
+            LastError = "";
+            Filename = "";
+        }
+
+        /// <summary>
+        /// Opens the INI file at IniPath through an IniFile object (the object cache): reads go
+        /// to the object, writes change it and are flushed to disk unless NoAutoFlush is set.
+        /// A given IniFile object is used as it is, else a new one is made and handed back.
+        /// Read_IniFile loads the file now instead of on first use; WriteLockInsteadOfReadLockIfPossible
+        /// takes the lock file while the object is written to disk.
+        /// </summary>
+        public INIDatei(string IniPath, bool WriteLockInsteadOfReadLockIfPossible, bool Read_IniFile, ref IniFile pIniFile) : this()
+        {
+            Pfad = IniPath ?? "";
+            Filename = Path.GetFileName(Pfad);
+            UseObjectCache = true;
+            WriteLockOnFlush = WriteLockInsteadOfReadLockIfPossible;
+            if (pIniFile == null)
+            {
+                if (MemCache == null)
+                    MemCache = new Win32Cache("Selravio.ini.Cache_");
+                pIniFile = new IniFile(ref MemCache);
+            }
+            LastIniFileObject = pIniFile;
+            if (Read_IniFile)
+                LastIniFileObject.Load(Pfad);
+        }
+
+        /// <summary>
+        /// True when the shared memory cache (named file mappings) answers: a value put in can be
+        /// read back.
+        /// </summary>
+        private bool CheckEnecsys()
+        {
+            try
+            {
+                if (MemCache == null)
+                    MemCache = new Win32Cache("Selravio.ini.Cache_");
+                string probe = Conversions.ToString(PlainHelper.SecondsFromMidnight);
+                MemCache.Assign("enecsys", probe);
+                return Operators.CompareString(Conversions.ToString(MemCache.Contents("enecsys")), probe, false) == 0;
+            }
+            catch (Exception)
+            {
+                DoNotUseMemCache = true;
+                return false;
+            }
+        }
+
+        private IniFile OpenObject()
+        {
+            if (LastIniFileObject == null)
+            {
+                if (MemCache == null)
+                    MemCache = new Win32Cache("Selravio.ini.Cache_");
+                LastIniFileObject = new IniFile(ref MemCache);
+            }
+            LastIniFileObject.Load(Pfad);
+            return LastIniFileObject;
+        }
+
+        private void FlushAfterChange()
+        {
+            DataChanged = true;
+            if (NoAutoFlush)
+                return;
+            if (WriteLockOnFlush)
+                WaitForLock(Pfad);
+            FlushObject2Disk();
+            if (WriteLockOnFlush)
+                RemoveLockFile(Pfad);
+        }
+
+        /// <summary>
+        /// The value of Schlüssel in Sektion, or Standardwert when there is none. Quotes written
+        /// as @@chr34@@ come back as quotes; at most MaxLänge characters are returned.
+        /// ForceUnicode "1" reads the file as Unicode.
+        /// </summary>
+        public string WertLesen(string Sektion, string Schlüssel, string Standardwert, int MaxLänge, ref StreamReader pStream, [Optional, DefaultParameterValue("")] ref string ForceUnicode)
+        {
+            string result = Standardwert;
+            if (Operators.CompareString(ForceUnicode, "1", false) == 0)
+                UseUniCode = true;
+            try
+            {
+                if (UseObjectCache)
+                {
+                    IniFile.IniSection section = OpenObject().GetSection(Sektion);
+                    IniFile.IniSection.IniKey key = section?.GetKey(Schlüssel);
+                    if (key != null && !string.IsNullOrEmpty(key.Value))
+                        result = key.Value;
+                }
+                else if (UseStreamReadCache || UseStreamWriteCache)
+                {
+                    if (pStream == null)
+                        pStream = LastStream;
+                    string text = ReadStream(ref pStream, Pfad);
+                    LastStream = pStream;
+                    string found = FindValue(text, Sektion, Schlüssel);
+                    if (found != null && found != "")
+                        result = found;
+                }
+                else
+                {
+                    string buffer = new string(' ', MaxLänge);
+                    string file = Pfad;
+                    int length = UseUniCode
+                        ? GetPrivateProfileStringW(ref Sektion, ref Schlüssel, ref Standardwert, ref buffer, MaxLänge, ref file)
+                        : GetPrivateProfileStringA(ref Sektion, ref Schlüssel, ref Standardwert, ref buffer, MaxLänge, ref file);
+                    result = Strings.Left(buffer, length);
+                }
+            }
+            catch (Exception ex)
+            {
+                LastError = ex.Message;
+                result = Standardwert;
+            }
+            result = Strings.Replace(result, "@@chr34@@", "\"", 1, -1, CompareMethod.Binary) ?? "";
+            if (MaxLänge > 0 && result.Length > MaxLänge)
+                result = result.Substring(0, MaxLänge);
+            LastWertLesenResult = result;
+            LastWertLesenSection = Sektion;
+            LastWertLesenValue = Schlüssel;
+            LastWertLesenPfad = Pfad;
+            return result;
+        }
+
+        private void WertSchreibenOBJ(string Sektion, string Schlüssel, string Wert)
+        {
+            OpenObject().SetKeyValue(Sektion, Schlüssel, Wert);
+            FlushAfterChange();
+        }
+
+        private void SchlüsselLöschenOBJ(string Sektion, string Schlüssel)
+        {
+            IniFile.IniSection section = OpenObject().GetSection(Sektion);
+            if (section != null && section.RemoveKey(section.GetKey(Schlüssel)))
+                FlushAfterChange();
+        }
+
+        private void SektionLöschenObj(string Sektion)
+        {
+            IniFile ini = OpenObject();
+            if (ini.RemoveSection(ini.GetSection(Sektion)))
+                FlushAfterChange();
+        }
+
+        private StreamReader WertSchreibenSTREAM(string Sektion, string Schlüssel, string Wert, ref StreamReader pStream, string IniPath)
+        {
+            string text = ReadStream(ref pStream, IniPath);
+            LastStreamChanged = true;
+            return TextStream(EditText(text, Sektion, Schlüssel, Wert, false));
+        }
+
+        private StreamReader SchlüsselLöschenSTREAM(string Sektion, string Schlüssel, ref StreamReader pStream, string IniPath)
+        {
+            string text = ReadStream(ref pStream, IniPath);
+            LastStreamChanged = true;
+            return TextStream(EditText(text, Sektion, Schlüssel, null, false));
+        }
+
+        private StreamReader SektionLöschenSTREAM(string Sektion, ref StreamReader pStream, string IniPath)
+        {
+            string text = ReadStream(ref pStream, IniPath);
+            LastStreamChanged = true;
+            return TextStream(EditText(text, Sektion, null, null, true));
+        }
+
+        /// <summary>Writes the whole cached text of the stream to the file.</summary>
+        private void FlushStream2Disk(ref StreamReader pStream, string IniPath)
+        {
+            string text = ReadStream(ref pStream, IniPath);
+            File.WriteAllText(IniPath, text, UseUniCode ? Encoding.Unicode : Encoding.Default);
+        }
+
+        private string ReadStream(ref StreamReader pStream, string IniPath)
+        {
+            if (pStream == null)
+            {
+                string text = File.Exists(IniPath) ? File.ReadAllText(IniPath, UseUniCode ? Encoding.Unicode : Encoding.Default) : "";
+                pStream = TextStream(text);
+            }
+            pStream.BaseStream.Position = 0;
+            pStream.DiscardBufferedData();
+            string content = pStream.ReadToEnd();
+            pStream.BaseStream.Position = 0;
+            pStream.DiscardBufferedData();
+            return content;
+        }
+
+        private static StreamReader TextStream(string text)
+        {
+            return new StreamReader(new MemoryStream(Encoding.Unicode.GetBytes(text)), Encoding.Unicode);
+        }
+
+        private static string FindValue(string text, string Sektion, string Schlüssel)
+        {
+            bool inSection = false;
+            foreach (string raw in Strings.Split(text.Replace("\r\n", "\n"), "\n", -1, CompareMethod.Binary))
+            {
+                string line = raw.Trim();
+                if (line.StartsWith("[") && line.EndsWith("]"))
+                    inSection = string.Equals(line.Substring(1, line.Length - 2).Trim(), Sektion.Trim(), StringComparison.OrdinalIgnoreCase);
+                else if (inSection && line.Contains("=") && string.Equals(line.Substring(0, line.IndexOf('=')).Trim(), Schlüssel.Trim(), StringComparison.OrdinalIgnoreCase))
+                    return line.Substring(line.IndexOf('=') + 1).Trim();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The INI text with Schlüssel in Sektion set to Wert, or removed (Wert null), or the
+        /// whole section removed.
+        /// </summary>
+        private static string EditText(string text, string Sektion, string Schlüssel, string Wert, bool removeSection)
+        {
+            var lines = new System.Collections.Generic.List<string>(Strings.Split(text.Replace("\r\n", "\n").TrimEnd('\n'), "\n", -1, CompareMethod.Binary));
+            if (lines.Count == 1 && lines[0] == "")
+                lines.Clear();
+            int sectionStart = -1;
+            int sectionEnd = lines.Count;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                string line = lines[i].Trim();
+                if (!(line.StartsWith("[") && line.EndsWith("]")))
+                    continue;
+                if (sectionStart >= 0)
+                {
+                    sectionEnd = i;
+                    break;
+                }
+                if (string.Equals(line.Substring(1, line.Length - 2).Trim(), Sektion.Trim(), StringComparison.OrdinalIgnoreCase))
+                    sectionStart = i;
+            }
+            if (removeSection)
+            {
+                if (sectionStart >= 0)
+                    lines.RemoveRange(sectionStart, sectionEnd - sectionStart);
+            }
+            else if (sectionStart < 0)
+            {
+                if (Wert != null)
+                {
+                    lines.Add("[" + Sektion + "]");
+                    lines.Add(Schlüssel + "=" + Wert);
+                }
+            }
+            else
+            {
+                int keyLine = -1;
+                for (int i = sectionStart + 1; i < sectionEnd; i++)
+                {
+                    string line = lines[i];
+                    if (line.Contains("=") && string.Equals(line.Substring(0, line.IndexOf('=')).Trim(), Schlüssel.Trim(), StringComparison.OrdinalIgnoreCase))
+                        keyLine = i;
+                }
+                if (Wert == null)
+                {
+                    if (keyLine >= 0)
+                        lines.RemoveAt(keyLine);
+                }
+                else if (keyLine >= 0)
+                    lines[keyLine] = Schlüssel + "=" + Wert;
+                else
+                    lines.Insert(sectionEnd, Schlüssel + "=" + Wert);
+            }
+            return string.Join("\r\n", lines) + "\r\n";
+        }
+
+        /// <summary>
+        /// Waits until no other writer holds the lock file (IniPath + ".lock"), at most
+        /// ConstMaxLockWaitTimeMilliSEC, then takes it. A lock older than that is taken over.
+        /// </summary>
+        private void WaitForLock(string IniPath)
+        {
+            string lockFile = IniPath + ".lock";
+            DateTime until = DateTime.Now.AddMilliseconds(ConstMaxLockWaitTimeMilliSEC);
+            while (true)
+            {
+                try
+                {
+                    using (new FileStream(lockFile, FileMode.CreateNew, FileAccess.Write, FileShare.None))
+                    {
+                    }
+                    return;
+                }
+                catch (IOException)
+                {
+                    if (DateTime.Now > until)
+                    {
+                        try
+                        {
+                            File.SetLastWriteTime(lockFile, DateTime.Now);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        return;
+                    }
+                    Thread.Sleep(19);
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+            }
+        }
+
+        private void RemoveLockFile(string IniPath)
+        {
+            try
+            {
+                if (File.Exists(IniPath + ".lock"))
+                    File.Delete(IniPath + ".lock");
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Writes (or with a null value deletes) a key through the system's profile functions,
+        /// as Unicode when UseUniCode is set or ForceUnicode is "1".
+        /// </summary>
+        private void WritePrivateProfileString(string Sektion, string Schlüssel, string Wert, string IniPath, [Optional, DefaultParameterValue("")] ref string ForceUnicode)
+        {
+            if (UseUniCode || Operators.CompareString(ForceUnicode, "1", false) == 0)
+                WritePrivateProfileStringW(ref Sektion, ref Schlüssel, ref Wert, ref IniPath);
+            else
+                WritePrivateProfileStringA(ref Sektion, ref Schlüssel, ref Wert, ref IniPath);
+        }
+
+        public partial class IniFile
+        {
+            public IniFile(ref Win32Cache Cache)
+            {
+                Memcache = Cache;
+                m_sections = new Hashtable(StringComparer.OrdinalIgnoreCase);
+            }
+
+            public ICollection Sections
+            {
+                get { return m_sections.Values; }
+            }
+
+            /// <summary>
+            /// Loads the file (or the copy in the memory cache) once; later calls keep what is
+            /// loaded unless another file is named. A missing file is made with a [Selravio] section.
+            /// </summary>
+            public bool Load(string sFileName = "")
+            {
+                if (Operators.CompareString(sFileName, "", false) == 0)
+                    sFileName = LastFileName;
+                if (FileLoaded && string.Equals(sFileName, LastFileName, StringComparison.OrdinalIgnoreCase))
+                    return true;
+                if (LoadLock || string.IsNullOrEmpty(sFileName))
+                    return false;
+                LoadLock = true;
+                try
+                {
+                    LastFileName = sFileName;
+                    FileLoaded = LoadOld(sFileName, false, true);
+                    lastSection = null;
+                    lastKey = null;
+                    return FileLoaded;
+                }
+                finally
+                {
+                    LoadLock = false;
+                }
+            }
+
+            public void SaveTHREAD(string sFileName)
+            {
+                if (SaveLock)
+                    return;
+                SaveLock = true;
+                try
+                {
+                    SaveOld(sFileName);
+                }
+                finally
+                {
+                    SaveLock = false;
+                }
+            }
+
+            public IniSection AddSection(string sSection)
+            {
+                sSection = sSection.Trim();
+                IniSection s = GetSection(sSection);
+                if (s == null && sSection.Length != 0)
+                {
+                    s = new IniSection(this, sSection);
+                    m_sections[sSection] = s;
+                    DataChanged = true;
+                }
+                return s;
+            }
+
+            public IniSection GetSection(string sSection)
+            {
+                sSection = sSection.Trim();
+                if (lastSection != null && string.Equals(lastSection.Name, sSection, StringComparison.OrdinalIgnoreCase) && m_sections.ContainsKey(sSection))
+                    return lastSection;
+                lastSection = (IniSection)m_sections[sSection];
+                return lastSection;
+            }
+
+            public void RemoveAllSections()
+            {
+                m_sections.Clear();
+                ClearCaches();
+            }
+
+            public bool SetKeyValue(string sSection, string sKey, string sValue)
+            {
+                IniSection s = AddSection(sSection);
+                IniSection.IniKey k = s?.AddKey(sKey);
+                if (k == null)
+                    return false;
+                k.Value = sValue;
+                lastKey = k;
+                return true;
+            }
+
+            /// <summary>Puts a value into the shared memory cache (named file mappings) under cache, section and key.</summary>
+            public void Add2Memcache(string sSection, string sKey, string sValue, string CacheName = "")
+            {
+                if (DoNotUseMemCache || Memcache == null)
+                    return;
+                try
+                {
+                    Memcache.Assign(MemCacheKey(sSection, sKey, CacheName), sValue);
+                }
+                catch (Exception)
+                {
+                    DoNotUseMemCache = true;
+                }
+            }
+
+            public string GetFromMemCache(string sSection, string sKey, string CacheName = "")
+            {
+                if (DoNotUseMemCache || Memcache == null)
+                    return "";
+                try
+                {
+                    return Conversions.ToString(Memcache.Contents(MemCacheKey(sSection, sKey, CacheName))) ?? "";
+                }
+                catch (Exception)
+                {
+                    DoNotUseMemCache = true;
+                    return "";
+                }
+            }
+
+            private static string MemCacheKey(string sSection, string sKey, string CacheName)
+            {
+                // Mapping names are limited in length, so a file path as cache name goes in as its MD5.
+                return PlainHelper.GenerateMD5_ASciiHEX(Strings.LCase(CacheName ?? "")) + "_" + Strings.Left(sSection + "_" + sKey, 60);
+            }
+
+            /// <summary>
+            /// Deletes temporary save copies (name.GUID) that an interrupted save left beside the file.
+            /// </summary>
+            private void CleanupFolder(ref string SaveFilename)
+            {
+                try
+                {
+                    if (FolderCleanUpDone)
+                        return;
+                    FolderCleanUpDone = true;
+                    string folder = Path.GetDirectoryName(SaveFilename);
+                    string baseName = Path.GetFileName(SaveFilename);
+                    int dot = baseName.LastIndexOf('.');
+                    if (dot < 0 || !Directory.Exists(folder))
+                        return;
+                    string prefix = baseName.Substring(0, dot + 1);
+                    foreach (string file in Directory.GetFiles(folder))
+                    {
+                        string name = Path.GetFileName(file);
+                        if (name.StartsWith(prefix, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(name.Substring(prefix.Length), "^[0-9A-Fa-f]{32}$") && !string.Equals(file, SaveFilename, StringComparison.OrdinalIgnoreCase))
+                            File.Delete(file);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            public partial class IniSection
+            {
+                protected internal IniSection(IniFile parent, string sSection)
+                {
+                    m_pIniFile = parent;
+                    m_sSection = sSection;
+                    m_keys = new Hashtable(StringComparer.OrdinalIgnoreCase);
+                }
+
+                public string Name
+                {
+                    get { return m_sSection; }
+                }
+
+                public ICollection Keys
+                {
+                    get { return m_keys.Values; }
+                }
+
+                public IniKey AddKey(string sKey)
+                {
+                    sKey = sKey.Trim();
+                    IniKey k = null;
+                    if (sKey.Length != 0)
+                    {
+                        k = GetKey(sKey);
+                        if (k == null)
+                        {
+                            k = new IniKey(this, sKey);
+                            m_keys[sKey] = k;
+                            m_pIniFile.DataChanged = true;
+                        }
+                    }
+                    return k;
+                }
+
+                public IniKey GetKey(string sKey)
+                {
+                    return (IniKey)m_keys[sKey.Trim()];
+                }
+
+                public partial class IniKey
+                {
+                    protected internal IniKey(IniSection parent, string sKey)
+                    {
+                        m_section = parent;
+                        m_sKey = sKey;
+                        m_sValue = "";
+                    }
+
+                    public string Name
+                    {
+                        get { return m_sKey; }
+                    }
+
+                    public string Value
+                    {
+                        get { return m_sValue; }
+                        set
+                        {
+                            if (Operators.CompareString(m_sValue, value, false) != 0)
+                                m_section.m_pIniFile.DataChanged = true;
+                            m_sValue = value;
+                        }
+                    }
+                }
+            }
+        }
     }
 }
 #pragma warning restore

@@ -4,7 +4,6 @@ namespace EldeRia
 {
     namespace EldeRia
     {
-        [Serializable]
         partial class SelravioPDFNewLib
         {
 

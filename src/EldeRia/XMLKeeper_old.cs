@@ -7,7 +7,6 @@ using EldeRia;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.IO.Compression;
-using IniFileHandler;
 
 namespace EldeRia
 {

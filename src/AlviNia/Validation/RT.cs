@@ -77,6 +77,11 @@ namespace AlviNia.Validation
             return XV.One(v);
         }
 
+        public static XFunc F(XFunc f)
+        {
+            return f;
+        }
+
         public static List<object> B(bool v)
         {
             return XV.One(v);
@@ -417,7 +422,7 @@ namespace AlviNia.Validation
             return seq;
         }
 
-        public static List<object> Axis(List<object> input, EvalContext c, string ax, string kind, string local, string prefix, XFunc[] preds)
+        public static List<object> Axis(List<object> input, EvalContext c, string ax, string kind, string local, string prefix = "", params XFunc[] preds)
         {
             List<object> result;
             AxisStep step = new AxisStep(ax, kind, local, prefix);
@@ -453,7 +458,7 @@ namespace AlviNia.Validation
             return result;
         }
 
-        public static List<object> FilterStep(List<object> input, EvalContext c, XFunc primary, XFunc[] preds)
+        public static List<object> FilterStep(List<object> input, EvalContext c, XFunc primary, params XFunc[] preds)
         {
             List<object> result;
             List<object> acc = new List<object>();
@@ -496,7 +501,7 @@ namespace AlviNia.Validation
             return result;
         }
 
-        public static List<object> Filter(List<object> v, EvalContext c, XFunc[] preds)
+        public static List<object> Filter(List<object> v, EvalContext c, params XFunc[] preds)
         {
             return ApplyPreds(v, c, preds);
         }

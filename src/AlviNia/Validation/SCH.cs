@@ -42,18 +42,14 @@ namespace AlviNia.Validation
             Checks = new List<CompiledCheck>();
         }
 
-        public void AddLet(string name, XFunc f)
+        public CompiledRule AddLet(string name, XFunc f)
         {
             LetNames.Add(name);
             LetFuncs.Add(f);
+            return this;
         }
 
-        public void AddCheck(bool isReport, string id, string flag, string text, XFunc test)
-        {
-            AddCheck(isReport, id, flag, text, test, null);
-        }
-
-        public void AddCheck(bool isReport, string id, string flag, string text, XFunc test, XFunc[] parms)
+        public CompiledRule AddCheck(bool isReport, string id, string flag, string text, XFunc test, params XFunc[] parms)
         {
             CompiledCheck c = new CompiledCheck();
             c.IsReport = isReport;
@@ -63,6 +59,7 @@ namespace AlviNia.Validation
             c.Test = test;
             c.Params = parms;
             Checks.Add(c);
+            return this;
         }
     }
 

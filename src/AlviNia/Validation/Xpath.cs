@@ -5,7 +5,6 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows;
-using System.Windows.Controls;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace AlviNia.Validation
@@ -87,6 +86,11 @@ namespace AlviNia.Validation
             return c;
         }
     }
+
+    /// <summary>
+    /// A compiled XPath expression: takes the evaluation context and returns the sequence.
+    /// </summary>
+    internal delegate List<object> XFunc(EvalContext c);
 
     internal class LazyVar
     {

@@ -847,6 +847,26 @@ namespace EldeRia.EldeRia
                 // The output is always PNG whatever the extension of FileName.
                 return Conversions.ToInteger(comType.InvokeMember("SaveImageToFile", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { FileName }));
             }
+            public int SaveToFile(string OutputFileName)
+            {
+                return Conversions.ToInteger(comType.InvokeMember("SaveToFile", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { OutputFileName }));
+            }
+
+            public int SelectDocument(int DocumentID)
+            {
+                return Conversions.ToInteger(comType.InvokeMember("SelectDocument", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { DocumentID }));
+            }
+
+            public int SelectPage(int PageNumber)
+            {
+                return Conversions.ToInteger(comType.InvokeMember("SelectPage", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { PageNumber }));
+            }
+
+            public int SelectedDocument()
+            {
+                return Conversions.ToInteger(comType.InvokeMember("SelectedDocument", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[0]));
+            }
+
             /// <summary>
             /// Set a PDF append input object from the data in a variant
             /// </summary>

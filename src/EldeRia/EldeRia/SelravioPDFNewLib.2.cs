@@ -13,6 +13,14 @@ namespace EldeRia.EldeRia
 		private partial class PDFLibrary
 		{
 			/// <summary>
+			/// The new image becomes the selected one, ready for DrawImage; 0 when the data is no image.
+			/// </summary>
+			public int AddImageFromVariant(byte[] Source, int Options)
+			{
+				return Conversions.ToInteger(comType.InvokeMember("AddImageFromVariant", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[2] { Source, Options }));
+			}
+
+			/// <summary>
 			/// Forwards to the component's AddPageMatrix. Conversions.ToInteger turns a null return
 			/// into 0, so a missing result reads the same as a literal 0.
 			/// </summary>
@@ -273,6 +281,11 @@ namespace EldeRia.EldeRia
 				}));
 			}
 
+			public int CompressImages(int Compress)
+			{
+				return Conversions.ToInteger(comType.InvokeMember("CompressImages", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { Compress }));
+			}
+
 			public int ContentStreamCount()
 			{
 				// An empty array, not null, is passed for a call with no arguments.
@@ -315,6 +328,11 @@ namespace EldeRia.EldeRia
 					FileHandle,
 					PageRef
 				}));
+			}
+
+			public int DACloseFile(int FileHandle)
+			{
+				return Conversions.ToInteger(comType.InvokeMember("DACloseFile", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { FileHandle }));
 			}
 
 			public int DADrawCapturedPage(int FileHandle, int DACaptureID, int DestPageRef, double PntLeft, double PntBottom, double PntWidth, double PntHeight)

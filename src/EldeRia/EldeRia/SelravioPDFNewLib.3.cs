@@ -553,6 +553,22 @@ namespace EldeRia.EldeRia
                 return EncryptionAlgorithm;
             }
             /// <summary>
+            /// Text blocks of the selected page; the list ID is read with GetTextBlockCount/Text/Bound.
+            /// </summary>
+            public int ExtractPageTextBlocks(int ExtractOptions)
+            {
+                return Conversions.ToInteger(comType.InvokeMember("ExtractPageTextBlocks", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { ExtractOptions }));
+            }
+
+            /// <summary>
+            /// Index of the form field with that title, 0 when there is none.
+            /// </summary>
+            public int FindFormFieldByTitle(string Title)
+            {
+                return Conversions.ToInteger(comType.InvokeMember("FindFormFieldByTitle", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { Title }));
+            }
+
+            /// <summary>
             /// ActionType and Link are forwarded as strings. They are not validated or encoded
             /// here.
             /// </summary>

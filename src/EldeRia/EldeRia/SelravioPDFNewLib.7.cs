@@ -53,13 +53,18 @@ namespace EldeRia.EldeRia
 				return Conversions.ToInteger(comType.InvokeMember("TestTempPath", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[0]));
 			}
 
+			public int UnlockKey(string LicenseKey)
+			{
+				return Conversions.ToInteger(comType.InvokeMember("UnlockKey", BindingFlags.InvokeMethod, null, RuntimeHelpers.GetObjectValue(comObject), new object[1] { LicenseKey }));
+			}
+
 			/// <summary>
 			/// Signature of a COM server's exported DllGetClassObject, so a class factory can be
 			/// obtained from a loaded DLL without registry activation; StdCall matches the COM
 			/// export convention.
 			/// </summary>
 			[UnmanagedFunctionPointer(CallingConvention.StdCall)]
-			private delegate int DllGetClassObjectDelegate(ref Guid rclsid, ref Guid riid, [MarshalAs(UnmanagedType.IUnknown)] ref object ppv);
+			private delegate int DllGetClassObjectDelegate(ref Guid rclsid, ref Guid riid, [MarshalAs(UnmanagedType.IUnknown)] out object ppv);
 
 			/// <summary>
 			/// IUnknown-based declaration of the standard COM IClassFactory interface; the GUID
@@ -75,7 +80,7 @@ namespace EldeRia.EldeRia
 				/// for a negative value themselves.
 				/// </summary>
 				[MethodImpl(MethodImplOptions.PreserveSig)]
-				int CreateInstance([MarshalAs(UnmanagedType.IUnknown)] object pUnkOuter, ref Guid riid, [MarshalAs(UnmanagedType.IUnknown)] ref object ppvObject);
+				int CreateInstance([MarshalAs(UnmanagedType.IUnknown)] object pUnkOuter, ref Guid riid, [MarshalAs(UnmanagedType.IUnknown)] out object ppvObject);
 
 				[MethodImpl(MethodImplOptions.PreserveSig)]
 				int LockServer(bool fLock);

@@ -6,14 +6,13 @@ using System.Text.RegularExpressions;
 using EldeRia.SelravioBurg;
 using EldeRia.SelravioBurg.CAdES;
 using EldeRia.SelravioOwnInternal;
+using SelravioCrypto.Helper;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
-using Gma.QrCodeNet.Encoding;
-using Gma.QrCodeNet.Encoding.Windows.Render;
+using QRCoder;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using EldeRia.SelravioClone;
 
 namespace EldeRia.EldeRia
 {
@@ -67,6 +66,82 @@ namespace EldeRia.EldeRia
         private static readonly object SignLicenseLock = RuntimeHelpers.GetObjectValue(new object());
 
         private static readonly object NormalizeLock = RuntimeHelpers.GetObjectValue(new object());
+
+        /// <summary>
+        /// Loads the engine with the licence key and, when a PDF is named, opens it (read into
+        /// TempPDFData first with LoadIntoMemory); LastloadedFileID is its document, else -1.
+        /// </summary>
+        public SelravioPDFNewLib(string PDFFile, string Password, string LicenseKey, bool IsPDFA, bool LoadIntoMemory)
+        {
+            this.IsPDFA = IsPDFA;
+            LastloadedFileID = -1;
+            pdf = new PDFLibrary();
+            pdf.LoadLib("", LicenseKey);
+            if (!string.IsNullOrEmpty(PDFFile) && DoesFileExist(PDFFile))
+            {
+                LastDocumentPath = PDFFile;
+                LastPassword = Password;
+                if (LoadIntoMemory)
+                {
+                    TempPDFData = File.ReadAllBytes(PDFFile);
+                    DocumentLoaded = pdf.LoadFromVariant(TempPDFData, Password) == 1;
+                }
+                else
+                {
+                    DocumentLoaded = pdf.LoadFromFile(PDFFile, Password) == 1;
+                }
+                if (DocumentLoaded)
+                {
+                    LastloadedFileID = pdf.SelectedDocument();
+                }
+            }
+        }
+
+        public class PDFTextBlock
+        {
+            public string TextContent;
+        }
+
+        public class PDFPage
+        {
+            public PDFTextBlock[] TextBlocks;
+        }
+
+        public class PDFDocument
+        {
+            public PDFPage[] PDFPages;
+        }
+
+        /// <summary>
+        /// The text blocks of every page of a PDF. When the PDF can't be opened, PDFPages stays
+        /// null and LastError tells why.
+        /// </summary>
+        public PDFDocument GetDocumentContent(ref string PDFPath, ref string Password)
+        {
+            PDFDocument document = new PDFDocument();
+            if (pdf.LoadFromFile(PDFPath, Password) != 1)
+            {
+                Last_Error = "Could not open " + PDFPath + " " + pdf.LastError;
+                return document;
+            }
+            int documentID = pdf.SelectedDocument();
+            int pageCount = pdf.PageCount();
+            document.PDFPages = new PDFPage[pageCount];
+            for (int pageNo = 1; pageNo <= pageCount; pageNo++)
+            {
+                pdf.SelectPage(pageNo);
+                int textBlocksID = pdf.ExtractPageTextBlocks(3);
+                PDFTextBlock[] blocks = new PDFTextBlock[pdf.GetTextBlockCount(textBlocksID)];
+                for (int blockIndex = 1; blockIndex <= blocks.Length; blockIndex++)
+                {
+                    blocks[blockIndex - 1] = new PDFTextBlock { TextContent = pdf.GetTextBlockText(textBlocksID, blockIndex) };
+                }
+                pdf.ReleaseTextBlocks(textBlocksID);
+                document.PDFPages[pageNo - 1] = new PDFPage { TextBlocks = blocks };
+            }
+            pdf.RemoveDocument(documentID);
+            return document;
+        }
 
         public void SelectPage(ref int PageNo)
         {
@@ -312,6 +387,11 @@ namespace EldeRia.EldeRia
             return result;
         }
 
+        public int get_FormFieldID(string title)
+        {
+            return pdf.FindFormFieldByTitle(title);
+        }
+
         public int get_Form_Field_ID_by_Title(string title)
         {
             int formFieldID = get_FormFieldID(title);
@@ -324,15 +404,13 @@ namespace EldeRia.EldeRia
             byte[] result = new byte[0];
             try
             {
-                // The requested size is always overridden, so every QR code is rendered 4096
-                // pixels square with no quiet zone, at error correction level H.
+                // The requested size is always overridden, so every QR code is rendered up to 4096
+                // pixels square (whole pixels per module) with no quiet zone, at error correction level H.
                 image_size = 4096;
-                FixedCodeSize sizingOption = new FixedCodeSize(image_size, QuietZoneModules.Zero);
-                QrCode qrCode = new QrEncoder(ErrorCorrectionLevel.H).Encode(content);
-                GraphicsRenderer graphicsRenderer = new GraphicsRenderer(sizingOption, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                MemoryStream memoryStream = new MemoryStream();
-                graphicsRenderer.WriteToStream(qrCode.Matrix, System.Drawing.Imaging.ImageFormat.Png, memoryStream);
-                result = memoryStream.ToArray();
+                QRCodeData qrCode = new QRCodeGenerator().CreateQrCode(content, QRCodeGenerator.ECCLevel.H);
+                // The module matrix holds a quiet zone of four modules on each side.
+                int pixelsPerModule = Math.Max(1, image_size / (qrCode.ModuleMatrix.Count - 8));
+                result = new PngByteQRCode(qrCode).GetGraphic(pixelsPerModule, false);
             }
             catch (Exception ex)
             {
@@ -681,6 +759,14 @@ namespace EldeRia.EldeRia
             }
         }
 
+        public enum HashType
+        {
+            SHA1,
+            SHA256,
+            SHA384,
+            SHA512
+        }
+
         public string ByteArrayToHash(byte[] input, HashType hashType)
         {
             byte[] hashBytes;
@@ -767,25 +853,25 @@ namespace EldeRia.EldeRia
                         case 1:
                         {
                             string loginLog = "";
-                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.alg_sha1, TSA_PFX_password, "", ref loginLog);
+                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.SHA1, "", TSA_PFX_password, ref loginLog);
                             break;
                         }
                         case 256:
                         {
                             string loginLog = "";
-                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.alg_sha256, TSA_PFX_password, "", ref loginLog);
+                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.SHA256, "", TSA_PFX_password, ref loginLog);
                             break;
                         }
                         case 384:
                         {
                             string loginLog = "";
-                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.alg_sha384, TSA_PFX_password, "", ref loginLog);
+                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.SHA384, "", TSA_PFX_password, ref loginLog);
                             break;
                         }
                         case 512:
                         {
                             string loginLog = "";
-                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.alg_sha512, TSA_PFX_password, "", ref loginLog);
+                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.SHA512, "", TSA_PFX_password, ref loginLog);
                             break;
                         }
                         // This branch is never reached, because HashBytes is normalised to one of
@@ -793,7 +879,7 @@ namespace EldeRia.EldeRia
                         default:
                         {
                             string loginLog = "";
-                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.alg_sha256, TSA_PFX_password, "", ref loginLog);
+                            stampedData = cadesSignature.TimeStampExistingPKCS7_CMS(cmsData, TSA_PFX_Path, HashAlgorithm.SHA256, "", TSA_PFX_password, ref loginLog);
                             break;
                         }
                     }

@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Runtime.InteropServices;
 using EldeRia.EldeRia;
-using EldeRia.IxrolioPdfViewer;
 using Microsoft.VisualBasic;
 namespace EldeRia.EldeRia
 {
@@ -400,6 +399,44 @@ namespace EldeRia.EldeRia
 
 		}
 
+		public enum HashTypes
+		{
+			SHA1,
+			SHA256,
+			SHA384,
+			SHA512
+		}
+
+		/// <summary>
+		/// Plain detached PKCS#7 (SignedCms) over Data with the certificate's key and a signing
+		/// time, for the path that does not go through Burg.
+		/// </summary>
+		private byte[] SignDataNew(ref byte[] Data, ref System.Security.Cryptography.X509Certificates.X509Certificate2 x509Cert, HashTypes SignatureHashtype)
+		{
+			string digestOid;
+			switch (SignatureHashtype)
+			{
+				case HashTypes.SHA1:
+					digestOid = "1.3.14.3.2.26";
+					break;
+				case HashTypes.SHA384:
+					digestOid = "2.16.840.1.101.3.4.2.2";
+					break;
+				case HashTypes.SHA512:
+					digestOid = "2.16.840.1.101.3.4.2.3";
+					break;
+				default:
+					digestOid = "2.16.840.1.101.3.4.2.1";
+					break;
+			}
+			var signedCms = new System.Security.Cryptography.Pkcs.SignedCms(new System.Security.Cryptography.Pkcs.ContentInfo(Data), true);
+			var signer = new System.Security.Cryptography.Pkcs.CmsSigner(x509Cert);
+			signer.DigestAlgorithm = new System.Security.Cryptography.Oid(digestOid);
+			signer.SignedAttributes.Add(new System.Security.Cryptography.Pkcs.Pkcs9SigningTime());
+			signedCms.ComputeSignature(signer, true);
+			return signedCms.Encode();
+		}
+
 		public string LastError
 		{
 			get
@@ -734,6 +771,31 @@ namespace EldeRia.EldeRia
 				return result;
 			}
 
+			/// <summary>
+			/// Makes the engine once and unlocks it. The native engine of the embedded DLLs can't be
+			/// had (and Mono has no COM), so the engine is the managed stand-in Stubs.PdfEngine, which
+			/// answers the same calls by name; DLLPath is not used by it.
+			/// </summary>
+			private bool QA_LoadLibCore(string DLLPath, string LicenseKey)
+			{
+				try
+				{
+					if (comObject == null)
+					{
+						comObject = new Stubs.PdfEngine();
+						comType = comObject.GetType();
+					}
+					LicKey = LicenseKey;
+					Licensed = UnlockKey(L1 + L2 + L3 + L4) == 1;
+					return true;
+				}
+				catch (Exception ex)
+				{
+					Last_Error = ex.Message;
+					return false;
+				}
+			}
+
 			private void QA_TrackEngine(object engine)
 			{
 				try
@@ -846,6 +908,184 @@ namespace EldeRia.EldeRia
 					Exception exQA6 = exc6;
 				}
 			}
+		}
+	}
+	/// <summary>
+	/// CAdES signing through SelravioBurg's CadesSignature: a detached signature over Data, with
+	/// a time stamp from TSAURL when one is given.
+	/// </summary>
+	internal static class Burg
+	{
+		public static byte[] CAdESSign(ref System.Security.Cryptography.X509Certificates.X509Certificate2 x509Cert, byte[] Data, string TSAURL, global::EldeRia.SelravioBurg.HashAlgorithm HashAlgorithm, global::EldeRia.SelravioBurg.SignatureStandard SignatureStandard, string DocumentName, string DocumentDescription, ref string LastError, bool IncludeCRL = false, string TokenPIN = "")
+		{
+			var cs = new global::EldeRia.SelravioBurg.CAdES.CadesSignature();
+			cs.DigitalSignatureCertificate = x509Cert;
+			cs.HashAlgorithm = HashAlgorithm;
+			cs.SignatureStandard = SignatureStandard;
+			if (!string.IsNullOrEmpty(TSAURL))
+			{
+				cs.TimeStamping.ServerUrl = TSAURL;
+				cs.TimeStamping.HashAlgorithm = HashAlgorithm;
+			}
+			return cs.ApplyDigitalSignature(Data, DocumentName, DocumentDescription, ref LastError, IncludeCRL, false, TokenPIN);
+		}
+	}
+
+	/// <summary>
+	/// DER helpers that take a PKCS#7 apart and put it together again around a time-stamp token.
+	/// An element is tag, length (short or long form) and contents.
+	/// </summary>
+	internal static class asn
+	{
+		public enum Header_Byte : byte
+		{
+			objectIdentifier = 0x06,
+			sequence = 0x30,
+			context = 0xA0
+		}
+
+		/// <summary>OID 1.2.840.113549.1.9.16.2.14 (id-aa-timeStampToken), DER encoded.</summary>
+		public static readonly byte[] TimeStampTokenOID = { 0x06, 0x0B, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x09, 0x10, 0x02, 0x0E };
+
+		/// <summary>OID 1.2.840.113549.1.7.2 (signedData), DER encoded.</summary>
+		public static readonly byte[] SignedDataOID = { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x07, 0x02 };
+
+		/// <summary>Start of the contents and their length for the element at offset.</summary>
+		private static int ReadHeader(byte[] Data, int offset, out int length)
+		{
+			int lengthByte = Data[offset + 1];
+			int start = offset + 2;
+			length = lengthByte;
+			if (lengthByte > 0x80)
+			{
+				length = 0;
+				for (int i = 0; i < lengthByte - 0x80; i++)
+				{
+					length = length * 256 + Data[start + i];
+				}
+				start += lengthByte - 0x80;
+			}
+			return start;
+		}
+
+		private static List<byte[]> Elements(byte[] Data)
+		{
+			var elements = new List<byte[]>();
+			int offset = 0;
+			while (offset < Data.Length)
+			{
+				int length;
+				int end = ReadHeader(Data, offset, out length) + length;
+				elements.Add(Sub(Data, offset, end - offset));
+				offset = end;
+			}
+			return elements;
+		}
+
+		private static byte[] Sub(byte[] Data, int offset, int count)
+		{
+			byte[] part = new byte[count];
+			Array.Copy(Data, offset, part, 0, count);
+			return part;
+		}
+
+		/// <summary>
+		/// Takes off the first element's capsule when it has the given tag: a SEQUENCE or context
+		/// element gives its contents, an OID is dropped with what follows it given back. With
+		/// ReturnCapsule the element itself is given. Another tag gives an empty array.
+		/// </summary>
+		public static byte[] StripOffCapsule(ref byte[] Data, Header_Byte Header, bool ReturnCapsule)
+		{
+			if (Data == null || Data.Length < 2 || Data[0] != (byte)Header)
+			{
+				return new byte[0];
+			}
+			int length;
+			int start = ReadHeader(Data, 0, out length);
+			if (ReturnCapsule)
+			{
+				return Sub(Data, 0, start + length);
+			}
+			if (Header == Header_Byte.objectIdentifier)
+			{
+				return Sub(Data, start + length, Data.Length - start - length);
+			}
+			return Sub(Data, start, length);
+		}
+
+		/// <summary>The last element of a run of elements, capsule included.</summary>
+		public static byte[] GetLoastBlock(ref byte[] Data)
+		{
+			var elements = Elements(Data);
+			return elements.Count == 0 ? new byte[0] : elements[elements.Count - 1];
+		}
+
+		/// <summary>
+		/// The signature value (encryptedDigest) of the first SignerInfo of a SignedData body.
+		/// </summary>
+		public static byte[] Get_RSAEncryptionBlock(ref byte[] SignedDataBody)
+		{
+			byte[] signerInfos = GetLoastBlock(ref SignedDataBody);
+			int length;
+			byte[] signerInfo = Elements(Sub(signerInfos, ReadHeader(signerInfos, 0, out length), length))[0];
+			foreach (byte[] element in Elements(Sub(signerInfo, ReadHeader(signerInfo, 0, out length), length)))
+			{
+				if (element[0] == 0x04)
+				{
+					int start = ReadHeader(element, 0, out length);
+					return Sub(element, start, length);
+				}
+			}
+			return new byte[0];
+		}
+
+		/// <summary>
+		/// Splits a SignedData body into everything before its SignerInfos set and the contents of
+		/// its one SignerInfo. False unless there is exactly one signer.
+		/// </summary>
+		public static bool SplitPKCS7(ref byte[] SignedDataBody, ref byte[] BasicPart, ref byte[] SignerInfoContents)
+		{
+			var elements = Elements(SignedDataBody);
+			byte[] signerInfos = elements[elements.Count - 1];
+			int length;
+			var signers = Elements(Sub(signerInfos, ReadHeader(signerInfos, 0, out length), length));
+			if (signerInfos[0] != 0x31 || signers.Count != 1)
+			{
+				return false;
+			}
+			BasicPart = Sub(SignedDataBody, 0, SignedDataBody.Length - signerInfos.Length);
+			SignerInfoContents = Sub(signers[0], ReadHeader(signers[0], 0, out length), length);
+			return true;
+		}
+
+		/// <summary>Wraps Data in an element with the given tag.</summary>
+		public static void Encapsule(ref byte[] Data, int Tag)
+		{
+			var header = new List<byte> { (byte)Tag };
+			if (Data.Length < 0x80)
+			{
+				header.Add((byte)Data.Length);
+			}
+			else
+			{
+				var lengthBytes = new List<byte>();
+				for (int n = Data.Length; n > 0; n >>= 8)
+				{
+					lengthBytes.Insert(0, (byte)(n & 0xFF));
+				}
+				header.Add((byte)(0x80 + lengthBytes.Count));
+				header.AddRange(lengthBytes);
+			}
+			PreAddData(ref Data, header.ToArray());
+		}
+
+		/// <summary>Puts Prefix in front of Data.</summary>
+		public static void PreAddData(ref byte[] Data, byte[] Prefix)
+		{
+			byte[] joined = new byte[Prefix.Length + Data.Length];
+			Array.Copy(Prefix, joined, Prefix.Length);
+			Array.Copy(Data, 0, joined, Prefix.Length, Data.Length);
+			Data = joined;
 		}
 	}
 }

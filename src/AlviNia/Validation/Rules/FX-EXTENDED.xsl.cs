@@ -1,7 +1,6 @@
 using System;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using System.Xml.Xsl.Runtime;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 namespace AlviNia.Validation.Rules

@@ -5,9 +5,6 @@ namespace AlviNia.Validation.Rules
   using System;
   using System.Xml.XPath;
   using System.Xml.Schema;
-  using Saxon.Api;
-  using Schematron;
-  using Microsoft.CSharp.RuntimeBinder;
   
   
   internal partial class FX_EXTENDED : CompiledRuleSet {

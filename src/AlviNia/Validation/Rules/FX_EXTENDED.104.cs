@@ -7,7 +7,7 @@ namespace AlviNia.Validation.Rules
 		internal sealed partial class ft
 		{
 			[System.Runtime.CompilerServices.SpecialName]
-			internal List<object> ExportTaxRule(EvalContext context)
+			internal List<object> wzw(EvalContext context)
 			{
 				// Rule: if a tax with category "G" appears anywhere, the header must carry one,
 				// and so must a detail line, a CategoryTradeTax or an AppliedTradeTax. A document
@@ -158,7 +158,7 @@ namespace AlviNia.Validation.Rules
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
 			}
 			[System.Runtime.CompilerServices.SpecialName]
-			internal List<object> OutOfScopeTaxRule(EvalContext context)
+			internal List<object> xah(EvalContext context)
 			{
 				// This is the same rule with category "O" in place of "G". It keeps the same order
 				// of checks and the same pass on a document with no "O" tax.

@@ -5,11 +5,10 @@ namespace AlviNia.Validation.Rules {
     using System.Xml.Xsl;
     using System.Linq;
     using System.Resources;
-    using System.Xml.Xsl.Runtime;
     using System.ComponentModel.Design;
     
     
-    internal partial class FX_EXTENDED : AlviNia.Validation.Rules.CompiledRuleSet {
+    internal partial class FX_EXTENDED : CompiledRuleSet {
         
         internal sealed partial class ft {
 
@@ -179,20 +178,20 @@ namespace AlviNia.Validation.Rules {
                     string clTest;
                     string clName;
                     string clNamespace;
-                    AlviNia.Validation.Rules.XFunc[] clPredicates;
-                    AlviNia.Validation.Rules.XFunc[] clTarget;
+                    XFunc[] clPredicates;
+                    XFunc[] clTarget;
                     int clIndex;
-                    AlviNia.Validation.Rules.XFunc clPredicate;
+                    XFunc clPredicate;
                     System.Collections.Generic.List<object> codeLists;
                     EvalContext enumContext;
                     string enumAxis;
                     string enumTest;
                     string enumName;
                     string enumNamespace;
-                    AlviNia.Validation.Rules.XFunc[] enumPredicates;
-                    AlviNia.Validation.Rules.XFunc[] enumTarget;
+                    XFunc[] enumPredicates;
+                    XFunc[] enumTarget;
                     int enumIndex;
-                    AlviNia.Validation.Rules.XFunc enumPredicate;
+                    XFunc enumPredicate;
                     System.Collections.Generic.List<object> enumerations;
                     // The code list file is opened by a relative name through the document
                     // function, so the file has to be reachable from wherever the context resolves
@@ -208,11 +207,11 @@ namespace AlviNia.Validation.Rules {
                     // This is a one-slot predicate array holding the filter [@id = 11] that is
                     // applied to each cl child of codedb. clPredicates and clTarget are the same
                     // array, so writing through clTarget fills the array that RT.Axis receives.
-                    AlviNia.Validation.Rules.XFunc[] clArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] clArray = new XFunc[1];
                     clPredicates = clArray;
                     clTarget = clPredicates;
                     clIndex = 0;
-                    AlviNia.Validation.Rules.XFunc clCached;
+                    XFunc clCached;
                     // The predicate delegate is built once and kept in the static field rew, so
                     // later calls reuse it. Two threads may both see null and each create one;
                     // either delegate does the same thing, so that race is harmless.
@@ -220,7 +219,7 @@ namespace AlviNia.Validation.Rules {
                         clCached = ft.@rew;
                     }
                     else {
-                        clCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycm);
+                        clCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycm);
                         ft.@rew = clCached;
                     }
                     clPredicate = clCached;
@@ -236,17 +235,17 @@ namespace AlviNia.Validation.Rules {
                     // This is the second filter, [@value = $codeValue11], applied to the
                     // enumeration children of the selected lists. It uses its own array, so the cl
                     // predicate is not overwritten.
-                    AlviNia.Validation.Rules.XFunc[] enumArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] enumArray = new XFunc[1];
                     enumPredicates = enumArray;
                     enumTarget = enumPredicates;
                     enumIndex = 0;
-                    AlviNia.Validation.Rules.XFunc enumCached;
+                    XFunc enumCached;
                     // Same lazy static cache as above, in field rex, for the value predicate.
                     if ((ft.@rex != null)) {
                         enumCached = ft.@rex;
                     }
                     else {
-                        enumCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycn);
+                        enumCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycn);
                         ft.@rex = enumCached;
                     }
                     enumPredicate = enumCached;
@@ -345,20 +344,20 @@ namespace AlviNia.Validation.Rules {
                     string clTest;
                     string clName;
                     string clNamespace;
-                    AlviNia.Validation.Rules.XFunc[] clPredicates;
-                    AlviNia.Validation.Rules.XFunc[] clTarget;
+                    XFunc[] clPredicates;
+                    XFunc[] clTarget;
                     int clIndex;
-                    AlviNia.Validation.Rules.XFunc clPredicate;
+                    XFunc clPredicate;
                     System.Collections.Generic.List<object> codeLists;
                     EvalContext enumContext;
                     string enumAxis;
                     string enumTest;
                     string enumName;
                     string enumNamespace;
-                    AlviNia.Validation.Rules.XFunc[] enumPredicates;
-                    AlviNia.Validation.Rules.XFunc[] enumTarget;
+                    XFunc[] enumPredicates;
+                    XFunc[] enumTarget;
                     int enumIndex;
-                    AlviNia.Validation.Rules.XFunc enumPredicate;
+                    XFunc enumPredicate;
                     System.Collections.Generic.List<object> enumerations;
                     // The code list file is loaded by the same relative name. A missing file makes
                     // every non-empty value fail.
@@ -369,17 +368,17 @@ namespace AlviNia.Validation.Rules {
                     clTest = "name";
                     clName = "cl";
                     clNamespace = "";
-                    AlviNia.Validation.Rules.XFunc[] clArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] clArray = new XFunc[1];
                     clPredicates = clArray;
                     clTarget = clPredicates;
                     clIndex = 0;
-                    AlviNia.Validation.Rules.XFunc clCached;
+                    XFunc clCached;
                     // Lazy static cache in field rfg for the [@id = 10] predicate on cl.
                     if ((ft.@rfg != null)) {
                         clCached = ft.@rfg;
                     }
                     else {
-                        clCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycw);
+                        clCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycw);
                         ft.@rfg = clCached;
                     }
                     clPredicate = clCached;
@@ -390,18 +389,18 @@ namespace AlviNia.Validation.Rules {
                     enumTest = "name";
                     enumName = "enumeration";
                     enumNamespace = "";
-                    AlviNia.Validation.Rules.XFunc[] enumArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] enumArray = new XFunc[1];
                     enumPredicates = enumArray;
                     enumTarget = enumPredicates;
                     enumIndex = 0;
-                    AlviNia.Validation.Rules.XFunc enumCached;
+                    XFunc enumCached;
                     // Lazy static cache in field rfh for the [@value = $codeValue10] predicate on
                     // enumeration.
                     if ((ft.@rfh != null)) {
                         enumCached = ft.@rfh;
                     }
                     else {
-                        enumCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycx);
+                        enumCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ycx);
                         ft.@rfh = enumCached;
                     }
                     enumPredicate = enumCached;
@@ -477,20 +476,20 @@ namespace AlviNia.Validation.Rules {
                     string clTest;
                     string clName;
                     string clNamespace;
-                    AlviNia.Validation.Rules.XFunc[] clPredicates;
-                    AlviNia.Validation.Rules.XFunc[] clTarget;
+                    XFunc[] clPredicates;
+                    XFunc[] clTarget;
                     int clIndex;
-                    AlviNia.Validation.Rules.XFunc clPredicate;
+                    XFunc clPredicate;
                     System.Collections.Generic.List<object> codeLists;
                     EvalContext enumContext;
                     string enumAxis;
                     string enumTest;
                     string enumName;
                     string enumNamespace;
-                    AlviNia.Validation.Rules.XFunc[] enumPredicates;
-                    AlviNia.Validation.Rules.XFunc[] enumTarget;
+                    XFunc[] enumPredicates;
+                    XFunc[] enumTarget;
                     int enumIndex;
-                    AlviNia.Validation.Rules.XFunc enumPredicate;
+                    XFunc enumPredicate;
                     System.Collections.Generic.List<object> enumerations;
                     codeDb = RT.Axis(RT.Filter(RT.Call(c2412, "document", new System.Collections.Generic.List<object>[] {
                                     RT.S("FACTUR-X_EXTENDED_codedb.xml")}), c2412, null), c2412, "child", "name", "codedb", "", null);
@@ -499,17 +498,17 @@ namespace AlviNia.Validation.Rules {
                     clTest = "name";
                     clName = "cl";
                     clNamespace = "";
-                    AlviNia.Validation.Rules.XFunc[] clArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] clArray = new XFunc[1];
                     clPredicates = clArray;
                     clTarget = clPredicates;
                     clIndex = 0;
-                    AlviNia.Validation.Rules.XFunc clCached;
+                    XFunc clCached;
                     // Lazy static cache in field rfo for the [@id = 12] predicate.
                     if ((ft.@rfo != null)) {
                         clCached = ft.@rfo;
                     }
                     else {
-                        clCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@yde);
+                        clCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@yde);
                         ft.@rfo = clCached;
                     }
                     clPredicate = clCached;
@@ -520,17 +519,17 @@ namespace AlviNia.Validation.Rules {
                     enumTest = "name";
                     enumName = "enumeration";
                     enumNamespace = "";
-                    AlviNia.Validation.Rules.XFunc[] enumArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] enumArray = new XFunc[1];
                     enumPredicates = enumArray;
                     enumTarget = enumPredicates;
                     enumIndex = 0;
-                    AlviNia.Validation.Rules.XFunc enumCached;
+                    XFunc enumCached;
                     // Lazy static cache in field rfp for the [@value = $codeValue12] predicate.
                     if ((ft.@rfp != null)) {
                         enumCached = ft.@rfp;
                     }
                     else {
-                        enumCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ydf);
+                        enumCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ydf);
                         ft.@rfp = enumCached;
                     }
                     enumPredicate = enumCached;
@@ -608,20 +607,20 @@ namespace AlviNia.Validation.Rules {
                     string clTest;
                     string clName;
                     string clNamespace;
-                    AlviNia.Validation.Rules.XFunc[] clPredicates;
-                    AlviNia.Validation.Rules.XFunc[] clTarget;
+                    XFunc[] clPredicates;
+                    XFunc[] clTarget;
                     int clIndex;
-                    AlviNia.Validation.Rules.XFunc clPredicate;
+                    XFunc clPredicate;
                     System.Collections.Generic.List<object> codeLists;
                     EvalContext enumContext;
                     string enumAxis;
                     string enumTest;
                     string enumName;
                     string enumNamespace;
-                    AlviNia.Validation.Rules.XFunc[] enumPredicates;
-                    AlviNia.Validation.Rules.XFunc[] enumTarget;
+                    XFunc[] enumPredicates;
+                    XFunc[] enumTarget;
                     int enumIndex;
-                    AlviNia.Validation.Rules.XFunc enumPredicate;
+                    XFunc enumPredicate;
                     System.Collections.Generic.List<object> enumerations;
                     codeDb = RT.Axis(RT.Filter(RT.Call(c2420, "document", new System.Collections.Generic.List<object>[] {
                                     RT.S("FACTUR-X_EXTENDED_codedb.xml")}), c2420, null), c2420, "child", "name", "codedb", "", null);
@@ -630,17 +629,17 @@ namespace AlviNia.Validation.Rules {
                     clTest = "name";
                     clName = "cl";
                     clNamespace = "";
-                    AlviNia.Validation.Rules.XFunc[] clArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] clArray = new XFunc[1];
                     clPredicates = clArray;
                     clTarget = clPredicates;
                     clIndex = 0;
-                    AlviNia.Validation.Rules.XFunc clCached;
+                    XFunc clCached;
                     // Lazy static cache in field rfw for the [@id = 10] predicate.
                     if ((ft.@rfw != null)) {
                         clCached = ft.@rfw;
                     }
                     else {
-                        clCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ydm);
+                        clCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ydm);
                         ft.@rfw = clCached;
                     }
                     clPredicate = clCached;
@@ -651,17 +650,17 @@ namespace AlviNia.Validation.Rules {
                     enumTest = "name";
                     enumName = "enumeration";
                     enumNamespace = "";
-                    AlviNia.Validation.Rules.XFunc[] enumArray = new AlviNia.Validation.Rules.XFunc[1];
+                    XFunc[] enumArray = new XFunc[1];
                     enumPredicates = enumArray;
                     enumTarget = enumPredicates;
                     enumIndex = 0;
-                    AlviNia.Validation.Rules.XFunc enumCached;
+                    XFunc enumCached;
                     // Lazy static cache in field rfx for the [@value = $codeValue10] predicate.
                     if ((ft.@rfx != null)) {
                         enumCached = ft.@rfx;
                     }
                     else {
-                        enumCached = new AlviNia.Validation.Rules.XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ydn);
+                        enumCached = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.@ydn);
                         ft.@rfx = enumCached;
                     }
                     enumPredicate = enumCached;

@@ -1,6 +1,5 @@
 namespace AlviNia.Validation.Rules
 {
-    using Sch;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -8,7 +8,7 @@ namespace AlviNia.Validation.Rules
         internal sealed partial class ft
         {
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yoy(StructureFuncs.EvalContext context)
+            internal List<object> yoy(EvalContext context)
             {
                 // Holds only when the context element has exactly one CompleteNumber child. Both
                 // zero and two or more fail.
@@ -19,7 +19,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yoz(StructureFuncs.EvalContext context)
+            internal List<object> yoz(EvalContext context)
             {
                 // Selects URIID under the ship-to party's contact telephone. The union with an
                 // empty sequence keeps the result a node sequence that is empty when the path is
@@ -32,7 +32,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypa(StructureFuncs.EvalContext context)
+            internal List<object> ypa(EvalContext context)
             {
                 // This always yields true, so any Description node passes. The rule only serves to
                 // select the nodes.
@@ -42,7 +42,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypb(StructureFuncs.EvalContext context)
+            internal List<object> ypb(EvalContext context)
             {
                 // Selects the ship-to party's Description elements. When there are none, the
                 // result is empty.
@@ -54,7 +54,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypc(StructureFuncs.EvalContext context)
+            internal List<object> ypc(EvalContext context)
             {
                 // Always true, so any GlobalID passes this rule.
                 return RT.Call(context, "true", new List<object>[]
@@ -63,7 +63,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypd(StructureFuncs.EvalContext context)
+            internal List<object> ypd(EvalContext context)
             {
                 // Selects the ship-to party's GlobalID elements, whose schemeID attribute is read
                 // by ype and ypf.
@@ -75,7 +75,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ype(StructureFuncs.EvalContext context)
+            internal List<object> ype(EvalContext context)
             {
                 // Reads the context node's schemeID attribute with no namespace. The result is
                 // empty when the attribute is absent.
@@ -83,13 +83,13 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypf(StructureFuncs.EvalContext context)
+            internal List<object> ypf(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypg(StructureFuncs.EvalContext context)
+            internal List<object> ypg(EvalContext context)
             {
                 // Holds when codeValue11 is empty, so an absent or blank code passes here and only
                 // a non-empty code is looked up. Otherwise the code must equal the value attribute
@@ -113,7 +113,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yph(StructureFuncs.EvalContext context)
+            internal List<object> yph(EvalContext context)
             {
                 // Filter for the cl entry used by the codeValue11 lookup. The id attribute is
                 // compared with the number 11, not the string "11", so a non-numeric id will not
@@ -122,7 +122,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypi(StructureFuncs.EvalContext context)
+            internal List<object> ypi(EvalContext context)
             {
                 // Filter for the enumeration entries: the value attribute must equal codeValue11
                 // exactly. No case folding or trimming is applied here.
@@ -130,7 +130,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypj(StructureFuncs.EvalContext context)
+            internal List<object> ypj(EvalContext context)
             {
                 // Selects the ship-to party's ID elements, whose schemeID attribute is read by
                 // ypk.
@@ -142,13 +142,13 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypk(StructureFuncs.EvalContext context)
+            internal List<object> ypk(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypl(StructureFuncs.EvalContext context)
+            internal List<object> ypl(EvalContext context)
             {
                 // Selects the ship-to party's PostalTradeAddress, the context for the CountryID
                 // and CountrySubDivisionName counts.
@@ -160,7 +160,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypm(StructureFuncs.EvalContext context)
+            internal List<object> ypm(EvalContext context)
             {
                 // Exactly one CountryID is required in the ship-to address. A missing one fails
                 // just like a duplicate.
@@ -171,7 +171,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypn(StructureFuncs.EvalContext context)
+            internal List<object> ypn(EvalContext context)
             {
                 // CountrySubDivisionName is optional, but more than one fails. Zero passes.
                 return RT.Cmp("<=", false, RT.Call(context, "count", new List<object>[]
@@ -181,7 +181,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypo(StructureFuncs.EvalContext context)
+            internal List<object> ypo(EvalContext context)
             {
                 // Selects the ship-to address CountryID. Its own value (ypp) is what is checked
                 // against the code list.
@@ -193,7 +193,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypp(StructureFuncs.EvalContext context)
+            internal List<object> ypp(EvalContext context)
             {
                 // Returns the context node itself, so the CountryID's own text is the value under
                 // test.
@@ -201,7 +201,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypq(StructureFuncs.EvalContext context)
+            internal List<object> ypq(EvalContext context)
             {
                 // Same code list lookup as the one for codeValue11, but against the cl entry with
                 // id 10 and the variable codeValue10. An empty codeValue10 passes without opening
@@ -222,21 +222,21 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypr(StructureFuncs.EvalContext context)
+            internal List<object> ypr(EvalContext context)
             {
                 // cl filter for the codeValue10 lookup. The id must equal 10.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(new System.Decimal(10L)));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yps(StructureFuncs.EvalContext context)
+            internal List<object> yps(EvalContext context)
             {
                 // The enumeration value must equal codeValue10.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue10"));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypt(StructureFuncs.EvalContext context)
+            internal List<object> ypt(EvalContext context)
             {
                 // Selects the ship-to address PostcodeCode, whose listID and listVersionID
                 // attributes are read by ypu and ypv.
@@ -248,7 +248,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypu(StructureFuncs.EvalContext context)
+            internal List<object> ypu(EvalContext context)
             {
                 // Reads listID from PostcodeCode. The result is empty when the attribute is
                 // absent.
@@ -256,14 +256,14 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypv(StructureFuncs.EvalContext context)
+            internal List<object> ypv(EvalContext context)
             {
                 // Reads listVersionID from PostcodeCode.
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "listVersionID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypw(StructureFuncs.EvalContext context)
+            internal List<object> ypw(EvalContext context)
             {
                 // Selects the ID under the ship-to party's SpecifiedLegalOrganization, whose
                 // schemeID is read by ypx.
@@ -275,13 +275,13 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypx(StructureFuncs.EvalContext context)
+            internal List<object> ypx(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypy(StructureFuncs.EvalContext context)
+            internal List<object> ypy(EvalContext context)
             {
                 // Code list lookup against cl id 12 with codeValue12. As with the others, an empty
                 // value is accepted before any lookup happens.
@@ -301,21 +301,21 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> ypz(StructureFuncs.EvalContext context)
+            internal List<object> ypz(EvalContext context)
             {
                 // cl filter for the codeValue12 lookup. The id must equal 12.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(new System.Decimal(12L)));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqa(StructureFuncs.EvalContext context)
+            internal List<object> yqa(EvalContext context)
             {
                 // The enumeration value must equal codeValue12.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue12"));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqb(StructureFuncs.EvalContext context)
+            internal List<object> yqb(EvalContext context)
             {
                 // Selects the postal address of the ship-to party's legal organisation. This is a
                 // different address from the party's own PostalTradeAddress.
@@ -327,7 +327,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqc(StructureFuncs.EvalContext context)
+            internal List<object> yqc(EvalContext context)
             {
                 // Exactly one CountryID is required in the legal organisation's address.
                 return RT.Cmp("=", false, RT.Call(context, "count", new List<object>[]
@@ -337,7 +337,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqd(StructureFuncs.EvalContext context)
+            internal List<object> yqd(EvalContext context)
             {
                 // At most one CountrySubDivisionName is allowed in the legal organisation's
                 // address.
@@ -348,7 +348,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqe(StructureFuncs.EvalContext context)
+            internal List<object> yqe(EvalContext context)
             {
                 // Selects the CountryID of the legal organisation's address. Its value (yqf) feeds
                 // the second id-10 lookup.
@@ -360,13 +360,13 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqf(StructureFuncs.EvalContext context)
+            internal List<object> yqf(EvalContext context)
             {
                 return RT.Dot(context);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqg(StructureFuncs.EvalContext context)
+            internal List<object> yqg(EvalContext context)
             {
                 // A second lookup against cl id 10 with codeValue10, using its own cached
                 // delegates (rsx and rsy) rather than sharing rsh and rsi. Keep both in step if
@@ -387,7 +387,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqh(StructureFuncs.EvalContext context)
+            internal List<object> yqh(EvalContext context)
             {
                 // cl filter for the second codeValue10 lookup. Its id must stay 10 to match the
                 // check that uses ypr.
@@ -395,14 +395,14 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqi(StructureFuncs.EvalContext context)
+            internal List<object> yqi(EvalContext context)
             {
                 // The enumeration value must equal codeValue10, the same condition as in yps.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue10"));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqj(StructureFuncs.EvalContext context)
+            internal List<object> yqj(EvalContext context)
             {
                 // Selects the legal organisation's PostcodeCode, whose listID and listVersionID
                 // are read by yqk and yql.
@@ -414,19 +414,19 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqk(StructureFuncs.EvalContext context)
+            internal List<object> yqk(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "listID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yql(StructureFuncs.EvalContext context)
+            internal List<object> yql(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "listVersionID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqm(StructureFuncs.EvalContext context)
+            internal List<object> yqm(EvalContext context)
             {
                 // Selects each SpecifiedTaxRegistration of the ship-to party. yqn then requires
                 // exactly one ID in each.
@@ -438,7 +438,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqn(StructureFuncs.EvalContext context)
+            internal List<object> yqn(EvalContext context)
             {
                 // Each tax registration must carry exactly one ID.
                 return RT.Cmp("=", false, RT.Call(context, "count", new List<object>[]
@@ -448,7 +448,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqo(StructureFuncs.EvalContext context)
+            internal List<object> yqo(EvalContext context)
             {
                 // Selects the tax registration ID elements, whose schemeID is read by yqp.
                 return RT.Union(new List<object>[]
@@ -459,13 +459,13 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqp(StructureFuncs.EvalContext context)
+            internal List<object> yqp(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqq(StructureFuncs.EvalContext context)
+            internal List<object> yqq(EvalContext context)
             {
                 // Selects the ship-to party's URIUniversalCommunication, the context for the URIID
                 // count.
@@ -477,7 +477,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqr(StructureFuncs.EvalContext context)
+            internal List<object> yqr(EvalContext context)
             {
                 // Each URIUniversalCommunication must carry exactly one URIID.
                 return RT.Cmp("=", false, RT.Call(context, "count", new List<object>[]
@@ -487,7 +487,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqs(StructureFuncs.EvalContext context)
+            internal List<object> yqs(EvalContext context)
             {
                 // Selects CompleteNumber under URIUniversalCommunication. It is paired with a
                 // check that always holds.
@@ -499,7 +499,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqt(StructureFuncs.EvalContext context)
+            internal List<object> yqt(EvalContext context)
             {
                 // Always true, so any CompleteNumber found under URIUniversalCommunication passes.
                 return RT.Call(context, "true", new List<object>[]
@@ -508,7 +508,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqu(StructureFuncs.EvalContext context)
+            internal List<object> yqu(EvalContext context)
             {
                 // Selects the URIID under URIUniversalCommunication, whose schemeID is read by yqv
                 // and yqw.
@@ -520,19 +520,19 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqv(StructureFuncs.EvalContext context)
+            internal List<object> yqv(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqw(StructureFuncs.EvalContext context)
+            internal List<object> yqw(EvalContext context)
             {
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqx(StructureFuncs.EvalContext context)
+            internal List<object> yqx(EvalContext context)
             {
                 // Code list lookup against cl id 13 with codeValue13. An empty value
                 // short-circuits to true, so the document call only runs for a non-empty code.
@@ -552,21 +552,21 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqy(StructureFuncs.EvalContext context)
+            internal List<object> yqy(EvalContext context)
             {
                 // cl filter for the codeValue13 lookup. The id must equal 13.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(new System.Decimal(13L)));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yqz(StructureFuncs.EvalContext context)
+            internal List<object> yqz(EvalContext context)
             {
                 // The enumeration value must equal codeValue13.
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue13"));
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yra(StructureFuncs.EvalContext context)
+            internal List<object> yra(EvalContext context)
             {
                 // Selects UltimateShipToTradeParty, the context for the ID and RoleCode counts.
                 return RT.Union(new List<object>[]
@@ -577,7 +577,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yrb(StructureFuncs.EvalContext context)
+            internal List<object> yrb(EvalContext context)
             {
                 // The ultimate ship-to party may have no ID, but never more than one.
                 return RT.Cmp("<=", false, RT.Call(context, "count", new List<object>[]
@@ -587,7 +587,7 @@ namespace AlviNia.Validation.Rules
             }
             
             [System.Runtime.CompilerServices.SpecialName]
-            internal List<object> yrc(StructureFuncs.EvalContext context)
+            internal List<object> yrc(EvalContext context)
             {
                 // RoleCode is optional for the ultimate ship-to party, with at most one allowed.
                 return RT.Cmp("<=", false, RT.Call(context, "count", new List<object>[]

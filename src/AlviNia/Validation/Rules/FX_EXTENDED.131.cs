@@ -3,13 +3,7 @@ namespace AlviNia.Validation.Rules {
     using System.Collections.Generic;
     using System.Xml.Schema;
     using System.Xml.Serialization;
-    using Altova.Xml;
-    using Altova.Types;
-    using Altova.Xslt;
-    using Altova.Xsd;
     
-    using RT=AltovaRuntime;
-    using xs=Altova.Xsd;
     internal partial class FX_EXTENDED : CompiledRuleSet {
         internal sealed partial class ft {
             /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.XPath;
 
-using CompiledRuleSet_1FA4C43518FD9AC78862DCF50A0F2C48BBA99A2219DB9A1A52C7E8CCA8E4F58B;
 
 namespace AlviNia.Validation.Rules {
 	internal partial class FX_EXTENDED : CompiledRuleSet {

@@ -7,7 +7,7 @@ namespace AlviNia.Validation.Rules
 	{
 		internal sealed partial class ft
 		{
-			internal System.Collections.Generic.List<object> TaxTotalAmountInTaxCurrencyAtMostOnce(EvalContext c3603)
+			internal System.Collections.Generic.List<object> zwz(EvalContext c3603)
 			{
 				{
 					// Passes when the current node has zero or one TaxTotalAmount child whose
@@ -16,7 +16,7 @@ namespace AlviNia.Validation.Rules
 					// once and cached in taf so repeated evaluations reuse the same delegate.
 					return RT.Cmp("<=", false, RT.Call(c3603, "count", new System.Collections.Generic.List<object>[] {
 					RT.Axis(RT.Dot(c3603), c3603, "child", "name", "TaxTotalAmount", "ram", new XFunc[] {
-					taf != null ? taf : taf = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.TaxTotalHasTaxCurrency)
+					taf != null ? taf : taf = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zxa)
 					})
 					}), RT.I(System.Decimal.One));
 				}
@@ -24,7 +24,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxTotalHasTaxCurrency(EvalContext c3604)
+			internal System.Collections.Generic.List<object> zxa(EvalContext c3604)
 			{
 				{
 					// Compares the currencyID attribute of this amount with the TaxCurrencyCode
@@ -37,7 +37,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> RoundingAmountAtMostOnce(EvalContext c3605)
+			internal System.Collections.Generic.List<object> zxb(EvalContext c3605)
 			{
 				{
 					// Zero or one RoundingAmount passes, so this element is optional.
@@ -49,7 +49,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> GrandTotalAmountExactlyOnce(EvalContext c3606)
+			internal System.Collections.Generic.List<object> zxc(EvalContext c3606)
 			{
 				{
 					// Exactly one GrandTotalAmount is required; a missing one fails as well as a
@@ -62,7 +62,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TotalPrepaidAmountAtMostOnce(EvalContext c3607)
+			internal System.Collections.Generic.List<object> zxd(EvalContext c3607)
 			{
 				{
 					// Zero or one TotalPrepaidAmount passes.
@@ -74,7 +74,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> DuePayableAmountExactlyOnce(EvalContext c3608)
+			internal System.Collections.Generic.List<object> zxe(EvalContext c3608)
 			{
 				{
 					// Exactly one DuePayableAmount is required, with zero or two both failing.
@@ -86,7 +86,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> AllowanceTotalAmountContext(EvalContext c3609)
+			internal System.Collections.Generic.List<object> zxf(EvalContext c3609)
 			{
 				{
 					// Every context method joins the fixed path with an empty sequence. An invoice
@@ -101,7 +101,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> AllowanceTotalAmountCurrencyId(EvalContext c3610)
+			internal System.Collections.Generic.List<object> zxg(EvalContext c3610)
 			{
 				{
 					// Returns the currencyID attribute of the current amount for the message or
@@ -112,7 +112,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> ChargeTotalAmountContext(EvalContext c3611)
+			internal System.Collections.Generic.List<object> zxh(EvalContext c3611)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -124,7 +124,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> ChargeTotalAmountCurrencyId(EvalContext c3612)
+			internal System.Collections.Generic.List<object> zxi(EvalContext c3612)
 			{
 				{
 					return RT.Axis(RT.Dot(c3612), c3612, "attribute", "name", "currencyID", "", null);
@@ -133,7 +133,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> DuePayableAmountContext(EvalContext c3613)
+			internal System.Collections.Generic.List<object> zxj(EvalContext c3613)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -145,7 +145,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> DuePayableAmountCurrencyId(EvalContext c3614)
+			internal System.Collections.Generic.List<object> zxk(EvalContext c3614)
 			{
 				{
 					return RT.Axis(RT.Dot(c3614), c3614, "attribute", "name", "currencyID", "", null);
@@ -154,7 +154,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> GrandTotalAmountContext(EvalContext c3615)
+			internal System.Collections.Generic.List<object> zxl(EvalContext c3615)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -166,7 +166,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> GrandTotalAmountCurrencyId(EvalContext c3616)
+			internal System.Collections.Generic.List<object> zxm(EvalContext c3616)
 			{
 				{
 					return RT.Axis(RT.Dot(c3616), c3616, "attribute", "name", "currencyID", "", null);
@@ -175,7 +175,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> LineTotalAmountContext(EvalContext c3617)
+			internal System.Collections.Generic.List<object> zxn(EvalContext c3617)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -187,7 +187,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> LineTotalAmountCurrencyId(EvalContext c3618)
+			internal System.Collections.Generic.List<object> zxo(EvalContext c3618)
 			{
 				{
 					return RT.Axis(RT.Dot(c3618), c3618, "attribute", "name", "currencyID", "", null);
@@ -196,7 +196,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> RoundingAmountContext(EvalContext c3619)
+			internal System.Collections.Generic.List<object> zxp(EvalContext c3619)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -208,7 +208,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> RoundingAmountCurrencyId(EvalContext c3620)
+			internal System.Collections.Generic.List<object> zxq(EvalContext c3620)
 			{
 				{
 					return RT.Axis(RT.Dot(c3620), c3620, "attribute", "name", "currencyID", "", null);
@@ -217,7 +217,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxBasisTotalAmountContext(EvalContext c3621)
+			internal System.Collections.Generic.List<object> zxr(EvalContext c3621)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -229,7 +229,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxBasisTotalAmountCurrencyId(EvalContext c3622)
+			internal System.Collections.Generic.List<object> zxs(EvalContext c3622)
 			{
 				{
 					return RT.Axis(RT.Dot(c3622), c3622, "attribute", "name", "currencyID", "", null);
@@ -238,7 +238,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxTotalAmountInOtherCurrencyContext(EvalContext c3623)
+			internal System.Collections.Generic.List<object> zxt(EvalContext c3623)
 			{
 				{
 					// Selects only the summation TaxTotalAmount elements whose currency is neither
@@ -246,7 +246,7 @@ namespace AlviNia.Validation.Rules
 					// first use.
 					return RT.Union(new System.Collections.Generic.List<object>[] {
 					RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c3623), c3623, "child", "name", "CrossIndustryInvoice", "rsm", null), c3623, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c3623, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c3623, "child", "name", "SpecifiedTradeSettlementHeaderMonetarySummation", "ram", null), c3623, "child", "name", "TaxTotalAmount", "ram", new XFunc[] {
-					tbc != null ? tbc : tbc = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.HasNeitherInvoiceNorTaxCurrency)
+					tbc != null ? tbc : tbc = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zxu)
 					}), 
 					RT.Empty()
 					});
@@ -255,7 +255,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> HasNeitherInvoiceNorTaxCurrency(EvalContext c3624)
+			internal System.Collections.Generic.List<object> zxu(EvalContext c3624)
 			{
 				{
 					// True only when currencyID matches neither the InvoiceCurrencyCode nor the
@@ -272,7 +272,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> AlwaysTrue(EvalContext c3625)
+			internal System.Collections.Generic.List<object> zxv(EvalContext c3625)
 			{
 				{
 					// Constant true, used where a rule has to pass on every node it is applied to.
@@ -282,7 +282,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxTotalAmountInInvoiceCurrencyContext(EvalContext c3626)
+			internal System.Collections.Generic.List<object> zxw(EvalContext c3626)
 			{
 				{
 					// Selects the summation TaxTotalAmount elements whose currency is the invoice
@@ -290,7 +290,7 @@ namespace AlviNia.Validation.Rules
 					// predicate is cached in tbf.
 					return RT.Union(new System.Collections.Generic.List<object>[] {
 					RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c3626), c3626, "child", "name", "CrossIndustryInvoice", "rsm", null), c3626, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c3626, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c3626, "child", "name", "SpecifiedTradeSettlementHeaderMonetarySummation", "ram", null), c3626, "child", "name", "TaxTotalAmount", "ram", new XFunc[] {
-					tbf != null ? tbf : tbf = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.HasInvoiceCurrency)
+					tbf != null ? tbf : tbf = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zxx)
 					}), 
 					RT.Empty()
 					});
@@ -299,7 +299,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> HasInvoiceCurrency(EvalContext c3627)
+			internal System.Collections.Generic.List<object> zxx(EvalContext c3627)
 			{
 				{
 					// The comparison climbs to the grandparent before reading InvoiceCurrencyCode.
@@ -311,7 +311,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> InvoiceCurrencyTaxTotalCurrencyId(EvalContext c3628)
+			internal System.Collections.Generic.List<object> zxy(EvalContext c3628)
 			{
 				{
 					return RT.Axis(RT.Dot(c3628), c3628, "attribute", "name", "currencyID", "", null);
@@ -320,7 +320,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> CodeValue49Listed(EvalContext c3629)
+			internal System.Collections.Generic.List<object> zxz(EvalContext c3629)
 			{
 				{
 					// An empty codeValue49 skips the lookup and passes, so a blank value is never
@@ -332,16 +332,16 @@ namespace AlviNia.Validation.Rules
 					}), RT.I(System.Decimal.Zero))) ? RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c3629, "document", new System.Collections.Generic.List<object>[] {
 					RT.S("FACTUR-X_EXTENDED_codedb.xml")
 					}), c3629, null), c3629, "child", "name", "codedb", "", null), c3629, "child", "name", "cl", "", new XFunc[] {
-					tbi != null ? tbi : tbi = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.IsCodeList49)
+					tbi != null ? tbi : tbi = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zya)
 					}), c3629, "child", "name", "enumeration", "", new XFunc[] {
-					tbj != null ? tbj : tbj = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.MatchesCodeValue49)
+					tbj != null ? tbj : tbj = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zyb)
 					})) : true);
 				}
 				
 
 			}
 
-			internal System.Collections.Generic.List<object> IsCodeList49(EvalContext c3630)
+			internal System.Collections.Generic.List<object> zya(EvalContext c3630)
 			{
 				{
 					// The id attribute is compared with the number 49, so an id written as "049"
@@ -353,7 +353,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> MatchesCodeValue49(EvalContext c3631)
+			internal System.Collections.Generic.List<object> zyb(EvalContext c3631)
 			{
 				{
 					// Relies on codeValue49 being bound in the evaluation context before the
@@ -365,7 +365,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxTotalAmountInTaxCurrencyContext(EvalContext c3632)
+			internal System.Collections.Generic.List<object> zyc(EvalContext c3632)
 			{
 				{
 					// Picks the summation TaxTotalAmount whose currency equals TaxCurrencyCode;
@@ -373,7 +373,7 @@ namespace AlviNia.Validation.Rules
 					// never fire.
 					return RT.Union(new System.Collections.Generic.List<object>[] {
 					RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c3632), c3632, "child", "name", "CrossIndustryInvoice", "rsm", null), c3632, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c3632, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c3632, "child", "name", "SpecifiedTradeSettlementHeaderMonetarySummation", "ram", null), c3632, "child", "name", "TaxTotalAmount", "ram", new XFunc[] {
-					tbl != null ? tbl : tbl = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.SummationTaxTotalHasTaxCurrency)
+					tbl != null ? tbl : tbl = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zyd)
 					}), 
 					RT.Empty()
 					});
@@ -382,7 +382,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> SummationTaxTotalHasTaxCurrency(EvalContext c3633)
+			internal System.Collections.Generic.List<object> zyd(EvalContext c3633)
 			{
 				{
 					// Identical test to TaxTotalHasTaxCurrency, but kept as its own predicate for
@@ -393,7 +393,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TaxCurrencyTaxTotalCurrencyId(EvalContext c3634)
+			internal System.Collections.Generic.List<object> zye(EvalContext c3634)
 			{
 				{
 					return RT.Axis(RT.Dot(c3634), c3634, "attribute", "name", "currencyID", "", null);
@@ -402,7 +402,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> CodeValue50Listed(EvalContext c3635)
+			internal System.Collections.Generic.List<object> zyf(EvalContext c3635)
 			{
 				{
 					// Same shape as the list 49 test, but against list 50 and the variable
@@ -412,16 +412,16 @@ namespace AlviNia.Validation.Rules
 					}), RT.I(System.Decimal.Zero))) ? RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c3635, "document", new System.Collections.Generic.List<object>[] {
 					RT.S("FACTUR-X_EXTENDED_codedb.xml")
 					}), c3635, null), c3635, "child", "name", "codedb", "", null), c3635, "child", "name", "cl", "", new XFunc[] {
-					tbo != null ? tbo : tbo = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.IsCodeList50)
+					tbo != null ? tbo : tbo = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zyg)
 					}), c3635, "child", "name", "enumeration", "", new XFunc[] {
-					tbp != null ? tbp : tbp = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.MatchesCodeValue50)
+					tbp != null ? tbp : tbp = new XFunc(AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.zyh)
 					})) : true);
 				}
 				
 
 			}
 
-			internal System.Collections.Generic.List<object> IsCodeList50(EvalContext c3636)
+			internal System.Collections.Generic.List<object> zyg(EvalContext c3636)
 			{
 				{
 					// Numeric comparison against 50, as in the list 49 filter.
@@ -431,7 +431,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> MatchesCodeValue50(EvalContext c3637)
+			internal System.Collections.Generic.List<object> zyh(EvalContext c3637)
 			{
 				{
 					// Relies on codeValue50 being bound before this filter runs.
@@ -441,7 +441,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TotalPrepaidAmountContext(EvalContext c3638)
+			internal System.Collections.Generic.List<object> zyi(EvalContext c3638)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -453,7 +453,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TotalPrepaidAmountCurrencyId(EvalContext c3639)
+			internal System.Collections.Generic.List<object> zyj(EvalContext c3639)
 			{
 				{
 					return RT.Axis(RT.Dot(c3639), c3639, "attribute", "name", "currencyID", "", null);
@@ -462,7 +462,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PaymentMeansContext(EvalContext c3640)
+			internal System.Collections.Generic.List<object> zyk(EvalContext c3640)
 			{
 				{
 					// The path is one step shorter than the amount contexts and stops at each
@@ -476,7 +476,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> TypeCodeExactlyOnce(EvalContext c3641)
+			internal System.Collections.Generic.List<object> zyl(EvalContext c3641)
 			{
 				{
 					// Each payment means needs exactly one TypeCode.
@@ -488,7 +488,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> InformationAtMostOnce(EvalContext c3642)
+			internal System.Collections.Generic.List<object> zym(EvalContext c3642)
 			{
 				{
 					// Information is optional but may not repeat.
@@ -500,7 +500,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeAccountAtMostOnce(EvalContext c3643)
+			internal System.Collections.Generic.List<object> zyn(EvalContext c3643)
 			{
 				{
 					// At most one payee account per payment means.
@@ -512,7 +512,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> FinancialCardContext(EvalContext c3644)
+			internal System.Collections.Generic.List<object> zyo(EvalContext c3644)
 			{
 				{
 					// A card element exists only when one was supplied, so the card checks are
@@ -526,7 +526,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> IdExactlyOnce(EvalContext c3645)
+			internal System.Collections.Generic.List<object> zyp(EvalContext c3645)
 			{
 				{
 					// Requires exactly one ID child of the current context node; it is shared by
@@ -539,7 +539,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> FinancialCardIdContext(EvalContext c3646)
+			internal System.Collections.Generic.List<object> zyq(EvalContext c3646)
 			{
 				{
 					// Selects the card ID itself so that its schemeID attribute can be checked.
@@ -552,7 +552,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> FinancialCardIdSchemeId(EvalContext c3647)
+			internal System.Collections.Generic.List<object> zyr(EvalContext c3647)
 			{
 				{
 					return RT.Axis(RT.Dot(c3647), c3647, "attribute", "name", "schemeID", "", null);
@@ -561,7 +561,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeIbanContext(EvalContext c3648)
+			internal System.Collections.Generic.List<object> zys(EvalContext c3648)
 			{
 				{
 					// Selects the IBANID of the payee account; an account without one produces no
@@ -575,7 +575,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeIbanSchemeId(EvalContext c3649)
+			internal System.Collections.Generic.List<object> zyt(EvalContext c3649)
 			{
 				{
 					return RT.Axis(RT.Dot(c3649), c3649, "attribute", "name", "schemeID", "", null);
@@ -584,7 +584,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeProprietaryIdContext(EvalContext c3650)
+			internal System.Collections.Generic.List<object> zyu(EvalContext c3650)
 			{
 				{
 					// Selects the ProprietaryID of the payee account for the scheme check.
@@ -597,7 +597,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeProprietaryIdSchemeId(EvalContext c3651)
+			internal System.Collections.Generic.List<object> zyv(EvalContext c3651)
 			{
 				{
 					return RT.Axis(RT.Dot(c3651), c3651, "attribute", "name", "schemeID", "", null);
@@ -606,7 +606,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeInstitutionContext(EvalContext c3652)
+			internal System.Collections.Generic.List<object> zyw(EvalContext c3652)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -618,7 +618,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> BicIdExactlyOnce(EvalContext c3653)
+			internal System.Collections.Generic.List<object> zyx(EvalContext c3653)
 			{
 				{
 					// A payee institution element, when present, must carry exactly one BICID.
@@ -630,7 +630,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeBicContext(EvalContext c3654)
+			internal System.Collections.Generic.List<object> zyy(EvalContext c3654)
 			{
 				{
 					return RT.Union(new System.Collections.Generic.List<object>[] {
@@ -642,7 +642,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayeeBicSchemeId(EvalContext c3655)
+			internal System.Collections.Generic.List<object> zyz(EvalContext c3655)
 			{
 				{
 					return RT.Axis(RT.Dot(c3655), c3655, "attribute", "name", "schemeID", "", null);
@@ -651,7 +651,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> PayerAccountContext(EvalContext c3656)
+			internal System.Collections.Generic.List<object> zza(EvalContext c3656)
 			{
 				{
 					// Selects the payer account, which is checked separately from the payee
@@ -665,7 +665,7 @@ namespace AlviNia.Validation.Rules
 
 			}
 
-			internal System.Collections.Generic.List<object> IbanIdExactlyOnce(EvalContext c3657)
+			internal System.Collections.Generic.List<object> zzb(EvalContext c3657)
 			{
 				{
 					// A payer account, when present, must carry exactly one IBANID.

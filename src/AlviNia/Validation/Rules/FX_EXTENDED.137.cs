@@ -6,7 +6,7 @@ namespace AlviNia.Validation.Rules
 	{
 		internal sealed partial class ft
 		{
-			internal List<object> SelectLineStatusReasonCode(EvalContext context)
+			internal List<object> aabf(EvalContext context)
 			{
 				// Each select path starts from the document root, so the context node does not
 				// change the result. The union with an empty sequence returns the matched nodes as
@@ -14,14 +14,14 @@ namespace AlviNia.Validation.Rules
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> LineStatusReasonCodeValue(EvalContext context)
+			internal List<object> aabg(EvalContext context)
 			{
 				// The value is the context node itself, so its string value is the code that is
 				// checked against the list.
 				return RT.Dot(context);
 			}
 
-			internal List<object> IsCodeList7Valid(EvalContext context)
+			internal List<object> aabh(EvalContext context)
 			{
 				bool valid;
 				// An empty code value always passes, so a missing or blank code is left to the
@@ -36,7 +36,7 @@ namespace AlviNia.Validation.Rules
 					// later calls. Every call after the first reuses the same instance.
 					if (ter == null)
 					{
-						ter = new XFunc(nps.IsCodeList7);
+						ter = new XFunc(nps.aabi);
 					}
 					// This keeps only the cl elements whose id attribute equals 7. If no list has
 					// that id, the next step finds no enumeration and the value is reported
@@ -44,7 +44,7 @@ namespace AlviNia.Validation.Rules
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { ter });
 					if (tes == null)
 					{
-						tes = new XFunc(nps.MatchesCodeValue7);
+						tes = new XFunc(nps.aabj);
 					}
 					// The value is valid when at least one enumeration in the chosen list has a
 					// value attribute equal to codeValue7. The effective boolean value of a node
@@ -58,7 +58,7 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList7(EvalContext context)
+			internal List<object> aabi(EvalContext context)
 			{
 				// The id attribute is compared with the number 7. A general comparison converts
 				// the attribute text to a number, so an id of "07" also matches. A cl element with
@@ -66,72 +66,72 @@ namespace AlviNia.Validation.Rules
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(7m));
 			}
 
-			internal List<object> MatchesCodeValue7(EvalContext context)
+			internal List<object> aabj(EvalContext context)
 			{
 				// This is a general comparison: it is true if the value attribute equals the
 				// variable. If the variable is not set, or the attribute is missing, it is false.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue7"));
 			}
 
-			internal List<object> SelectListIdAttribute(EvalContext context)
+			internal List<object> aabk(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "listID", "", null);
 			}
 
-			internal List<object> SelectListVersionIdAttribute(EvalContext context)
+			internal List<object> aabl(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "listVersionID", "", null);
 			}
 
-			internal List<object> SelectParentLineId(EvalContext context)
+			internal List<object> aabm(EvalContext context)
 			{
 				// ParentLineID is taken from every line item. Lines without it add nothing to the
 				// set.
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "ParentLineID", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> SelectParentLineIdSchemeId(EvalContext context)
+			internal List<object> aabn(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
 			}
 
-			internal List<object> SelectLineAdditionalReferencedDocument(EvalContext context)
+			internal List<object> aabo(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> HasOneIssuerAssignedId(EvalContext context)
+			internal List<object> aabp(EvalContext context)
 			{
 				// This rule holds only when there is exactly one IssuerAssignedID child. Zero
 				// children fail it, and so do duplicates.
 				return RT.Cmp("=", false, RT.Call(context, "count", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "IssuerAssignedID", "ram", null) }), RT.I(1m));
 			}
 
-			internal List<object> HasOneTypeCode(EvalContext context)
+			internal List<object> aabq(EvalContext context)
 			{
 				// This rule holds only when there is exactly one TypeCode child. A missing
 				// TypeCode fails it, and so does a repeated one.
 				return RT.Cmp("=", false, RT.Call(context, "count", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "TypeCode", "ram", null) }), RT.I(1m));
 			}
 
-			internal List<object> HasAtMostOneName(EvalContext context)
+			internal List<object> aabr(EvalContext context)
 			{
 				// Name is optional, so zero passes, but two or more fail.
 				return RT.Cmp("<=", false, RT.Call(context, "count", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "Name", "ram", null) }), RT.I(1m));
 			}
 
-			internal List<object> HasAtMostOneAttachmentBinaryObject(EvalContext context)
+			internal List<object> aabs(EvalContext context)
 			{
 				// AttachmentBinaryObject is optional, so zero passes, but a second one fails.
 				return RT.Cmp("<=", false, RT.Call(context, "count", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "AttachmentBinaryObject", "ram", null) }), RT.I(1m));
 			}
 
-			internal List<object> SelectAttachmentBinaryObject(EvalContext context)
+			internal List<object> aabt(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "AttachmentBinaryObject", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> SelectMimeCodeAttribute(EvalContext context)
+			internal List<object> aabu(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "mimeCode", "", null);
 			}
@@ -140,12 +140,12 @@ namespace AlviNia.Validation.Rules
 			/// This returns the mimeCode attribute node, the same as SelectMimeCodeAttribute. When
 			/// it is compared as codeValue19, the string value of the node is used.
 			/// </summary>
-			internal List<object> MimeCodeValue(EvalContext context)
+			internal List<object> aabv(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "mimeCode", "", null);
 			}
 
-			internal List<object> IsCodeList19Valid(EvalContext context)
+			internal List<object> aabw(EvalContext context)
 			{
 				bool valid;
 				if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue19") }), RT.I(0m))))
@@ -155,12 +155,12 @@ namespace AlviNia.Validation.Rules
 					List<object> codeDb = RT.Axis(RT.Filter(RT.Call(context, "document", new List<object>[] { RT.S("FACTUR-X_EXTENDED_codedb.xml") }), context, null), context, "child", "name", "codedb", "", null);
 					if (tfg == null)
 					{
-						tfg = new XFunc(nps.IsCodeList19);
+						tfg = new XFunc(nps.aabx);
 					}
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { tfg });
 					if (tfh == null)
 					{
-						tfh = new XFunc(nps.MatchesCodeValue19);
+						tfh = new XFunc(nps.aaby);
 					}
 					valid = RT.EBV(RT.Axis(codeList, context, "child", "name", "enumeration", "", new XFunc[] { tfh }));
 				}
@@ -171,30 +171,30 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList19(EvalContext context)
+			internal List<object> aabx(EvalContext context)
 			{
 				// The id attribute is compared numerically with 19. A missing id never matches.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(19m));
 			}
 
-			internal List<object> MatchesCodeValue19(EvalContext context)
+			internal List<object> aaby(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue19"));
 			}
 
-			internal List<object> SelectFilenameAttribute(EvalContext context)
+			internal List<object> aabz(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "filename", "", null);
 			}
 
-			internal List<object> SelectFormattedIssueDateTimeString(EvalContext context)
+			internal List<object> aaca(EvalContext context)
 			{
 				// This selects the DateTimeString in the qdt namespace. Its format attribute is
 				// then checked against list 17.
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "FormattedIssueDateTime", "ram", null), context, "child", "name", "DateTimeString", "qdt", null), RT.Empty() });
 			}
 
-			internal List<object> SelectFormatAttribute(EvalContext context)
+			internal List<object> aacb(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "format", "", null);
 			}
@@ -203,12 +203,12 @@ namespace AlviNia.Validation.Rules
 			/// This returns the format attribute node, the same as SelectFormatAttribute. A missing
 			/// attribute gives an empty set.
 			/// </summary>
-			internal List<object> FormatValue(EvalContext context)
+			internal List<object> aacc(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "format", "", null);
 			}
 
-			internal List<object> IsCodeList17Valid(EvalContext context)
+			internal List<object> aacd(EvalContext context)
 			{
 				bool valid;
 				if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue17") }), RT.I(0m))))
@@ -217,12 +217,12 @@ namespace AlviNia.Validation.Rules
 					List<object> codeDb = RT.Axis(RT.Filter(RT.Call(context, "document", new List<object>[] { RT.S("FACTUR-X_EXTENDED_codedb.xml") }), context, null), context, "child", "name", "codedb", "", null);
 					if (tfn == null)
 					{
-						tfn = new XFunc(nps.IsCodeList17);
+						tfn = new XFunc(nps.aace);
 					}
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { tfn });
 					if (tfo == null)
 					{
-						tfo = new XFunc(nps.MatchesCodeValue17);
+						tfo = new XFunc(nps.aacf);
 					}
 					valid = RT.EBV(RT.Axis(codeList, context, "child", "name", "enumeration", "", new XFunc[] { tfo }));
 				}
@@ -233,48 +233,48 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList17(EvalContext context)
+			internal List<object> aace(EvalContext context)
 			{
 				// The id attribute is compared numerically with 17.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(17m));
 			}
 
-			internal List<object> MatchesCodeValue17(EvalContext context)
+			internal List<object> aacf(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue17"));
 			}
 
-			internal List<object> SelectDocumentIssuerAssignedId(EvalContext context)
+			internal List<object> aacg(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "IssuerAssignedID", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> SelectIssuerAssignedIdSchemeId(EvalContext context)
+			internal List<object> aach(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
 			}
 
-			internal List<object> SelectDocumentLineId(EvalContext context)
+			internal List<object> aaci(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "LineID", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> SelectLineIdSchemeId(EvalContext context)
+			internal List<object> aacj(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
 			}
 
-			internal List<object> SelectReferenceTypeCode(EvalContext context)
+			internal List<object> aack(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "ReferenceTypeCode", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> ReferenceTypeCodeValue(EvalContext context)
+			internal List<object> aacl(EvalContext context)
 			{
 				return RT.Dot(context);
 			}
 
-			internal List<object> IsCodeList20Valid(EvalContext context)
+			internal List<object> aacm(EvalContext context)
 			{
 				bool valid;
 				if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue20") }), RT.I(0m))))
@@ -283,12 +283,12 @@ namespace AlviNia.Validation.Rules
 					List<object> codeDb = RT.Axis(RT.Filter(RT.Call(context, "document", new List<object>[] { RT.S("FACTUR-X_EXTENDED_codedb.xml") }), context, null), context, "child", "name", "codedb", "", null);
 					if (tfw == null)
 					{
-						tfw = new XFunc(nps.IsCodeList20);
+						tfw = new XFunc(nps.aacn);
 					}
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { tfw });
 					if (tfx == null)
 					{
-						tfx = new XFunc(nps.MatchesCodeValue20);
+						tfx = new XFunc(nps.aaco);
 					}
 					valid = RT.EBV(RT.Axis(codeList, context, "child", "name", "enumeration", "", new XFunc[] { tfx }));
 				}
@@ -299,28 +299,28 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList20(EvalContext context)
+			internal List<object> aacn(EvalContext context)
 			{
 				// The id attribute is compared numerically with 20.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(20m));
 			}
 
-			internal List<object> MatchesCodeValue20(EvalContext context)
+			internal List<object> aaco(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue20"));
 			}
 
-			internal List<object> SelectDocumentTypeCode(EvalContext context)
+			internal List<object> aacp(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "TypeCode", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> DocumentTypeCodeValue(EvalContext context)
+			internal List<object> aacq(EvalContext context)
 			{
 				return RT.Dot(context);
 			}
 
-			internal List<object> IsCodeList18Valid(EvalContext context)
+			internal List<object> aacr(EvalContext context)
 			{
 				bool valid;
 				if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue18") }), RT.I(0m))))
@@ -329,12 +329,12 @@ namespace AlviNia.Validation.Rules
 					List<object> codeDb = RT.Axis(RT.Filter(RT.Call(context, "document", new List<object>[] { RT.S("FACTUR-X_EXTENDED_codedb.xml") }), context, null), context, "child", "name", "codedb", "", null);
 					if (tgb == null)
 					{
-						tgb = new XFunc(nps.IsCodeList18);
+						tgb = new XFunc(nps.aacs);
 					}
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { tgb });
 					if (tgc == null)
 					{
-						tgc = new XFunc(nps.MatchesCodeValue18);
+						tgc = new XFunc(nps.aact);
 					}
 					valid = RT.EBV(RT.Axis(codeList, context, "child", "name", "enumeration", "", new XFunc[] { tgc }));
 				}
@@ -345,52 +345,52 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList18(EvalContext context)
+			internal List<object> aacs(EvalContext context)
 			{
 				// The id attribute is compared numerically with 18.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(18m));
 			}
 
-			internal List<object> MatchesCodeValue18(EvalContext context)
+			internal List<object> aact(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue18"));
 			}
 
-			internal List<object> SelectUriId(EvalContext context)
+			internal List<object> aacu(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "AdditionalReferencedDocument", "ram", null), context, "child", "name", "URIID", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> SelectUriIdSchemeId(EvalContext context)
+			internal List<object> aacv(EvalContext context)
 			{
 				return RT.Axis(RT.Dot(context), context, "attribute", "name", "schemeID", "", null);
 			}
 
-			internal List<object> SelectLineDeliveryTerms(EvalContext context)
+			internal List<object> aacw(EvalContext context)
 			{
 				// This selects every line-level delivery terms element. Each one is then checked
 				// for exactly one DeliveryTypeCode.
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "ApplicableTradeDeliveryTerms", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> HasOneDeliveryTypeCode(EvalContext context)
+			internal List<object> aacx(EvalContext context)
 			{
 				// Each delivery terms element must have exactly one DeliveryTypeCode. Zero fails,
 				// and so do two or more.
 				return RT.Cmp("=", false, RT.Call(context, "count", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "DeliveryTypeCode", "ram", null) }), RT.I(1m));
 			}
 
-			internal List<object> SelectDeliveryTypeCode(EvalContext context)
+			internal List<object> aacy(EvalContext context)
 			{
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "ApplicableTradeDeliveryTerms", "ram", null), context, "child", "name", "DeliveryTypeCode", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> DeliveryTypeCodeValue(EvalContext context)
+			internal List<object> aacz(EvalContext context)
 			{
 				return RT.Dot(context);
 			}
 
-			internal List<object> IsCodeList16Valid(EvalContext context)
+			internal List<object> aada(EvalContext context)
 			{
 				bool valid;
 				if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue16") }), RT.I(0m))))
@@ -399,12 +399,12 @@ namespace AlviNia.Validation.Rules
 					List<object> codeDb = RT.Axis(RT.Filter(RT.Call(context, "document", new List<object>[] { RT.S("FACTUR-X_EXTENDED_codedb.xml") }), context, null), context, "child", "name", "codedb", "", null);
 					if (tgk == null)
 					{
-						tgk = new XFunc(nps.IsCodeList16);
+						tgk = new XFunc(nps.aadb);
 					}
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { tgk });
 					if (tgl == null)
 					{
-						tgl = new XFunc(nps.MatchesCodeValue16);
+						tgl = new XFunc(nps.aadc);
 					}
 					valid = RT.EBV(RT.Axis(codeList, context, "child", "name", "enumeration", "", new XFunc[] { tgl }));
 				}
@@ -415,30 +415,30 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList16(EvalContext context)
+			internal List<object> aadb(EvalContext context)
 			{
 				// The id attribute is compared numerically with 16.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(16m));
 			}
 
-			internal List<object> MatchesCodeValue16(EvalContext context)
+			internal List<object> aadc(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue16"));
 			}
 
-			internal List<object> SelectDeliveryCountryId(EvalContext context)
+			internal List<object> aadd(EvalContext context)
 			{
 				// This path reaches CountryID through RelevantTradeLocation under each line's
 				// delivery terms. A line without a location contributes no node.
 				return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), context, "child", "name", "SpecifiedLineTradeAgreement", "ram", null), context, "child", "name", "ApplicableTradeDeliveryTerms", "ram", null), context, "child", "name", "RelevantTradeLocation", "ram", null), context, "child", "name", "CountryID", "ram", null), RT.Empty() });
 			}
 
-			internal List<object> DeliveryCountryIdValue(EvalContext context)
+			internal List<object> aade(EvalContext context)
 			{
 				return RT.Dot(context);
 			}
 
-			internal List<object> IsCodeList10Valid(EvalContext context)
+			internal List<object> aadf(EvalContext context)
 			{
 				bool valid;
 				if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue10") }), RT.I(0m))))
@@ -448,7 +448,7 @@ namespace AlviNia.Validation.Rules
 					List<object> codeDb = RT.Axis(RT.Filter(RT.Call(context, "document", new List<object>[] { RT.S("FACTUR-X_EXTENDED_codedb.xml") }), context, null), context, "child", "name", "codedb", "", null);
 					if (tgp == null)
 					{
-						tgp = new XFunc(nps.IsCodeList10);
+						tgp = new XFunc(nps.aadg);
 					}
 					List<object> codeList = RT.Axis(codeDb, context, "child", "name", "cl", "", new XFunc[] { tgp });
 					if (tgq == null)
@@ -466,7 +466,7 @@ namespace AlviNia.Validation.Rules
 				return RT.B(valid);
 			}
 
-			internal List<object> IsCodeList10(EvalContext context)
+			internal List<object> aadg(EvalContext context)
 			{
 				// The id attribute is compared numerically with 10.
 				return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(10m));

@@ -6,7 +6,6 @@ namespace AlviNia.Validation.Rules
     using System.Xml.XPath;
     using System.Xml.Schema;
     using System.Xml.Xsl;
-    using System.Xml.Xsl.Runtime;
     using System.Linq;
     
     internal partial class FX_EXTENDED : CompiledRuleSet
@@ -18,7 +17,6 @@ namespace AlviNia.Validation.Rules
         /// check. Rules land in the pattern in call order, so running Part15 before Part16 keeps
         /// the end-user party rules ahead of the quotation reference rules.
         /// </summary>
-        private CompiledPattern P82;
         
         private void Pattern82_Part15()
         {

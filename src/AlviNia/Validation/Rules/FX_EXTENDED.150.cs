@@ -3,7 +3,7 @@
 namespace AlviNia.Validation.Rules {
     
     
-    internal partial class FX_EXTENDED : global::AlviNia.Validation.Test.CompiledRuleSet {
+    internal partial class FX_EXTENDED : CompiledRuleSet {
         
         internal sealed partial class ft {
             
@@ -11,7 +11,7 @@ namespace AlviNia.Validation.Rules {
             /// Context is a line's monetary summation. Zero or one TotalAllowanceChargeAmount
             /// passes; two or more fail.
             /// </summary>
-            internal System.Collections.Generic.List<object> abdr(global::AlviNia.Validation.XPath.EvalContext c4453) {
+            internal System.Collections.Generic.List<object> abdr(EvalContext c4453) {
                 return RT.Cmp("<=", false, RT.Call(c4453, "count", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(c4453), c4453, "child", "name", "TotalAllowanceChargeAmount", "ram", null)}), RT.I(1M));
             }
@@ -21,7 +21,7 @@ namespace AlviNia.Validation.Rules {
             /// union with the empty sequence leaves the node set as selected and is empty when no
             /// line has the element.
             /// </summary>
-            internal System.Collections.Generic.List<object> abds(global::AlviNia.Validation.XPath.EvalContext c4454) {
+            internal System.Collections.Generic.List<object> abds(EvalContext c4454) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4454), c4454, "child", "name", "CrossIndustryInvoice", "rsm", null), c4454, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4454, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4454, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), c4454, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), c4454, "child", "name", "AllowanceTotalAmount", "ram", null),
                             RT.Empty()});
@@ -31,46 +31,46 @@ namespace AlviNia.Validation.Rules {
             /// Returns the currencyID attribute of the current amount; an empty result means the
             /// attribute is absent.
             /// </summary>
-            internal System.Collections.Generic.List<object> abdt(global::AlviNia.Validation.XPath.EvalContext c4455) {
+            internal System.Collections.Generic.List<object> abdt(EvalContext c4455) {
                 return RT.Axis(RT.Dot(c4455), c4455, "attribute", "name", "currencyID", "", null);
             }
             
             /// <summary>
             /// Selects every line's ChargeTotalAmount for the currencyID check.
             /// </summary>
-            internal System.Collections.Generic.List<object> abdu(global::AlviNia.Validation.XPath.EvalContext c4456) {
+            internal System.Collections.Generic.List<object> abdu(EvalContext c4456) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4456), c4456, "child", "name", "CrossIndustryInvoice", "rsm", null), c4456, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4456, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4456, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), c4456, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), c4456, "child", "name", "ChargeTotalAmount", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abdv(global::AlviNia.Validation.XPath.EvalContext c4457) {
+            internal System.Collections.Generic.List<object> abdv(EvalContext c4457) {
                 return RT.Axis(RT.Dot(c4457), c4457, "attribute", "name", "currencyID", "", null);
             }
             
             /// <summary>
             /// Selects every line's GrandTotalAmount for the currencyID check.
             /// </summary>
-            internal System.Collections.Generic.List<object> abdw(global::AlviNia.Validation.XPath.EvalContext c4458) {
+            internal System.Collections.Generic.List<object> abdw(EvalContext c4458) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4458), c4458, "child", "name", "CrossIndustryInvoice", "rsm", null), c4458, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4458, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4458, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), c4458, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), c4458, "child", "name", "GrandTotalAmount", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abdx(global::AlviNia.Validation.XPath.EvalContext c4459) {
+            internal System.Collections.Generic.List<object> abdx(EvalContext c4459) {
                 return RT.Axis(RT.Dot(c4459), c4459, "attribute", "name", "currencyID", "", null);
             }
             
             /// <summary>
             /// Selects every line's LineTotalAmount for the currencyID check.
             /// </summary>
-            internal System.Collections.Generic.List<object> abdy(global::AlviNia.Validation.XPath.EvalContext c4460) {
+            internal System.Collections.Generic.List<object> abdy(EvalContext c4460) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4460), c4460, "child", "name", "CrossIndustryInvoice", "rsm", null), c4460, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4460, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4460, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), c4460, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), c4460, "child", "name", "LineTotalAmount", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abdz(global::AlviNia.Validation.XPath.EvalContext c4461) {
+            internal System.Collections.Generic.List<object> abdz(EvalContext c4461) {
                 return RT.Axis(RT.Dot(c4461), c4461, "attribute", "name", "currencyID", "", null);
             }
             
@@ -79,20 +79,20 @@ namespace AlviNia.Validation.Rules {
             /// (predicate abeb). An empty result means every line's tax total uses an accepted
             /// currency.
             /// </summary>
-            internal System.Collections.Generic.List<object> abea(global::AlviNia.Validation.XPath.EvalContext c4462) {
+            internal System.Collections.Generic.List<object> abea(EvalContext c4462) {
                 System.Collections.Generic.List<object>[] a;
                 System.Collections.Generic.List<object>[] b;
                 int c;
                 System.Collections.Generic.List<object> d;
-                global::AlviNia.Validation.XPath.EvalContext e;
+                EvalContext e;
                 string f;
                 string g;
                 string h;
                 string i;
-                global::AlviNia.Validation.XPath.XFunc[] j;
-                global::AlviNia.Validation.XPath.XFunc[] k;
+                XFunc[] j;
+                XFunc[] k;
                 int l;
-                global::AlviNia.Validation.XPath.XFunc m;
+                XFunc m;
                 a = new System.Collections.Generic.List<object>[2];
                 b = a;
                 c = 0;
@@ -102,7 +102,7 @@ namespace AlviNia.Validation.Rules {
                 g = "name";
                 h = "TaxTotalAmount";
                 i = "ram";
-                j = new global::AlviNia.Validation.XPath.XFunc[1];
+                j = new XFunc[1];
                 k = j;
                 l = 0;
                 // The predicate delegate is built once and kept in the static field uhs, so
@@ -113,7 +113,7 @@ namespace AlviNia.Validation.Rules {
                     m = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhs;
                 }
                 else {
-                    m = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abeb);
+                    m = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abeb);
                     global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhs = m;
                 }
                 // The delegate must be in the array before RT.Axis is called, because Axis
@@ -133,7 +133,7 @@ namespace AlviNia.Validation.Rules {
             /// if any pair of values is equal, so a missing header code makes that comparison false
             /// and its not() true.
             /// </summary>
-            internal System.Collections.Generic.List<object> abeb(global::AlviNia.Validation.XPath.EvalContext c4463) {
+            internal System.Collections.Generic.List<object> abeb(EvalContext c4463) {
                 bool a;
                 // The second comparison runs only when the first not() holds. If the amount
                 // already carries the invoice currency, the result is false and TaxCurrencyCode is
@@ -154,7 +154,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// Always true: the rule using this test passes for every context node it is given.
             /// </summary>
-            internal System.Collections.Generic.List<object> abec(global::AlviNia.Validation.XPath.EvalContext c4464) {
+            internal System.Collections.Generic.List<object> abec(EvalContext c4464) {
                 return RT.Call(c4464, "true", new System.Collections.Generic.List<object>[0]);
             }
             
@@ -162,20 +162,20 @@ namespace AlviNia.Validation.Rules {
             /// Same shape as abea, but the predicate abee keeps the TaxTotalAmount elements whose
             /// currencyID equals the header InvoiceCurrencyCode.
             /// </summary>
-            internal System.Collections.Generic.List<object> abed(global::AlviNia.Validation.XPath.EvalContext c4465) {
+            internal System.Collections.Generic.List<object> abed(EvalContext c4465) {
                 System.Collections.Generic.List<object>[] a;
                 System.Collections.Generic.List<object>[] b;
                 int c;
                 System.Collections.Generic.List<object> d;
-                global::AlviNia.Validation.XPath.EvalContext e;
+                EvalContext e;
                 string f;
                 string g;
                 string h;
                 string i;
-                global::AlviNia.Validation.XPath.XFunc[] j;
-                global::AlviNia.Validation.XPath.XFunc[] k;
+                XFunc[] j;
+                XFunc[] k;
                 int l;
-                global::AlviNia.Validation.XPath.XFunc m;
+                XFunc m;
                 a = new System.Collections.Generic.List<object>[2];
                 b = a;
                 c = 0;
@@ -185,7 +185,7 @@ namespace AlviNia.Validation.Rules {
                 g = "name";
                 h = "TaxTotalAmount";
                 i = "ram";
-                j = new global::AlviNia.Validation.XPath.XFunc[1];
+                j = new XFunc[1];
                 k = j;
                 l = 0;
                 // Caches the abee predicate in uhv; each predicate has its own static field, so
@@ -194,7 +194,7 @@ namespace AlviNia.Validation.Rules {
                     m = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhv;
                 }
                 else {
-                    m = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abee);
+                    m = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abee);
                     global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhv = m;
                 }
                 k[l] = m;
@@ -207,11 +207,11 @@ namespace AlviNia.Validation.Rules {
             /// True if the amount's currencyID equals InvoiceCurrencyCode. If the attribute or the
             /// header code is absent, the general comparison over an empty sequence gives false.
             /// </summary>
-            internal System.Collections.Generic.List<object> abee(global::AlviNia.Validation.XPath.EvalContext c4466) {
+            internal System.Collections.Generic.List<object> abee(EvalContext c4466) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4466), c4466, "attribute", "name", "currencyID", "", null), RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4466), c4466, "child", "name", "CrossIndustryInvoice", "rsm", null), c4466, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4466, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c4466, "child", "name", "InvoiceCurrencyCode", "ram", null));
             }
             
-            internal System.Collections.Generic.List<object> abef(global::AlviNia.Validation.XPath.EvalContext c4467) {
+            internal System.Collections.Generic.List<object> abef(EvalContext c4467) {
                 return RT.Axis(RT.Dot(c4467), c4467, "attribute", "name", "currencyID", "", null);
             }
             
@@ -220,32 +220,32 @@ namespace AlviNia.Validation.Rules {
             /// does not load the code database. Otherwise the result is true only if the database
             /// has an enumeration with that value in the cl whose id is 31.
             /// </summary>
-            internal System.Collections.Generic.List<object> abeg(global::AlviNia.Validation.XPath.EvalContext c4468) {
+            internal System.Collections.Generic.List<object> abeg(EvalContext c4468) {
                 bool u;
                 // string-length of 0 covers both an empty string and an absent value, so an
                 // element left empty is not reported by this check; a separate rule must catch it.
                 if ((RT.EBV(RT.Cmp("=", false, RT.Call(c4468, "string-length", new System.Collections.Generic.List<object>[] {
                                         RT.Var(c4468, "codeValue31")}), RT.I(0M))) != true)) {
                     System.Collections.Generic.List<object> a;
-                    global::AlviNia.Validation.XPath.EvalContext b;
+                    EvalContext b;
                     string c;
                     string d;
                     string e;
                     string f;
-                    global::AlviNia.Validation.XPath.XFunc[] g;
-                    global::AlviNia.Validation.XPath.XFunc[] h;
+                    XFunc[] g;
+                    XFunc[] h;
                     int i;
-                    global::AlviNia.Validation.XPath.XFunc j;
+                    XFunc j;
                     System.Collections.Generic.List<object> k;
-                    global::AlviNia.Validation.XPath.EvalContext l;
+                    EvalContext l;
                     string m;
                     string n;
                     string o;
                     string p;
-                    global::AlviNia.Validation.XPath.XFunc[] q;
-                    global::AlviNia.Validation.XPath.XFunc[] r;
+                    XFunc[] q;
+                    XFunc[] r;
                     int s;
-                    global::AlviNia.Validation.XPath.XFunc t;
+                    XFunc t;
                     // Loads the code database document by its relative name and steps to its
                     // codedb root element; the path is resolved by the runtime's document()
                     // handling.
@@ -256,7 +256,7 @@ namespace AlviNia.Validation.Rules {
                     d = "name";
                     e = "cl";
                     f = "";
-                    g = new global::AlviNia.Validation.XPath.XFunc[1];
+                    g = new XFunc[1];
                     h = g;
                     i = 0;
                     // Caches the cl filter (abeh) in uhy so it is created only once.
@@ -264,7 +264,7 @@ namespace AlviNia.Validation.Rules {
                         j = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhy;
                     }
                     else {
-                        j = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abeh);
+                        j = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abeh);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhy = j;
                     }
                     h[i] = j;
@@ -276,7 +276,7 @@ namespace AlviNia.Validation.Rules {
                     n = "name";
                     o = "enumeration";
                     p = "";
-                    q = new global::AlviNia.Validation.XPath.XFunc[1];
+                    q = new XFunc[1];
                     r = q;
                     s = 0;
                     // Caches the enumeration filter (abei) in uhz.
@@ -284,7 +284,7 @@ namespace AlviNia.Validation.Rules {
                         t = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhz;
                     }
                     else {
-                        t = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abei);
+                        t = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abei);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uhz = t;
                     }
                     r[s] = t;
@@ -303,7 +303,7 @@ namespace AlviNia.Validation.Rules {
             /// The id attribute is compared with the number 31, so an id written as "31.0" or " 31"
             /// also matches under numeric comparison.
             /// </summary>
-            internal System.Collections.Generic.List<object> abeh(global::AlviNia.Validation.XPath.EvalContext c4469) {
+            internal System.Collections.Generic.List<object> abeh(EvalContext c4469) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4469), c4469, "attribute", "name", "id", "", null), RT.I(31M));
             }
             
@@ -311,7 +311,7 @@ namespace AlviNia.Validation.Rules {
             /// Compares the enumeration's value attribute with codeValue31 as strings, so case and
             /// spacing must match exactly.
             /// </summary>
-            internal System.Collections.Generic.List<object> abei(global::AlviNia.Validation.XPath.EvalContext c4470) {
+            internal System.Collections.Generic.List<object> abei(EvalContext c4470) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4470), c4470, "attribute", "name", "value", "", null), RT.Var(c4470, "codeValue31"));
             }
             
@@ -319,20 +319,20 @@ namespace AlviNia.Validation.Rules {
             /// Same shape again, but the predicate abek keeps the TaxTotalAmount elements whose
             /// currencyID equals the header TaxCurrencyCode.
             /// </summary>
-            internal System.Collections.Generic.List<object> abej(global::AlviNia.Validation.XPath.EvalContext c4471) {
+            internal System.Collections.Generic.List<object> abej(EvalContext c4471) {
                 System.Collections.Generic.List<object>[] a;
                 System.Collections.Generic.List<object>[] b;
                 int c;
                 System.Collections.Generic.List<object> d;
-                global::AlviNia.Validation.XPath.EvalContext e;
+                EvalContext e;
                 string f;
                 string g;
                 string h;
                 string i;
-                global::AlviNia.Validation.XPath.XFunc[] j;
-                global::AlviNia.Validation.XPath.XFunc[] k;
+                XFunc[] j;
+                XFunc[] k;
                 int l;
-                global::AlviNia.Validation.XPath.XFunc m;
+                XFunc m;
                 a = new System.Collections.Generic.List<object>[2];
                 b = a;
                 c = 0;
@@ -342,7 +342,7 @@ namespace AlviNia.Validation.Rules {
                 g = "name";
                 h = "TaxTotalAmount";
                 i = "ram";
-                j = new global::AlviNia.Validation.XPath.XFunc[1];
+                j = new XFunc[1];
                 k = j;
                 l = 0;
                 // Caches the abek predicate in uib, separate from uhs and uhv.
@@ -350,7 +350,7 @@ namespace AlviNia.Validation.Rules {
                     m = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uib;
                 }
                 else {
-                    m = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abek);
+                    m = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abek);
                     global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uib = m;
                 }
                 k[l] = m;
@@ -363,11 +363,11 @@ namespace AlviNia.Validation.Rules {
             /// True if currencyID equals TaxCurrencyCode; false when the invoice has no
             /// TaxCurrencyCode, so lines are then matched only by abee.
             /// </summary>
-            internal System.Collections.Generic.List<object> abek(global::AlviNia.Validation.XPath.EvalContext c4472) {
+            internal System.Collections.Generic.List<object> abek(EvalContext c4472) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4472), c4472, "attribute", "name", "currencyID", "", null), RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4472), c4472, "child", "name", "CrossIndustryInvoice", "rsm", null), c4472, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4472, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c4472, "child", "name", "TaxCurrencyCode", "ram", null));
             }
             
-            internal System.Collections.Generic.List<object> abel(global::AlviNia.Validation.XPath.EvalContext c4473) {
+            internal System.Collections.Generic.List<object> abel(EvalContext c4473) {
                 return RT.Axis(RT.Dot(c4473), c4473, "attribute", "name", "currencyID", "", null);
             }
             
@@ -375,30 +375,30 @@ namespace AlviNia.Validation.Rules {
             /// Same code-list check as abeg, but for codeValue32 against the cl with id 32. An
             /// empty value passes without loading the database.
             /// </summary>
-            internal System.Collections.Generic.List<object> abem(global::AlviNia.Validation.XPath.EvalContext c4474) {
+            internal System.Collections.Generic.List<object> abem(EvalContext c4474) {
                 bool u;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Call(c4474, "string-length", new System.Collections.Generic.List<object>[] {
                                         RT.Var(c4474, "codeValue32")}), RT.I(0M))) != true)) {
                     System.Collections.Generic.List<object> a;
-                    global::AlviNia.Validation.XPath.EvalContext b;
+                    EvalContext b;
                     string c;
                     string d;
                     string e;
                     string f;
-                    global::AlviNia.Validation.XPath.XFunc[] g;
-                    global::AlviNia.Validation.XPath.XFunc[] h;
+                    XFunc[] g;
+                    XFunc[] h;
                     int i;
-                    global::AlviNia.Validation.XPath.XFunc j;
+                    XFunc j;
                     System.Collections.Generic.List<object> k;
-                    global::AlviNia.Validation.XPath.EvalContext l;
+                    EvalContext l;
                     string m;
                     string n;
                     string o;
                     string p;
-                    global::AlviNia.Validation.XPath.XFunc[] q;
-                    global::AlviNia.Validation.XPath.XFunc[] r;
+                    XFunc[] q;
+                    XFunc[] r;
                     int s;
-                    global::AlviNia.Validation.XPath.XFunc t;
+                    XFunc t;
                     a = RT.Axis(RT.Filter(RT.Call(c4474, "document", new System.Collections.Generic.List<object>[] {
                                         RT.S("FACTUR-X_EXTENDED_codedb.xml")}), c4474, null), c4474, "child", "name", "codedb", "", null);
                     b = c4474;
@@ -406,7 +406,7 @@ namespace AlviNia.Validation.Rules {
                     d = "name";
                     e = "cl";
                     f = "";
-                    g = new global::AlviNia.Validation.XPath.XFunc[1];
+                    g = new XFunc[1];
                     h = g;
                     i = 0;
                     // Caches the cl filter (aben) in uif.
@@ -414,7 +414,7 @@ namespace AlviNia.Validation.Rules {
                         j = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uif;
                     }
                     else {
-                        j = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.aben);
+                        j = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.aben);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uif = j;
                     }
                     h[i] = j;
@@ -424,7 +424,7 @@ namespace AlviNia.Validation.Rules {
                     n = "name";
                     o = "enumeration";
                     p = "";
-                    q = new global::AlviNia.Validation.XPath.XFunc[1];
+                    q = new XFunc[1];
                     r = q;
                     s = 0;
                     // Caches the enumeration filter (abeo) in uig.
@@ -432,7 +432,7 @@ namespace AlviNia.Validation.Rules {
                         t = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uig;
                     }
                     else {
-                        t = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abeo);
+                        t = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abeo);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uig = t;
                     }
                     r[s] = t;
@@ -447,34 +447,34 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// Numeric match of the id attribute against 32.
             /// </summary>
-            internal System.Collections.Generic.List<object> aben(global::AlviNia.Validation.XPath.EvalContext c4475) {
+            internal System.Collections.Generic.List<object> aben(EvalContext c4475) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4475), c4475, "attribute", "name", "id", "", null), RT.I(32M));
             }
             
             /// <summary>
             /// String match of the value attribute against codeValue32.
             /// </summary>
-            internal System.Collections.Generic.List<object> abeo(global::AlviNia.Validation.XPath.EvalContext c4476) {
+            internal System.Collections.Generic.List<object> abeo(EvalContext c4476) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4476), c4476, "attribute", "name", "value", "", null), RT.Var(c4476, "codeValue32"));
             }
             
             /// <summary>
             /// Selects every line's TotalAllowanceChargeAmount so its currencyID can be checked.
             /// </summary>
-            internal System.Collections.Generic.List<object> abep(global::AlviNia.Validation.XPath.EvalContext c4477) {
+            internal System.Collections.Generic.List<object> abep(EvalContext c4477) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4477), c4477, "child", "name", "CrossIndustryInvoice", "rsm", null), c4477, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4477, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4477, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), c4477, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), c4477, "child", "name", "TotalAllowanceChargeAmount", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abeq(global::AlviNia.Validation.XPath.EvalContext c4478) {
+            internal System.Collections.Generic.List<object> abeq(EvalContext c4478) {
                 return RT.Axis(RT.Dot(c4478), c4478, "attribute", "name", "currencyID", "", null);
             }
             
             /// <summary>
             /// Selects each line's SpecifiedTradeProduct; the tests below run once per product.
             /// </summary>
-            internal System.Collections.Generic.List<object> aber(global::AlviNia.Validation.XPath.EvalContext c4479) {
+            internal System.Collections.Generic.List<object> aber(EvalContext c4479) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4479), c4479, "child", "name", "CrossIndustryInvoice", "rsm", null), c4479, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4479, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4479, "child", "name", "SpecifiedTradeProduct", "ram", null),
                             RT.Empty()});
@@ -483,7 +483,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// Exactly one Name is required: zero and two both fail.
             /// </summary>
-            internal System.Collections.Generic.List<object> abes(global::AlviNia.Validation.XPath.EvalContext c4480) {
+            internal System.Collections.Generic.List<object> abes(EvalContext c4480) {
                 return RT.Cmp("=", false, RT.Call(c4480, "count", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(c4480), c4480, "child", "name", "Name", "ram", null)}), RT.I(1M));
             }
@@ -491,7 +491,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// Zero or one Description on a product; more than one fails.
             /// </summary>
-            internal System.Collections.Generic.List<object> abet(global::AlviNia.Validation.XPath.EvalContext c4481) {
+            internal System.Collections.Generic.List<object> abet(EvalContext c4481) {
                 return RT.Cmp("<=", false, RT.Call(c4481, "count", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(c4481), c4481, "child", "name", "Description", "ram", null)}), RT.I(1M));
             }
@@ -499,7 +499,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// Selects each ApplicableProductCharacteristic under a line's product.
             /// </summary>
-            internal System.Collections.Generic.List<object> abeu(global::AlviNia.Validation.XPath.EvalContext c4482) {
+            internal System.Collections.Generic.List<object> abeu(EvalContext c4482) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4482), c4482, "child", "name", "CrossIndustryInvoice", "rsm", null), c4482, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4482, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4482, "child", "name", "SpecifiedTradeProduct", "ram", null), c4482, "child", "name", "ApplicableProductCharacteristic", "ram", null),
                             RT.Empty()});
@@ -508,7 +508,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// At most one Description per characteristic.
             /// </summary>
-            internal System.Collections.Generic.List<object> abev(global::AlviNia.Validation.XPath.EvalContext c4483) {
+            internal System.Collections.Generic.List<object> abev(EvalContext c4483) {
                 return RT.Cmp("<=", false, RT.Call(c4483, "count", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(c4483), c4483, "child", "name", "Description", "ram", null)}), RT.I(1M));
             }
@@ -516,7 +516,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// At most one Value per characteristic; zero is accepted.
             /// </summary>
-            internal System.Collections.Generic.List<object> abew(global::AlviNia.Validation.XPath.EvalContext c4484) {
+            internal System.Collections.Generic.List<object> abew(EvalContext c4484) {
                 return RT.Cmp("<=", false, RT.Call(c4484, "count", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(c4484), c4484, "child", "name", "Value", "ram", null)}), RT.I(1M));
             }
@@ -525,50 +525,50 @@ namespace AlviNia.Validation.Rules {
             /// Selects each characteristic's TypeCode so its listID and listVersionID attributes
             /// can be read.
             /// </summary>
-            internal System.Collections.Generic.List<object> abex(global::AlviNia.Validation.XPath.EvalContext c4485) {
+            internal System.Collections.Generic.List<object> abex(EvalContext c4485) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4485), c4485, "child", "name", "CrossIndustryInvoice", "rsm", null), c4485, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4485, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4485, "child", "name", "SpecifiedTradeProduct", "ram", null), c4485, "child", "name", "ApplicableProductCharacteristic", "ram", null), c4485, "child", "name", "TypeCode", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abey(global::AlviNia.Validation.XPath.EvalContext c4486) {
+            internal System.Collections.Generic.List<object> abey(EvalContext c4486) {
                 return RT.Axis(RT.Dot(c4486), c4486, "attribute", "name", "listID", "", null);
             }
             
-            internal System.Collections.Generic.List<object> abez(global::AlviNia.Validation.XPath.EvalContext c4487) {
+            internal System.Collections.Generic.List<object> abez(EvalContext c4487) {
                 return RT.Axis(RT.Dot(c4487), c4487, "attribute", "name", "listVersionID", "", null);
             }
             
             /// <summary>
             /// Selects each product's BatchID so its schemeID can be read.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfa(global::AlviNia.Validation.XPath.EvalContext c4488) {
+            internal System.Collections.Generic.List<object> abfa(EvalContext c4488) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4488), c4488, "child", "name", "CrossIndustryInvoice", "rsm", null), c4488, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4488, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4488, "child", "name", "SpecifiedTradeProduct", "ram", null), c4488, "child", "name", "BatchID", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abfb(global::AlviNia.Validation.XPath.EvalContext c4489) {
+            internal System.Collections.Generic.List<object> abfb(EvalContext c4489) {
                 return RT.Axis(RT.Dot(c4489), c4489, "attribute", "name", "schemeID", "", null);
             }
             
             /// <summary>
             /// Selects each product's BuyerAssignedID so its schemeID can be read.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfc(global::AlviNia.Validation.XPath.EvalContext c4490) {
+            internal System.Collections.Generic.List<object> abfc(EvalContext c4490) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4490), c4490, "child", "name", "CrossIndustryInvoice", "rsm", null), c4490, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4490, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4490, "child", "name", "SpecifiedTradeProduct", "ram", null), c4490, "child", "name", "BuyerAssignedID", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abfd(global::AlviNia.Validation.XPath.EvalContext c4491) {
+            internal System.Collections.Generic.List<object> abfd(EvalContext c4491) {
                 return RT.Axis(RT.Dot(c4491), c4491, "attribute", "name", "schemeID", "", null);
             }
             
             /// <summary>
             /// Selects each DesignatedProductClassification under a product.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfe(global::AlviNia.Validation.XPath.EvalContext c4492) {
+            internal System.Collections.Generic.List<object> abfe(EvalContext c4492) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4492), c4492, "child", "name", "CrossIndustryInvoice", "rsm", null), c4492, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4492, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4492, "child", "name", "SpecifiedTradeProduct", "ram", null), c4492, "child", "name", "DesignatedProductClassification", "ram", null),
                             RT.Empty()});
@@ -577,7 +577,7 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// At most one ClassName per classification.
             /// </summary>
-            internal System.Collections.Generic.List<object> abff(global::AlviNia.Validation.XPath.EvalContext c4493) {
+            internal System.Collections.Generic.List<object> abff(EvalContext c4493) {
                 return RT.Cmp("<=", false, RT.Call(c4493, "count", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(c4493), c4493, "child", "name", "ClassName", "ram", null)}), RT.I(1M));
             }
@@ -586,17 +586,17 @@ namespace AlviNia.Validation.Rules {
             /// Selects each classification's ClassCode so its listID can be read and checked
             /// against the code list.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfg(global::AlviNia.Validation.XPath.EvalContext c4494) {
+            internal System.Collections.Generic.List<object> abfg(EvalContext c4494) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4494), c4494, "child", "name", "CrossIndustryInvoice", "rsm", null), c4494, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4494, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4494, "child", "name", "SpecifiedTradeProduct", "ram", null), c4494, "child", "name", "DesignatedProductClassification", "ram", null), c4494, "child", "name", "ClassCode", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abfh(global::AlviNia.Validation.XPath.EvalContext c4495) {
+            internal System.Collections.Generic.List<object> abfh(EvalContext c4495) {
                 return RT.Axis(RT.Dot(c4495), c4495, "attribute", "name", "listID", "", null);
             }
             
-            internal System.Collections.Generic.List<object> abfi(global::AlviNia.Validation.XPath.EvalContext c4496) {
+            internal System.Collections.Generic.List<object> abfi(EvalContext c4496) {
                 return RT.Axis(RT.Dot(c4496), c4496, "attribute", "name", "listID", "", null);
             }
             
@@ -604,30 +604,30 @@ namespace AlviNia.Validation.Rules {
             /// Code-list check for codeValue9 against the cl with id 9. An empty value passes, and
             /// otherwise any matching enumeration is enough.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfj(global::AlviNia.Validation.XPath.EvalContext c4497) {
+            internal System.Collections.Generic.List<object> abfj(EvalContext c4497) {
                 bool u;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Call(c4497, "string-length", new System.Collections.Generic.List<object>[] {
                                         RT.Var(c4497, "codeValue9")}), RT.I(0M))) != true)) {
                     System.Collections.Generic.List<object> a;
-                    global::AlviNia.Validation.XPath.EvalContext b;
+                    EvalContext b;
                     string c;
                     string d;
                     string e;
                     string f;
-                    global::AlviNia.Validation.XPath.XFunc[] g;
-                    global::AlviNia.Validation.XPath.XFunc[] h;
+                    XFunc[] g;
+                    XFunc[] h;
                     int i;
-                    global::AlviNia.Validation.XPath.XFunc j;
+                    XFunc j;
                     System.Collections.Generic.List<object> k;
-                    global::AlviNia.Validation.XPath.EvalContext l;
+                    EvalContext l;
                     string m;
                     string n;
                     string o;
                     string p;
-                    global::AlviNia.Validation.XPath.XFunc[] q;
-                    global::AlviNia.Validation.XPath.XFunc[] r;
+                    XFunc[] q;
+                    XFunc[] r;
                     int s;
-                    global::AlviNia.Validation.XPath.XFunc t;
+                    XFunc t;
                     a = RT.Axis(RT.Filter(RT.Call(c4497, "document", new System.Collections.Generic.List<object>[] {
                                         RT.S("FACTUR-X_EXTENDED_codedb.xml")}), c4497, null), c4497, "child", "name", "codedb", "", null);
                     b = c4497;
@@ -635,7 +635,7 @@ namespace AlviNia.Validation.Rules {
                     d = "name";
                     e = "cl";
                     f = "";
-                    g = new global::AlviNia.Validation.XPath.XFunc[1];
+                    g = new XFunc[1];
                     h = g;
                     i = 0;
                     // Caches the cl filter (abfk) in ujc.
@@ -643,7 +643,7 @@ namespace AlviNia.Validation.Rules {
                         j = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.ujc;
                     }
                     else {
-                        j = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfk);
+                        j = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfk);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.ujc = j;
                     }
                     h[i] = j;
@@ -653,7 +653,7 @@ namespace AlviNia.Validation.Rules {
                     n = "name";
                     o = "enumeration";
                     p = "";
-                    q = new global::AlviNia.Validation.XPath.XFunc[1];
+                    q = new XFunc[1];
                     r = q;
                     s = 0;
                     // Caches the enumeration filter (abfl) in ujd.
@@ -661,7 +661,7 @@ namespace AlviNia.Validation.Rules {
                         t = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.ujd;
                     }
                     else {
-                        t = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfl);
+                        t = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfl);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.ujd = t;
                     }
                     r[s] = t;
@@ -676,14 +676,14 @@ namespace AlviNia.Validation.Rules {
             /// <summary>
             /// Numeric match of the id attribute against 9.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfk(global::AlviNia.Validation.XPath.EvalContext c4498) {
+            internal System.Collections.Generic.List<object> abfk(EvalContext c4498) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4498), c4498, "attribute", "name", "id", "", null), RT.I(9M));
             }
             
             /// <summary>
             /// String match of the value attribute against codeValue9.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfl(global::AlviNia.Validation.XPath.EvalContext c4499) {
+            internal System.Collections.Generic.List<object> abfl(EvalContext c4499) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(c4499), c4499, "attribute", "name", "value", "", null), RT.Var(c4499, "codeValue9"));
             }
             
@@ -691,17 +691,17 @@ namespace AlviNia.Validation.Rules {
             /// Selects each product's GlobalID so its schemeID can be read and checked against the
             /// code list.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfm(global::AlviNia.Validation.XPath.EvalContext c4500) {
+            internal System.Collections.Generic.List<object> abfm(EvalContext c4500) {
                 return RT.Union(new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c4500), c4500, "child", "name", "CrossIndustryInvoice", "rsm", null), c4500, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c4500, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), c4500, "child", "name", "SpecifiedTradeProduct", "ram", null), c4500, "child", "name", "GlobalID", "ram", null),
                             RT.Empty()});
             }
             
-            internal System.Collections.Generic.List<object> abfn(global::AlviNia.Validation.XPath.EvalContext c4501) {
+            internal System.Collections.Generic.List<object> abfn(EvalContext c4501) {
                 return RT.Axis(RT.Dot(c4501), c4501, "attribute", "name", "schemeID", "", null);
             }
             
-            internal System.Collections.Generic.List<object> abfo(global::AlviNia.Validation.XPath.EvalContext c4502) {
+            internal System.Collections.Generic.List<object> abfo(EvalContext c4502) {
                 return RT.Axis(RT.Dot(c4502), c4502, "attribute", "name", "schemeID", "", null);
             }
             
@@ -709,30 +709,30 @@ namespace AlviNia.Validation.Rules {
             /// Code-list check for codeValue8 against the cl with id 8. An empty value passes, and
             /// otherwise any matching enumeration is enough.
             /// </summary>
-            internal System.Collections.Generic.List<object> abfp(global::AlviNia.Validation.XPath.EvalContext c4503) {
+            internal System.Collections.Generic.List<object> abfp(EvalContext c4503) {
                 bool u;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Call(c4503, "string-length", new System.Collections.Generic.List<object>[] {
                                         RT.Var(c4503, "codeValue8")}), RT.I(0M))) != true)) {
                     System.Collections.Generic.List<object> a;
-                    global::AlviNia.Validation.XPath.EvalContext b;
+                    EvalContext b;
                     string c;
                     string d;
                     string e;
                     string f;
-                    global::AlviNia.Validation.XPath.XFunc[] g;
-                    global::AlviNia.Validation.XPath.XFunc[] h;
+                    XFunc[] g;
+                    XFunc[] h;
                     int i;
-                    global::AlviNia.Validation.XPath.XFunc j;
+                    XFunc j;
                     System.Collections.Generic.List<object> k;
-                    global::AlviNia.Validation.XPath.EvalContext l;
+                    EvalContext l;
                     string m;
                     string n;
                     string o;
                     string p;
-                    global::AlviNia.Validation.XPath.XFunc[] q;
-                    global::AlviNia.Validation.XPath.XFunc[] r;
+                    XFunc[] q;
+                    XFunc[] r;
                     int s;
-                    global::AlviNia.Validation.XPath.XFunc t;
+                    XFunc t;
                     a = RT.Axis(RT.Filter(RT.Call(c4503, "document", new System.Collections.Generic.List<object>[] {
                                         RT.S("FACTUR-X_EXTENDED_codedb.xml")}), c4503, null), c4503, "child", "name", "codedb", "", null);
                     b = c4503;
@@ -740,7 +740,7 @@ namespace AlviNia.Validation.Rules {
                     d = "name";
                     e = "cl";
                     f = "";
-                    g = new global::AlviNia.Validation.XPath.XFunc[1];
+                    g = new XFunc[1];
                     h = g;
                     i = 0;
                     // Caches the cl filter (abfq) in uji.
@@ -748,7 +748,7 @@ namespace AlviNia.Validation.Rules {
                         j = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uji;
                     }
                     else {
-                        j = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfq);
+                        j = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfq);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.uji = j;
                     }
                     h[i] = j;
@@ -758,7 +758,7 @@ namespace AlviNia.Validation.Rules {
                     n = "name";
                     o = "enumeration";
                     p = "";
-                    q = new global::AlviNia.Validation.XPath.XFunc[1];
+                    q = new XFunc[1];
                     r = q;
                     s = 0;
                     // Caches the enumeration filter (abfr) in ujj.
@@ -766,7 +766,7 @@ namespace AlviNia.Validation.Rules {
                         t = global::AlviNia.Validation.Rules.FX_EXTENDED.ft.ujj;
                     }
                     else {
-                        t = new global::AlviNia.Validation.XPath.XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfr);
+                        t = new XFunc(global::AlviNia.Validation.Rules.FX_EXTENDED.ft.nps.abfr);
                         global::AlviNia.Validation.Rules.FX_EXTENDED.ft.ujj = t;
                     }
                     r[s] = t;

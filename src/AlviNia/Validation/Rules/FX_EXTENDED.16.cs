@@ -1,6 +1,4 @@
 using System;
-using AlviNia.Validation.Resources;
-using AlviNia.Validation.Validators;
 
 namespace AlviNia.Validation.Rules
 {

@@ -50,7 +50,7 @@ namespace AlviNia.Validation.Rules
 		CompiledRule p0FA55012Rule0FA55029=p0FA55012Pattern0FA55028.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty/ram:GlobalID",new XFunc(ft.nps.yci));
 		// The code-list variable is added to the rule before its checks. The FX-CODE check further
 		// down reads it through the rule, so the let must stay ahead of that check.
-		XSLVariable p0FA55012Rule0FA55013variable0FA55029=p0FA55012Rule0FA55029.AddLet("codeValue11",new XFunc(ft.nps.ycj));
+		var p0FA55012Rule0FA55013variable0FA55029=p0FA55012Rule0FA55029.AddLet("codeValue11",new XFunc(ft.nps.ycj));
 		// Two fatal checks on one GlobalID. A missing @schemeID raises FX-ATTR-REQUIRED, and a
 		// present but unlisted value raises FX-CODE, so a single node can trip either one.
 		p0FA55012Rule0FA55029.AddCheck(false,"FX-ATTR-REQUIRED","fatal","Attribute \'@schemeID\' is required in this context.",new XFunc(ft.nps.yck));
@@ -78,7 +78,7 @@ namespace AlviNia.Validation.Rules
 		// The variable is added before the FX-CODE check on this rule. The same name is declared
 		// again on the legal organization's CountryID rule, each time through a separate rule
 		// object.
-		XSLVariable p0FA55647Rule0FA55648variable0FA55650=p0FA55647Rule0FA55650.AddLet("codeValue10",new XFunc(ft.nps.ycu));
+		var p0FA55647Rule0FA55648variable0FA55650=p0FA55647Rule0FA55650.AddLet("codeValue10",new XFunc(ft.nps.ycu));
 		p0FA55647Rule0FA55650.AddCheck(false,"FX-CODE","fatal","Value of \'ram:CountryID\' is not allowed.",new XFunc(ft.nps.ycv));
 		CompiledPattern p0FA55647Pattern0FA55651=P82;
 		CompiledRule p0FA55647Rule0FA55652=p0FA55647Pattern0FA55651.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty/ram:PostalTradeAddress/ram:PostcodeCode",new XFunc(ft.nps.ycy));
@@ -89,7 +89,7 @@ namespace AlviNia.Validation.Rules
 		// This rule has an FX-CODE check but no FX-ATTR-REQUIRED check, unlike GlobalID and the
 		// tax registration ID. An ID without @schemeID does not get the required-attribute error
 		// here.
-		XSLVariable p0FA55647Rule0FA55648variable0FA55654=p0FA55647Rule0FA55654.AddLet("codeValue12",new XFunc(ft.nps.ydc));
+		var p0FA55647Rule0FA55648variable0FA55654=p0FA55647Rule0FA55654.AddLet("codeValue12",new XFunc(ft.nps.ydc));
 		p0FA55647Rule0FA55654.AddCheck(false,"FX-CODE","fatal","Value of \'@schemeID\' is not allowed.",new XFunc(ft.nps.ydd));
 		CompiledPattern p0FA55647Pattern0FA55655=P82;
 		// Repeats the postal address checks for the address nested under
@@ -100,7 +100,7 @@ namespace AlviNia.Validation.Rules
 		p0FA55647Rule0FA55656.AddCheck(false,"FX-OCCURS","fatal","Element \'ram:CountrySubDivisionName\' may occur at maximum 1 times.",new XFunc(ft.nps.ydi));
 		CompiledPattern p0FA55647Pattern0FA55657=P82;
 		CompiledRule p0FA55647Rule0FA55658=p0FA55647Pattern0FA55657.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty/ram:SpecifiedLegalOrganization/ram:PostalTradeAddress/ram:CountryID",new XFunc(ft.nps.ydj));
-		XSLVariable p0FA55647Rule0FA55656variable0FA55658=p0FA55647Rule0FA55658.AddLet("codeValue10",new XFunc(ft.nps.ydk));
+		var p0FA55647Rule0FA55656variable0FA55658=p0FA55647Rule0FA55658.AddLet("codeValue10",new XFunc(ft.nps.ydk));
 		p0FA55647Rule0FA55658.AddCheck(false,"FX-CODE","fatal","Value of \'ram:CountryID\' is not allowed.",new XFunc(ft.nps.ydl));
 		CompiledPattern p0FA55647Pattern0FA55659=P82;
 		CompiledRule p0FA55647Rule0FA55660=p0FA55647Pattern0FA55659.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty/ram:SpecifiedLegalOrganization/ram:PostalTradeAddress/ram:PostcodeCode",new XFunc(ft.nps.ydo));
@@ -115,7 +115,7 @@ namespace AlviNia.Validation.Rules
 		CompiledRule p0FA55647Rule0FA55664=p0FA55647Pattern0FA55663.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty/ram:SpecifiedTaxRegistration/ram:ID",new XFunc(ft.nps.ydt));
 		// The variable is let before both checks on this rule, so it is in place before FX-CODE
 		// runs.
-		XSLVariable p0FA55647Rule0FA55665variable0FA55664=p0FA55647Rule0FA55664.AddLet("codeValue35",new XFunc(ft.nps.ydu));
+		var p0FA55647Rule0FA55665variable0FA55664=p0FA55647Rule0FA55664.AddLet("codeValue35",new XFunc(ft.nps.ydu));
 		p0FA55647Rule0FA55664.AddCheck(false,"FX-ATTR-REQUIRED","fatal","Attribute \'@schemeID\' is required in this context.",new XFunc(ft.nps.ydv));
 		p0FA55647Rule0FA55664.AddCheck(false,"FX-CODE","fatal","Value of \'@schemeID\' is not allowed.",new XFunc(ft.nps.ydw));
 		CompiledPattern p0FA55647Pattern0FA55666=P82;

@@ -11,13 +11,6 @@ namespace AlviNia.Validation.Rules
         /// dereferences its field, so it must only run after that assignment, or it throws a
         /// NullReferenceException.
         /// </summary>
-        private CompiledPattern P8;
-        private CompiledPattern P9;
-        private CompiledPattern P10;
-        private CompiledPattern P11;
-        private CompiledPattern P12;
-        private CompiledPattern P13;
-        private CompiledPattern P14;
 
         /// <summary>
         /// Each PatternN_Part1 registers one context rule and its checks on pattern N. The first

@@ -1,5 +1,4 @@
 using System;
-using Saxon.Api;
 
 namespace AlviNia.Validation.Rules {
     internal partial class FX_EXTENDED: CompiledRuleSet {

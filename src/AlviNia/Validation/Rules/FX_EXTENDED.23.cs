@@ -3,9 +3,6 @@ using System.Linq.Expressions;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Xml.XPath;
-using Schematron_Validation;
-using CompiledValidation;
-using Skeleton;
 
 namespace AlviNia.Validation.Rules
 {
@@ -13,7 +10,6 @@ namespace AlviNia.Validation.Rules
     {
         #region Pattern82
 
-        private CompiledPattern P82;
 
         /// <summary>
         /// Registers the ship-from rules of pattern 82, continuing into Pattern82_Part32. Each rule

@@ -3,10 +3,8 @@
 #pragma warning disable 414
 namespace AlviNia.Validation.Rules {
     using System;
-    using Saxon.Api;
     using AlviNia.Validation.Rules;
     internal partial class FX_EXTENDED:CompiledRuleSet {
-        private CompiledPattern P82;
         
         /// <summary>
         /// Adds the rules for the header settlement's invoice referenced document and invoicee

@@ -10,7 +10,6 @@ namespace AlviNia.Validation.Rules
         /// Pattern shared by every rule that the Pattern82_Part methods register. Each Part method
         /// adds its rules to this one instance, so it has to be assigned before any of them runs.
         /// </summary>
-        private CompiledPattern P82;
         /// <summary>
         /// Registers the rules for the invoicer party's legal-organization address, tax
         /// registration and URI communication, and for the payee party's header and contact email.

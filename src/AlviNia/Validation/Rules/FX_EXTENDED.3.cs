@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.XPath;
 using AlviNia.Validation;
-using AlviNia.Validation.Util;
-using AlviNia.Validation.Xslt;
 //Extension - Factur-X - FR
 namespace AlviNia.Validation.Rules
 {

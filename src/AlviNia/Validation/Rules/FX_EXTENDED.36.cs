@@ -2,7 +2,6 @@ namespace AlviNia.Validation.Rules
 {
     using System;
     using System.Xml.XPath;
-    using System.Xml.Xsl.Runtime;
     
     
     internal partial class FX_EXTENDED: CompiledRuleSet

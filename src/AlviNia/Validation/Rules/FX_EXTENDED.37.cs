@@ -1,16 +1,11 @@
 namespace AlviNia.Validation.Rules
 {
-    using MessageFormat;
     using System;
     using System.Xml.XPath;
-    using Saxon.Api;
-    using AlviNia.Validation.Util;
-    using AlviNia.Validation.XPath;
-    using AlviNia.Validation.Report;
     using AlviNia.Validation;
     
     
-    internal partial class FX_EXTENDED : AlviNia.Validation.Rules.CompiledRuleSet
+    internal partial class FX_EXTENDED : CompiledRuleSet
     {
         
         /// <summary>
@@ -21,16 +16,16 @@ namespace AlviNia.Validation.Rules
         /// </summary>
         private void Pattern82_Part60()
         {
-            AlviNia.Validation.Rules.CompiledPattern pattern82 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule = pattern82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern82 = this.P82;
+            CompiledRule rule = pattern82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementHeaderMonetarySummatio" +
                     "n/ram:TotalPrepaidAmount", new XFunc(FX_EXTENDED.ft.nps.zyi));
             // The first AddCheck argument is true only for the "FX-NOT-USED" warnings and false
             // for the fatal checks, so it looks like it picks report-when-matched over
             // assert-style checks. Keep it paired with the severity when copying a line.
             rule.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @currencyID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zyj));
-            AlviNia.Validation.Rules.CompiledPattern pattern821 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule1 = pattern821.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern821 = this.P82;
+            CompiledRule rule1 = pattern821.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans", new XFunc(FX_EXTENDED.ft.nps.zyk));
             // These three checks share one context. TypeCode must occur exactly once, while
             // Information and the payee account may be absent but never repeated, so zero and one
@@ -38,52 +33,52 @@ namespace AlviNia.Validation.Rules
             rule1.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:TypeCode\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.zyl));
             rule1.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:Information\' may occur at maximum 1 times.", new XFunc(FX_EXTENDED.ft.nps.zym));
             rule1.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:PayeePartyCreditorFinancialAccount\' may occur at maximum 1 times.", new XFunc(FX_EXTENDED.ft.nps.zyn));
-            AlviNia.Validation.Rules.CompiledPattern pattern822 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule2 = pattern822.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern822 = this.P82;
+            CompiledRule rule2 = pattern822.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Appli" +
                     "cableTradeSettlementFinancialCard", new XFunc(FX_EXTENDED.ft.nps.zyo));
             // This fires only when a financial card element is present. An invoice without a card
             // never reaches the ID check.
             rule2.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:ID\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.zyp));
-            AlviNia.Validation.Rules.CompiledPattern pattern823 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule3 = pattern823.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern823 = this.P82;
+            CompiledRule rule3 = pattern823.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Appli" +
                     "cableTradeSettlementFinancialCard/ram:ID", new XFunc(FX_EXTENDED.ft.nps.zyq));
             rule3.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zyr));
-            AlviNia.Validation.Rules.CompiledPattern pattern824 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule4 = pattern824.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern824 = this.P82;
+            CompiledRule rule4 = pattern824.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payee" +
                     "PartyCreditorFinancialAccount/ram:IBANID", new XFunc(FX_EXTENDED.ft.nps.zys));
             // The IBANID and ProprietaryID rules below repeat the same schemeID warning, one per
             // context path. Each element needs its own rule because a rule matches only its own
             // path.
             rule4.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zyt));
-            AlviNia.Validation.Rules.CompiledPattern pattern825 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule5 = pattern825.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern825 = this.P82;
+            CompiledRule rule5 = pattern825.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payee" +
                     "PartyCreditorFinancialAccount/ram:ProprietaryID", new XFunc(FX_EXTENDED.ft.nps.zyu));
             rule5.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zyv));
-            AlviNia.Validation.Rules.CompiledPattern pattern826 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule6 = pattern826.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern826 = this.P82;
+            CompiledRule rule6 = pattern826.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payee" +
                     "SpecifiedCreditorFinancialInstitution", new XFunc(FX_EXTENDED.ft.nps.zyw));
             // BICID is required exactly once only inside the payee institution element. The
             // institution element itself stays optional.
             rule6.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:BICID\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.zyx));
-            AlviNia.Validation.Rules.CompiledPattern pattern827 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule7 = pattern827.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern827 = this.P82;
+            CompiledRule rule7 = pattern827.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payee" +
                     "SpecifiedCreditorFinancialInstitution/ram:BICID", new XFunc(FX_EXTENDED.ft.nps.zyy));
             rule7.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zyz));
-            AlviNia.Validation.Rules.CompiledPattern pattern828 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule8 = pattern828.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern828 = this.P82;
+            CompiledRule rule8 = pattern828.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payer" +
                     "PartyDebtorFinancialAccount", new XFunc(FX_EXTENDED.ft.nps.zza));
             // Unlike the payee account, the payer account requires IBANID exactly once. A payer
             // account holding only a proprietary ID fails as fatal.
             rule8.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:IBANID\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.zzb));
-            AlviNia.Validation.Rules.CompiledPattern pattern829 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule9 = pattern829.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern829 = this.P82;
+            CompiledRule rule9 = pattern829.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payer" +
                     "PartyDebtorFinancialAccount/ram:IBANID", new XFunc(FX_EXTENDED.ft.nps.zzc));
             rule9.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zzd));
@@ -95,13 +90,13 @@ namespace AlviNia.Validation.Rules
         /// </summary>
         private void Pattern82_Part61()
         {
-            AlviNia.Validation.Rules.CompiledPattern pattern82 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule = pattern82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern82 = this.P82;
+            CompiledRule rule = pattern82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:Payer" +
                     "SpecifiedDebtorFinancialInstitution/ram:BICID", new XFunc(FX_EXTENDED.ft.nps.zze));
             rule.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID\' marked as not used in the given context.", new XFunc(FX_EXTENDED.ft.nps.zzf));
-            AlviNia.Validation.Rules.CompiledPattern pattern821 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule1 = pattern821.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern821 = this.P82;
+            CompiledRule rule1 = pattern821.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:TypeC" +
                     "ode", new XFunc(FX_EXTENDED.ft.nps.zzg));
             // The let is declared before the check that reads it, and the check's function refers
@@ -109,8 +104,8 @@ namespace AlviNia.Validation.Rules
             // lookup.
             rule1.AddLet("codeValue43", new XFunc(FX_EXTENDED.ft.nps.zzh));
             rule1.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:TypeCode\' is not allowed.", new XFunc(FX_EXTENDED.ft.nps.zzi));
-            AlviNia.Validation.Rules.CompiledPattern pattern822 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule2 = pattern822.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern822 = this.P82;
+            CompiledRule rule2 = pattern822.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:TaxApplicableTradeCurrencyExchange/ram:Convers" +
                     "ionRateDateTime/udt:DateTimeString", new XFunc(FX_EXTENDED.ft.nps.zzl));
             // The format check runs in two steps. FX-ATTR-REQUIRED reports a missing @format, and
@@ -119,8 +114,8 @@ namespace AlviNia.Validation.Rules
             rule2.AddLet("codeValue3", new XFunc(FX_EXTENDED.ft.nps.zzm));
             rule2.AddCheck(false, "FX-ATTR-REQUIRED", "fatal", "Attribute \'@format\' is required in this context.", new XFunc(FX_EXTENDED.ft.nps.zzn));
             rule2.AddCheck(false, "FX-CODE", "fatal", "Value of \'@format\' is not allowed.", new XFunc(FX_EXTENDED.ft.nps.zzo));
-            AlviNia.Validation.Rules.CompiledPattern pattern823 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule3 = pattern823.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern823 = this.P82;
+            CompiledRule rule3 = pattern823.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:TaxApplicableTradeCurrencyExchange/ram:SourceC" +
                     "urrencyCode", new XFunc(FX_EXTENDED.ft.nps.zzr));
             // Source, target and tax currency all bind the same list name codeValue42, each
@@ -128,39 +123,39 @@ namespace AlviNia.Validation.Rules
             // clash.
             rule3.AddLet("codeValue42", new XFunc(FX_EXTENDED.ft.nps.zzs));
             rule3.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:SourceCurrencyCode\' is not allowed.", new XFunc(FX_EXTENDED.ft.nps.zzt));
-            AlviNia.Validation.Rules.CompiledPattern pattern824 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule4 = pattern824.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern824 = this.P82;
+            CompiledRule rule4 = pattern824.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:TaxApplicableTradeCurrencyExchange/ram:TargetC" +
                     "urrencyCode", new XFunc(FX_EXTENDED.ft.nps.zzw));
             rule4.AddLet("codeValue42", new XFunc(FX_EXTENDED.ft.nps.zzx));
             rule4.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:TargetCurrencyCode\' is not allowed.", new XFunc(FX_EXTENDED.ft.nps.zzy));
-            AlviNia.Validation.Rules.CompiledPattern pattern825 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule5 = pattern825.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
+            CompiledPattern pattern825 = this.P82;
+            CompiledRule rule5 = pattern825.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:App" +
                     "licableHeaderTradeSettlement/ram:TaxCurrencyCode", new XFunc(FX_EXTENDED.ft.nps.aaab));
             rule5.AddLet("codeValue42", new XFunc(FX_EXTENDED.ft.nps.aaac));
             rule5.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:TaxCurrencyCode\' is not allowed.", new XFunc(FX_EXTENDED.ft.nps.aaad));
-            AlviNia.Validation.Rules.CompiledPattern pattern826 = this.P82;
+            CompiledPattern pattern826 = this.P82;
             // Every line item must carry exactly one line document and one product. A missing or
             // duplicated product is fatal for that line only, since the rule runs per matched
             // item.
-            AlviNia.Validation.Rules.CompiledRule rule6 = pattern826.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
+            CompiledRule rule6 = pattern826.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
                     "ludedSupplyChainTradeLineItem", new XFunc(FX_EXTENDED.ft.nps.aaag));
             rule6.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:AssociatedDocumentLineDocument\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.aaah));
             rule6.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:SpecifiedTradeProduct\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.aaai));
-            AlviNia.Validation.Rules.CompiledPattern pattern827 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule7 = pattern827.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
+            CompiledPattern pattern827 = this.P82;
+            CompiledRule rule7 = pattern827.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
                     "ludedSupplyChainTradeLineItem/ram:AssociatedDocumentLineDocument", new XFunc(FX_EXTENDED.ft.nps.aaaj));
             rule7.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:LineID\' must occur exactly 1 times.", new XFunc(FX_EXTENDED.ft.nps.aaak));
-            AlviNia.Validation.Rules.CompiledPattern pattern828 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule8 = pattern828.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
+            CompiledPattern pattern828 = this.P82;
+            CompiledRule rule8 = pattern828.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
                     "ludedSupplyChainTradeLineItem/ram:AssociatedDocumentLineDocument/ram:IncludedNo" +
                     "te", new XFunc(FX_EXTENDED.ft.nps.aaal));
             // A line note may appear any number of times, but each note holds at most one Content
             // and one SubjectCode.
             rule8.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:Content\' may occur at maximum 1 times.", new XFunc(FX_EXTENDED.ft.nps.aaam));
             rule8.AddCheck(false, "FX-OCCURS", "fatal", "Element \'ram:SubjectCode\' may occur at maximum 1 times.", new XFunc(FX_EXTENDED.ft.nps.aaan));
-            AlviNia.Validation.Rules.CompiledPattern pattern829 = this.P82;
-            AlviNia.Validation.Rules.CompiledRule rule9 = pattern829.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
+            CompiledPattern pattern829 = this.P82;
+            CompiledRule rule9 = pattern829.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:Inc" +
                     "ludedSupplyChainTradeLineItem/ram:AssociatedDocumentLineDocument/ram:IncludedNo" +
                     "te/ram:ContentCode", new XFunc(FX_EXTENDED.ft.nps.aaao));
             // Two separate warnings on one context mean a ContentCode carrying both attributes

@@ -1,11 +1,6 @@
 using System;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using Saxon.Api;
-using Schematron;
-using funcs;
-using CheckFunctions;
-using ValidationTest;
 namespace AlviNia.Validation.Rules
 {
     #region

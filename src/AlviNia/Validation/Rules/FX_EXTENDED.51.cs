@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Schema;
 using System.Xml.XPath;
-using Saxon.Api;
 using AlviNia.Validation;
-using AlviNia.Validation.Helper;
 
 namespace AlviNia.Validation.Rules {
     internal partial class FX_EXTENDED: CompiledRuleSet {

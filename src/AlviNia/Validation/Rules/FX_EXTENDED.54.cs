@@ -27,7 +27,7 @@ namespace AlviNia.Validation.Rules
                 });
                 // Casts each ActualAmount to xs:decimal before summing. A value that cannot be
                 // cast makes the whole step fail rather than being skipped.
-                List<object> amounts = RT.FilterStep(allowances, context, FX_EXTENDED.ft.nqz ?? (FX_EXTENDED.ft.nqz = new XFunc(FX_EXTENDED.ft.nps.AllowanceActualAmount)), null);
+                List<object> amounts = RT.FilterStep(allowances, context, FX_EXTENDED.ft.nqz ?? (FX_EXTENDED.ft.nqz = new XFunc(FX_EXTENDED.ft.nps.upo)), null);
                 // Scaling by 100, rounding, then dividing by 100 rounds the sum to cents. For
                 // example, 12.345 becomes 1234.5, which rounds to 1235 and gives 12.35. An empty
                 // sum gives 0.
@@ -35,7 +35,7 @@ namespace AlviNia.Validation.Rules
                 List<object> rounded = RT.Arith("div", RT.Call(context, "round", new List<object>[] { scaled }), RT.I(100m));
                 // The final cast to xs:decimal keeps the bound value decimal even though "div"
                 // produced it.
-                return RT.ForEach(context, "allowancesAmountBT92ini", RT.Call(context, "xs:decimal", new List<object>[] { rounded }), FX_EXTENDED.ft.nsi ?? (FX_EXTENDED.ft.nsi = new XFunc(FX_EXTENDED.ft.nps.BindChargesAmount)));
+                return RT.ForEach(context, "allowancesAmountBT92ini", RT.Call(context, "xs:decimal", new List<object>[] { rounded }), FX_EXTENDED.ft.nsi ?? (FX_EXTENDED.ft.nsi = new XFunc(FX_EXTENDED.ft.nps.upp)));
             }
 
             /// <summary>
@@ -48,7 +48,7 @@ namespace AlviNia.Validation.Rules
             {
                 // The tests are joined with &&, so a later test is only evaluated when the earlier
                 // ones hold. The variable $rate must already be bound by the caller's scope.
-                return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0]))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nqx ?? (FX_EXTENDED.ft.nqx = new XFunc(this.AllowanceTaxRate)), null), RT.Var(context, "rate"))));
+                return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0]))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nqx ?? (FX_EXTENDED.ft.nqx = new XFunc(this.upn)), null), RT.Var(context, "rate"))));
             }
 
             /// <summary>
@@ -56,7 +56,7 @@ namespace AlviNia.Validation.Rules
             /// compare equal to $rate.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> AllowanceTaxRate(EvalContext context)
+            internal System.Collections.Generic.List<object> upn(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[]
                 {
@@ -69,7 +69,7 @@ namespace AlviNia.Validation.Rules
             /// numeric.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> AllowanceActualAmount(EvalContext context)
+            internal System.Collections.Generic.List<object> upo(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[]
                 {
@@ -82,7 +82,7 @@ namespace AlviNia.Validation.Rules
             /// exemption code and text, then continues into BindChargesAmountInitial.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> BindChargesAmount(EvalContext context)
+            internal System.Collections.Generic.List<object> upp(EvalContext context)
             {
                 // Starts again from the root, for the same reason as in upl.
                 List<object> settlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
@@ -90,7 +90,7 @@ namespace AlviNia.Validation.Rules
                 {
                     FX_EXTENDED.ft.nrb ?? (FX_EXTENDED.ft.nrb = new XFunc(FX_EXTENDED.ft.nps.IsAeChargeWithExemption))
                 });
-                List<object> amounts = RT.FilterStep(charges, context, FX_EXTENDED.ft.nrc ?? (FX_EXTENDED.ft.nrc = new XFunc(FX_EXTENDED.ft.nps.ChargeActualAmount)), null);
+                List<object> amounts = RT.FilterStep(charges, context, FX_EXTENDED.ft.nrc ?? (FX_EXTENDED.ft.nrc = new XFunc(FX_EXTENDED.ft.nps.ups)), null);
                 // This uses the same rounding to cents as in upl. For example, charges of 0.10 and
                 // 0.205 sum to 0.305. That becomes 30.5, rounds to 31 and gives 0.31.
                 List<object> scaled = RT.Arith("*", RT.Call(context, "sum", new List<object>[] { amounts }), RT.I(100m));
@@ -108,7 +108,7 @@ namespace AlviNia.Validation.Rules
                 // normalize-space trims the value and collapses inner whitespace before comparing.
                 // Because of this, "  VATEX  " matches a bound "VATEX". An absent element gives an
                 // empty string, and that only matches an empty variable.
-                return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0]))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nra ?? (FX_EXTENDED.ft.nra = new XFunc(this.ChargeTaxRate)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
+                return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0]))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nra ?? (FX_EXTENDED.ft.nra = new XFunc(this.upr)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
                 {
                     RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
                 }), RT.Var(context, "exempReasonCode"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
@@ -121,7 +121,7 @@ namespace AlviNia.Validation.Rules
             /// Reads the charge's tax rate as a decimal for the comparison with $rate.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> ChargeTaxRate(EvalContext context)
+            internal System.Collections.Generic.List<object> upr(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[]
                 {
@@ -133,7 +133,7 @@ namespace AlviNia.Validation.Rules
             /// Reads the charge's amount as a decimal for the sum.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> ChargeActualAmount(EvalContext context)
+            internal System.Collections.Generic.List<object> ups(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[]
                 {
@@ -158,7 +158,7 @@ namespace AlviNia.Validation.Rules
                 // bound value is 0, not empty.
                 List<object> scaled = RT.Arith("*", RT.Call(context, "sum", new List<object>[] { amounts }), RT.I(100m));
                 List<object> rounded = RT.Arith("div", RT.Call(context, "round", new List<object>[] { scaled }), RT.I(100m));
-                return RT.ForEach(context, "chargesAmountBT99ini", RT.Call(context, "xs:decimal", new List<object>[] { rounded }), FX_EXTENDED.ft.nsg ?? (FX_EXTENDED.ft.nsg = new XFunc(FX_EXTENDED.ft.nps.BindLineItemCount)));
+                return RT.ForEach(context, "chargesAmountBT99ini", RT.Call(context, "xs:decimal", new List<object>[] { rounded }), FX_EXTENDED.ft.nsg ?? (FX_EXTENDED.ft.nsg = new XFunc(FX_EXTENDED.ft.nps.upx)));
             }
 
             /// <summary>
@@ -200,7 +200,7 @@ namespace AlviNia.Validation.Rules
             /// and text, then continues into BindLineItemCountInitial.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> BindLineItemCount(EvalContext context)
+            internal System.Collections.Generic.List<object> upx(EvalContext context)
             {
                 // Lines sit directly under the transaction, not under the header settlement, so
                 // this path stops one level higher than the allowance paths.
@@ -228,7 +228,7 @@ namespace AlviNia.Validation.Rules
                 return RT.B((RT.EBV(RT.Call(context, "not", new System.Collections.Generic.List<object>[]
                 {
                     RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null)
-                })) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL")))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, FX_EXTENDED.ft.nrg ?? (FX_EXTENDED.ft.nrg = new XFunc(this.LineTaxRate)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
+                })) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL")))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, FX_EXTENDED.ft.nrg ?? (FX_EXTENDED.ft.nrg = new XFunc(this.upz)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
                 {
                     RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
                 }), RT.Var(context, "exempReasonCode"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
@@ -241,7 +241,7 @@ namespace AlviNia.Validation.Rules
             /// Reads the line-level tax rate as a decimal for comparison with $rate.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> LineTaxRate(EvalContext context)
+            internal System.Collections.Generic.List<object> upz(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[]
                 {
@@ -262,7 +262,7 @@ namespace AlviNia.Validation.Rules
                     FX_EXTENDED.ft.nrj ?? (FX_EXTENDED.ft.nrj = new XFunc(FX_EXTENDED.ft.nps.IsAeLineAtRate))
                 });
                 List<object> count = RT.Call(context, "count", new List<object>[] { lineItems });
-                return RT.ForEach(context, "nbLineItemsini", RT.Call(context, "xs:decimal", new List<object>[] { count }), FX_EXTENDED.ft.nse ?? (FX_EXTENDED.ft.nse = new XFunc(FX_EXTENDED.ft.nps.BindAllowanceChargeCount)));
+                return RT.ForEach(context, "nbLineItemsini", RT.Call(context, "xs:decimal", new List<object>[] { count }), FX_EXTENDED.ft.nse ?? (FX_EXTENDED.ft.nse = new XFunc(FX_EXTENDED.ft.nps.uqd)));
             }
 
             /// <summary>
@@ -296,7 +296,7 @@ namespace AlviNia.Validation.Rules
             /// BindAllowanceChargeCountInitial.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> BindAllowanceChargeCount(EvalContext context)
+            internal System.Collections.Generic.List<object> uqd(EvalContext context)
             {
                 List<object> settlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
                 // This predicate does not test ChargeIndicator, so allowances and charges are
@@ -316,7 +316,7 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialName]
             internal System.Collections.Generic.List<object> IsAeAllowanceChargeWithExemption(EvalContext context)
             {
-                return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nrk ?? (FX_EXTENDED.ft.nrk = new XFunc(this.AllowanceChargeTaxRate)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
+                return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("AE"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nrk ?? (FX_EXTENDED.ft.nrk = new XFunc(this.uqf)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
                 {
                     RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
                 }), RT.Var(context, "exempReasonCode"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[]
@@ -329,7 +329,7 @@ namespace AlviNia.Validation.Rules
             /// Reads the entry's tax rate as a decimal.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            internal System.Collections.Generic.List<object> AllowanceChargeTaxRate(EvalContext context)
+            internal System.Collections.Generic.List<object> uqf(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[]
                 {

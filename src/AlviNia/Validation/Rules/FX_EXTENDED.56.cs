@@ -3,7 +3,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using AlviNia.Xslt;
 
 namespace AlviNia.Validation.Rules {
     internal partial class FX_EXTENDED: CompiledRuleSet {

@@ -6,10 +6,7 @@ using System.Xml.XPath;
 
 using System.Xml.Xsl;
 
-using RT = AlviNia.Validation.XPath2.ResultOps;
-using DT = AlviNia.Validation.XPath2.DateTimeUtil;
 using AlviNia.Validation;
-using AlviNia.Validation.XPath2;
 
 namespace AlviNia.Validation.Rules {
     #region Rule Set: FX_EXTENDED

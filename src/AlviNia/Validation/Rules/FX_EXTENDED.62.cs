@@ -26,7 +26,7 @@ namespace AlviNia.Validation.Rules
                 {
                     FX_EXTENDED.ft.nzf ?? (FX_EXTENDED.ft.nzf = new XFunc(FX_EXTENDED.ft.nps.IsExemptChargeWithSameReason))
                 });
-                List<object> amounts = RT.FilterStep(charges, context, FX_EXTENDED.ft.nzg ?? (FX_EXTENDED.ft.nzg = new XFunc(FX_EXTENDED.ft.nps.ChargeActualAmount)), null);
+                List<object> amounts = RT.FilterStep(charges, context, FX_EXTENDED.ft.nzg ?? (FX_EXTENDED.ft.nzg = new XFunc(FX_EXTENDED.ft.nps.uxv)), null);
                 // Rounds the sum to cents by scaling by 100, rounding and scaling back. For
                 // example, 12.345 + 0.001 = 12.346, then 1234.6, rounded to 1235, gives 12.35.
                 // XPath round takes halves toward positive infinity, so −2.5 becomes −2. The sum
@@ -36,7 +36,7 @@ namespace AlviNia.Validation.Rules
                     RT.Arith("*", RT.Call(context, "sum", new List<object>[] { amounts }), RT.I(100m))
                 }), RT.I(100m));
                 List<object> value = RT.Call(context, "xs:decimal", new List<object>[] { rounded });
-                return RT.ForEach(context, "chargesAmountBT99", value, FX_EXTENDED.ft.nzu ?? (FX_EXTENDED.ft.nzu = new XFunc(FX_EXTENDED.ft.nps.BindLineItemCount)));
+                return RT.ForEach(context, "chargesAmountBT99", value, FX_EXTENDED.ft.nzu ?? (FX_EXTENDED.ft.nzu = new XFunc(FX_EXTENDED.ft.nps.uxw)));
             }
 
             [SpecialName]
@@ -48,7 +48,7 @@ namespace AlviNia.Validation.Rules
                 // have none.
                 bool matches = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[0])))
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("E")))
-                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nze ?? (FX_EXTENDED.ft.nze = new XFunc(FX_EXTENDED.ft.nps.ChargeTaxRate)), null), RT.Var(context, "rate")))
+                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nze ?? (FX_EXTENDED.ft.nze = new XFunc(FX_EXTENDED.ft.nps.uxu)), null), RT.Var(context, "rate")))
                     && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]
                     {
                         RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
@@ -61,7 +61,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> ChargeTaxRate(EvalContext context)
+            internal List<object> uxu(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[]
                 {
@@ -70,7 +70,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> ChargeActualAmount(EvalContext context)
+            internal List<object> uxv(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[]
                 {
@@ -79,7 +79,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> BindLineItemCount(EvalContext context)
+            internal List<object> uxw(EvalContext context)
             {
                 List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null);
                 List<object> lineItems = RT.Axis(transaction, context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[]
@@ -92,7 +92,7 @@ namespace AlviNia.Validation.Rules
                 {
                     RT.Call(context, "count", new List<object>[] { lineItems })
                 });
-                return RT.ForEach(context, "nbLineItems", value, FX_EXTENDED.ft.nzt ?? (FX_EXTENDED.ft.nzt = new XFunc(FX_EXTENDED.ft.nps.BindAllowanceChargeCount)));
+                return RT.ForEach(context, "nbLineItems", value, FX_EXTENDED.ft.nzt ?? (FX_EXTENDED.ft.nzt = new XFunc(FX_EXTENDED.ft.nps.uxz)));
             }
 
             [SpecialName]
@@ -109,7 +109,7 @@ namespace AlviNia.Validation.Rules
                 // non-detail lines skip the remaining lookups.
                 bool matches = isDetailLine
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("E")))
-                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, FX_EXTENDED.ft.nzh ?? (FX_EXTENDED.ft.nzh = new XFunc(FX_EXTENDED.ft.nps.LineItemTaxRate)), null), RT.Var(context, "rate")))
+                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, FX_EXTENDED.ft.nzh ?? (FX_EXTENDED.ft.nzh = new XFunc(FX_EXTENDED.ft.nps.uxy)), null), RT.Var(context, "rate")))
                     && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]
                     {
                         RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
@@ -122,7 +122,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> LineItemTaxRate(EvalContext context)
+            internal List<object> uxy(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[]
                 {
@@ -131,7 +131,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> BindAllowanceChargeCount(EvalContext context)
+            internal List<object> uxz(EvalContext context)
             {
                 List<object> settlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
                 // Has no ChargeIndicator test, so allowances and charges both add to
@@ -144,7 +144,7 @@ namespace AlviNia.Validation.Rules
                 {
                     RT.Call(context, "count", new List<object>[] { allowancesOrCharges })
                 });
-                return RT.ForEach(context, "nbAllowancesOrCharges", value, FX_EXTENDED.ft.nzs ?? (FX_EXTENDED.ft.nzs = new XFunc(FX_EXTENDED.ft.nps.BindLogisticChargeAmount)));
+                return RT.ForEach(context, "nbAllowancesOrCharges", value, FX_EXTENDED.ft.nzs ?? (FX_EXTENDED.ft.nzs = new XFunc(FX_EXTENDED.ft.nps.uyc)));
             }
 
             [SpecialName]
@@ -153,7 +153,7 @@ namespace AlviNia.Validation.Rules
                 // Same rate and reason match as IsExemptChargeWithSameReason, minus the
                 // ChargeIndicator test. Keep the two in step when the matching rules change.
                 bool matches = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("E")))
-                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nzj ?? (FX_EXTENDED.ft.nzj = new XFunc(FX_EXTENDED.ft.nps.AllowanceChargeTaxRate)), null), RT.Var(context, "rate")))
+                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, FX_EXTENDED.ft.nzj ?? (FX_EXTENDED.ft.nzj = new XFunc(FX_EXTENDED.ft.nps.uyb)), null), RT.Var(context, "rate")))
                     && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]
                     {
                         RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
@@ -166,7 +166,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> AllowanceChargeTaxRate(EvalContext context)
+            internal List<object> uyb(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[]
                 {
@@ -175,7 +175,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> BindLogisticChargeAmount(EvalContext context)
+            internal List<object> uyc(EvalContext context)
             {
                 List<object> settlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
                 // Logistics charges carry their tax under AppliedTradeTax, not CategoryTradeTax,
@@ -184,14 +184,14 @@ namespace AlviNia.Validation.Rules
                 {
                     FX_EXTENDED.ft.nzm ?? (FX_EXTENDED.ft.nzm = new XFunc(FX_EXTENDED.ft.nps.IsExemptLogisticChargeWithSameReason))
                 });
-                List<object> amounts = RT.FilterStep(logisticCharges, context, FX_EXTENDED.ft.nzn ?? (FX_EXTENDED.ft.nzn = new XFunc(FX_EXTENDED.ft.nps.LogisticChargeAppliedAmount)), null);
+                List<object> amounts = RT.FilterStep(logisticCharges, context, FX_EXTENDED.ft.nzn ?? (FX_EXTENDED.ft.nzn = new XFunc(FX_EXTENDED.ft.nps.uyf)), null);
                 // Same cent rounding as for chargesAmountBT99; an empty selection gives 0.
                 List<object> rounded = RT.Arith("div", RT.Call(context, "round", new List<object>[]
                 {
                     RT.Arith("*", RT.Call(context, "sum", new List<object>[] { amounts }), RT.I(100m))
                 }), RT.I(100m));
                 List<object> value = RT.Call(context, "xs:decimal", new List<object>[] { rounded });
-                return RT.ForEach(context, "logisticChargeAmount", value, FX_EXTENDED.ft.nzr ?? (FX_EXTENDED.ft.nzr = new XFunc(FX_EXTENDED.ft.nps.BindLogisticChargeCount)));
+                return RT.ForEach(context, "logisticChargeAmount", value, FX_EXTENDED.ft.nzr ?? (FX_EXTENDED.ft.nzr = new XFunc(FX_EXTENDED.ft.nps.uyg)));
             }
 
             [SpecialName]
@@ -200,7 +200,7 @@ namespace AlviNia.Validation.Rules
                 // Same filter as IsExemptLogisticChargeToCount, so the summed and counted
                 // logistics charges are the same set. A change to one must be made in both.
                 bool matches = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("E")))
-                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, FX_EXTENDED.ft.nzl ?? (FX_EXTENDED.ft.nzl = new XFunc(FX_EXTENDED.ft.nps.LogisticChargeTaxRate)), null), RT.Var(context, "rate")))
+                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, FX_EXTENDED.ft.nzl ?? (FX_EXTENDED.ft.nzl = new XFunc(FX_EXTENDED.ft.nps.uye)), null), RT.Var(context, "rate")))
                     && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]
                     {
                         RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
@@ -213,7 +213,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> LogisticChargeTaxRate(EvalContext context)
+            internal List<object> uye(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[]
                 {
@@ -222,7 +222,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> LogisticChargeAppliedAmount(EvalContext context)
+            internal List<object> uyf(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[]
                 {
@@ -231,7 +231,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> BindLogisticChargeCount(EvalContext context)
+            internal List<object> uyg(EvalContext context)
             {
                 List<object> settlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
                 // Reselects the logistics charges for counting; the count adds 0.01 per charge to
@@ -339,11 +339,11 @@ namespace AlviNia.Validation.Rules
                     RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)
                 });
                 // The rate is a decimal, so "19" and "19.00" compare equal with the items' rates.
-                return RT.ForEach(context, "rate", rate, FX_EXTENDED.ft.ocj ?? (FX_EXTENDED.ft.ocj = new XFunc(FX_EXTENDED.ft.nps.BindExemptionReasonText)));
+                return RT.ForEach(context, "rate", rate, FX_EXTENDED.ft.ocj ?? (FX_EXTENDED.ft.ocj = new XFunc(FX_EXTENDED.ft.nps.uyo)));
             }
 
             [SpecialName]
-            internal List<object> BindExemptionReasonText(EvalContext context)
+            internal List<object> uyo(EvalContext context)
             {
                 // Normalised the same way as on the item side, so that spacing differences do not
                 // break the match.
@@ -351,21 +351,21 @@ namespace AlviNia.Validation.Rules
                 {
                     RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReason", "ram", null)
                 });
-                return RT.ForEach(context, "exempReasonText", reasonText, FX_EXTENDED.ft.oci ?? (FX_EXTENDED.ft.oci = new XFunc(FX_EXTENDED.ft.nps.BindExemptionReasonCode)));
+                return RT.ForEach(context, "exempReasonText", reasonText, FX_EXTENDED.ft.oci ?? (FX_EXTENDED.ft.oci = new XFunc(FX_EXTENDED.ft.nps.uyp)));
             }
 
             [SpecialName]
-            internal List<object> BindExemptionReasonCode(EvalContext context)
+            internal List<object> uyp(EvalContext context)
             {
                 List<object> reasonCode = RT.Call(context, "normalize-space", new List<object>[]
                 {
                     RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReasonCode", "ram", null)
                 });
-                return RT.ForEach(context, "exempReasonCode", reasonCode, FX_EXTENDED.ft.och ?? (FX_EXTENDED.ft.och = new XFunc(FX_EXTENDED.ft.nps.BindBasisAmount)));
+                return RT.ForEach(context, "exempReasonCode", reasonCode, FX_EXTENDED.ft.och ?? (FX_EXTENDED.ft.och = new XFunc(FX_EXTENDED.ft.nps.uyq)));
             }
 
             [SpecialName]
-            internal List<object> BindBasisAmount(EvalContext context)
+            internal List<object> uyq(EvalContext context)
             {
                 // A missing or non-numeric BasisAmount yields no value, so the ForEach below has
                 // nothing to iterate over.

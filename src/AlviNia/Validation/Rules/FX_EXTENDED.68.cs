@@ -10,7 +10,7 @@ namespace AlviNia.Validation.Rules {
     using System.CodeDom;
     
     
-    internal partial class FX_EXTENDED : AlviNia.Validation.Rules.CompiledRuleSet {
+    internal partial class FX_EXTENDED : CompiledRuleSet {
         
         internal sealed partial class ft {
 

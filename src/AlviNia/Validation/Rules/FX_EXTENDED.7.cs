@@ -9,13 +9,13 @@ namespace AlviNia.Validation.Rules {
             // This context matches VAT breakdowns at document level (header trade settlement), not
             // at line level. Its checks fire once for each breakdown whose category code is 'O'.
             // Line-level 'O' entries are checked separately by the rule in Pattern72_Part1.
-            CompiledRule r_260 = p_65.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'O']", Lambdas.Instance.Rule260Context);
+            CompiledRule r_260 = p_65.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'O']", new XFunc(ft.nps.wup));
             CompiledRule r = r_260;
             // Each check is registered with its code, severity and message, and that text is
             // reported unchanged when the check fails. Keep the bracketed code prefix matching the
             // code argument, because both identify the same rule.
-            r.AddCheck(false, "BR-O-09", "fatal", "[BR-O-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Not subject to VAT\" shall be 0 (zero).", Lambdas.Instance.Check_BR_O_09);
-            r.AddCheck(false, "BR-O-10", "fatal", "[BR-O-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \" Not subject to VAT\" shall have a VAT exemption reason code (BT-121), meaning \" Not subject to VAT\" or a VAT exemption reason text (BT-120) \" Not subject to VAT\" (or the equivalent standard text in another language).", Lambdas.Instance.Check_BR_O_10);
+            r.AddCheck(false, "BR-O-09", "fatal", "[BR-O-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Not subject to VAT\" shall be 0 (zero).", new XFunc(ft.nps.wur));
+            r.AddCheck(false, "BR-O-10", "fatal", "[BR-O-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \" Not subject to VAT\" shall have a VAT exemption reason code (BT-121), meaning \" Not subject to VAT\" or a VAT exemption reason text (BT-120) \" Not subject to VAT\" (or the equivalent standard text in another language).", new XFunc(ft.nps.wus));
         }
 
         private void DefinePattern66() {
@@ -31,10 +31,10 @@ namespace AlviNia.Validation.Rules {
             // three 'AE' lines therefore runs both checks three times, and failures are reported
             // per line. The seller and buyer identifier test repeats on each line, although it
             // concerns header data.
-            CompiledRule r_261 = p_66.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'AE']", Lambdas.Instance.Rule261Context);
+            CompiledRule r_261 = p_66.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'AE']", new XFunc(ft.nps.wut));
             CompiledRule r = r_261;
-            r.AddCheck(false, "BR-AE-02", "fatal", "[BR-AE-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Reverse charge\" shall contain the Seller VAT Identifier (BT-31), the Seller Tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) and/or the Buyer legal registration identifier (BT-47).", Lambdas.Instance.Check_BR_AE_02);
-            r.AddCheck(false, "BR-AE-05", "fatal", "[BR-AE-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Reverse charge\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", Lambdas.Instance.Check_BR_AE_05);
+            r.AddCheck(false, "BR-AE-02", "fatal", "[BR-AE-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Reverse charge\" shall contain the Seller VAT Identifier (BT-31), the Seller Tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) and/or the Buyer legal registration identifier (BT-47).", new XFunc(ft.nps.wuv));
+            r.AddCheck(false, "BR-AE-05", "fatal", "[BR-AE-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Reverse charge\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", new XFunc(ft.nps.wuz));
         }
 
         private void DefinePattern67() {
@@ -43,10 +43,10 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern67_Part1() {
             CompiledPattern p_67 = P67;
-            CompiledRule r_262 = p_67.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'E']", Lambdas.Instance.Rule262Context);
+            CompiledRule r_262 = p_67.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'E']", new XFunc(ft.nps.wva));
             CompiledRule r = r_262;
-            r.AddCheck(false, "BR-E-02", "fatal", "[BR-E-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Lambdas.Instance.Check_BR_E_02);
-            r.AddCheck(false, "BR-E-05", "fatal", "[BR-E-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Exempt from VAT\", the Invoiced item VAT rate (BT-152) shall be 0 (zero).", Lambdas.Instance.Check_BR_E_05);
+            r.AddCheck(false, "BR-E-02", "fatal", "[BR-E-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wvc));
+            r.AddCheck(false, "BR-E-05", "fatal", "[BR-E-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Exempt from VAT\", the Invoiced item VAT rate (BT-152) shall be 0 (zero).", new XFunc(ft.nps.wvf));
         }
 
         private void DefinePattern68() {
@@ -55,11 +55,11 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern68_Part1() {
             CompiledPattern p_68 = P68;
-            CompiledRule r_263 = p_68.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'G']", Lambdas.Instance.Rule263Context);
+            CompiledRule r_263 = p_68.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'G']", new XFunc(ft.nps.wvg));
             CompiledRule r = r_263;
             // BR-G-02 accepts only BT-31 or BT-63, not BT-32. It has no buyer condition.
-            r.AddCheck(false, "BR-G-02", "fatal", "[BR-G-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", Lambdas.Instance.Check_BR_G_02);
-            r.AddCheck(false, "BR-G-05", "fatal", "[BR-G-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Export outside the EU\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", Lambdas.Instance.Check_BR_G_05);
+            r.AddCheck(false, "BR-G-02", "fatal", "[BR-G-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wvi));
+            r.AddCheck(false, "BR-G-05", "fatal", "[BR-G-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Export outside the EU\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", new XFunc(ft.nps.wvl));
         }
 
         private void DefinePattern69() {
@@ -68,12 +68,12 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern69_Part1() {
             CompiledPattern p_69 = P69;
-            CompiledRule r_264 = p_69.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'K']", Lambdas.Instance.Rule264Context);
+            CompiledRule r_264 = p_69.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'K']", new XFunc(ft.nps.wvm));
             CompiledRule r = r_264;
             // Unlike the 'E', 'L', 'M', 'S' and 'Z' rules, BR-IC-02 does not accept the Seller tax
             // registration identifier (BT-32). It also requires the Buyer VAT identifier.
-            r.AddCheck(false, "BR-IC-02", "fatal", "[BR-IC-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", Lambdas.Instance.Check_BR_IC_02);
-            r.AddCheck(false, "BR-IC-05", "fatal", "[BR-IC-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Intracommunity supply\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", Lambdas.Instance.Check_BR_IC_05);
+            r.AddCheck(false, "BR-IC-02", "fatal", "[BR-IC-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", new XFunc(ft.nps.wvo));
+            r.AddCheck(false, "BR-IC-05", "fatal", "[BR-IC-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Intracommunity supply\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", new XFunc(ft.nps.wvs));
         }
 
         private void DefinePattern70() {
@@ -82,12 +82,12 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern70_Part1() {
             CompiledPattern p_70 = P70;
-            CompiledRule r_265 = p_70.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'L']", Lambdas.Instance.Rule265Context);
+            CompiledRule r_265 = p_70.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'L']", new XFunc(ft.nps.wvt));
             CompiledRule r = r_265;
-            r.AddCheck(false, "BR-AF-02", "fatal", "[BR-AF-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IGIC\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Lambdas.Instance.Check_BR_AF_02);
+            r.AddCheck(false, "BR-AF-02", "fatal", "[BR-AF-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IGIC\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wvv));
             // For category 'L' the check requires a rate above zero, unlike the zero-rate checks
             // of 'AE', 'E', 'G', 'K' and 'Z'. Copying a neighbouring rule would invert it.
-            r.AddCheck(false, "BR-AF-05", "fatal", "[BR-AF-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IGIC\" the invoiced item VAT rate (BT-152) shall be greater than 0 (zero).", Lambdas.Instance.Check_BR_AF_05);
+            r.AddCheck(false, "BR-AF-05", "fatal", "[BR-AF-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IGIC\" the invoiced item VAT rate (BT-152) shall be greater than 0 (zero).", new XFunc(ft.nps.wvy));
         }
 
         private void DefinePattern71() {
@@ -96,12 +96,12 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern71_Part1() {
             CompiledPattern p_71 = P71;
-            CompiledRule r_266 = p_71.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'M']", Lambdas.Instance.Rule266Context);
+            CompiledRule r_266 = p_71.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'M']", new XFunc(ft.nps.wvz));
             CompiledRule r = r_266;
-            r.AddCheck(false, "BR-AG-02", "fatal", "[BR-AG-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IPSI\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Lambdas.Instance.Check_BR_AG_02);
+            r.AddCheck(false, "BR-AG-02", "fatal", "[BR-AG-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IPSI\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wwb));
             // Category 'M' accepts zero or a positive rate, so this rule fails only on a negative
             // rate or a missing or unreadable one. The exact outcome depends on Check_BR_AG_05.
-            r.AddCheck(false, "BR-AG-05", "fatal", "[BR-AG-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IPSI\" the Invoiced item VAT rate (BT-152) shall be 0 (zero) or greater than zero.", Lambdas.Instance.Check_BR_AG_05);
+            r.AddCheck(false, "BR-AG-05", "fatal", "[BR-AG-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IPSI\" the Invoiced item VAT rate (BT-152) shall be 0 (zero) or greater than zero.", new XFunc(ft.nps.wwe));
         }
 
         private void DefinePattern72() {
@@ -114,9 +114,9 @@ namespace AlviNia.Validation.Rules {
             // Pattern65_Part1. It carries only BR-O-05, so it requires no seller identifier,
             // unlike the other line categories. Any ApplicableTradeTax under a line with code 'O'
             // is tested, and one line may yield several nodes.
-            CompiledRule r_267 = p_72.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'O']", Lambdas.Instance.Rule267Context);
+            CompiledRule r_267 = p_72.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'O']", new XFunc(ft.nps.wwf));
             CompiledRule r = r_267;
-            r.AddCheck(false, "BR-O-05", "fatal", "[BR-O-05]-An Invoice line (BG-25) where the VAT category code (BT-151) is \"Not subject to VAT\" shall not contain an Invoiced item VAT rate (BT-152).", Lambdas.Instance.Check_BR_O_05);
+            r.AddCheck(false, "BR-O-05", "fatal", "[BR-O-05]-An Invoice line (BG-25) where the VAT category code (BT-151) is \"Not subject to VAT\" shall not contain an Invoiced item VAT rate (BT-152).", new XFunc(ft.nps.wwh));
         }
 
         private void DefinePattern73() {
@@ -125,11 +125,11 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern73_Part1() {
             CompiledPattern p_73 = P73;
-            CompiledRule r_268 = p_73.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'S']", Lambdas.Instance.Rule268Context);
+            CompiledRule r_268 = p_73.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'S']", new XFunc(ft.nps.wwi));
             CompiledRule r = r_268;
-            r.AddCheck(false, "BR-S-02", "fatal", "[BR-S-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Standard rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Lambdas.Instance.Check_BR_S_02);
+            r.AddCheck(false, "BR-S-02", "fatal", "[BR-S-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Standard rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wwk));
             // Category 'S' needs a positive rate, as 'L' does. A rate of exactly 0 fails here.
-            r.AddCheck(false, "BR-S-05", "fatal", "[BR-S-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Standard rated\" the Invoiced item VAT rate (BT-152) shall be greater than zero.", Lambdas.Instance.Check_BR_S_05);
+            r.AddCheck(false, "BR-S-05", "fatal", "[BR-S-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Standard rated\" the Invoiced item VAT rate (BT-152) shall be greater than zero.", new XFunc(ft.nps.wwn));
         }
 
         private void DefinePattern74() {
@@ -138,10 +138,10 @@ namespace AlviNia.Validation.Rules {
         }
         private void Pattern74_Part1() {
             CompiledPattern p_74 = P74;
-            CompiledRule r_269 = p_74.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'Z']", Lambdas.Instance.Rule269Context);
+            CompiledRule r_269 = p_74.AddRule("//rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'Z']", new XFunc(ft.nps.wwo));
             CompiledRule r = r_269;
-            r.AddCheck(false, "BR-Z-02", "fatal", "[BR-Z-02]-An Invoice that contains an Invoice line where the Invoiced item VAT category code (BT-151) is \"Zero rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Lambdas.Instance.Check_BR_Z_02);
-            r.AddCheck(false, "BR-Z-05", "fatal", "[BR-Z-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Zero rated\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", Lambdas.Instance.Check_BR_Z_05);
+            r.AddCheck(false, "BR-Z-02", "fatal", "[BR-Z-02]-An Invoice that contains an Invoice line where the Invoiced item VAT category code (BT-151) is \"Zero rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wwq));
+            r.AddCheck(false, "BR-Z-05", "fatal", "[BR-Z-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"Zero rated\" the Invoiced item VAT rate (BT-152) shall be 0 (zero).", new XFunc(ft.nps.wwt));
         }
 
         private void DefinePattern75() {
@@ -154,9 +154,9 @@ namespace AlviNia.Validation.Rules {
             // document. That covers invoice, delivery and payment dates alike, so a single
             // malformed date anywhere fails the file. Elements with any other format value are not
             // matched by this rule.
-            CompiledRule r_270 = p_75.AddRule("//udt:DateTimeString[@format = '102']", Lambdas.Instance.Rule270Context);
+            CompiledRule r_270 = p_75.AddRule("//udt:DateTimeString[@format = '102']", new XFunc(ft.nps.wwu));
             CompiledRule r = r_270;
-            r.AddCheck(false, "CII-DT-097", "fatal", "[CII-DT-097]-Date time string with format attribute 102 shall be YYYYMMDD.", Lambdas.Instance.Check_CII_DT_097);
+            r.AddCheck(false, "CII-DT-097", "fatal", "[CII-DT-097]-Date time string with format attribute 102 shall be YYYYMMDD.", new XFunc(ft.nps.www));
         }
 
         private void DefinePattern76() {
@@ -167,9 +167,9 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern p_76 = P76;
             // This matches the same way as the format '102' rule, for format '205' date-times with
             // fourteen digits. An element carrying neither value is checked by neither rule.
-            CompiledRule r_271 = p_76.AddRule("//udt:DateTimeString[@format = '205']", Lambdas.Instance.Rule271Context);
+            CompiledRule r_271 = p_76.AddRule("//udt:DateTimeString[@format = '205']", new XFunc(ft.nps.wwx));
             CompiledRule r = r_271;
-            r.AddCheck(false, "BR-FXEXT-CII-DT-097a", "fatal", "[BR-FXEXT-CII-DT-097a]-Date time string with format attribute 205 shall be YYYYMMDDHHMMSS.", Lambdas.Instance.Check_BR_FXEXT_CII_DT_097a);
+            r.AddCheck(false, "BR-FXEXT-CII-DT-097a", "fatal", "[BR-FXEXT-CII-DT-097a]-Date time string with format attribute 205 shall be YYYYMMDDHHMMSS.", new XFunc(ft.nps.wwz));
         }
 
         /// <summary>
@@ -184,18 +184,5 @@ namespace AlviNia.Validation.Rules {
         /// These pattern fields are set only by the matching DefinePatternNN methods. Each one is
         /// read by its Part1 method right after it is assigned.
         /// </summary>
-        private CompiledPattern P65;
-        private CompiledPattern P66;
-        private CompiledPattern P67;
-        private CompiledPattern P68;
-        private CompiledPattern P69;
-        private CompiledPattern P70;
-        private CompiledPattern P71;
-        private CompiledPattern P72;
-        private CompiledPattern P73;
-        private CompiledPattern P74;
-        private CompiledPattern P75;
-        private CompiledPattern P76;
-        private CompiledPattern P77;
     }
 }

@@ -9,7 +9,7 @@ namespace AlviNia.Validation.Rules
             /// Applies the same three-way match as CountedLogisticsChargeFilter, on a logistics
             /// charge node.
             /// </summary>
-            internal List<object> LogisticsChargeExemptionFilter(EvalContext context)
+            internal List<object> vkb(EvalContext context)
             {
                 // Selects a logistics charge only when its tax category is "L", its rate equals
                 // the bound rate, and its normalized exemption code and text equal the bound ones.
@@ -28,12 +28,12 @@ namespace AlviNia.Validation.Rules
                 return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null) });
             }
 
-            internal List<object> AppliedAmountValue(EvalContext context)
+            internal List<object> vkd(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "AppliedAmount", "ram", null) });
             }
 
-            internal List<object> BindLogisticChargeAmountInitial(EvalContext context)
+            internal List<object> vke(EvalContext context)
             {
                 List<object> charges = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null),
                     context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", new XFunc[] { olh ?? (olh = new XFunc(nps.LogisticsChargeRateFilter)) });
@@ -53,7 +53,7 @@ namespace AlviNia.Validation.Rules
                 // Binds the rounded sum and moves on to count the matching logistics charges. Each
                 // binding step nests the next, so the order of the chain sets which variables are
                 // in scope for the final assertion.
-                return RT.ForEach(context, "logisticChargeAmountini", amount, olp ?? (olp = new XFunc(nps.BindLogisticChargeCount)));
+                return RT.ForEach(context, "logisticChargeAmountini", amount, olp ?? (olp = new XFunc(nps.vki)));
             }
 
             /// <summary>
@@ -78,7 +78,7 @@ namespace AlviNia.Validation.Rules
                 return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "AppliedAmount", "ram", null) });
             }
 
-            internal List<object> BindLogisticChargeCount(EvalContext context)
+            internal List<object> vki(EvalContext context)
             {
                 // Counts the logistics charges that match rate, code and text, and binds the
                 // result as nblogisticCharge. It is bound as xs:decimal so it can join the
@@ -172,33 +172,33 @@ namespace AlviNia.Validation.Rules
                 return RT.B(balanced);
             }
 
-            internal List<object> BindRate(EvalContext context)
+            internal List<object> vkp(EvalContext context)
             {
                 // Starts the binding chain from the current tax node. The bindings run in this
                 // order: rate, then exemption text, exemption code, basis amount, the "ini" line
                 // total, the "ini" allowances, and then charges.
                 return RT.ForEach(context, "rate",
                     RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null) }),
-                    ono ?? (ono = new XFunc(nps.BindExemptionReasonText)));
+                    ono ?? (ono = new XFunc(nps.vkq)));
             }
 
-            internal List<object> BindExemptionReasonText(EvalContext context)
+            internal List<object> vkq(EvalContext context)
             {
                 // Collapses whitespace with normalize-space, so a reason that differs only in
                 // spacing still compares equal in the filters.
                 return RT.ForEach(context, "exempReasonText",
                     RT.Call(context, "normalize-space", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReason", "ram", null) }),
-                    onn ?? (onn = new XFunc(nps.BindExemptionReasonCode)));
+                    onn ?? (onn = new XFunc(nps.vkr)));
             }
 
-            internal List<object> BindExemptionReasonCode(EvalContext context)
+            internal List<object> vkr(EvalContext context)
             {
                 return RT.ForEach(context, "exempReasonCode",
                     RT.Call(context, "normalize-space", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReasonCode", "ram", null) }),
-                    onm ?? (onm = new XFunc(nps.BindBasisAmount)));
+                    onm ?? (onm = new XFunc(nps.vks)));
             }
 
-            internal List<object> BindBasisAmount(EvalContext context)
+            internal List<object> vks(EvalContext context)
             {
                 // BasisAmount is read as it stands, without the round-to-cents step used for the
                 // sums.
@@ -244,11 +244,11 @@ namespace AlviNia.Validation.Rules
             internal List<object> LineTaxRateFilter(EvalContext context)
             {
                 bool rateMatches = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")))
-                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, omh ?? (omh = new XFunc(nps.LineTaxRate)), null), RT.Var(context, "rate")));
+                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null), context, omh ?? (omh = new XFunc(nps.vkw)), null), RT.Var(context, "rate")));
                 return RT.B(rateMatches);
             }
 
-            internal List<object> LineTaxRate(EvalContext context)
+            internal List<object> vkw(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null) });
             }
@@ -274,7 +274,7 @@ namespace AlviNia.Validation.Rules
                         }), RT.I(new decimal(100L)))
                     }), RT.I(new decimal(100L)))
                 });
-                return RT.ForEach(context, "allowancesAmountBT92ini", amount, onj ?? (onj = new XFunc(nps.BindChargesAmount)));
+                return RT.ForEach(context, "allowancesAmountBT92ini", amount, onj ?? (onj = new XFunc(nps.vlc)));
             }
 
             internal List<object> AllowanceRateFilter(EvalContext context)
@@ -285,11 +285,11 @@ namespace AlviNia.Validation.Rules
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")));
                 // The rate is tested only after the allowance and category tests have passed.
                 bool rateMatches = RT.EBV(RT.B(isAllowance))
-                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, omk ?? (omk = new XFunc(nps.AllowanceTaxRate)), null), RT.Var(context, "rate")));
+                    && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, omk ?? (omk = new XFunc(nps.vla)), null), RT.Var(context, "rate")));
                 return RT.B(rateMatches);
             }
 
-            internal List<object> AllowanceTaxRate(EvalContext context)
+            internal List<object> vla(EvalContext context)
             {
                 return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null) });
             }
@@ -299,7 +299,7 @@ namespace AlviNia.Validation.Rules
                 return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null) });
             }
 
-            internal List<object> BindChargesAmount(EvalContext context)
+            internal List<object> vlc(EvalContext context)
             {
                 // The filter and amount functions used here are named vld and vlf, and their code
                 // is not shown, so which entries they select cannot be stated here.

@@ -17,7 +17,7 @@ namespace AlviNia.Validation.Rules {
 				// 1000.5, rounds to 1001, and ends as 10.01. With no matching allowance the sum is
 				// 0. Each XFunc is created once on first use and cached in its field.
 				return RT.ForEach(context, "allowancesAmountBT92", RT.Call(context, "xs:decimal", new List<object>[] {RT.Arith("div", RT.Call(context, "round", new List<object>[] {RT.Arith("*", RT.Call(context, "sum", new List<object>[] {
-RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] {onv ?? (onv = new XFunc(nps.IsAllowanceOfCategory))}), context, onw ?? (onw = new XFunc(nps.AllowanceActualAmount)), null)}), RT.I(100m))}), RT.I(100m))}), ooo ?? (ooo = new XFunc(nps.BindChargesAmount)));
+RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] {onv ?? (onv = new XFunc(nps.IsAllowanceOfCategory))}), context, onw ?? (onw = new XFunc(nps.vmk)), null)}), RT.I(100m))}), RT.I(100m))}), ooo ?? (ooo = new XFunc(nps.vml)));
 			}
 			
 			/// <summary>
@@ -30,16 +30,16 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 				// the value.
 				return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new List<object>[0])))
 					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, onu ?? (onu = new XFunc(nps.AllowanceTaxRate)), null), RT.Var(context, "rate")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, onu ?? (onu = new XFunc(nps.vmj)), null), RT.Var(context, "rate")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText"))));
 			}
 			
-			internal List<object> AllowanceTaxRate(EvalContext context) {
+			internal List<object> vmj(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			
-			internal List<object> AllowanceActualAmount(EvalContext context) {
+			internal List<object> vmk(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			
@@ -47,9 +47,9 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// Binds chargesAmountBT99, rounded to cents as in vmh, and then continues to
 			/// BindLineItemCount.
 			/// </summary>
-			internal List<object> BindChargesAmount(EvalContext context) {
+			internal List<object> vml(EvalContext context) {
 				return RT.ForEach(context, "chargesAmountBT99", RT.Call(context, "xs:decimal", new List<object>[] {RT.Arith("div", RT.Call(context, "round", new List<object>[] {RT.Arith("*", RT.Call(context, "sum", new List<object>[] {
-RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] {ony ?? (ony = new XFunc(nps.IsChargeOfCategory))}), context, onz ?? (onz = new XFunc(nps.ChargeActualAmount)), null)}), RT.I(100m))}), RT.I(100m))}), oon ?? (oon = new XFunc(nps.BindLineItemCount)));
+RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] {ony ?? (ony = new XFunc(nps.IsChargeOfCategory))}), context, onz ?? (onz = new XFunc(nps.vmo)), null)}), RT.I(100m))}), RT.I(100m))}), oon ?? (oon = new XFunc(nps.vmp)));
 			}
 			
 			/// <summary>
@@ -59,16 +59,16 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			internal List<object> IsChargeOfCategory(EvalContext context) {
 				return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[0])))
 					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, onx ?? (onx = new XFunc(nps.ChargeTaxRate)), null), RT.Var(context, "rate")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, onx ?? (onx = new XFunc(nps.vmn)), null), RT.Var(context, "rate")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText"))));
 			}
 			
-			internal List<object> ChargeTaxRate(EvalContext context) {
+			internal List<object> vmn(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			
-			internal List<object> ChargeActualAmount(EvalContext context) {
+			internal List<object> vmo(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			
@@ -76,8 +76,8 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// Counts the line items of this category as nbLineItems. xs:decimal keeps the
 			/// tolerance arithmetic in decimals.
 			/// </summary>
-			internal List<object> BindLineItemCount(EvalContext context) {
-				return RT.ForEach(context, "nbLineItems", RT.Call(context, "xs:decimal", new List<object>[] {RT.Call(context, "count", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[] {oob ?? (oob = new XFunc(nps.IsLineItemOfCategory))})})}), oom ?? (oom = new XFunc(nps.BindAllowanceChargeCount)));
+			internal List<object> vmp(EvalContext context) {
+				return RT.ForEach(context, "nbLineItems", RT.Call(context, "xs:decimal", new List<object>[] {RT.Call(context, "count", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[] {oob ?? (oob = new XFunc(nps.IsLineItemOfCategory))})})}), oom ?? (oom = new XFunc(nps.vms)));
 			}
 			
 			/// <summary>
@@ -89,12 +89,12 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 				return RT.B((RT.EBV(RT.Call(context, "not", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null)}))
 						|| RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))))
 					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, ooa ?? (ooa = new XFunc(nps.LineItemTaxRate)), null), RT.Var(context, "rate")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, ooa ?? (ooa = new XFunc(nps.vmr)), null), RT.Var(context, "rate")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText"))));
 			}
 			
-			internal List<object> LineItemTaxRate(EvalContext context) {
+			internal List<object> vmr(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			
@@ -102,8 +102,8 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// Counts allowances and charges together as nbAllowancesOrCharges. Each one adds a
 			/// cent to the tolerance.
 			/// </summary>
-			internal List<object> BindAllowanceChargeCount(EvalContext context) {
-				return RT.ForEach(context, "nbAllowancesOrCharges", RT.Call(context, "xs:decimal", new List<object>[] {RT.Call(context, "count", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] {ood ?? (ood = new XFunc(nps.IsAllowanceChargeOfCategory))})})}), ool ?? (ool = new XFunc(nps.BindLogisticChargeAmount)));
+			internal List<object> vms(EvalContext context) {
+				return RT.ForEach(context, "nbAllowancesOrCharges", RT.Call(context, "xs:decimal", new List<object>[] {RT.Call(context, "count", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] {ood ?? (ood = new XFunc(nps.IsAllowanceChargeOfCategory))})})}), ool ?? (ool = new XFunc(nps.vmv)));
 			}
 			
 			/// <summary>
@@ -112,12 +112,12 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// </summary>
 			internal List<object> IsAllowanceChargeOfCategory(EvalContext context) {
 				return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, ooc ?? (ooc = new XFunc(nps.AllowanceChargeTaxRate)), null), RT.Var(context, "rate")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, ooc ?? (ooc = new XFunc(nps.vmu)), null), RT.Var(context, "rate")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText"))));
 			}
 			
-			internal List<object> AllowanceChargeTaxRate(EvalContext context) {
+			internal List<object> vmu(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			
@@ -125,9 +125,9 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// Binds logisticChargeAmount, rounded to cents. It uses AppliedAmount from
 			/// SpecifiedLogisticsServiceCharge, not ActualAmount.
 			/// </summary>
-			internal List<object> BindLogisticChargeAmount(EvalContext context) {
+			internal List<object> vmv(EvalContext context) {
 				return RT.ForEach(context, "logisticChargeAmount", RT.Call(context, "xs:decimal", new List<object>[] {RT.Arith("div", RT.Call(context, "round", new List<object>[] {RT.Arith("*", RT.Call(context, "sum", new List<object>[] {
-RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", new XFunc[] {oof ?? (oof = new XFunc(nps.IsLogisticChargeOfCategory))}), context, oog ?? (oog = new XFunc(nps.LogisticChargeAppliedAmount)), null)}), RT.I(100m))}), RT.I(100m))}), ook ?? (ook = new XFunc(nps.BindLogisticChargeCount)));
+RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", new XFunc[] {oof ?? (oof = new XFunc(nps.IsLogisticChargeOfCategory))}), context, oog ?? (oog = new XFunc(nps.vmy)), null)}), RT.I(100m))}), RT.I(100m))}), ook ?? (ook = new XFunc(nps.vmz)));
 			}
 			
 			/// <summary>
@@ -135,16 +135,16 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// </summary>
 			internal List<object> IsLogisticChargeOfCategory(EvalContext context) {
 				return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("L")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, ooe ?? (ooe = new XFunc(nps.LogisticChargeTaxRate)), null), RT.Var(context, "rate")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, ooe ?? (ooe = new XFunc(nps.vmx)), null), RT.Var(context, "rate")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")))
 					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText"))));
 			}
 			
-			internal List<object> LogisticChargeTaxRate(EvalContext context) {
+			internal List<object> vmx(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			
-			internal List<object> LogisticChargeAppliedAmount(EvalContext context) {
+			internal List<object> vmy(EvalContext context) {
 				return RT.Call(context, "xs:decimal", new List<object>[] {RT.Axis(RT.Dot(context), context, "child", "name", "AppliedAmount", "ram", null)});
 			}
 			
@@ -152,7 +152,7 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			/// Counts matching logistics charges as nblogisticCharge, the last figure before the
 			/// final check.
 			/// </summary>
-			internal List<object> BindLogisticChargeCount(EvalContext context) {
+			internal List<object> vmz(EvalContext context) {
 				return RT.ForEach(context, "nblogisticCharge", RT.Call(context, "xs:decimal", new List<object>[] {RT.Call(context, "count", new List<object>[] {RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", new XFunc[] {ooi ?? (ooi = new XFunc(nps.IsCountedLogisticChargeOfCategory))})})}), ooj ?? (ooj = new XFunc(nps.CheckBasisAmountWithinTolerance)));
 			}
 			

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Xml.Xsl;
-using System.Xml.Xsl.Runtime;
 namespace AlviNia.Validation.Rules
 {
 internal partial class FX_EXTENDED: CompiledRuleSet

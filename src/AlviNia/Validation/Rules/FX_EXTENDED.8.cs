@@ -1,7 +1,5 @@
 using System;
 using System.Xml.XPath;
-using com.helger.schematron.xpath;
-using AlviNia.Validation.Schematron;
 
 
 namespace AlviNia.Validation.Rules
@@ -18,7 +16,7 @@ namespace AlviNia.Validation.Rules
 			// The second argument is the compiled form of the rule context; the string path is
 			// passed alongside it, and both must select the same node set or messages will report
 			// a context that was not the one tested.
-			r = p.AddRule("/rsm:CrossIndustryInvoice", new com.helger.schematron.xpath.XFunc(ft.nps.wxa));
+			r = p.AddRule("/rsm:CrossIndustryInvoice", new XFunc(ft.nps.wxa));
 			// Each check takes a flag, a rule code, a severity, the message text and a compiled
 			// test. The code and message are shown to the user as they stand, so the bracketed
 			// code at the start of each message has to match the code argument.
@@ -81,7 +79,7 @@ namespace AlviNia.Validation.Rules
 			CompiledRule r;
 			// The predicate on SubjectCode limits this rule to notes that carry a subject code;
 			// notes without one are never tested by BR-FXEXT-01.
-			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:ExchangedDocument/ram:IncludedNote[ram:SubjectCode]", new com.helger.schematron.xpath.XFunc(ft.nps.xbx));
+			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:ExchangedDocument/ram:IncludedNote[ram:SubjectCode]", new XFunc(ft.nps.xbx));
 			r.AddCheck(false, "BR-FXEXT-01", "fatal", "[BR-FXEXT-01]-If the Invoice Free Text subject Code (BT-21) is specified, either the coded message free text (BT-X-5) or the message free text (BT-22) must be specified, or both. If both BT-X-5 and BT-22 are specified, both must have the same meaning.", new XFunc(ft.nps.xbz));
 		}
 
@@ -97,7 +95,7 @@ namespace AlviNia.Validation.Rules
 			CompiledRule r;
 			// These checks run once per header trade agreement, so their counts cover only that
 			// element's children.
-			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement", new com.helger.schematron.xpath.XFunc(ft.nps.xca));
+			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement", new XFunc(ft.nps.xca));
 			r.AddCheck(false, "CII-SR-475", "fatal", "[CII-SR-475] - Only one AdditionalReferencedDocument Name BT-123 is allowed with TypeCode 916.", new XFunc(ft.nps.xcb));
 			r.AddCheck(false, "CII-SR-476", "fatal", "[CII-SR-476] - Only one AdditionalReferencedDocument AttachmentBinaryObject BT-125 is allowed with TypeCode 916.", new XFunc(ft.nps.xcd));
 			// Several checks here are cardinality limits. They can only report when the agreement
@@ -122,7 +120,7 @@ namespace AlviNia.Validation.Rules
 			CompiledRule r;
 			// BR-57 is evaluated only inside the header trade delivery, so a deliver-to address
 			// placed anywhere else is not checked by it.
-			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeDelivery", new com.helger.schematron.xpath.XFunc(ft.nps.xcj));
+			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeDelivery", new XFunc(ft.nps.xcj));
 			r.AddCheck(false, "BR-57", "fatal", "[BR-57]-Each Deliver to address (BG-15) shall contain a Deliver to country code (BT-80).", new XFunc(ft.nps.xck));
 		}
 
@@ -138,7 +136,7 @@ namespace AlviNia.Validation.Rules
 			CompiledRule r;
 			// This rule fires for each referenced invoice separately, so BR-55 and the occurrence
 			// check apply to every preceding invoice reference on its own.
-			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoiceReferencedDocument", new com.helger.schematron.xpath.XFunc(ft.nps.xcl));
+			r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoiceReferencedDocument", new XFunc(ft.nps.xcl));
 			r.AddCheck(false, "BR-55", "fatal", "[BR-55]-Each Preceding Invoice reference (BG-3) shall contain a Preceding Invoice reference (BT-25).", new XFunc(ft.nps.xcm));
 			// With exactly one IssuerAssignedID required, a reference that has none breaks both
 			// this check and BR-55, so it is reported twice.

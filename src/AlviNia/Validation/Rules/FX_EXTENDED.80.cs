@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using AlviNia.Validation.Runtime;
 
 namespace AlviNia.Validation.Rules {
     internal partial class FX_EXTENDED : CompiledRuleSet {

@@ -9,9 +9,7 @@ using System.Xml.Schema;
 using System.Linq;
 
 
-using com.tfl.dan.XslToRules;
 
-using SharedQuery.com.tfl.dan.CIIL;
 
 namespace AlviNia.Validation.Rules
 {

@@ -3,9 +3,8 @@ namespace AlviNia.Validation.Rules
 using System;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using MentaNet.Schematron.XPath;
 
-  internal partial class FX_EXTENDED : MentaNet.Schematron.CompiledRuleSet
+  internal partial class FX_EXTENDED : CompiledRuleSet
   {
 void Pattern82_Part1()
 {

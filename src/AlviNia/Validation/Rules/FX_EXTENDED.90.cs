@@ -10,13 +10,13 @@ namespace AlviNia.Validation.Rules
 			/// This is true when the line has no LineStatusReasonCode, or when one of its codes
 			/// equals DETAIL.
 			/// </summary>
-			internal List<object> IsDetailOrUnflaggedLine(EvalContext ctx)
+			internal List<object> wfj(EvalContext ctx)
 			{
 				return RT.B(RT.EBV(RT.Call(ctx, "not", new List<object>[] { RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null) }))
 					|| RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))));
 			}
 
-			internal List<object> IsMatchingZeroRatedTax(EvalContext ctx)
+			internal List<object> wfk(EvalContext ctx)
 			{
 				// These are general comparisons, so when several ApplicableTradeTax children
 				// exist, one matching child per condition is enough. The conditions need not all
@@ -33,12 +33,12 @@ namespace AlviNia.Validation.Rules
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "RateApplicablePercent", "ram", null) });
 			}
 
-			internal List<object> LineTotalAmount(EvalContext ctx)
+			internal List<object> wfm(EvalContext ctx)
 			{
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "LineTotalAmount", "ram", null) });
 			}
 
-			internal List<object> WithAllowancesAmount(EvalContext ctx)
+			internal List<object> wfn(EvalContext ctx)
 			{
 				// The filter delegate is created on first use and then reused through the ??
 				// assignment. Every other filter and step delegate in this class follows the same
@@ -49,7 +49,7 @@ namespace AlviNia.Validation.Rules
 				// 10.01. XPath round takes halves toward positive infinity, so -10.005 gives
 				// -1000.5, then -1000, then -10.00. With no matching allowances, sum yields 0 and
 				// the amount is 0.
-				List<object> amount = RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Arith("div", RT.Call(ctx, "round", new List<object>[] { RT.Arith("*", RT.Call(ctx, "sum", new List<object>[] { RT.FilterStep(allowances, ctx, phi ?? (phi = new XFunc(nps.AllowanceActualAmount)), null) }), RT.I(100m)) }), RT.I(100m)) });
+				List<object> amount = RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Arith("div", RT.Call(ctx, "round", new List<object>[] { RT.Arith("*", RT.Call(ctx, "sum", new List<object>[] { RT.FilterStep(allowances, ctx, phi ?? (phi = new XFunc(nps.wfq)), null) }), RT.I(100m)) }), RT.I(100m)) });
 				// Each With* step binds one variable and then calls the next one, in this order:
 				// allowances, charges, line count, allowance/charge count, logistic amount,
 				// logistic count. A later step can therefore see every variable bound before it,
@@ -73,7 +73,7 @@ namespace AlviNia.Validation.Rules
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "RateApplicablePercent", "ram", null) });
 			}
 
-			internal List<object> AllowanceActualAmount(EvalContext ctx)
+			internal List<object> wfq(EvalContext ctx)
 			{
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "ActualAmount", "ram", null) });
 			}
@@ -83,7 +83,7 @@ namespace AlviNia.Validation.Rules
 				List<object> charges = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(ctx), ctx, "child", "name", "CrossIndustryInvoice", "rsm", null), ctx, "child", "name", "SupplyChainTradeTransaction", "rsm", null), ctx, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { phk ?? (phk = new XFunc(nps.IsMatchingZeroRatedCharge)) });
 				// This uses the same two-decimal rounding as the allowance total, so both totals
 				// compare to the same precision. It yields 0 when no charge matches.
-				List<object> amount = RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Arith("div", RT.Call(ctx, "round", new List<object>[] { RT.Arith("*", RT.Call(ctx, "sum", new List<object>[] { RT.FilterStep(charges, ctx, phl ?? (phl = new XFunc(nps.ChargeActualAmount)), null) }), RT.I(100m)) }), RT.I(100m)) });
+				List<object> amount = RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Arith("div", RT.Call(ctx, "round", new List<object>[] { RT.Arith("*", RT.Call(ctx, "sum", new List<object>[] { RT.FilterStep(charges, ctx, phl ?? (phl = new XFunc(nps.wfu)), null) }), RT.I(100m)) }), RT.I(100m)) });
 				return RT.ForEach(ctx, "chargesAmountBT99", amount, phz ?? (phz = new XFunc(nps.WithLineItemCount)));
 			}
 
@@ -103,7 +103,7 @@ namespace AlviNia.Validation.Rules
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "RateApplicablePercent", "ram", null) });
 			}
 
-			internal List<object> ChargeActualAmount(EvalContext ctx)
+			internal List<object> wfu(EvalContext ctx)
 			{
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "ActualAmount", "ram", null) });
 			}
@@ -167,7 +167,7 @@ namespace AlviNia.Validation.Rules
 				List<object> logisticCharges = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(ctx), ctx, "child", "name", "CrossIndustryInvoice", "rsm", null), ctx, "child", "name", "SupplyChainTradeTransaction", "rsm", null), ctx, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", new XFunc[] { phr ?? (phr = new XFunc(nps.IsMatchingZeroRatedLogisticCharge)) });
 				// This is the same two-decimal rounding as the other totals. It gives 0 when no
 				// logistics charge matches.
-				List<object> amount = RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Arith("div", RT.Call(ctx, "round", new List<object>[] { RT.Arith("*", RT.Call(ctx, "sum", new List<object>[] { RT.FilterStep(logisticCharges, ctx, phs ?? (phs = new XFunc(nps.LogisticChargeAppliedAmount)), null) }), RT.I(100m)) }), RT.I(100m)) });
+				List<object> amount = RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Arith("div", RT.Call(ctx, "round", new List<object>[] { RT.Arith("*", RT.Call(ctx, "sum", new List<object>[] { RT.FilterStep(logisticCharges, ctx, phs ?? (phs = new XFunc(nps.wge)), null) }), RT.I(100m)) }), RT.I(100m)) });
 				return RT.ForEach(ctx, "logisticChargeAmount", amount, phw ?? (phw = new XFunc(nps.WithLogisticChargeCount)));
 			}
 
@@ -186,7 +186,7 @@ namespace AlviNia.Validation.Rules
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "RateApplicablePercent", "ram", null) });
 			}
 
-			internal List<object> LogisticChargeAppliedAmount(EvalContext ctx)
+			internal List<object> wge(EvalContext ctx)
 			{
 				return RT.Call(ctx, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AppliedAmount", "ram", null) });
 			}

@@ -5,7 +5,6 @@ namespace AlviNia.Validation.Rules {
     using System.Xml.XPath;
     using System.Xml.Schema;
     using System.Xml.Xsl;
-    using System.Xml.Xsl.Runtime;
     using System.Runtime.CompilerServices;
     
     internal partial class FX_EXTENDED : CompiledRuleSet {

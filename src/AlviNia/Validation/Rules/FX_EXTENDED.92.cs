@@ -11,7 +11,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 			// Holds for a line whose status code is GROUP and whose total, after whitespace
 			// normalisation, is not empty. The comparison is true if any matched node meets it, so
 			// one GROUP status among several is enough.
-			return RT.B(RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))) && RT.EBV(RT.Cmp("!=", useEquality: false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null)), RT.S(""))));
+			return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))) && RT.EBV(RT.Cmp("!=", false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null)), RT.S(""))));
 		}
 
 		internal List<object> whx(EvalContext ctx)
@@ -19,7 +19,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 			// The $item line's total must equal the sum of its child lines' totals, rounded to two
 			// decimals as round(sum*100) div 100. Example: child totals 10.005 and 5.10 sum to
 			// 15.105, round(1510.5) is 1511, and the result is 15.11.
-			return RT.Cmp("=", useEquality: false, RT.Call(ctx, "number", RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Var(ctx, "item"), ctx, null), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null))), RT.Arith("div", RT.Call(ctx, "round", RT.Arith("*", RT.Call(ctx, "sum", RT.ForEach(ctx, "child", RT.Axis(RT.Axis(RT.Root(ctx), ctx, "descendant-or-self", "kind", "node", "", null), ctx, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc(why)), new XFunc(whz))), RT.I(100m))), RT.I(100m)));
+			return RT.Cmp("=", false, RT.Call(ctx, "number", RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Var(ctx, "item"), ctx, null), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null))), RT.Arith("div", RT.Call(ctx, "round", RT.Arith("*", RT.Call(ctx, "sum", RT.ForEach(ctx, "child", RT.Axis(RT.Axis(RT.Root(ctx), ctx, "descendant-or-self", "kind", "node", "", null), ctx, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc(why)), new XFunc(whz))), RT.I(100m))), RT.I(100m)));
 		}
 
 		internal List<object> why(EvalContext ctx)
@@ -27,7 +27,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 			// Picks the lines whose ParentLineID equals the $item line's LineID, both
 			// whitespace-normalised. Only DETAIL or GROUP lines count, so children with any other
 			// status or no status stay out of the sum.
-			return RT.B(RT.EBV(RT.Cmp("=", useEquality: false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null)), RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Filter(RT.Var(ctx, "item"), ctx, null), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineID", "ram", null)))) && (RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))) || RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP")))));
+			return RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null)), RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Filter(RT.Var(ctx, "item"), ctx, null), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineID", "ram", null)))) && (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP")))));
 		}
 
 		internal List<object> whz(EvalContext ctx)
@@ -42,14 +42,14 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 		{
 			// A "!=" against an empty node set is false, so a line with no LineID fails here, as
 			// does one whose only LineID is empty.
-			return RT.Cmp("!=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineID", "ram", null), RT.S(""));
+			return RT.Cmp("!=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineID", "ram", null), RT.S(""));
 		}
 
 		internal List<object> wib(EvalContext ctx)
 		{
 			// As with LineID, a product without a Name fails, and so does one whose only Name is
 			// empty.
-			return RT.Cmp("!=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "Name", "ram", null), RT.S(""));
+			return RT.Cmp("!=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "Name", "ram", null), RT.S(""));
 		}
 
 		internal List<object> wic(EvalContext ctx)
@@ -57,14 +57,14 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 			// Passes when the product has no GlobalID at all, or when a GlobalID has a non-empty
 			// schemeID. A GlobalID without that attribute gives an empty set, "!=" on an empty set
 			// is false, and the rule fails.
-			return RT.B(RT.EBV(RT.Cmp("!=", useEquality: false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "GlobalID", "ram", null), ctx, "attribute", "name", "schemeID", "", null), RT.S(""))) || RT.EBV(RT.Call(ctx, "not", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "GlobalID", "ram", null))));
+			return RT.B(RT.EBV(RT.Cmp("!=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "GlobalID", "ram", null), ctx, "attribute", "name", "schemeID", "", null), RT.S(""))) || RT.EBV(RT.Call(ctx, "not", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "GlobalID", "ram", null))));
 		}
 
 		internal List<object> wid(EvalContext ctx)
 		{
 			// The same pattern as the GlobalID check, applied to the classification ClassCode and
 			// its listID attribute.
-			return RT.B(RT.EBV(RT.Cmp("!=", useEquality: false, RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "DesignatedProductClassification", "ram", null), ctx, "child", "name", "ClassCode", "ram", null), ctx, "attribute", "name", "listID", "", null), RT.S(""))) || RT.EBV(RT.Call(ctx, "not", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "DesignatedProductClassification", "ram", null))));
+			return RT.B(RT.EBV(RT.Cmp("!=", false, RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "DesignatedProductClassification", "ram", null), ctx, "child", "name", "ClassCode", "ram", null), ctx, "attribute", "name", "listID", "", null), RT.S(""))) || RT.EBV(RT.Call(ctx, "not", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTradeProduct", "ram", null), ctx, "child", "name", "DesignatedProductClassification", "ram", null))));
 		}
 
 		internal List<object> wie(EvalContext ctx)
@@ -72,7 +72,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 			// Counts the characters after the first "." of the line total. With no dot,
 			// substring-after returns "", so whole amounts pass with length 0. "12.345" has 3
 			// decimals and fails.
-			return RT.Cmp("<=", useEquality: false, RT.Call(ctx, "string-length", RT.Call(ctx, "substring-after", RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null), RT.S("."))), RT.I(2m));
+			return RT.Cmp("<=", false, RT.Call(ctx, "string-length", RT.Call(ctx, "substring-after", RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null), RT.S("."))), RT.I(2m));
 		}
 
 		internal List<object> wif(EvalContext ctx)
@@ -91,7 +91,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 
 		internal List<object> wig(EvalContext ctx)
 		{
-			return RT.Cmp("!=", useEquality: false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null)), RT.S(""));
+			return RT.Cmp("!=", false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null)), RT.S(""));
 		}
 
 		internal List<object> wih(EvalContext ctx)
@@ -103,7 +103,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 
 		internal List<object> wii(EvalContext ctx)
 		{
-			return RT.Cmp("=", useEquality: false, RT.Call(ctx, "normalize-space", RT.Var(ctx, "p")), RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null)));
+			return RT.Cmp("=", false, RT.Call(ctx, "normalize-space", RT.Var(ctx, "p")), RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null)));
 		}
 
 		internal List<object> wij(EvalContext ctx)
@@ -121,7 +121,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 
 		internal List<object> wik(EvalContext ctx)
 		{
-			return RT.B(RT.EBV(RT.Call(ctx, "not", RT.Axis(RT.Dot(ctx), ctx, "child", "name", "LineStatusReasonCode", "ram", null))) || RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Dot(ctx), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))));
+			return RT.B(RT.EBV(RT.Call(ctx, "not", RT.Axis(RT.Dot(ctx), ctx, "child", "name", "LineStatusReasonCode", "ram", null))) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Dot(ctx), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))));
 		}
 
 		/// <summary>
@@ -152,12 +152,12 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 		{
 			// Needs some TypeCode equal to "VAT" exactly, compared case-sensitively. It also needs
 			// a CategoryCode under an ApplicableTradeTax whose TypeCode is VAT in upper case.
-			return RT.B(RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "ApplicableTradeTax", "ram", null), ctx, "child", "name", "TypeCode", "ram", null), RT.S("VAT"))) && RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "ApplicableTradeTax", "ram", new XFunc(wiq)), ctx, "child", "name", "CategoryCode", "ram", null)));
+			return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "ApplicableTradeTax", "ram", null), ctx, "child", "name", "TypeCode", "ram", null), RT.S("VAT"))) && RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "ApplicableTradeTax", "ram", new XFunc(wiq)), ctx, "child", "name", "CategoryCode", "ram", null)));
 		}
 
 		internal List<object> wiq(EvalContext ctx)
 		{
-			return RT.Cmp("=", useEquality: false, RT.Call(ctx, "upper-case", RT.Axis(RT.Dot(ctx), ctx, "child", "name", "TypeCode", "ram", null)), RT.S("VAT"));
+			return RT.Cmp("=", false, RT.Call(ctx, "upper-case", RT.Axis(RT.Dot(ctx), ctx, "child", "name", "TypeCode", "ram", null)), RT.S("VAT"));
 		}
 
 		internal List<object> wir(EvalContext ctx)
@@ -168,7 +168,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 
 		internal List<object> wis(EvalContext ctx)
 		{
-			return RT.B(RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))) && RT.EBV(RT.Call(ctx, "exists", RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null))));
+			return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))) && RT.EBV(RT.Call(ctx, "exists", RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null), ctx, "child", "name", "LineTotalAmount", "ram", null))));
 		}
 
 		internal List<object> wit(EvalContext ctx)
@@ -186,7 +186,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 
 		internal List<object> wiv(EvalContext ctx)
 		{
-			return RT.B(RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null), RT.Var(ctx, "lineID"))) && RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))));
+			return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null), RT.Var(ctx, "lineID"))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))));
 		}
 
 		internal List<object> wiw(EvalContext ctx)
@@ -198,14 +198,14 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 
 		internal List<object> wix(EvalContext ctx)
 		{
-			return RT.B(RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null), RT.Var(ctx, "lineID"))) && RT.EBV(RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))));
+			return RT.B(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "ParentLineID", "ram", null), RT.Var(ctx, "lineID"))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("GROUP"))));
 		}
 
 		internal List<object> wiy(EvalContext ctx)
 		{
 			// The counts are equal only when every GROUP child has exactly one total. A child with
 			// two totals can make up for one with none.
-			return RT.Cmp("=", useEquality: false, RT.Var(ctx, "numberChildWG"), RT.Var(ctx, "numberChildWGAndBT131"));
+			return RT.Cmp("=", false, RT.Var(ctx, "numberChildWG"), RT.Var(ctx, "numberChildWGAndBT131"));
 		}
 
 		internal List<object> wiz(EvalContext ctx)
@@ -219,7 +219,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 			// The payee needs a Name that differs from the seller's Name, ID and legal
 			// organisation ID. "=" is true if any value is shared, so one shared ID is enough to
 			// fail. When the seller lacks the field, not(...) is true and that part passes.
-			return RT.B(RT.EBV(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "Name", "ram", null)) && RT.EBV(RT.Call(ctx, "not", RT.Cmp("=", useEquality: false, RT.Axis(RT.Dot(ctx), ctx, "child", "name", "Name", "ram", null), RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SellerTradeParty", "ram", null), ctx, "child", "name", "Name", "ram", null)))) && RT.EBV(RT.Call(ctx, "not", RT.Cmp("=", useEquality: false, RT.Axis(RT.Dot(ctx), ctx, "child", "name", "ID", "ram", null), RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SellerTradeParty", "ram", null), ctx, "child", "name", "ID", "ram", null)))) && RT.EBV(RT.Call(ctx, "not", RT.Cmp("=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLegalOrganization", "ram", null), ctx, "child", "name", "ID", "ram", null), RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SellerTradeParty", "ram", null), ctx, "child", "name", "SpecifiedLegalOrganization", "ram", null), ctx, "child", "name", "ID", "ram", null)))));
+			return RT.B(RT.EBV(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "Name", "ram", null)) && RT.EBV(RT.Call(ctx, "not", RT.Cmp("=", false, RT.Axis(RT.Dot(ctx), ctx, "child", "name", "Name", "ram", null), RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SellerTradeParty", "ram", null), ctx, "child", "name", "Name", "ram", null)))) && RT.EBV(RT.Call(ctx, "not", RT.Cmp("=", false, RT.Axis(RT.Dot(ctx), ctx, "child", "name", "ID", "ram", null), RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SellerTradeParty", "ram", null), ctx, "child", "name", "ID", "ram", null)))) && RT.EBV(RT.Call(ctx, "not", RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLegalOrganization", "ram", null), ctx, "child", "name", "ID", "ram", null), RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "parent", "kind", "node", "", null), ctx, "child", "name", "SellerTradeParty", "ram", null), ctx, "child", "name", "SpecifiedLegalOrganization", "ram", null), ctx, "child", "name", "ID", "ram", null)))));
 		}
 
 		internal List<object> wjb(EvalContext ctx)
@@ -231,7 +231,7 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 		internal List<object> wjc(EvalContext ctx)
 		{
 			// normalize-space makes a Name made only of whitespace count as empty.
-			return RT.Cmp("!=", useEquality: false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Dot(ctx), ctx, "child", "name", "Name", "ram", null)), RT.S(""));
+			return RT.Cmp("!=", false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Dot(ctx), ctx, "child", "name", "Name", "ram", null)), RT.S(""));
 		}
 
 		internal List<object> wjd(EvalContext ctx)
@@ -242,19 +242,19 @@ internal partial class FX_EXTENDED : CompiledRuleSet
 		internal List<object> wje(EvalContext ctx)
 		{
 			// A CountryID made only of whitespace, or no address at all, fails.
-			return RT.Cmp("!=", useEquality: false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "PostalTradeAddress", "ram", null), ctx, "child", "name", "CountryID", "ram", null)), RT.S(""));
+			return RT.Cmp("!=", false, RT.Call(ctx, "normalize-space", RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "PostalTradeAddress", "ram", null), ctx, "child", "name", "CountryID", "ram", null)), RT.S(""));
 		}
 
 		internal List<object> wjf(EvalContext ctx)
 		{
 			// Only registrations with schemeID "VA" count. With none of them the set is empty and
 			// the rule fails.
-			return RT.Cmp("!=", useEquality: false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTaxRegistration", "ram", null), ctx, "child", "name", "ID", "ram", new XFunc(wjg)), RT.S(""));
+			return RT.Cmp("!=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedTaxRegistration", "ram", null), ctx, "child", "name", "ID", "ram", new XFunc(wjg)), RT.S(""));
 		}
 
 		internal List<object> wjg(EvalContext ctx)
 		{
-			return RT.Cmp("=", useEquality: false, RT.Axis(RT.Dot(ctx), ctx, "attribute", "name", "schemeID", "", null), RT.S("VA"));
+			return RT.Cmp("=", false, RT.Axis(RT.Dot(ctx), ctx, "attribute", "name", "schemeID", "", null), RT.S("VA"));
 		}
 
 		internal List<object> wjh(EvalContext ctx)

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Schema;
 using System.Runtime.CompilerServices;
 
-using AlviNia.Validation.XPath;
 
 namespace AlviNia.Validation.Rules
 {

@@ -72,7 +72,7 @@ namespace AlviNia.Validation.Rules {
                     amountSelector = pes;
                 }
                 else {
-                    amountSelector = new XFunc(nps.LogisticChargeAppliedAmount);
+                    amountSelector = new XFunc(nps.wdj);
                     pes = amountSelector;
                 }
                 sumArgsTarget[sumArgIndex] = RT.FilterStep(charges, filterContext, amountSelector);
@@ -114,7 +114,7 @@ namespace AlviNia.Validation.Rules {
                         rateSelector = peq;
                     }
                     else {
-                        rateSelector = new XFunc(nps.LogisticChargeTaxRate);
+                        rateSelector = new XFunc(nps.wdi);
                         peq = rateSelector;
                     }
                     rateMatches = RT.EBV(RT.Cmp(comparison, comparisonFlag, RT.FilterStep(taxes, filterContext, rateSelector), RT.Var(context, "rate")));
@@ -142,14 +142,14 @@ namespace AlviNia.Validation.Rules {
                 return RT.B(textMatches);
             }
 
-            internal List<object> LogisticChargeTaxRate(EvalContext context) {
+            internal List<object> wdi(EvalContext context) {
                 // If more than one RateApplicablePercent exists, the cast to xs:decimal rejects
                 // the sequence. An empty sequence yields an empty result, and the rate comparison
                 // then fails.
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram"));
             }
 
-            internal List<object> LogisticChargeAppliedAmount(EvalContext context) {
+            internal List<object> wdj(EvalContext context) {
                 // The cast to xs:decimal makes the values add up as decimals instead of as text.
                 // An AppliedAmount that cannot be read as a number raises a cast error rather than
                 // being skipped.
@@ -226,7 +226,7 @@ namespace AlviNia.Validation.Rules {
                     body = pfc;
                 }
                 else {
-                    body = new XFunc(nps.BindLogisticChargeCount);
+                    body = new XFunc(nps.wdo);
                     pfc = body;
                 }
                 return RT.ForEach(forContext, variableName, value, body);
@@ -272,7 +272,7 @@ namespace AlviNia.Validation.Rules {
             /// the first test in CheckBasisAmount and must use the same filter as the strict
             /// logistics amount, or the tolerance would not correspond to the items summed.
             /// </summary>
-            internal List<object> BindLogisticChargeCount(EvalContext context) {
+            internal List<object> wdo(EvalContext context) {
                 var forContext = context;
                 var variableName = "nblogisticCharge";
                 var castContext = context;
@@ -498,7 +498,7 @@ namespace AlviNia.Validation.Rules {
                     body = pha;
                 }
                 else {
-                    body = new XFunc(nps.BindExemptionReasonText);
+                    body = new XFunc(nps.wdw);
                     pha = body;
                 }
                 return RT.ForEach(forContext, variableName, value, body);
@@ -508,7 +508,7 @@ namespace AlviNia.Validation.Rules {
             /// The reason text and code are bound after the rate and before the basis amount. The
             /// strict predicates compare against these normalized values.
             /// </summary>
-            internal List<object> BindExemptionReasonText(EvalContext context) {
+            internal List<object> wdw(EvalContext context) {
                 var forContext = context;
                 var variableName = "exempReasonText";
                 var value = RT.Call(context, "normalize-space", RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReason", "ram"));
@@ -517,13 +517,13 @@ namespace AlviNia.Validation.Rules {
                     body = pgz;
                 }
                 else {
-                    body = new XFunc(nps.BindExemptionReasonCode);
+                    body = new XFunc(nps.wdx);
                     pgz = body;
                 }
                 return RT.ForEach(forContext, variableName, value, body);
             }
 
-            internal List<object> BindExemptionReasonCode(EvalContext context) {
+            internal List<object> wdx(EvalContext context) {
                 var forContext = context;
                 var variableName = "exempReasonCode";
                 var value = RT.Call(context, "normalize-space", RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReasonCode", "ram"));
@@ -532,7 +532,7 @@ namespace AlviNia.Validation.Rules {
                     body = pgy;
                 }
                 else {
-                    body = new XFunc(nps.BindBasisAmount);
+                    body = new XFunc(nps.wdy);
                     pgy = body;
                 }
                 return RT.ForEach(forContext, variableName, value, body);
@@ -542,7 +542,7 @@ namespace AlviNia.Validation.Rules {
             /// The basis amount of the current category is the value the summed totals are checked
             /// against.
             /// </summary>
-            internal List<object> BindBasisAmount(EvalContext context) {
+            internal List<object> wdy(EvalContext context) {
                 var forContext = context;
                 var variableName = "basisAmount";
                 var value = RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "BasisAmount", "ram"));
@@ -638,7 +638,7 @@ namespace AlviNia.Validation.Rules {
                     amountSelector = pfw;
                 }
                 else {
-                    amountSelector = new XFunc(nps.LineTotalAmount);
+                    amountSelector = new XFunc(nps.wed);
                     pfw = amountSelector;
                 }
                 sumArgsTarget[sumArgIndex] = RT.FilterStep(summations, filterContext, amountSelector);
@@ -687,7 +687,7 @@ namespace AlviNia.Validation.Rules {
                         rateSelector = pfu;
                     }
                     else {
-                        rateSelector = new XFunc(nps.LineTaxRate);
+                        rateSelector = new XFunc(nps.wec);
                         pfu = rateSelector;
                     }
                     rateMatches = RT.EBV(RT.Cmp(comparison, comparisonFlag, RT.FilterStep(taxes, filterContext, rateSelector), RT.Var(context, "rate")));
@@ -698,11 +698,11 @@ namespace AlviNia.Validation.Rules {
                 return RT.B(rateMatches);
             }
 
-            internal List<object> LineTaxRate(EvalContext context) {
+            internal List<object> wec(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram"));
             }
 
-            internal List<object> LineTotalAmount(EvalContext context) {
+            internal List<object> wed(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "LineTotalAmount", "ram"));
             }
 
@@ -763,7 +763,7 @@ namespace AlviNia.Validation.Rules {
                     amountSelector = pfz;
                 }
                 else {
-                    amountSelector = new XFunc(nps.AllowanceActualAmount);
+                    amountSelector = new XFunc(nps.weh);
                     pfz = amountSelector;
                 }
                 sumArgsTarget[sumArgIndex] = RT.FilterStep(allowances, filterContext, amountSelector);
@@ -808,7 +808,7 @@ namespace AlviNia.Validation.Rules {
                         rateSelector = pfx;
                     }
                     else {
-                        rateSelector = new XFunc(nps.AllowanceTaxRate);
+                        rateSelector = new XFunc(nps.weg);
                         pfx = rateSelector;
                     }
                     rateMatches = RT.EBV(RT.Cmp(comparison, comparisonFlag, RT.FilterStep(taxes, filterContext, rateSelector), RT.Var(context, "rate")));
@@ -819,11 +819,11 @@ namespace AlviNia.Validation.Rules {
                 return RT.B(rateMatches);
             }
 
-            internal List<object> AllowanceTaxRate(EvalContext context) {
+            internal List<object> weg(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram"));
             }
 
-            internal List<object> AllowanceActualAmount(EvalContext context) {
+            internal List<object> weh(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram"));
             }
             #endregion

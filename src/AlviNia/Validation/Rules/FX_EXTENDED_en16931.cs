@@ -10,25 +10,25 @@ namespace AlviNia.Validation.Rules {
                 // then rounds to two decimals by multiplying by 100, rounding and dividing back.
                 // For example, 10.005 becomes 1000.5, which rounds to 1001 and gives 10.01, since
                 // XPath round takes halves upward. With no matching charge the sum is 0.
-                return RT.ForEach(context, "chargesAmountBT99ini", RT.Call(context, "xs:decimal", RT.Arith("div", RT.Call(context, "round", RT.Arith("*", RT.Call(context, "sum", RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", opq ?? (opq = new XFunc(nps.IsChargeWithCategoryAndRate))), context, opr ?? (opr = new XFunc(nps.ChargeActualAmount)), null)), RT.I(100m))), RT.I(100m))), oqt ?? (oqt = new XFunc(nps.CountLineItems)));
+                return RT.ForEach(context, "chargesAmountBT99ini", RT.Call(context, "xs:decimal", RT.Arith("div", RT.Call(context, "round", RT.Arith("*", RT.Call(context, "sum", RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", opq ?? (opq = new XFunc(nps.IsChargeWithCategoryAndRate))), context, opr ?? (opr = new XFunc(nps.voj)), null)), RT.I(100m))), RT.I(100m))), oqt ?? (oqt = new XFunc(nps.CountLineItems)));
             }
             
             internal System.Collections.Generic.List<object> IsChargeWithCategoryAndRate(EvalContext context) {
                 // Only charges are kept, never allowances, because ChargeIndicator must equal
                 // true. The "=" operator is a general comparison, so if several CategoryTradeTax
                 // or Indicator nodes are present, a single match on each test is enough.
-                return RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true"))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M")))))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, opp ?? (opp = new XFunc(nps.ChargeTaxRate)), null), RT.Var(context, "rate")))));
+                return RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true"))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M")))))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, opp ?? (opp = new XFunc(nps.voi)), null), RT.Var(context, "rate")))));
             }
             
             /// <summary>
             /// All the RateApplicablePercent readers below have this same shape. They stay separate
             /// methods because each filter caches its own delegate field.
             /// </summary>
-            internal System.Collections.Generic.List<object> ChargeTaxRate(EvalContext context) {
+            internal System.Collections.Generic.List<object> voi(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null));
             }
             
-            internal System.Collections.Generic.List<object> ChargeActualAmount(EvalContext context) {
+            internal System.Collections.Generic.List<object> voj(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null));
             }
             
@@ -43,10 +43,10 @@ namespace AlviNia.Validation.Rules {
                 // A line counts when it has no LineStatusReasonCode or when that code is "DETAIL",
                 // so lines with any other status code are left out. All four tests must hold
                 // together.
-                return RT.B((RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Call(context, "not", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null))) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL")))))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M")))))) && RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, ops ?? (ops = new XFunc(nps.LineItemTaxRate)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)), RT.Var(context, "exempReasonCode")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)), RT.Var(context, "exempReasonText"))))))));
+                return RT.B((RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Call(context, "not", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null))) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL")))))) && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M")))))) && RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, ops ?? (ops = new XFunc(nps.vom)), null), RT.Var(context, "rate"))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)), RT.Var(context, "exempReasonCode")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)), RT.Var(context, "exempReasonText"))))))));
             }
             
-            internal System.Collections.Generic.List<object> LineItemTaxRate(EvalContext context) {
+            internal System.Collections.Generic.List<object> vom(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null));
             }
             
@@ -77,10 +77,10 @@ namespace AlviNia.Validation.Rules {
             internal System.Collections.Generic.List<object> IsAllowanceChargeWithExemption(EvalContext context) {
                 // The exemption tests read CategoryTradeTax on the allowance or charge itself, not
                 // the line-level ApplicableTradeTax.
-                return RT.B((RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, opx ?? (opx = new XFunc(nps.AllowanceChargeTaxRate)), null), RT.Var(context, "rate")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)), RT.Var(context, "exempReasonCode")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)), RT.Var(context, "exempReasonText")))));
+                return RT.B((RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, opx ?? (opx = new XFunc(nps.vos)), null), RT.Var(context, "rate")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)), RT.Var(context, "exempReasonCode")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)), RT.Var(context, "exempReasonText")))));
             }
             
-            internal System.Collections.Generic.List<object> AllowanceChargeTaxRate(EvalContext context) {
+            internal System.Collections.Generic.List<object> vos(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null));
             }
             
@@ -109,10 +109,10 @@ namespace AlviNia.Validation.Rules {
             internal System.Collections.Generic.List<object> IsLogisticChargeWithExemption(EvalContext context) {
                 // This is the same four-part test as the allowance and charge filter, applied to
                 // the AppliedTradeTax of a logistics charge.
-                return RT.B((RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, oqb ?? (oqb = new XFunc(nps.LogisticChargeTaxRate)), null), RT.Var(context, "rate")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)), RT.Var(context, "exempReasonCode")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)), RT.Var(context, "exempReasonText")))));
+                return RT.B((RT.EBV(RT.B((RT.EBV(RT.B((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"))) && RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, oqb ?? (oqb = new XFunc(nps.voy)), null), RT.Var(context, "rate")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)), RT.Var(context, "exempReasonCode")))))) && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)), RT.Var(context, "exempReasonText")))));
             }
             
-            internal System.Collections.Generic.List<object> LogisticChargeTaxRate(EvalContext context) {
+            internal System.Collections.Generic.List<object> voy(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null));
             }
             
@@ -124,7 +124,7 @@ namespace AlviNia.Validation.Rules {
                 // This sums the logistics charges in category M at the current rate, with no
                 // exemption filter. The result, logisticChargeAmountini, is always at least as
                 // large as logisticChargeAmount, because it is filtered on fewer conditions.
-                return RT.ForEach(context, "logisticChargeAmountini", RT.Call(context, "xs:decimal", RT.Arith("div", RT.Call(context, "round", RT.Arith("*", RT.Call(context, "sum", RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", oqf ?? (oqf = new XFunc(nps.IsLogisticChargeWithRate))), context, oqg ?? (oqg = new XFunc(nps.LogisticChargeAppliedAmount)), null)), RT.I(100m))), RT.I(100m))), oqn ?? (oqn = new XFunc(nps.CountLogisticCharges)));
+                return RT.ForEach(context, "logisticChargeAmountini", RT.Call(context, "xs:decimal", RT.Arith("div", RT.Call(context, "round", RT.Arith("*", RT.Call(context, "sum", RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", oqf ?? (oqf = new XFunc(nps.IsLogisticChargeWithRate))), context, oqg ?? (oqg = new XFunc(nps.vpd)), null)), RT.I(100m))), RT.I(100m))), oqn ?? (oqn = new XFunc(nps.CountLogisticCharges)));
             }
             
             internal System.Collections.Generic.List<object> IsLogisticChargeWithRate(EvalContext context) {
@@ -135,7 +135,7 @@ namespace AlviNia.Validation.Rules {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null));
             }
             
-            internal System.Collections.Generic.List<object> LogisticChargeAppliedAmount(EvalContext context) {
+            internal System.Collections.Generic.List<object> vpd(EvalContext context) {
                 return RT.Call(context, "xs:decimal", RT.Axis(RT.Dot(context), context, "child", "name", "AppliedAmount", "ram", null));
             }
             

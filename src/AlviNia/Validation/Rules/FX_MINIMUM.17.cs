@@ -1,12 +1,10 @@
 namespace AlviNia.Validation.Rules
 {
     using System.Collections.Generic;
-    using Schematron;
     using System.CodeDom;
     using System.Xml.Xsl;
     using System.Reflection.Emit;
     using System.Runtime.CompilerServices;
-    using XPath;
 
     internal partial class FX_MINIMUM : CompiledRuleSet
     {
@@ -22,7 +20,7 @@ namespace AlviNia.Validation.Rules
 			{
 				// Only the ram:ActualAmount child of the context node is read, so amounts on
 				// deeper nodes are not picked up.
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			/// <summary>
 			/// Binds allowancesAmountBT92ini to the sum of the zero-rated allowances, rounded to
@@ -32,7 +30,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmb(EvalContext context)
 			{
-				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (string) null);
+				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
 				// The predicate gmc keeps allowances only (ChargeIndicator false) in category Z
 				// whose rate equals $rate. The exemption code and text are not checked for this
 				// total.
@@ -54,23 +52,23 @@ namespace AlviNia.Validation.Rules
 			{
 				// Both comparisons are general XPath comparisons. They are true when any selected
 				// node matches, and false when the node is absent.
-				bool isZeroRated = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", (string) null), context, "child", "name", "Indicator", "udt", (string) null), RT.Call(context, "false", new List<object>[0])))
-					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")));
+				bool isZeroRated = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new List<object>[0])))
+					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")));
 				// Each condition runs only if the previous one held, so the rate is cast and
 				// compared only for zero-rated allowances.
 				bool matchesRate = RT.EBV(RT.B(isZeroRated))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, fhq ?? (fhq = new XFunc(eud.gmd)), (XFunc[]) null), RT.Var(context, "rate")));
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, fhq ?? (fhq = new XFunc(eud.gmd)), (XFunc[]) null), RT.Var(context, "rate")));
 				return RT.B(matchesRate);
 			}
 			[SpecialName]
 			internal List<object> gmd(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			[SpecialName]
 			internal List<object> gme(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			/// <summary>
 			/// Binds chargesAmountBT99, the rounded total of the zero-rated charges. It is stricter
@@ -80,7 +78,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmf(EvalContext context)
 			{
-				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (string) null);
+				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
 				// The predicate gmg selects charges (ChargeIndicator true) rather than allowances.
 				List<object> charges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[]{fhu ?? (fhu = new XFunc(eud.gmg))});
 				List<object> amounts = RT.FilterStep(charges, context, fhv ?? (fhv = new XFunc(eud.gmi)), (XFunc[]) null);
@@ -96,28 +94,28 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmg(EvalContext context)
 			{
-				bool isZeroRated = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", (string) null), context, "child", "name", "Indicator", "udt", (string) null), RT.Call(context, "true", new List<object>[0])))
-					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")));
+				bool isZeroRated = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[0])))
+					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")));
 				bool matchesRate = RT.EBV(RT.B(isZeroRated))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, fht ?? (fht = new XFunc(eud.gmh)), (XFunc[]) null), RT.Var(context, "rate")));
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, fht ?? (fht = new XFunc(eud.gmh)), (XFunc[]) null), RT.Var(context, "rate")));
 				// normalize-space trims the value and collapses inner whitespace before comparing,
 				// so spacing differences in the invoice do not cause a mismatch. A missing element
 				// normalizes to an empty string.
 				bool matchesReasonCode = RT.EBV(RT.B(matchesRate))
-					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "ExemptionReasonCode", "ram", (string) null)}), RT.Var(context, "exempReasonCode")));
+					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
 				bool matchesReasonText = RT.EBV(RT.B(matchesReasonCode))
-					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "ExemptionReason", "ram", (string) null)}), RT.Var(context, "exempReasonText")));
+					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
 				return RT.B(matchesReasonText);
 			}
 			[SpecialName]
 			internal List<object> gmh(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			[SpecialName]
 			internal List<object> gmi(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			/// <summary>
 			/// Binds chargesAmountBT99ini, the charge total with only category and rate checked,
@@ -126,7 +124,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmj(EvalContext context)
 			{
-				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (string) null);
+				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
 				List<object> charges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[]{fhx ?? (fhx = new XFunc(eud.gmk))});
 				List<object> amounts = RT.FilterStep(charges, context, fhy ?? (fhy = new XFunc(eud.gmm)), (XFunc[]) null);
 				List<object> rounded = RT.Arith("div", RT.Call(context, "round", new List<object>[]{RT.Arith("*", RT.Call(context, "sum", new List<object>[]{amounts}), RT.I(100m))}), RT.I(100m));
@@ -139,21 +137,21 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmk(EvalContext context)
 			{
-				bool isZeroRated = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", (string) null), context, "child", "name", "Indicator", "udt", (string) null), RT.Call(context, "true", new List<object>[0])))
-					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")));
+				bool isZeroRated = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[0])))
+					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")));
 				bool matchesRate = RT.EBV(RT.B(isZeroRated))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, fhw ?? (fhw = new XFunc(eud.gml)), (XFunc[]) null), RT.Var(context, "rate")));
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, fhw ?? (fhw = new XFunc(eud.gml)), (XFunc[]) null), RT.Var(context, "rate")));
 				return RT.B(matchesRate);
 			}
 			[SpecialName]
 			internal List<object> gml(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			[SpecialName]
 			internal List<object> gmm(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			/// <summary>
 			/// Binds nbLineItems, the count of line items that are zero-rated at $rate with the
@@ -162,7 +160,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmn(EvalContext context)
 			{
-				List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null);
+				List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null);
 				List<object> lineItems = RT.Axis(transaction, context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[]{fia ?? (fia = new XFunc(eud.gmo))});
 				// count of an empty selection is 0, so an invoice without matching lines binds 0
 				// instead of failing.
@@ -176,18 +174,18 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmo(EvalContext context)
 			{
-				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", (string) null), context, "child", "name", "ApplicableTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", (string) null), context, "child", "name", "ApplicableTradeTax", "ram", (string) null), context, fhz ?? (fhz = new XFunc(eud.gmp)), (XFunc[]) null), RT.Var(context, "rate")));
+				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, fhz ?? (fhz = new XFunc(eud.gmp)), (XFunc[]) null), RT.Var(context, "rate")));
 				bool matchesReasonCode = RT.EBV(RT.B(matchesRate))
-					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", (string) null), context, "child", "name", "ApplicableTradeTax", "ram", (string) null), context, "child", "name", "ExemptionReasonCode", "ram", (string) null)}), RT.Var(context, "exempReasonCode")));
+					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
 				bool matchesReasonText = RT.EBV(RT.B(matchesReasonCode))
-					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", (string) null), context, "child", "name", "ApplicableTradeTax", "ram", (string) null), context, "child", "name", "ExemptionReason", "ram", (string) null)}), RT.Var(context, "exempReasonText")));
+					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
 				return RT.B(matchesReasonText);
 			}
 			[SpecialName]
 			internal List<object> gmp(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			/// <summary>
 			/// Binds nbLineItemsini, the count of line items matching category Z and the rate only,
@@ -196,7 +194,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmq(EvalContext context)
 			{
-				List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null);
+				List<object> transaction = RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null);
 				List<object> lineItems = RT.Axis(transaction, context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", new XFunc[]{fic ?? (fic = new XFunc(eud.gmr))});
 				List<object> count = RT.Call(context, "count", new List<object>[]{lineItems});
 				return RT.ForEach(context, "nbLineItemsini", RT.Call(context, "xs:decimal", new List<object>[]{count}), fix ?? (fix = new XFunc(eud.gmt)));
@@ -204,14 +202,14 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmr(EvalContext context)
 			{
-				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", (string) null), context, "child", "name", "ApplicableTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", (string) null), context, "child", "name", "ApplicableTradeTax", "ram", (string) null), context, fib ?? (fib = new XFunc(eud.gms)), (XFunc[]) null), RT.Var(context, "rate")));
+				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, fib ?? (fib = new XFunc(eud.gms)), (XFunc[]) null), RT.Var(context, "rate")));
 				return RT.B(matchesRate);
 			}
 			[SpecialName]
 			internal List<object> gms(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			/// <summary>
 			/// Binds nbAllowancesOrCharges, the count of header allowances and charges together,
@@ -221,7 +219,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmt(EvalContext context)
 			{
-				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (string) null);
+				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
 				List<object> allowancesOrCharges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[]{fie ?? (fie = new XFunc(eud.gmu))});
 				List<object> count = RT.Call(context, "count", new List<object>[]{allowancesOrCharges});
 				return RT.ForEach(context, "nbAllowancesOrCharges", RT.Call(context, "xs:decimal", new List<object>[]{count}), fiw ?? (fiw = new XFunc(eud.gmw)));
@@ -233,18 +231,18 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmu(EvalContext context)
 			{
-				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, fid ?? (fid = new XFunc(eud.gmv)), (XFunc[]) null), RT.Var(context, "rate")));
+				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, fid ?? (fid = new XFunc(eud.gmv)), (XFunc[]) null), RT.Var(context, "rate")));
 				bool matchesReasonCode = RT.EBV(RT.B(matchesRate))
-					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "ExemptionReasonCode", "ram", (string) null)}), RT.Var(context, "exempReasonCode")));
+					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
 				bool matchesReasonText = RT.EBV(RT.B(matchesReasonCode))
-					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "ExemptionReason", "ram", (string) null)}), RT.Var(context, "exempReasonText")));
+					&& RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[]{RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReason", "ram", null)}), RT.Var(context, "exempReasonText")));
 				return RT.B(matchesReasonText);
 			}
 			[SpecialName]
 			internal List<object> gmv(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 			/// <summary>
 			/// Binds nbAllowancesOrChargesini, the count with only category and rate checked, and
@@ -253,7 +251,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmw(EvalContext context)
 			{
-				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", (string) null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", (string) null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (string) null);
+				List<object> headerSettlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
 				List<object> allowancesOrCharges = RT.Axis(headerSettlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[]{fig ?? (fig = new XFunc(eud.gmx))});
 				List<object> count = RT.Call(context, "count", new List<object>[]{allowancesOrCharges});
 				return RT.ForEach(context, "nbAllowancesOrChargesini", RT.Call(context, "xs:decimal", new List<object>[]{count}), fiv ?? (fiv = new XFunc(eud.gmz)));
@@ -261,8 +259,8 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmx(EvalContext context)
 			{
-				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, "child", "name", "CategoryCode", "ram", (string) null), RT.S("Z")))
-					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", (string) null), context, fif ?? (fif = new XFunc(eud.gmy)), (XFunc[]) null), RT.Var(context, "rate")));
+				bool matchesRate = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("Z")))
+					&& RT.EBV(RT.Cmp("=", false, RT.FilterStep(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, fif ?? (fif = new XFunc(eud.gmy)), (XFunc[]) null), RT.Var(context, "rate")));
 				return RT.B(matchesRate);
 			}
 			/// <summary>
@@ -273,7 +271,7 @@ namespace AlviNia.Validation.Rules
 			[SpecialName]
 			internal List<object> gmy(EvalContext context)
 			{
-				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", (string) null)});
+				return RT.Call(context, "xs:decimal", new List<object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
 			}
 		}
 	}

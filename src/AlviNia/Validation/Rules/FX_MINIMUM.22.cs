@@ -2,7 +2,6 @@ using System.Xml.Schema;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Collections.Generic;
-using System.Xml.Xsl.Runtime;
 namespace AlviNia.Validation.Rules {
     internal partial class FX_MINIMUM : CompiledRuleSet
      {

@@ -29,10 +29,10 @@ namespace AlviNia.Validation.Rules {
                                                         context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), 
                                                     context, "child", "name", "SpecifiedLineTradeSettlement", "ram", 
                                                     new XFunc[] {
-                                                        fqv ?? (fqv = new XFunc(eud.KBasisLowerLineTaxIsK))}), 
+                                                        fqv ?? (fqv = new XFunc(eud.gva))}), 
                                                 context, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", 
                                                 "ram", null), context, 
-                                            fqw ?? (fqw = new XFunc(eud.KBasisLowerLineTotalAmount)), null)}), 
+                                            fqw ?? (fqw = new XFunc(eud.gvb)), null)}), 
                                     RT.I(10m)), RT.I(10m))}), RT.I(100m));
                 // Header charges (ChargeIndicator true) in category "K", rounded to two decimals
                 // the same way as the line total.
@@ -44,8 +44,8 @@ namespace AlviNia.Validation.Rules {
                                                     context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), 
                                                 context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", 
                                                 new XFunc[] {
-                                                    fqx ?? (fqx = new XFunc(eud.KBasisLowerChargeIsK))}), context, 
-                                            fqz ?? (fqz = new XFunc(eud.KBasisLowerChargeAmount)), null)}), 
+                                                    fqx ?? (fqx = new XFunc(eud.gvc))}), context, 
+                                            fqz ?? (fqz = new XFunc(eud.gvd)), null)}), 
                                     RT.I(10m)), RT.I(10m))}), RT.I(100m));
                 // The charge total is added to the line total. Allowances are subtracted in the
                 // comparison below, not here.
@@ -61,8 +61,8 @@ namespace AlviNia.Validation.Rules {
                                                     context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), 
                                                 context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", 
                                                 new XFunc[] {
-                                                    fra ?? (fra = new XFunc(eud.KBasisLowerAllowanceIsK))}), context, 
-                                            frc ?? (frc = new XFunc(eud.KBasisLowerAllowanceAmount)), null)}), 
+                                                    fra ?? (fra = new XFunc(eud.gvf))}), context, 
+                                            frc ?? (frc = new XFunc(eud.gvg)), null)}), 
                                     RT.I(10m)), RT.I(10m))}), RT.I(100m));
                 System.Boolean withinTolerance;
                 // The upper bound is only evaluated once the lower bound holds. If the lower bound
@@ -86,10 +86,10 @@ namespace AlviNia.Validation.Rules {
                                                             context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null), 
                                                         context, "child", "name", "SpecifiedLineTradeSettlement", "ram", 
                                                         new XFunc[] {
-                                                            frd ?? (frd = new XFunc(eud.KBasisUpperLineTaxIsK))}), 
+                                                            frd ?? (frd = new XFunc(eud.gvi))}), 
                                                     context, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", 
                                                     "ram", null), context, 
-                                                fre ?? (fre = new XFunc(eud.KBasisUpperLineTotalAmount)), null)}), 
+                                                fre ?? (fre = new XFunc(eud.gvj)), null)}), 
                                         RT.I(10m)), RT.I(10m))}), RT.I(100m));
                     List<System.Object> upperChargeTotal = RT.Arith("div", RT.Call(context, "round", new List<System.Object>[] {
                                 RT.Arith("*", RT.Arith("*", RT.Call(context, "sum", new List<System.Object>[] {
@@ -99,8 +99,8 @@ namespace AlviNia.Validation.Rules {
                                                         context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), 
                                                     context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", 
                                                     new XFunc[] {
-                                                        frf ?? (frf = new XFunc(eud.KBasisUpperChargeIsK))}), context, 
-                                                frh ?? (frh = new XFunc(eud.KBasisUpperChargeAmount)), null)}), 
+                                                        frf ?? (frf = new XFunc(eud.gvk))}), context, 
+                                                frh ?? (frh = new XFunc(eud.gvl)), null)}), 
                                         RT.I(10m)), RT.I(10m))}), RT.I(100m));
                     List<System.Object> upperNetTotal = RT.Arith("+", upperLineTotal, upperChargeTotal);
                     List<System.Object> upperAllowanceTotal = RT.Arith("div", RT.Call(context, "round", new List<System.Object>[] {
@@ -111,8 +111,8 @@ namespace AlviNia.Validation.Rules {
                                                         context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), 
                                                     context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", 
                                                     new XFunc[] {
-                                                        fri ?? (fri = new XFunc(eud.KBasisUpperAllowanceIsK))}), context, 
-                                                frk ?? (frk = new XFunc(eud.KBasisUpperAllowanceAmount)), null)}), 
+                                                        fri ?? (fri = new XFunc(eud.gvn))}), context, 
+                                                frk ?? (frk = new XFunc(eud.gvo)), null)}), 
                                         RT.I(10m)), RT.I(10m))}), RT.I(100m));
                     // Strict greater-than makes the upper end exclusive.
                     withinTolerance = RT.EBV(RT.Cmp(">", false, upperBound, RT.Arith("-", upperNetTotal, 
@@ -129,7 +129,7 @@ namespace AlviNia.Validation.Rules {
             /// "K" are summed.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerLineTaxIsK(EvalContext context) {
+            internal List<Object> gva(EvalContext context) {
                 return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", 
                                 "name", "ApplicableTradeTax", "ram", null), context, "child", 
                             "name", "CategoryCode", "ram", null), RT.S("K"));
@@ -140,7 +140,7 @@ namespace AlviNia.Validation.Rules {
             /// arithmetic.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerLineTotalAmount(EvalContext context) {
+            internal List<Object> gvb(EvalContext context) {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<System.Object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "LineTotalAmount", 
                                 "ram", null)});
@@ -152,7 +152,7 @@ namespace AlviNia.Validation.Rules {
             /// value yields false without checking the category.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerChargeIsK(EvalContext context) {
+            internal List<Object> gvc(EvalContext context) {
                 System.Boolean isMatch;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, 
                                         "child", "name", "ChargeIndicator", "ram", null), 
@@ -174,18 +174,18 @@ namespace AlviNia.Validation.Rules {
             /// below. This means an entry with several amounts contributes one value.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerChargeAmount(EvalContext context) {
+            internal List<Object> gvd(EvalContext context) {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<System.Object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", 
                                 new XFunc[] {
-                                    fqy ?? (fqy = new XFunc(eud.KBasisLowerChargeFirst))})});
+                                    fqy ?? (fqy = new XFunc(eud.gve))})});
             }
 
             /// <summary>
             /// Positional predicate 1, meaning the first matching child.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerChargeFirst(EvalContext context) {
+            internal List<Object> gve(EvalContext context) {
                 return RT.I(1m);
             }
 
@@ -194,7 +194,7 @@ namespace AlviNia.Validation.Rules {
             /// category must be "K".
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerAllowanceIsK(EvalContext context) {
+            internal List<Object> gvf(EvalContext context) {
                 System.Boolean isMatch;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, 
                                         "child", "name", "ChargeIndicator", "ram", null), 
@@ -215,15 +215,15 @@ namespace AlviNia.Validation.Rules {
             /// First ActualAmount of the allowance, as xs:decimal.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerAllowanceAmount(EvalContext context) {
+            internal List<Object> gvg(EvalContext context) {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<System.Object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", 
                                 new XFunc[] {
-                                    frb ?? (frb = new XFunc(eud.KBasisLowerAllowanceFirst))})});
+                                    frb ?? (frb = new XFunc(eud.gvh))})});
             }
 
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisLowerAllowanceFirst(EvalContext context) {
+            internal List<Object> gvh(EvalContext context) {
                 return RT.I(1m);
             }
 
@@ -232,14 +232,14 @@ namespace AlviNia.Validation.Rules {
             /// to it.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperLineTaxIsK(EvalContext context) {
+            internal List<Object> gvi(EvalContext context) {
                 return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", 
                                 "name", "ApplicableTradeTax", "ram", null), context, "child", 
                             "name", "CategoryCode", "ram", null), RT.S("K"));
             }
 
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperLineTotalAmount(EvalContext context) {
+            internal List<Object> gvj(EvalContext context) {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<System.Object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "LineTotalAmount", 
                                 "ram", null)});
@@ -249,7 +249,7 @@ namespace AlviNia.Validation.Rules {
             /// Copy of the lower-half charge filter, used by the upper bound.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperChargeIsK(EvalContext context) {
+            internal List<Object> gvk(EvalContext context) {
                 System.Boolean isMatch;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, 
                                         "child", "name", "ChargeIndicator", "ram", null), 
@@ -270,15 +270,15 @@ namespace AlviNia.Validation.Rules {
             /// First ActualAmount of the charge, for the upper bound.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperChargeAmount(EvalContext context) {
+            internal List<Object> gvl(EvalContext context) {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<System.Object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", 
                                 new XFunc[] {
-                                    frg ?? (frg = new XFunc(eud.KBasisUpperChargeFirst))})});
+                                    frg ?? (frg = new XFunc(eud.gvm))})});
             }
 
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperChargeFirst(EvalContext context) {
+            internal List<Object> gvm(EvalContext context) {
                 return RT.I(1m);
             }
 
@@ -286,7 +286,7 @@ namespace AlviNia.Validation.Rules {
             /// Copy of the lower-half allowance filter, used by the upper bound.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperAllowanceIsK(EvalContext context) {
+            internal List<Object> gvn(EvalContext context) {
                 System.Boolean isMatch;
                 if ((RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, 
                                         "child", "name", "ChargeIndicator", "ram", null), 
@@ -307,15 +307,15 @@ namespace AlviNia.Validation.Rules {
             /// First ActualAmount of the allowance, for the upper bound.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperAllowanceAmount(EvalContext context) {
+            internal List<Object> gvo(EvalContext context) {
                 return RT.Call(context, "xs:decimal", new System.Collections.Generic.List<System.Object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", 
                                 new XFunc[] {
-                                    frj ?? (frj = new XFunc(eud.KBasisUpperAllowanceFirst))})});
+                                    frj ?? (frj = new XFunc(eud.gvp))})});
             }
 
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> KBasisUpperAllowanceFirst(EvalContext context) {
+            internal List<Object> gvp(EvalContext context) {
                 return RT.I(1m);
             }
 
@@ -425,7 +425,7 @@ namespace AlviNia.Validation.Rules {
                             "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, 
                         "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, 
                     "child", "name", "ApplicableTradeTax", "ram", new XFunc[] {
-                        frq ?? (frq = new XFunc(eud.OutOfScopeTaxIsCategoryO))});
+                        frq ?? (frq = new XFunc(eud.gvv))});
                 // The second union operand is empty, so the result is just the selected taxes.
                 operands[1] = RT.Empty();
                 return RT.Union(operands);
@@ -435,7 +435,7 @@ namespace AlviNia.Validation.Rules {
             /// Filter for tax entries whose CategoryCode equals "O".
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName()]
-            internal List<Object> OutOfScopeTaxIsCategoryO(EvalContext context) {
+            internal List<Object> gvv(EvalContext context) {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", 
                             "CategoryCode", "ram", null), RT.S("O"));
             }

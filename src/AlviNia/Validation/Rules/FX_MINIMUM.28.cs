@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using MustangValidator;
-using Xsharp;
 using IO = System.IO;
 
 namespace AlviNia.Validation.Rules
@@ -10,7 +8,7 @@ namespace AlviNia.Validation.Rules
     {
         internal sealed partial class fn
         {
-            private static List<object> SummationNode(EvalContext context)
+            private static List<object> hbs(EvalContext context)
             {
                 // The path runs from the document root: CrossIndustryInvoice,
                 // SupplyChainTradeTransaction, ApplicableHeaderTradeSettlement, then the monetary
@@ -18,14 +16,14 @@ namespace AlviNia.Validation.Rules
                 return RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), context, "child", "name", "SpecifiedTradeSettlementHeaderMonetarySummation", "ram", null);
             }
 
-            private static List<object> CurrencyIdOf(EvalContext context)
+            private static List<object> hbt(EvalContext context)
             {
                 // This reads the currencyID attribute of the context node. When the attribute is
                 // missing, the result is empty.
                 return RT.Axis(RT.Dot(context), context, "attribute", "name", "currencyID", "", null);
             }
 
-            private static List<object> SettlementChild(EvalContext context, string name)
+            private static List<object> hbu(EvalContext context, string name)
             {
                 // Two parent steps go from an amount to the monetary summation and then to
                 // ApplicableHeaderTradeSettlement, so the code is read from the same settlement as
@@ -33,99 +31,99 @@ namespace AlviNia.Validation.Rules
                 return RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "parent", "kind", "node", "", null), context, "parent", "kind", "node", "", null), context, "child", "name", name, "ram", null);
             }
 
-            internal List<object> DuePayableAmountNodes(EvalContext context)
+            internal List<object> hbv(EvalContext context)
             {
                 // The union with an empty sequence keeps the result a node sequence. When the
                 // invoice has no DuePayableAmount, the result is empty and the rule matches no
                 // nodes.
-                return RT.Union(new List<object>[] { RT.Axis(SummationNode(context), context, "child", "name", "DuePayableAmount", "ram", null), RT.Empty() });
+                return RT.Union(new List<object>[] { RT.Axis(hbs(context), context, "child", "name", "DuePayableAmount", "ram", null), RT.Empty() });
             }
 
-            internal List<object> DuePayableAmountCurrency(EvalContext context)
+            internal List<object> hbw(EvalContext context)
             {
-                return CurrencyIdOf(context);
+                return hbt(context);
             }
 
-            internal List<object> GrandTotalAmountNodes(EvalContext context)
+            internal List<object> hbx(EvalContext context)
             {
-                return RT.Union(new List<object>[] { RT.Axis(SummationNode(context), context, "child", "name", "GrandTotalAmount", "ram", null), RT.Empty() });
+                return RT.Union(new List<object>[] { RT.Axis(hbs(context), context, "child", "name", "GrandTotalAmount", "ram", null), RT.Empty() });
             }
 
-            internal List<object> GrandTotalAmountCurrency(EvalContext context)
+            internal List<object> hby(EvalContext context)
             {
-                return CurrencyIdOf(context);
+                return hbt(context);
             }
 
-            internal List<object> TaxBasisTotalAmountNodes(EvalContext context)
+            internal List<object> hbz(EvalContext context)
             {
-                return RT.Union(new List<object>[] { RT.Axis(SummationNode(context), context, "child", "name", "TaxBasisTotalAmount", "ram", null), RT.Empty() });
+                return RT.Union(new List<object>[] { RT.Axis(hbs(context), context, "child", "name", "TaxBasisTotalAmount", "ram", null), RT.Empty() });
             }
 
-            internal List<object> TaxBasisTotalAmountCurrency(EvalContext context)
+            internal List<object> hca(EvalContext context)
             {
-                return CurrencyIdOf(context);
+                return hbt(context);
             }
 
-            internal List<object> TaxTotalAmountWithForeignCurrencyNodes(EvalContext context)
+            internal List<object> hcb(EvalContext context)
             {
                 // The predicate delegate is built on first use and reused on later calls, so each
                 // evaluation does not allocate a new one.
-                XFunc predicate = fxu ?? (fxu = new XFunc(eud.CurrencyMatchesNeitherInvoiceNorTaxCurrency));
+                XFunc predicate = fxu ?? (fxu = new XFunc(eud.hcc));
                 // Only TaxTotalAmount elements whose currencyID differs from both the invoice
                 // currency and the tax currency are selected.
-                List<object> taxTotals = RT.Axis(SummationNode(context), context, "child", "name", "TaxTotalAmount", "ram", new XFunc[] { predicate });
+                List<object> taxTotals = RT.Axis(hbs(context), context, "child", "name", "TaxTotalAmount", "ram", new XFunc[] { predicate });
                 return RT.Union(new List<object>[] { taxTotals, RT.Empty() });
             }
 
-            internal List<object> CurrencyMatchesNeitherInvoiceNorTaxCurrency(EvalContext context)
+            internal List<object> hcc(EvalContext context)
             {
                 // Each test is not(a = b) rather than a != b. With general comparison, not(=) is
                 // true when either side is empty, so a missing TaxCurrencyCode or
                 // InvoiceCurrencyCode does not stop a match. The second comparison runs only if
                 // the first is true.
-                bool differs = RT.EBV(RT.Call(context, "not", new List<object>[] { RT.Cmp("=", false, CurrencyIdOf(context), SettlementChild(context, "InvoiceCurrencyCode")) }))
-                    && RT.EBV(RT.Call(context, "not", new List<object>[] { RT.Cmp("=", false, CurrencyIdOf(context), SettlementChild(context, "TaxCurrencyCode")) }));
+                bool differs = RT.EBV(RT.Call(context, "not", new List<object>[] { RT.Cmp("=", false, hbt(context), hbu(context, "InvoiceCurrencyCode")) }))
+                    && RT.EBV(RT.Call(context, "not", new List<object>[] { RT.Cmp("=", false, hbt(context), hbu(context, "TaxCurrencyCode")) }));
                 return RT.B(differs);
             }
 
-            internal List<object> AlwaysTrue(EvalContext context)
+            internal List<object> hcd(EvalContext context)
             {
                 return RT.Call(context, "true", new List<object>[0]);
             }
 
-            internal List<object> TaxTotalAmountInInvoiceCurrencyNodes(EvalContext context)
+            internal List<object> hce(EvalContext context)
             {
-                XFunc predicate = fxx ?? (fxx = new XFunc(eud.CurrencyMatchesInvoiceCurrency));
+                XFunc predicate = fxx ?? (fxx = new XFunc(eud.hcf));
                 // This selects TaxTotalAmount elements whose currencyID equals the settlement's
                 // InvoiceCurrencyCode. If the code is absent, nothing matches.
-                List<object> taxTotals = RT.Axis(SummationNode(context), context, "child", "name", "TaxTotalAmount", "ram", new XFunc[] { predicate });
+                List<object> taxTotals = RT.Axis(hbs(context), context, "child", "name", "TaxTotalAmount", "ram", new XFunc[] { predicate });
                 return RT.Union(new List<object>[] { taxTotals, RT.Empty() });
             }
 
-            internal List<object> CurrencyMatchesInvoiceCurrency(EvalContext context)
+            internal List<object> hcf(EvalContext context)
             {
                 // This is a general comparison, so it is true when any currencyID equals any
                 // InvoiceCurrencyCode.
-                return RT.Cmp("=", false, CurrencyIdOf(context), SettlementChild(context, "InvoiceCurrencyCode"));
+                return RT.Cmp("=", false, hbt(context), hbu(context, "InvoiceCurrencyCode"));
             }
 
-            internal List<object> InvoiceCurrencyTaxTotalCurrency(EvalContext context)
+            internal List<object> hcg(EvalContext context)
             {
-                return CurrencyIdOf(context);
+                return hbt(context);
             }
 
-            internal List<object> CodeValue7IsListed(EvalContext context)
+            internal List<object> hch(EvalContext context)
             {
                 bool valid;
                 // An empty codeValue7 (string-length 0) counts as valid here and skips the lookup.
                 // Presence of the value has to be checked by a separate rule.
                 if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue7") }), RT.I(decimal.Zero))))
                 {
-                    XFunc listFilter = fya ?? (fya = new XFunc(eud.IsCodeList7));
-                    XFunc valueFilter = fyb ?? (fyb = new XFunc(eud.MatchesCodeValue7));
+                    XFunc listFilter = fya ?? (fya = new XFunc(eud.hci));
+                    XFunc valueFilter = fyb ?? (fyb = new XFunc(eud.hcj));
                     // Any matching enumeration entry makes the result true. No match gives an
                     // empty sequence, whose effective boolean value is false.
-                    valid = RT.EBV(CodeListEntries(context, listFilter, valueFilter));
+                    valid = RT.EBV(hcq(context, listFilter, valueFilter));
                 }
                 else
                 {
@@ -134,45 +132,45 @@ namespace AlviNia.Validation.Rules
                 return RT.B(valid);
             }
 
-            internal List<object> IsCodeList7(EvalContext context)
+            internal List<object> hci(EvalContext context)
             {
                 // The id attribute is compared with the number 7, not the string "7".
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(new decimal(7L)));
             }
 
-            internal List<object> MatchesCodeValue7(EvalContext context)
+            internal List<object> hcj(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue7"));
             }
 
-            internal List<object> TaxTotalAmountInTaxCurrencyNodes(EvalContext context)
+            internal List<object> hck(EvalContext context)
             {
-                XFunc predicate = fyd ?? (fyd = new XFunc(eud.CurrencyMatchesTaxCurrency));
+                XFunc predicate = fyd ?? (fyd = new XFunc(eud.hcl));
                 // This selects TaxTotalAmount elements whose currencyID equals the settlement's
                 // TaxCurrencyCode. If the code is absent, nothing matches.
-                List<object> taxTotals = RT.Axis(SummationNode(context), context, "child", "name", "TaxTotalAmount", "ram", new XFunc[] { predicate });
+                List<object> taxTotals = RT.Axis(hbs(context), context, "child", "name", "TaxTotalAmount", "ram", new XFunc[] { predicate });
                 return RT.Union(new List<object>[] { taxTotals, RT.Empty() });
             }
 
-            internal List<object> CurrencyMatchesTaxCurrency(EvalContext context)
+            internal List<object> hcl(EvalContext context)
             {
-                return RT.Cmp("=", false, CurrencyIdOf(context), SettlementChild(context, "TaxCurrencyCode"));
+                return RT.Cmp("=", false, hbt(context), hbu(context, "TaxCurrencyCode"));
             }
 
-            internal List<object> TaxCurrencyTaxTotalCurrency(EvalContext context)
+            internal List<object> hcm(EvalContext context)
             {
-                return CurrencyIdOf(context);
+                return hbt(context);
             }
 
-            internal List<object> CodeValue8IsListed(EvalContext context)
+            internal List<object> hcn(EvalContext context)
             {
                 bool valid;
                 // This follows the same rule as codeValue7: an empty value counts as valid.
                 if (!RT.EBV(RT.Cmp("=", false, RT.Call(context, "string-length", new List<object>[] { RT.Var(context, "codeValue8") }), RT.I(decimal.Zero))))
                 {
-                    XFunc listFilter = fyg ?? (fyg = new XFunc(eud.IsCodeList8));
-                    XFunc valueFilter = fyh ?? (fyh = new XFunc(eud.MatchesCodeValue8));
-                    valid = RT.EBV(CodeListEntries(context, listFilter, valueFilter));
+                    XFunc listFilter = fyg ?? (fyg = new XFunc(eud.hco));
+                    XFunc valueFilter = fyh ?? (fyh = new XFunc(eud.hcp));
+                    valid = RT.EBV(hcq(context, listFilter, valueFilter));
                 }
                 else
                 {
@@ -181,18 +179,18 @@ namespace AlviNia.Validation.Rules
                 return RT.B(valid);
             }
 
-            internal List<object> IsCodeList8(EvalContext context)
+            internal List<object> hco(EvalContext context)
             {
                 // The id attribute is compared with the number 8, not the string "8".
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "id", "", null), RT.I(new decimal(8L)));
             }
 
-            internal List<object> MatchesCodeValue8(EvalContext context)
+            internal List<object> hcp(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "attribute", "name", "value", "", null), RT.Var(context, "codeValue8"));
             }
 
-            private static List<object> CodeListEntries(EvalContext context, XFunc listFilter, XFunc valueFilter)
+            private static List<object> hcq(EvalContext context, XFunc listFilter, XFunc valueFilter)
             {
                 // The code list is loaded by file name through the document() call, so the file
                 // must be reachable wherever the context resolves relative names.

@@ -2,9 +2,6 @@ using System;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Runtime.CompilerServices;
-using AlviNia.Validation.Abstractions.Default;
-using AlviNia.Validation.Helpers.Default;
-using AlviNia.Validation.XPathFunctions;
 
 namespace AlviNia.Validation.Rules
 {

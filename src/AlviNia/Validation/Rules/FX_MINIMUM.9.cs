@@ -18,27 +18,27 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gct(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "logisticChargeAmount";
-                AlviNia.Validation.Rules.EvalContext decimalContext = context;
+                EvalContext decimalContext = context;
                 string decimalFunction = "xs:decimal";
                 System.Collections.Generic.List<object>[] decimalArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] decimalArgsRef = decimalArgs;
                 int decimalArgIndex = 0;
                 string divideOperator = "div";
-                AlviNia.Validation.Rules.EvalContext roundContext = context;
+                EvalContext roundContext = context;
                 string roundFunction = "round";
                 System.Collections.Generic.List<object>[] roundArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] roundArgsRef = roundArgs;
                 int roundArgIndex = 0;
                 string multiplyOperator = "*";
-                AlviNia.Validation.Rules.EvalContext sumContext = context;
+                EvalContext sumContext = context;
                 string sumFunction = "sum";
                 System.Collections.Generic.List<object>[] sumArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] sumArgsRef = sumArgs;
                 int sumArgIndex = 0;
                 System.Collections.Generic.List<object> parentNodes = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
-                AlviNia.Validation.Rules.EvalContext axisContext = context;
+                EvalContext axisContext = context;
                 string axisName = "child";
                 string testKind = "name";
                 string elementName = "SpecifiedLogisticsServiceCharge";
@@ -46,7 +46,7 @@ namespace AlviNia.Validation.Rules
                 XFunc[] predicates = new XFunc[1];
                 XFunc[] predicatesRef = predicates;
                 int predicateIndex = 0;
-                AlviNia.Validation.Rules.XFunc categoryPredicate;
+                XFunc categoryPredicate;
                 // The delegate is made once and stored in a static field, then reused on later
                 // calls. These static fields are filled without locking.
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyj != null))
@@ -60,8 +60,8 @@ namespace AlviNia.Validation.Rules
                 }
                 predicatesRef[predicateIndex] = categoryPredicate;
                 System.Collections.Generic.List<object> filteredNodes = RT.Axis(parentNodes, axisContext, axisName, testKind, elementName, prefix, predicates);
-                AlviNia.Validation.Rules.EvalContext filterContext = context;
-                AlviNia.Validation.Rules.XFunc amountSelector;
+                EvalContext filterContext = context;
+                XFunc amountSelector;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyk != null))
                 {
                     amountSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.eyk;
@@ -78,7 +78,7 @@ namespace AlviNia.Validation.Rules
                 roundArgsRef[roundArgIndex] = RT.Arith(multiplyOperator, RT.Call(sumContext, sumFunction, sumArgs), RT.I(new decimal(100L)));
                 decimalArgsRef[decimalArgIndex] = RT.Arith(divideOperator, RT.Call(roundContext, roundFunction, roundArgs), RT.I(new decimal(100L)));
                 System.Collections.Generic.List<object> initialValue = RT.Call(decimalContext, decimalFunction, decimalArgs);
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyo != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.eyo;
@@ -108,8 +108,8 @@ namespace AlviNia.Validation.Rules
                     string comparison = "=";
                     bool compareFlag = false;
                     System.Collections.Generic.List<object> taxNodes = RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null);
-                    AlviNia.Validation.Rules.EvalContext filterContext = context;
-                    AlviNia.Validation.Rules.XFunc rateSelector;
+                    EvalContext filterContext = context;
+                    XFunc rateSelector;
                     if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyi != null))
                     {
                         rateSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.eyi;
@@ -181,20 +181,20 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gcx(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "nblogisticCharge";
-                AlviNia.Validation.Rules.EvalContext decimalContext = context;
+                EvalContext decimalContext = context;
                 string decimalFunction = "xs:decimal";
                 System.Collections.Generic.List<object>[] decimalArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] decimalArgsRef = decimalArgs;
                 int decimalArgIndex = 0;
-                AlviNia.Validation.Rules.EvalContext countContext = context;
+                EvalContext countContext = context;
                 string countFunction = "count";
                 System.Collections.Generic.List<object>[] countArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] countArgsRef = countArgs;
                 int countArgIndex = 0;
                 System.Collections.Generic.List<object> parentNodes = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
-                AlviNia.Validation.Rules.EvalContext axisContext = context;
+                EvalContext axisContext = context;
                 string axisName = "child";
                 string testKind = "name";
                 string elementName = "SpecifiedLogisticsServiceCharge";
@@ -202,7 +202,7 @@ namespace AlviNia.Validation.Rules
                 XFunc[] predicates = new XFunc[1];
                 XFunc[] predicatesRef = predicates;
                 int predicateIndex = 0;
-                AlviNia.Validation.Rules.XFunc categoryPredicate;
+                XFunc categoryPredicate;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eym != null))
                 {
                     categoryPredicate = AlviNia.Validation.Rules.FX_MINIMUM.fn.eym;
@@ -219,7 +219,7 @@ namespace AlviNia.Validation.Rules
                 countArgsRef[countArgIndex] = RT.Axis(parentNodes, axisContext, axisName, testKind, elementName, prefix, predicates);
                 decimalArgsRef[decimalArgIndex] = RT.Call(countContext, countFunction, countArgs);
                 System.Collections.Generic.List<object> initialValue = RT.Call(decimalContext, decimalFunction, decimalArgs);
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyn != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.eyn;
@@ -245,8 +245,8 @@ namespace AlviNia.Validation.Rules
                     string comparison = "=";
                     bool compareFlag = false;
                     System.Collections.Generic.List<object> taxNodes = RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null);
-                    AlviNia.Validation.Rules.EvalContext filterContext = context;
-                    AlviNia.Validation.Rules.XFunc rateSelector;
+                    EvalContext filterContext = context;
+                    XFunc rateSelector;
                     if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyl != null))
                     {
                         rateSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.eyl;
@@ -318,7 +318,7 @@ namespace AlviNia.Validation.Rules
                 // descendant-or-self from the root finds settlement blocks at any depth, not just
                 // the fixed path that the amount helpers use.
                 System.Collections.Generic.List<object> settlements = RT.Axis(RT.Axis(RT.Root(context), context, "descendant-or-self", "kind", "node", "", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
-                AlviNia.Validation.Rules.EvalContext axisContext = context;
+                EvalContext axisContext = context;
                 string axisName = "child";
                 string testKind = "name";
                 string elementName = "ApplicableTradeTax";
@@ -326,7 +326,7 @@ namespace AlviNia.Validation.Rules
                 XFunc[] predicates = new XFunc[2];
                 XFunc[] predicatesRef = predicates;
                 int firstIndex = 0;
-                AlviNia.Validation.Rules.XFunc categoryPredicate;
+                XFunc categoryPredicate;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eyz != null))
                 {
                     categoryPredicate = AlviNia.Validation.Rules.FX_MINIMUM.fn.eyz;
@@ -339,7 +339,7 @@ namespace AlviNia.Validation.Rules
                 predicatesRef[firstIndex] = categoryPredicate;
                 XFunc[] secondPredicatesRef = predicates;
                 int secondIndex = 1;
-                AlviNia.Validation.Rules.XFunc typePredicate;
+                XFunc typePredicate;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eza != null))
                 {
                     typePredicate = AlviNia.Validation.Rules.FX_MINIMUM.fn.eza;
@@ -378,11 +378,11 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gde(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "rate";
                 System.Collections.Generic.List<object> value = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "RateApplicablePercent", "ram", null)});
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.fbe != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.fbe;
@@ -402,11 +402,11 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gdf(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "exempReasonText";
                 System.Collections.Generic.List<object> value = RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReason", "ram", null)});
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.fbd != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.fbd;
@@ -426,11 +426,11 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gdg(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "exempReasonCode";
                 System.Collections.Generic.List<object> value = RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "ExemptionReasonCode", "ram", null)});
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.fbc != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.fbc;
@@ -450,11 +450,11 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gdh(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "basisAmount";
                 System.Collections.Generic.List<object> value = RT.Call(context, "xs:decimal", new System.Collections.Generic.List<object>[] {
                             RT.Axis(RT.Dot(context), context, "child", "name", "BasisAmount", "ram", null)});
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.fbb != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.fbb;
@@ -475,27 +475,27 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gdi(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "calculatedAmountBT131";
-                AlviNia.Validation.Rules.EvalContext decimalContext = context;
+                EvalContext decimalContext = context;
                 string decimalFunction = "xs:decimal";
                 System.Collections.Generic.List<object>[] decimalArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] decimalArgsRef = decimalArgs;
                 int decimalArgIndex = 0;
                 string divideOperator = "div";
-                AlviNia.Validation.Rules.EvalContext roundContext = context;
+                EvalContext roundContext = context;
                 string roundFunction = "round";
                 System.Collections.Generic.List<object>[] roundArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] roundArgsRef = roundArgs;
                 int roundArgIndex = 0;
                 string multiplyOperator = "*";
-                AlviNia.Validation.Rules.EvalContext sumContext = context;
+                EvalContext sumContext = context;
                 string sumFunction = "sum";
                 System.Collections.Generic.List<object>[] sumArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] sumArgsRef = sumArgs;
                 int sumArgIndex = 0;
                 System.Collections.Generic.List<object> parentNodes = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null);
-                AlviNia.Validation.Rules.EvalContext axisContext = context;
+                EvalContext axisContext = context;
                 string axisName = "child";
                 string testKind = "name";
                 string elementName = "SpecifiedLineTradeSettlement";
@@ -503,7 +503,7 @@ namespace AlviNia.Validation.Rules
                 XFunc[] predicates = new XFunc[1];
                 XFunc[] predicatesRef = predicates;
                 int predicateIndex = 0;
-                AlviNia.Validation.Rules.XFunc categoryPredicate;
+                XFunc categoryPredicate;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezd != null))
                 {
                     categoryPredicate = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezd;
@@ -517,8 +517,8 @@ namespace AlviNia.Validation.Rules
                 // The predicate filters the line settlement, and the monetary summation is taken
                 // below it. A line with no summation adds nothing to the total.
                 System.Collections.Generic.List<object> filteredNodes = RT.Axis(RT.Axis(parentNodes, axisContext, axisName, testKind, elementName, prefix, predicates), context, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null);
-                AlviNia.Validation.Rules.EvalContext filterContext = context;
-                AlviNia.Validation.Rules.XFunc amountSelector;
+                EvalContext filterContext = context;
+                XFunc amountSelector;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.eze != null))
                 {
                     amountSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.eze;
@@ -534,7 +534,7 @@ namespace AlviNia.Validation.Rules
                 roundArgsRef[roundArgIndex] = RT.Arith(multiplyOperator, RT.Call(sumContext, sumFunction, sumArgs), RT.I(new decimal(100L)));
                 decimalArgsRef[decimalArgIndex] = RT.Arith(divideOperator, RT.Call(roundContext, roundFunction, roundArgs), RT.I(new decimal(100L)));
                 System.Collections.Generic.List<object> initialValue = RT.Call(decimalContext, decimalFunction, decimalArgs);
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.fba != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.fba;
@@ -560,8 +560,8 @@ namespace AlviNia.Validation.Rules
                     string comparison = "=";
                     bool compareFlag = false;
                     System.Collections.Generic.List<object> taxNodes = RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null);
-                    AlviNia.Validation.Rules.EvalContext filterContext = context;
-                    AlviNia.Validation.Rules.XFunc rateSelector;
+                    EvalContext filterContext = context;
+                    XFunc rateSelector;
                     if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezc != null))
                     {
                         rateSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezc;
@@ -622,27 +622,27 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gdm(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "calculatedAmountBT131ini";
-                AlviNia.Validation.Rules.EvalContext decimalContext = context;
+                EvalContext decimalContext = context;
                 string decimalFunction = "xs:decimal";
                 System.Collections.Generic.List<object>[] decimalArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] decimalArgsRef = decimalArgs;
                 int decimalArgIndex = 0;
                 string divideOperator = "div";
-                AlviNia.Validation.Rules.EvalContext roundContext = context;
+                EvalContext roundContext = context;
                 string roundFunction = "round";
                 System.Collections.Generic.List<object>[] roundArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] roundArgsRef = roundArgs;
                 int roundArgIndex = 0;
                 string multiplyOperator = "*";
-                AlviNia.Validation.Rules.EvalContext sumContext = context;
+                EvalContext sumContext = context;
                 string sumFunction = "sum";
                 System.Collections.Generic.List<object>[] sumArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] sumArgsRef = sumArgs;
                 int sumArgIndex = 0;
                 System.Collections.Generic.List<object> parentNodes = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "IncludedSupplyChainTradeLineItem", "ram", null);
-                AlviNia.Validation.Rules.EvalContext axisContext = context;
+                EvalContext axisContext = context;
                 string axisName = "child";
                 string testKind = "name";
                 string elementName = "SpecifiedLineTradeSettlement";
@@ -650,7 +650,7 @@ namespace AlviNia.Validation.Rules
                 XFunc[] predicates = new XFunc[1];
                 XFunc[] predicatesRef = predicates;
                 int predicateIndex = 0;
-                AlviNia.Validation.Rules.XFunc categoryPredicate;
+                XFunc categoryPredicate;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezg != null))
                 {
                     categoryPredicate = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezg;
@@ -662,8 +662,8 @@ namespace AlviNia.Validation.Rules
                 }
                 predicatesRef[predicateIndex] = categoryPredicate;
                 System.Collections.Generic.List<object> filteredNodes = RT.Axis(RT.Axis(parentNodes, axisContext, axisName, testKind, elementName, prefix, predicates), context, "child", "name", "SpecifiedTradeSettlementLineMonetarySummation", "ram", null);
-                AlviNia.Validation.Rules.EvalContext filterContext = context;
-                AlviNia.Validation.Rules.XFunc amountSelector;
+                EvalContext filterContext = context;
+                XFunc amountSelector;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezh != null))
                 {
                     amountSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezh;
@@ -680,7 +680,7 @@ namespace AlviNia.Validation.Rules
                 roundArgsRef[roundArgIndex] = RT.Arith(multiplyOperator, RT.Call(sumContext, sumFunction, sumArgs), RT.I(new decimal(100L)));
                 decimalArgsRef[decimalArgIndex] = RT.Arith(divideOperator, RT.Call(roundContext, roundFunction, roundArgs), RT.I(new decimal(100L)));
                 System.Collections.Generic.List<object> initialValue = RT.Call(decimalContext, decimalFunction, decimalArgs);
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.faz != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.faz;
@@ -706,8 +706,8 @@ namespace AlviNia.Validation.Rules
                     string comparison = "=";
                     bool compareFlag = false;
                     System.Collections.Generic.List<object> taxNodes = RT.Axis(RT.Dot(context), context, "child", "name", "ApplicableTradeTax", "ram", null);
-                    AlviNia.Validation.Rules.EvalContext filterContext = context;
-                    AlviNia.Validation.Rules.XFunc rateSelector;
+                    EvalContext filterContext = context;
+                    XFunc rateSelector;
                     if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezf != null))
                     {
                         rateSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezf;
@@ -747,27 +747,27 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialNameAttribute()]
             internal System.Collections.Generic.List<object> gdq(EvalContext context)
             {
-                AlviNia.Validation.Rules.EvalContext forEachContext = context;
+                EvalContext forEachContext = context;
                 string variableName = "allowancesAmountBT92";
-                AlviNia.Validation.Rules.EvalContext decimalContext = context;
+                EvalContext decimalContext = context;
                 string decimalFunction = "xs:decimal";
                 System.Collections.Generic.List<object>[] decimalArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] decimalArgsRef = decimalArgs;
                 int decimalArgIndex = 0;
                 string divideOperator = "div";
-                AlviNia.Validation.Rules.EvalContext roundContext = context;
+                EvalContext roundContext = context;
                 string roundFunction = "round";
                 System.Collections.Generic.List<object>[] roundArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] roundArgsRef = roundArgs;
                 int roundArgIndex = 0;
                 string multiplyOperator = "*";
-                AlviNia.Validation.Rules.EvalContext sumContext = context;
+                EvalContext sumContext = context;
                 string sumFunction = "sum";
                 System.Collections.Generic.List<object>[] sumArgs = new System.Collections.Generic.List<object>[1];
                 System.Collections.Generic.List<object>[] sumArgsRef = sumArgs;
                 int sumArgIndex = 0;
                 System.Collections.Generic.List<object> parentNodes = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
-                AlviNia.Validation.Rules.EvalContext axisContext = context;
+                EvalContext axisContext = context;
                 string axisName = "child";
                 string testKind = "name";
                 string elementName = "SpecifiedTradeAllowanceCharge";
@@ -775,7 +775,7 @@ namespace AlviNia.Validation.Rules
                 XFunc[] predicates = new XFunc[1];
                 XFunc[] predicatesRef = predicates;
                 int predicateIndex = 0;
-                AlviNia.Validation.Rules.XFunc categoryPredicate;
+                XFunc categoryPredicate;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezj != null))
                 {
                     categoryPredicate = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezj;
@@ -787,8 +787,8 @@ namespace AlviNia.Validation.Rules
                 }
                 predicatesRef[predicateIndex] = categoryPredicate;
                 System.Collections.Generic.List<object> filteredNodes = RT.Axis(parentNodes, axisContext, axisName, testKind, elementName, prefix, predicates);
-                AlviNia.Validation.Rules.EvalContext filterContext = context;
-                AlviNia.Validation.Rules.XFunc amountSelector;
+                EvalContext filterContext = context;
+                XFunc amountSelector;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezk != null))
                 {
                     amountSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezk;
@@ -804,7 +804,7 @@ namespace AlviNia.Validation.Rules
                 roundArgsRef[roundArgIndex] = RT.Arith(multiplyOperator, RT.Call(sumContext, sumFunction, sumArgs), RT.I(new decimal(100L)));
                 decimalArgsRef[decimalArgIndex] = RT.Arith(divideOperator, RT.Call(roundContext, roundFunction, roundArgs), RT.I(new decimal(100L)));
                 System.Collections.Generic.List<object> initialValue = RT.Call(decimalContext, decimalFunction, decimalArgs);
-                AlviNia.Validation.Rules.XFunc body;
+                XFunc body;
                 if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.fay != null))
                 {
                     body = AlviNia.Validation.Rules.FX_MINIMUM.fn.fay;
@@ -842,8 +842,8 @@ namespace AlviNia.Validation.Rules
                     string comparison = "=";
                     bool compareFlag = false;
                     System.Collections.Generic.List<object> taxNodes = RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null);
-                    AlviNia.Validation.Rules.EvalContext filterContext = context;
-                    AlviNia.Validation.Rules.XFunc rateSelector;
+                    EvalContext filterContext = context;
+                    XFunc rateSelector;
                     if ((AlviNia.Validation.Rules.FX_MINIMUM.fn.ezi != null))
                     {
                         rateSelector = AlviNia.Validation.Rules.FX_MINIMUM.fn.ezi;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.XPath;
-using RT = XsltSupport.RuntimeHelpers;
 
 namespace AlviNia.Validation.Rules {
 internal partial class FX_EXTENDED : CompiledRuleSet {

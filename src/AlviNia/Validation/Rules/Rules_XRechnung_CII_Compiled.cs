@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using UBLInvoiceValidator.Validation; 
 
 namespace AlviNia.Validation.Rules {
 internal partial class XRechnung_CII: CompiledRuleSet {

@@ -1,4 +1,3 @@
-using Selravio.Excal;
 using System;
 
 namespace AlviNia.Validation.Rules

@@ -47,7 +47,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					predicate = new XFunc(eud.IsLogisticChargeCategoryG);
+					predicate = new XFunc(eud.gue);
 					fpw = predicate;
 				}
 				predicatesSlot[predicateIndex] = predicate;
@@ -60,7 +60,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					amountStep = new XFunc(eud.LogisticChargeAppliedAmount);
+					amountStep = new XFunc(eud.guf);
 					fpx = amountStep;
 				}
 				// Only logistic charges whose AppliedTradeTax category is "G" are summed. When
@@ -79,26 +79,26 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindAllowanceAmount);
+					body = new XFunc(eud.gug);
 					fqm = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsLogisticChargeCategoryG(EvalContext context)
+			internal List<object> gue(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> LogisticChargeAppliedAmount(EvalContext context)
+			internal List<object> guf(EvalContext context)
 			{
 				return RT.Call(context, "xs:decimal", new List<Object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "AppliedAmount", "ram", null)});
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindAllowanceAmount(EvalContext context)
+			internal List<object> gug(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "allowanceAmount";
@@ -135,7 +135,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					predicate = new XFunc(eud.IsAllowanceCategoryG);
+					predicate = new XFunc(eud.guh);
 					fpy = predicate;
 				}
 				predicatesSlot[predicateIndex] = predicate;
@@ -148,7 +148,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					amountStep = new XFunc(eud.AllowanceActualAmount);
+					amountStep = new XFunc(eud.gui);
 					fpz = amountStep;
 				}
 				sumArgsSlot[sumIndex] = RT.FilterStep(allowances, filterContext, amountStep, null);
@@ -162,14 +162,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindCalculatedAmount);
+					body = new XFunc(eud.guj);
 					fql = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsAllowanceCategoryG(EvalContext context)
+			internal List<object> guh(EvalContext context)
 			{
 				bool isMatch;
 				// Only entries whose ChargeIndicator is false, which are allowances, can match
@@ -182,13 +182,13 @@ namespace AlviNia.Validation.Rules
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> AllowanceActualAmount(EvalContext context)
+			internal List<object> gui(EvalContext context)
 			{
 				return RT.Call(context, "xs:decimal", new List<Object>[]{RT.Axis(RT.Dot(context), context, "child", "name", "ActualAmount", "ram", null)});
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindCalculatedAmount(EvalContext context)
+			internal List<object> guj(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "calculatedAmount";
@@ -203,14 +203,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindLineItemCount);
+					body = new XFunc(eud.guk);
 					fqk = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindLineItemCount(EvalContext context)
+			internal List<object> guk(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "nbLineItems";
@@ -240,7 +240,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					predicate = new XFunc(eud.IsCountedLineItem);
+					predicate = new XFunc(eud.gul);
 					fqa = predicate;
 				}
 				predicatesSlot[predicateIndex] = predicate;
@@ -254,14 +254,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindAllowanceOrChargeCount);
+					body = new XFunc(eud.gum);
 					fqj = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsCountedLineItem(EvalContext context)
+			internal List<object> gul(EvalContext context)
 			{
 				bool isMatch;
 				if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"))))
@@ -281,7 +281,7 @@ namespace AlviNia.Validation.Rules
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindAllowanceOrChargeCount(EvalContext context)
+			internal List<object> gum(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "nbAllowancesOrCharges";
@@ -311,7 +311,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					predicate = new XFunc(eud.IsAllowanceOrChargeCategoryG);
+					predicate = new XFunc(eud.gun);
 					fqb = predicate;
 				}
 				predicatesSlot[predicateIndex] = predicate;
@@ -325,20 +325,20 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindLogisticChargeCount);
+					body = new XFunc(eud.guo);
 					fqi = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsAllowanceOrChargeCategoryG(EvalContext context)
+			internal List<object> gun(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindLogisticChargeCount(EvalContext context)
+			internal List<object> guo(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "nbLogisticCharges";
@@ -368,7 +368,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					predicate = new XFunc(eud.IsLogisticChargeCountCategoryG);
+					predicate = new XFunc(eud.gup);
 					fqc = predicate;
 				}
 				predicatesSlot[predicateIndex] = predicate;
@@ -382,20 +382,20 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindTolerance);
+					body = new XFunc(eud.guq);
 					fqh = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsLogisticChargeCountCategoryG(EvalContext context)
+			internal List<object> gup(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AppliedTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindTolerance(EvalContext context)
+			internal List<object> guq(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "tolerance";
@@ -409,14 +409,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindMaxTolerance);
+					body = new XFunc(eud.gur);
 					fqg = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindMaxTolerance(EvalContext context)
+			internal List<object> gur(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "maxTolerance";
@@ -431,14 +431,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindDifference);
+					body = new XFunc(eud.gus);
 					fqf = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindDifference(EvalContext context)
+			internal List<object> gus(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "diff";
@@ -453,14 +453,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.BindAbsoluteDifference);
+					body = new XFunc(eud.gut);
 					fqe = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> BindAbsoluteDifference(EvalContext context)
+			internal List<object> gut(EvalContext context)
 			{
 				EvalContext outerContext = context;
 				string variableName = "abs";
@@ -472,14 +472,14 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					body = new XFunc(eud.IsWithinTolerance);
+					body = new XFunc(eud.guu);
 					fqd = body;
 				}
 				return RT.ForEach(outerContext, variableName, value, body);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsWithinTolerance(EvalContext context)
+			internal List<object> guu(EvalContext context)
 			{
 				// Equality passes. For example, basis 100.06 against a calculated 100.00 with a
 				// maxTolerance of 0.06 is accepted, while 100.07 is not.
@@ -530,7 +530,7 @@ namespace AlviNia.Validation.Rules
 				}
 				else
 				{
-					predicate = new XFunc(eud.IsCategoryK);
+					predicate = new XFunc(eud.guy);
 					fqt = predicate;
 				}
 				predicatesSlot[predicateIndex] = predicate;
@@ -542,7 +542,7 @@ namespace AlviNia.Validation.Rules
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
-			internal List<object> IsCategoryK(EvalContext context)
+			internal List<object> guy(EvalContext context)
 			{
 				return RT.Cmp("=", false, RT.Dot(context), RT.S("K"));
 			}

@@ -32,6 +32,7 @@ using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
 
 using Org.BouncyCastle.Cms;
+using AttributeTable = Org.BouncyCastle.Asn1.Cms.AttributeTable;
 
 using EldeRia.SelravioBurg.Certificates;
 using EldeRia.SelravioBurg.Timestamping;
@@ -804,7 +805,8 @@ namespace EldeRia.SelravioBurg.CAdES
                         {
                             try
                             {
-                                signersList.Add(signer);
+                                if (signerToTSA != null)
+                                    signersList.Add(signer);
                             }
                             catch (Exception exc)
                             {

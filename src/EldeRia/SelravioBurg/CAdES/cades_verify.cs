@@ -41,7 +41,7 @@ namespace EldeRia.SelravioBurg.CAdES
             }
         }
 
-        public EldeRia.SelravioBurg.Timestamping.TimestampInfo TimestampInfo;
+        public global::EldeRia.SelravioBurg.Timestamping.TimestampInfo TimestampInfo;
 
         public X509Certificate2 SignatureCertificate
         {
@@ -253,7 +253,7 @@ namespace EldeRia.SelravioBurg.CAdES
                 try
                 {
                     attribute = signer.UnsignedAttributes[new DerObjectIdentifier(_ID_TIME_STAMP_TOKEN_)];
-                    EldeRia.SelravioBurg.Timestamping.TimestampInfo timestampInfo = new EldeRia.SelravioBurg.Timestamping.TimestampInfo(((Asn1Encodable)attribute.AttrValues[0]).GetEncoded());
+                    global::EldeRia.SelravioBurg.Timestamping.TimestampInfo timestampInfo = new global::EldeRia.SelravioBurg.Timestamping.TimestampInfo(((Asn1Encodable)attribute.AttrValues[0]).GetEncoded());
                     item.TimestampInfo = timestampInfo;
                     item.SignatureIsTimestamped = true;
                 }

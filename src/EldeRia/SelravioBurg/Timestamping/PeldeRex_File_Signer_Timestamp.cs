@@ -35,6 +35,53 @@ namespace EldeRia.SelravioBurg.Timestamping
         {
         }
 
+        /// <summary>
+        /// Answers a time-stamp request (isRequest) or stamps a bare hash with the key and
+        /// certificate of the PFX file, and returns the time-stamp token (DER). On failure the
+        /// result is empty and LastError tells why.
+        /// </summary>
+        public static byte[] CreateTimeStamp(byte[] HashBytes, string PFXPath, [Optional, DefaultParameterValue("1.3.6.1.4.1.5309.1.2.3")] string tsaPolicyOID, [Optional, DefaultParameterValue("")] string PFXPassword, [Optional, DefaultParameterValue("")] ref string LastError, bool isRequest = false)
+        {
+            try
+            {
+                Org.BouncyCastle.Pkcs.Pkcs12Store store;
+                using (var pfx = System.IO.File.OpenRead(PFXPath))
+                    store = new Org.BouncyCastle.Pkcs.Pkcs12Store(pfx, (PFXPassword ?? "").ToCharArray());
+                foreach (string alias in store.Aliases)
+                {
+                    if (!store.IsKeyEntry(alias))
+                        continue;
+                    Org.BouncyCastle.Crypto.AsymmetricKeyParameter key = store.GetKey(alias).Key;
+                    X509Certificate cert = store.GetCertificate(alias).Certificate;
+                    byte[] answer = CreateTimeStamp_exp(HashBytes, ref key, ref cert, tsaPolicyOID, ref LastError, isRequest);
+                    if (answer.Length == 0)
+                        return answer;
+                    try
+                    {
+                        // The response generator answers with a whole TimeStampResp; its token is
+                        // what goes into a signature.
+                        TimeStampResponse response = new TimeStampResponse(answer);
+                        if (response.TimeStampToken == null)
+                        {
+                            LastError = response.GetStatusString() ?? ("Time stamp refused, status " + response.Status);
+                            return new byte[0];
+                        }
+                        return response.TimeStampToken.GetEncoded();
+                    }
+                    catch (Exception)
+                    {
+                        return answer;
+                    }
+                }
+                LastError = "No private key in " + PFXPath;
+            }
+            catch (Exception ex)
+            {
+                LastError = ex.Message;
+            }
+            return new byte[0];
+        }
+
         private static byte[] CreateTimeStamp_exp(byte[] HashBytes, ref Org.BouncyCastle.Crypto.AsymmetricKeyParameter Key, ref X509Certificate cert, [Optional, DefaultParameterValue("1.3.6.1.4.1.5309.1.2.3")] string tsaPolicyOID, [Optional, DefaultParameterValue("")] ref string LastError, bool isRequest = false)
         {
             byte[] result;

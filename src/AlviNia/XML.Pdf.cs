@@ -1,0 +1,308 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Xml;
+
+namespace AlviNia
+{
+    /// <summary>
+    /// The members of XML that work on PDF files: attachments, the invoice XML inside a PDF,
+    /// streams, conversion and signing. Reading the invoice XML out of a PDF is done here with
+    /// PdfPig; embedding, conversion, printing and signing are the PDF library's and the signing
+    /// part's work, and report "not available" through Last_Error while those are not here.
+    /// </summary>
+    public partial class XML : XML._XML, iXML, ISerializable, IDisposable
+    {
+        private const string NotAvailable = ": not available in this build (PDF library / signing part)";
+
+        private bool PdfNotAvailable(string member)
+        {
+            Last_Error = member + NotAvailable;
+            return false;
+        }
+
+        /// <summary>The file names e-invoices are embedded under, best first.</summary>
+        private static readonly string[] InvoiceXmlNames = new string[] { "factur-x.xml", "zugferd-invoice.xml", "xrechnung.xml", "zugferd.xml", "ZUGFeRD-invoice.xml" };
+
+        /// <summary>Returns the embedded invoice XML of a PDF (Factur-X, ZUGFeRD or XRechnung), or an empty array.</summary>
+        private byte[] GetZUGFeRD_XMLfromPDF_old(string InputPDF, string Licensekey)
+        {
+            byte[] found = new byte[0];
+            try
+            {
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(InputPDF)))
+                {
+                    System.Collections.Generic.IReadOnlyList<UglyToad.PdfPig.Content.EmbeddedFile> files;
+                    if (doc.Advanced.TryGetEmbeddedFiles(out files) && files != null)
+                    {
+                        int best = int.MaxValue;
+                        foreach (var f in files)
+                        {
+                            string name = (f.FileSpecification ?? f.Name ?? "").Trim();
+                            int rank = Array.FindIndex(InvoiceXmlNames, n => string.Equals(n, Path.GetFileName(name), StringComparison.OrdinalIgnoreCase));
+                            if (rank < 0 && name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) rank = InvoiceXmlNames.Length;
+                            if (rank >= 0 && rank < best)
+                            {
+                                best = rank;
+                                found = System.Linq.Enumerable.ToArray(f.Bytes);
+                            }
+                        }
+                    }
+                }
+                if (found.Length == 0 && (Last_Error ?? "").Trim() == "") Last_Error = "No invoice XML found in " + InputPDF;
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "GetZUGFeRD_XMLfromPDF: " + ex.Message;
+                found = new byte[0];
+            }
+            LastGetZUGFeRD_XMLfromPDFLength = found.Length;
+            return found;
+        }
+
+        /// <summary>Embedding the XML as a PDF/A-3 attachment is the PDF library's work (issue: invoice PDF).</summary>
+        private bool MergeXMLIntoPDF_old(string XMLPath, string PDFInputPath, string PDFOutputPath, bool DoOverWrite, string AdditionalFile, string LicenseKey, string Author, string Title, string Subject, string Keywords, string a, string b)
+        {
+            return PdfNotAvailable("MergeXMLIntoPDF");
+        }
+
+        public virtual bool ExportZUGFeRDXML2Disk(string InputPDFPath, string OutputXMLPath, string Licensekey = "", bool DoOverwrite = false)
+        {
+            try
+            {
+                if (File.Exists(OutputXMLPath) && !DoOverwrite) { Last_Error = "File exists: " + OutputXMLPath; return false; }
+                int len = 0;
+                byte[] x = GetZUGFeRD_XMLfromPDF(InputPDFPath, Licensekey, ref len);
+                if (x == null || x.Length == 0) return false;
+                File.WriteAllBytes(OutputXMLPath, x);
+                return File.Exists(OutputXMLPath);
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "ExportZUGFeRDXML2Disk: " + ex.Message;
+                return false;
+            }
+        }
+
+        public virtual MemoryStream GetFileAsMemoryStream(ref string FileName)
+        {
+            return new MemoryStream(File.ReadAllBytes(FileName));
+        }
+
+        public virtual byte[] GetStreamAsByteArray(ref Stream InputStream)
+        {
+            using (var ms = new MemoryStream())
+            {
+                if (InputStream.CanSeek) InputStream.Position = 0;
+                InputStream.CopyTo(ms);
+                return ms.ToArray();
+            }
+        }
+
+        public virtual byte[] GetZUGFeRD_XMLfromPDFStream(Stream InputPDFStream, string Licensekey = "")
+        {
+            string tmp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                File.WriteAllBytes(tmp, GetStreamAsByteArray(ref InputPDFStream));
+                int len = 0;
+                return GetZUGFeRD_XMLfromPDF(tmp, Licensekey, ref len);
+            }
+            finally
+            {
+                try { File.Delete(tmp); } catch (Exception) { }
+            }
+        }
+
+        public virtual Stream GetZUGFeRD_XMLStreamfromPDFStream(Stream InputPDFStream, string Licensekey = "")
+        {
+            return new MemoryStream(GetZUGFeRD_XMLfromPDFStream(InputPDFStream, Licensekey));
+        }
+
+        public virtual bool MergeXMLStreamIntoPDFStream(Stream XMLData, Stream PDFInputStream, ref Stream PDFOutputStream, string AdditionalFile = "", string LicenseKey = "", string Author = "", string Title = "", string Subject = "", string Keywords = "")
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(dir);
+                string x = Path.Combine(dir, "factur-x.xml"), i = Path.Combine(dir, "in.pdf"), o = Path.Combine(dir, "out.pdf");
+                File.WriteAllBytes(x, GetStreamAsByteArray(ref XMLData));
+                File.WriteAllBytes(i, GetStreamAsByteArray(ref PDFInputStream));
+                if (!MergeXMLIntoPDF(x, i, o, true, AdditionalFile, LicenseKey, Author, Title, Subject, Keywords)) return false;
+                byte[] r = File.ReadAllBytes(o);
+                PDFOutputStream.Write(r, 0, r.Length);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "MergeXMLStreamIntoPDFStream: " + ex.Message;
+                return false;
+            }
+            finally
+            {
+                try { Directory.Delete(dir, true); } catch (Exception) { }
+            }
+        }
+
+        /// <summary>Remembers a file to attach with the next merge.</summary>
+        public virtual void AddFile2Attach(string FilePath)
+        {
+            if (FilePath == null || FilePath.Trim() == "") return;
+            AdditionalFiles = AppendItem(AdditionalFiles, FilePath.Trim());
+        }
+
+        public virtual bool LoadPDF2Mem(string PDFFilePath, string OwnwerPass = "", string LicenseKey = "")
+        {
+            try
+            {
+                PDFFileName = PDFFilePath;
+                _OwnerPass = OwnwerPass ?? "";
+                if (pdf == null) pdf = new SelravioPDF.NET.PDF(false, "");
+                PDFFileAttachments = pdf.FileAttachments(PDFFileName, _OwnerPass, false, LicenseKey, true);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "LoadPDF2Mem: " + ex.Message;
+                return false;
+            }
+        }
+
+        public virtual void CloseAll()
+        {
+            UnloadEverything();
+        }
+
+        public virtual SelravioPDF.NET.PDF.File_Attachment[] FileAttachments(string InputPDF, string OwnwerPass = "", bool ForceLiveCycleMode = false, string Licensekey = "")
+        {
+            try
+            {
+                if (pdf == null) pdf = new SelravioPDF.NET.PDF(false, "");
+                return pdf.FileAttachments(InputPDF, OwnwerPass ?? "", ForceLiveCycleMode, Licensekey, true);
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "FileAttachments: " + ex.Message;
+                return new SelravioPDF.NET.PDF.File_Attachment[0];
+            }
+        }
+
+        /// <summary>The attachments of a PDF with their bytes, read with PdfPig.</summary>
+        public iXML.PDFAttachment[] get_PDFAttachments(string InputPDFPath, string OwnwerPass = "", string Licensekey = "")
+        {
+            var list = new System.Collections.Generic.List<iXML.PDFAttachment>();
+            try
+            {
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(InputPDFPath)))
+                {
+                    System.Collections.Generic.IReadOnlyList<UglyToad.PdfPig.Content.EmbeddedFile> files;
+                    if (doc.Advanced.TryGetEmbeddedFiles(out files) && files != null)
+                        foreach (var f in files)
+                            list.Add(new iXML.PDFAttachment { FileName = f.FileSpecification ?? f.Name, Description = f.Name, MimeType = MimeOf(f.FileSpecification ?? f.Name), Data = System.Linq.Enumerable.ToArray(f.Bytes) });
+                }
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "PDFAttachments: " + ex.Message;
+            }
+            return list.ToArray();
+        }
+
+        public byte[] get_AttachmentBytes(int Index)
+        {
+            var a = get_PDFAttachments(PDFFileName, _OwnerPass, LicenseString);
+            return Index >= 0 && Index < a.Length ? a[Index].Data : new byte[0];
+        }
+
+        public string get_AttachmentName(int Index)
+        {
+            var a = get_PDFAttachments(PDFFileName, _OwnerPass, LicenseString);
+            return Index >= 0 && Index < a.Length ? (a[Index].FileName ?? "") : "";
+        }
+
+        public virtual bool SaveAttachment(string TargetPath, int Index, bool DoOverWrite = false)
+        {
+            try
+            {
+                if (File.Exists(TargetPath) && !DoOverWrite) { Last_Error = "File exists: " + TargetPath; return false; }
+                byte[] b = get_AttachmentBytes(Index);
+                if (b.Length == 0) { Last_Error = "No attachment " + Index.ToString(); return false; }
+                File.WriteAllBytes(TargetPath, b);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "SaveAttachment: " + ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>The XMP metadata packet of a PDF as text ("" when it has none).</summary>
+        public string get_PDFMetaData_STR(string InputPDF, string Licensekey = "")
+        {
+            try
+            {
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(InputPDF)))
+                {
+                    UglyToad.PdfPig.Content.XmpMetadata xmp;
+                    if (doc.TryGetXmpMetadata(out xmp) && xmp != null) return Encoding.UTF8.GetString(System.Linq.Enumerable.ToArray(xmp.GetDecodedBytes()));
+                }
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "PDFMetaData: " + ex.Message;
+            }
+            return "";
+        }
+
+        public XmlDocument get_PDFMetaData_XML(string InputPDF, string Licensekey = "")
+        {
+            var d = new XmlDocument();
+            string s = get_PDFMetaData_STR(InputPDF, Licensekey);
+            if (s.Trim() == "") return d;
+            try { d.LoadXml(s.Trim().Trim('\uFEFF')); }
+            catch (Exception ex) { Last_Error = "PDFMetaData: " + ex.Message; }
+            return d;
+        }
+
+        /// <summary>Reads the Factur-X / ZUGFeRD extension schema values from the XMP metadata.</summary>
+        public virtual bool PDFAMetaProperties(string InputPDF, ref string ZUGFeRD_Version, ref string ZUGFeRD_Level, ref string ZUGFeRD_FileName, [Optional, DefaultParameterValue("")] string Licensekey, [Optional, DefaultParameterValue("")] ref string ZUGFeRD_DocumentType, [Optional, DefaultParameterValue("")] ref string XMLMetaDataSTR)
+        {
+            XMLMetaDataSTR = get_PDFMetaData_STR(InputPDF, Licensekey);
+            var d = get_PDFMetaData_XML(InputPDF, Licensekey);
+            if (d.DocumentElement == null) return false;
+            Func<string, string> find = local =>
+            {
+                foreach (XmlNode n in d.GetElementsByTagName("*"))
+                    if (n.LocalName == local && (n.NamespaceURI.Contains("factur-x") || n.NamespaceURI.Contains("zugferd") || n.NamespaceURI.Contains("ferd"))) return n.InnerText.Trim();
+                foreach (XmlNode n in d.GetElementsByTagName("*"))
+                    if (n.Attributes != null)
+                        foreach (XmlAttribute at in n.Attributes)
+                            if (at.LocalName == local && (at.NamespaceURI.Contains("factur-x") || at.NamespaceURI.Contains("zugferd") || at.NamespaceURI.Contains("ferd"))) return at.Value.Trim();
+                return "";
+            };
+            ZUGFeRD_Version = find("Version"); ZUGFeRD_Level = find("ConformanceLevel"); ZUGFeRD_FileName = find("DocumentFileName"); ZUGFeRD_DocumentType = find("DocumentType");
+            return ZUGFeRD_FileName != "";
+        }
+
+        public virtual bool ConvertPDF2PDFA(string InputPDF, string OutputPDF, string Licensekey, bool ConverDecimalDot2Comma = false) { return PdfNotAvailable("ConvertPDF2PDFA"); }
+        public virtual bool AddAttachments2PDF(string InputPDF, string[] AttachmentFileList, string OutPutPDF, bool DoOverWrite, string Licensekey) { return PdfNotAvailable("AddAttachments2PDF"); }
+        public virtual bool Ascii2PDF(string AsciiText, string OutputFile = "", string Font_name = "", double Font_Size = 0.0, double Line_Distance = 0.0, string LetterHeadPath = "", bool LetterheadOnFirstPageOnly = false) { return PdfNotAvailable("Ascii2PDF"); }
+        public virtual bool CreateDocFromXML(string XMLPath, string OutputDocPath, [Optional, DefaultParameterValue("")] ref string DocxTemplatePath, string Licensekey = "", bool DoOverWrite = true, string AdditionalAttachment = "", bool ConverDecimalDot2Comma = false) { return PdfNotAvailable("CreateDocFromXML"); }
+        public virtual bool ConvertDOCX2PDF(string Input_DOCX_Path, [Optional, DefaultParameterValue("")] ref string Output_PDF_Path, bool DoOverWrite = true, string Licensekey = "", bool ConverDecimalDot2Comma = false) { return PdfNotAvailable("ConvertDOCX2PDF"); }
+        public virtual byte[] ChangePDF_hashFingerPrint(byte[] InputBytes, string PDFPassword = "", string Licensekey = "") { PdfNotAvailable("ChangePDF_hashFingerPrint"); return new byte[0]; }
+
+        public virtual bool SignPDF(string InputPDFPath, string Licensekey, [Optional, DefaultParameterValue("")] string CertificateSerialNumber, [Optional, DefaultParameterValue(2)] int SignatureHashtype, [Optional, DefaultParameterValue("I have seen this document")] string SignReason, [Optional, DefaultParameterValue("")] string SignContact, [Optional, DefaultParameterValue("")] string SignLocation, [Optional, DefaultParameterValue("")] string OutputPDFPath, [Optional, DefaultParameterValue("")] string SignatureImagePath, [Optional, DefaultParameterValue(0.0)] double SignatureLeft, [Optional, DefaultParameterValue(0.0)] double SignatureTop, [Optional, DefaultParameterValue(0.0)] double SignatureWidth, [Optional, DefaultParameterValue(0.0)] double SignatureHeight, [Optional, DefaultParameterValue(1)] int SignPage, [Optional, DefaultParameterValue("")] string InputPDFPassword, [Optional, DefaultParameterValue(true)] bool DoOverWrite, [Optional, DefaultParameterValue("")] string TSAURL, [Optional, DefaultParameterValue(30000)] int signatureLength, [Optional, DefaultParameterValue(false)] bool SizeIsPercent, [Optional, DefaultParameterValue(false)] bool ForceSettingsGUI, [Optional, DefaultParameterValue(false)] bool StopIfCertNotFound, [Optional, DefaultParameterValue("")] ref string LastErrorSTR, [Optional, DefaultParameterValue(false)] bool DoCAdES, [Optional, DefaultParameterValue(false)] bool IncludeCRL, [Optional, DefaultParameterValue("")] string PIN, [Optional, DefaultParameterValue("")] ref string CertificateEmailAddress, [Optional, DefaultParameterValue("")] string RenderText, [Optional, DefaultParameterValue(false)] bool RenderOnImage, [Optional, DefaultParameterValue(true)] bool StichOnTopOfEachOther, [Optional, DefaultParameterValue(null)] ref X509Certificate2 Usedx509)
+        {
+            bool r = PdfNotAvailable("SignPDF");
+            LastErrorSTR = Last_Error;
+            return r;
+        }
+
+        public virtual byte[] SignXML(string XMLPath, string CertHash, [Optional, DefaultParameterValue(null)] ref XmlElement XMLData, string Licensekey = "") { PdfNotAvailable("SignXML"); return new byte[0]; }
+        public virtual bool Sign_XML(string XMLInputPath, string XMLOutPutPath, string CertHash, bool DoOverWrite = false, string LicenseKey = "") { return PdfNotAvailable("Sign_XML"); }
+    }
+}

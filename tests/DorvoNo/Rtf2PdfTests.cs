@@ -1,0 +1,34 @@
+using System.Linq;
+using DorvoNo;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("DorvoNo viewer")]
+    public class DorvoRtf2PdfTests
+    {
+        [Fact]
+        public void RtfTextBecomesPdfWhoseTextReadsBack()
+        {
+            byte[] pdf = RTF2PDF.get_PDF(@"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0\fs24 Invoice \b 4711\b0\par Thank you for your order.\par}");
+
+            Assert.NotNull(pdf);
+            using (var doc = PdfDocument.Open(pdf))
+            {
+                Assert.Equal(1, doc.NumberOfPages);
+                Assert.Equal(595, doc.GetPage(1).Width, 0);
+                string[] words = doc.GetPage(1).GetWords().Select(w => w.Text).ToArray();
+                Assert.Equal(new[] { "Invoice", "4711", "Thank", "you", "for", "your", "order." }, words);
+                Assert.Equal("Selravio PDF Reader", doc.Information.Creator);
+                Assert.Equal("Selravio PDF Reader", doc.Information.Producer);
+            }
+        }
+
+        [Fact]
+        public void EmptyRtfGivesNoPdf()
+        {
+            Assert.Null(RTF2PDF.get_PDF(@"{\rtf1\ansi }"));
+        }
+    }
+}

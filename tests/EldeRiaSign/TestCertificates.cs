@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+
+namespace Tests
+{
+    /// <summary>
+    /// Self-signed RSA test certificates made with BouncyCastle for the run (never a real one):
+    /// a signer and a time-stamp authority (critical EKU timeStamping), each as PFX file and as
+    /// X509Certificate2 with its private key.
+    /// </summary>
+    internal static class TestCertificates
+    {
+        public const string Password = "test-pfx";
+        private static readonly object Gate = new object();
+        private static string signerPfx;
+        private static string tsaPfx;
+
+        public static string Folder { get; } = Path.Combine(Path.GetTempPath(), "EldeRiaSign-" + Guid.NewGuid().ToString("N"));
+
+        public static string SignerPfxPath
+        {
+            get { lock (Gate) return signerPfx ?? (signerPfx = MakePfx("signer", "CN=EldeRia Test Signer, O=Test", false)); }
+        }
+
+        public static string TsaPfxPath
+        {
+            get { lock (Gate) return tsaPfx ?? (tsaPfx = MakePfx("tsa", "CN=EldeRia Test TSA, O=Test", true)); }
+        }
+
+        public static X509Certificate2 Signer()
+        {
+            return new X509Certificate2(File.ReadAllBytes(SignerPfxPath), Password, X509KeyStorageFlags.Exportable);
+        }
+
+        public static X509Certificate2 Tsa()
+        {
+            return new X509Certificate2(File.ReadAllBytes(TsaPfxPath), Password, X509KeyStorageFlags.Exportable);
+        }
+
+        private static string MakePfx(string name, string subject, bool timeStamping)
+        {
+            var random = new SecureRandom();
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new KeyGenerationParameters(random, 2048));
+            AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
+            var generator = new X509V3CertificateGenerator();
+            generator.SetSerialNumber(BigInteger.ProbablePrime(64, random));
+            generator.SetIssuerDN(new X509Name(subject));
+            generator.SetSubjectDN(new X509Name(subject));
+            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            generator.SetPublicKey(pair.Public);
+            if (timeStamping)
+                generator.AddExtension(X509Extensions.ExtendedKeyUsage, true, new ExtendedKeyUsage(KeyPurposeID.IdKPTimeStamping));
+            else
+                generator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation | KeyUsage.KeyEncipherment));
+            Org.BouncyCastle.X509.X509Certificate cert = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private, random));
+
+            Pkcs12Store store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry(name, new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(cert) });
+            Directory.CreateDirectory(Folder);
+            string path = Path.Combine(Folder, name + ".pfx");
+            using (var file = File.Create(path))
+                store.Save(file, Password.ToCharArray(), random);
+            return path;
+        }
+    }
+}
