@@ -16,8 +16,6 @@ namespace Stubs
 {
     public partial class PdfEngine
     {
-        private byte[] renderSource;
-        private string renderFile;
         private double textSize = 12;
 
         // Renders the page at DPI and draws it at the DC's top-left corner. 1 on success, 0 when
@@ -29,18 +27,9 @@ namespace Stubs
             {
                 return 0;
             }
-            byte[] bytes = BytesOf(d);
-            if (!ReferenceEquals(bytes, renderSource))
-            {
-                if (renderFile != null)
-                {
-                    File.Delete(renderFile);
-                }
-                renderFile = Path.Combine(Path.GetTempPath(), "pdfengine-" + Guid.NewGuid().ToString("N") + ".pdf");
-                File.WriteAllBytes(renderFile, bytes);
-                renderSource = bytes;
-            }
             string outBase = Path.Combine(Path.GetTempPath(), "pdfengine-" + Guid.NewGuid().ToString("N"));
+            string renderFile = outBase + ".pdf";
+            File.WriteAllBytes(renderFile, BytesOf(d));
             string args = string.Format(CultureInfo.InvariantCulture, "-f {0} -l {0} -r {1} -png -singlefile", Page, DPI);
             if (!string.IsNullOrEmpty(d.Password))
             {
@@ -56,6 +45,7 @@ namespace Stubs
             {
                 p.StandardError.ReadToEnd();
                 p.WaitForExit();
+                File.Delete(renderFile);
                 if (p.ExitCode != 0 || !File.Exists(outBase + ".png"))
                 {
                     return 0;

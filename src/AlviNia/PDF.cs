@@ -10,6 +10,14 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Runtime.Serialization;
 using Microsoft.VisualBasic;
+using System.IO;
+using System.Threading.Tasks;
+using EldeRia;
+using EldeRia.EldeRia;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf.IO;
+using PdfSharp.Pdf.Signatures;
+using PdfSharp.Pdf.Annotations;
 
 namespace AlviNia
 {
@@ -470,6 +478,649 @@ namespace AlviNia
 
 			[DispId(3)]
 			void LicenseProblem();
+		}
+	}
+
+	/// <summary>
+	/// The members of PDF that the COM interface _PDF declares: licence state, attachments, the
+	/// PAdES signature (EldeRia's CAdES code makes the CMS, PDFsharp writes it into the PDF) and
+	/// the sign-folder watch that signs every PDF dropped into PDF_SignFolder.
+	/// </summary>
+	internal partial class PDF
+	{
+		public PDF(string LicenseKey)
+		{
+			_LicenseKey = (LicenseKey ?? "").Trim();
+			_OwnerPass = "";
+			_LastError = "";
+			PDFFileName = "";
+			PDF_SignFolder = "";
+			TempSignFolder = Path.Combine(Path.GetTempPath(), "AlviNiaSignFolder");
+			_MaxSignFiles = 10;
+			// A licence found earlier in this process (ZUGFeRDCache) counts for every new object.
+			_Licensed = get_Licensed(_LicenseKey) | ZUGFeRDCache.SomethingIsLicensed;
+		}
+
+		public PDF() : this("")
+		{
+		}
+
+		protected PDF(SerializationInfo Info, StreamingContext Context) : this(Info.GetString("LicenseKey"))
+		{
+		}
+
+		public void GetObjectData(SerializationInfo Info, StreamingContext Context)
+		{
+			Info.AddValue("LicenseKey", _LicenseKey);
+		}
+
+		/// <summary>True when the key (or the best key of a list) licenses the SDK or the ZUGFeRD product.</summary>
+		public bool get_Licensed(string LicenseKey = "")
+		{
+			string key = PickSingleLicenseKey(LicenseKey ?? "");
+			if (Operators.CompareString(Strings.Trim(key), "", false) == 0)
+			{
+				return false;
+			}
+			bool licensed = LicKey.get_Licensed_User(key, LicKey.Products.ZUGFeRDsdk) > 0 || LicKey.get_Licensed_User(key, LicKey.Products.ZUGFeRD) > 0;
+			if (licensed)
+			{
+				_LicenseKey = key;
+				_Licensed = true;
+				ZUGFeRDCache.SomethingIsLicensed = true;
+			}
+			return licensed;
+		}
+
+		/// <summary>Looks for a valid key: the one given, then the keys stored in the registry; a key found comes back in Licensekey.</summary>
+		public bool IsAnyThing_Licensed([Optional, DefaultParameterValue("")] ref string Licensekey)
+		{
+			if (Licensekey != null && get_Licensed(Licensekey))
+			{
+				return true;
+			}
+			foreach (LicKey.Products product in new LicKey.Products[] { LicKey.Products.ZUGFeRDsdk, LicKey.Products.ZUGFeRD })
+			{
+				foreach (bool machine in new bool[] { false, true })
+				{
+					string stored = LicKey.get_Registry_LicenseCSV(product, "", machine);
+					if (get_Licensed(stored))
+					{
+						Licensekey = _LicenseKey;
+						return true;
+					}
+				}
+			}
+			return _Licensed | ZUGFeRDCache.SomethingIsLicensed;
+		}
+
+		/// <summary>The highest user count of the key and the registry licences, kept in ZUGFeRDCache.</summary>
+		public int Highest_UserCount()
+		{
+			int highest = 0;
+			foreach (LicKey.Products product in new LicKey.Products[] { LicKey.Products.ZUGFeRDsdk, LicKey.Products.ZUGFeRD })
+			{
+				highest = Math.Max(highest, LicKey.get_Licensed_User(_LicenseKey, product));
+				highest = (int)Math.Max(highest, LicKey.get_LicensedUserFromRegistry(product));
+			}
+			KeyCountBackup = highest;
+			ZUGFeRDCache.HighestUserCount = Math.Max(ZUGFeRDCache.HighestUserCount, highest);
+			return ZUGFeRDCache.HighestUserCount;
+		}
+
+		public bool LoadPDF2Mem(string PDFFilePath, string OwnwerPass = "", string LicenseKey = "")
+		{
+			if (PDFFilePath == null || !File.Exists(PDFFilePath))
+			{
+				_LastError = "File not found: " + PDFFilePath;
+				return false;
+			}
+			PDFFileName = PDFFilePath;
+			if (OwnwerPass != null && Operators.CompareString(OwnwerPass, "", false) != 0)
+			{
+				_OwnerPass = OwnwerPass;
+			}
+			if (LicenseKey != null && Operators.CompareString(LicenseKey, "", false) != 0)
+			{
+				get_Licensed(LicenseKey);
+			}
+			if (pdf == null)
+			{
+				pdf = new SelravioPDF.NET.PDF(false, "");
+			}
+			return true;
+		}
+
+		/// <summary>The embedded files of the loaded PDF (PdfPig), in file order; Index counts from 0 as get_AttachmentCount's array does.</summary>
+		private byte[] GetAttachment(int Index, ref string Name)
+		{
+			if (Operators.CompareString(Strings.Trim(PDFFileName), "", false) == 0)
+			{
+				_LastError = "No PDF loaded";
+				return null;
+			}
+			if (!(_Licensed | get_Licensed(_LicenseKey)))
+			{
+				_LastError = "Not Licensed";
+				return null;
+			}
+			using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(PDFFileName), new UglyToad.PdfPig.ParsingOptions { Password = _OwnerPass ?? "" }))
+			{
+				IReadOnlyList<UglyToad.PdfPig.Content.EmbeddedFile> files;
+				if (!doc.Advanced.TryGetEmbeddedFiles(out files) || Index < 0 || Index >= files.Count)
+				{
+					_LastError = "No attachment " + Index.ToString();
+					return null;
+				}
+				Name = files[Index].FileSpecification ?? files[Index].Name;
+				return files[Index].Bytes.ToArray();
+			}
+		}
+
+		public byte[] get_AttachmentBytes(int Index)
+		{
+			string name = "";
+			return GetAttachment(Index, ref name) ?? new byte[0];
+		}
+
+		public string get_AttachmentName(int Index)
+		{
+			string name = "";
+			GetAttachment(Index, ref name);
+			return name;
+		}
+
+		public bool SaveAttachment(string TargetPath, int Index, bool DoOverWrite = false)
+		{
+			try
+			{
+				if (File.Exists(TargetPath) && !DoOverWrite)
+				{
+					_LastError = "File exists: " + TargetPath;
+					return false;
+				}
+				string name = "";
+				byte[] data = GetAttachment(Index, ref name);
+				if (data == null)
+				{
+					return false;
+				}
+				File.WriteAllBytes(TargetPath, data);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				_LastError = ex.Message;
+				return false;
+			}
+		}
+
+		/// <summary>Hands the conversion on to the XML class, which turns a DOCX into a PDF/A.</summary>
+		public bool ConvertDOC2PDFA(string InputDOC, string OutputPDF, string Licensekey, [Optional, DefaultParameterValue("")] ref string FunctionError, [Optional, DefaultParameterValue(false)] bool ConverDecimalDot2Comma)
+		{
+			FunctionError = "";
+			iXML.ZUGFeRDVersion version = iXML.ZUGFeRDVersion.xInvoice;
+			XML xml = new XML(Licensekey, ref version);
+			bool done = xml.ConvertDOCX2PDF(InputDOC, ref OutputPDF, true, Licensekey, ConverDecimalDot2Comma);
+			if (!done)
+			{
+				FunctionError = xml.LastError;
+				_LastError = FunctionError;
+			}
+			return done;
+		}
+
+		// ---------------- signing ----------------
+
+		/// <summary>SignPDF without the appearance text options, for callers that need no object.</summary>
+		public static bool Sign_PDF(string InputPDFPath, string Licensekey, string CertificateSerialNumber, int SignatureHashtype, string SignReason, string SignContact, string SignLocation, string OutputPDFPath, string SignatureImagePath, double SignatureLeft, double SignatureTop, double SignatureWidth, double SignatureHeight, int SignPage, string InputPDFPassword, bool DoOverWrite, string TSAURL, int signatureLength, bool SizeIsPercent, bool ForceSettingsGUI, bool StopIfCertNotFound, ref string LastErrorSTR, bool DoCAdES, bool IncludeCRL, string PIN, ref string CertificateEmailAddress, ref X509Certificate2 Usedx509)
+		{
+			PDF signer = new PDF(Licensekey);
+			return signer.SignPDF(InputPDFPath, Licensekey, CertificateSerialNumber, SignatureHashtype, SignReason, SignContact, SignLocation, OutputPDFPath, SignatureImagePath, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SignPage, InputPDFPassword, DoOverWrite, TSAURL, signatureLength, SizeIsPercent, ForceSettingsGUI, StopIfCertNotFound, ref LastErrorSTR, DoCAdES, IncludeCRL, PIN, ref CertificateEmailAddress, "", false, true, ref Usedx509);
+		}
+
+		public bool SignPDF(string InputPDFPath, string Licensekey, [Optional, DefaultParameterValue("")] string CertificateSerialNumber, [Optional, DefaultParameterValue(2)] int SignatureHashtype, [Optional, DefaultParameterValue("I have seen this document")] string SignReason, [Optional, DefaultParameterValue("")] string SignContact, [Optional, DefaultParameterValue("")] string SignLocation, [Optional, DefaultParameterValue("")] string OutputPDFPath, [Optional, DefaultParameterValue("")] string SignatureImagePath, [Optional, DefaultParameterValue(0d)] double SignatureLeft, [Optional, DefaultParameterValue(0d)] double SignatureTop, [Optional, DefaultParameterValue(0d)] double SignatureWidth, [Optional, DefaultParameterValue(0d)] double SignatureHeight, [Optional, DefaultParameterValue(1)] int SignPage, [Optional, DefaultParameterValue("")] string InputPDFPassword, [Optional, DefaultParameterValue(true)] bool DoOverWrite, [Optional, DefaultParameterValue("")] string TSAURL, [Optional, DefaultParameterValue(30000)] int signatureLength, [Optional, DefaultParameterValue(false)] bool SizeIsPercent, [Optional, DefaultParameterValue(false)] bool ForceSettingsGUI, [Optional, DefaultParameterValue(false)] bool StopIfCertNotFound, [Optional, DefaultParameterValue("")] ref string LastErrorSTR, [Optional, DefaultParameterValue(false)] bool DoCAdES, [Optional, DefaultParameterValue(false)] bool IncludeCRL, [Optional, DefaultParameterValue("")] string PIN, [Optional, DefaultParameterValue("")] ref string CertificateEmailAddress, [Optional, DefaultParameterValue("")] string RenderText, [Optional, DefaultParameterValue(false)] bool RenderOnImage, [Optional, DefaultParameterValue(true)] bool StichOnTopOfEachOther, [Optional, DefaultParameterValue(null)] ref X509Certificate2 Usedx509)
+		{
+			_LastError = "";
+			LastErrorSTR = "";
+			try
+			{
+				if (!(_Licensed | get_Licensed(Licensekey)))
+				{
+					_LastError = "Not Licensed";
+					LastErrorSTR = _LastError;
+					LicenseProblemEvent?.Invoke();
+					return false;
+				}
+				if (InputPDFPath == null || !File.Exists(InputPDFPath))
+				{
+					_LastError = "File not found: " + InputPDFPath;
+					LastErrorSTR = _LastError;
+					return false;
+				}
+				if (OutputPDFPath == null || Operators.CompareString(Strings.Trim(OutputPDFPath), "", false) == 0)
+				{
+					OutputPDFPath = InputPDFPath;
+				}
+				if (File.Exists(OutputPDFPath) && !DoOverWrite)
+				{
+					_LastError = "File exists: " + OutputPDFPath;
+					LastErrorSTR = _LastError;
+					return false;
+				}
+				X509Certificate2 cert = Usedx509 ?? FindCertificate(CertificateSerialNumber, PIN, ForceSettingsGUI, StopIfCertNotFound);
+				if (cert != null)
+				{
+					Usedx509 = cert;
+					CertificateEmailAddress = cert.GetNameInfo(X509NameType.EmailName, false);
+				}
+				byte[] signed = SignPDFBytes(File.ReadAllBytes(InputPDFPath), InputPDFPassword, cert, SignatureHashtype, SignReason, SignContact, SignLocation, SignatureImagePath, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SignPage, TSAURL, signatureLength, SizeIsPercent, DoCAdES, IncludeCRL, PIN, RenderText, RenderOnImage, StichOnTopOfEachOther);
+				WriteThroughTemp(OutputPDFPath, signed);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				_LastError = InnerMessage(ex);
+				LastErrorSTR = _LastError;
+				ProjectData.ClearProjectError();
+				return false;
+			}
+		}
+
+		internal static string InnerMessage(Exception ex)
+		{
+			while ((ex is AggregateException || ex is System.Reflection.TargetInvocationException) && ex.InnerException != null)
+			{
+				ex = ex.InnerException;
+			}
+			return ex.Message;
+		}
+
+		/// <summary>Writes to a side file first, so a failed write leaves the target untouched.</summary>
+		internal static void WriteThroughTemp(string TargetPath, byte[] Data)
+		{
+			string tmp = TargetPath + ".signing.tmp";
+			File.WriteAllBytes(tmp, Data);
+			if (File.Exists(TargetPath))
+			{
+				File.Copy(tmp, TargetPath, true);
+				File.Delete(tmp);
+			}
+			else
+			{
+				File.Move(tmp, TargetPath);
+			}
+		}
+
+		/// <summary>
+		/// The signing certificate: a PFX/P12 file (CertificateSerialNumber is its path, PIN its
+		/// password), else a certificate with private key in CurrentUser\My or LocalMachine\My by
+		/// serial number or thumbprint, else (no serial) the card's default certificate, else the
+		/// user's choice when asked for. Null when none is found.
+		/// </summary>
+		internal static X509Certificate2 FindCertificate(string CertificateSerialNumber, string PIN, bool ForceSettingsGUI, bool StopIfCertNotFound)
+		{
+			string wanted = (CertificateSerialNumber ?? "").Trim();
+			if (wanted != "" && File.Exists(wanted))
+			{
+				return new X509Certificate2(File.ReadAllBytes(wanted), PIN ?? "", X509KeyStorageFlags.Exportable);
+			}
+			string normalized = wanted.Replace(" ", "").Replace(":", "").ToUpperInvariant();
+			X509Certificate2Collection candidates = new X509Certificate2Collection();
+			foreach (StoreLocation location in new StoreLocation[] { StoreLocation.CurrentUser, StoreLocation.LocalMachine })
+			{
+				try
+				{
+					X509Store store = new X509Store(StoreName.My, location);
+					store.Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
+					foreach (X509Certificate2 cert in store.Certificates)
+					{
+						if (!cert.HasPrivateKey)
+						{
+							continue;
+						}
+						if (normalized != "" && (cert.SerialNumber.TrimStart('0') == normalized.TrimStart('0') || cert.Thumbprint == normalized))
+						{
+							store.Close();
+							return cert;
+						}
+						candidates.Add(cert);
+					}
+					store.Close();
+				}
+				catch (Exception ex)
+				{
+					ProjectData.SetProjectError(ex);
+					ProjectData.ClearProjectError();
+				}
+			}
+			if (normalized != "" && StopIfCertNotFound)
+			{
+				return null;
+			}
+			if (normalized == "" && !ForceSettingsGUI)
+			{
+				X509Certificate2 card = new PDF("").GetDefaultCertificateStoredOnTheCard();
+				if (card != null || StopIfCertNotFound)
+				{
+					return card;
+				}
+			}
+			if (candidates.Count > 0 && Environment.UserInteractive)
+			{
+				try
+				{
+					X509Certificate2Collection chosen = X509Certificate2UI.SelectFromCollection(candidates, "Certificate", "Choose the signing certificate", X509SelectionFlag.SingleSelection);
+					if (chosen.Count > 0)
+					{
+						return chosen[0];
+					}
+				}
+				catch (Exception ex)
+				{
+					ProjectData.SetProjectError(ex);
+					ProjectData.ClearProjectError();
+				}
+			}
+			return null;
+		}
+
+		/// <summary>SignatureHashtype counts from 1: SHA-1, SHA-256, SHA-384, SHA-512 (as the signature settings dialog).</summary>
+		internal static global::EldeRia.SelravioBurg.HashAlgorithm HashOf(int SignatureHashtype)
+		{
+			switch (SignatureHashtype)
+			{
+				case 1:
+					return global::EldeRia.SelravioBurg.HashAlgorithm.SHA1;
+				case 3:
+					return global::EldeRia.SelravioBurg.HashAlgorithm.SHA384;
+				case 4:
+					return global::EldeRia.SelravioBurg.HashAlgorithm.SHA512;
+				default:
+					return global::EldeRia.SelravioBurg.HashAlgorithm.SHA256;
+			}
+		}
+
+		/// <summary>
+		/// The PAdES signature of a PDF in memory: EldeRia's CAdES code signs the byte range
+		/// (detached CMS, optional time stamp and CRL), PDFsharp writes the signature dictionary,
+		/// the byte range and an optional visible appearance. Throws with the reason on failure.
+		/// </summary>
+		internal static byte[] SignPDFBytes(byte[] InputPDF, string InputPDFPassword, X509Certificate2 cert, int SignatureHashtype, string SignReason, string SignContact, string SignLocation, string SignatureImagePath, double SignatureLeft, double SignatureTop, double SignatureWidth, double SignatureHeight, int SignPage, string TSAURL, int signatureLength, bool SizeIsPercent, bool DoCAdES, bool IncludeCRL, string PIN, string RenderText, bool RenderOnImage, bool StichOnTopOfEachOther)
+		{
+			global::EldeRia.SelravioBurg.HashAlgorithm hash = HashOf(SignatureHashtype);
+			// A CRL only goes into a CAdES signature (as in EldeRia's SignData).
+			global::EldeRia.SelravioBurg.SignatureStandard standard = (DoCAdES | IncludeCRL) ? global::EldeRia.SelravioBurg.SignatureStandard.AdvancedSignature : global::EldeRia.SelravioBurg.SignatureStandard.BasicSignature;
+			Func<byte[], byte[]> makeCms = delegate (byte[] rangeData)
+			{
+				string cadesError = "";
+				X509Certificate2 signingCert = cert;
+				byte[] cms = Burg.CAdESSign(ref signingCert, rangeData, (TSAURL ?? "").Trim(), hash, standard, "", "", ref cadesError, IncludeCRL, PIN ?? "");
+				if (cms == null || cms.Length == 0)
+				{
+					throw new CryptographicException(cadesError);
+				}
+				return cms;
+			};
+			string signerName = cert == null ? "" : cert.GetNameInfo(X509NameType.SimpleName, false);
+			SignatureAppearance appearance = null;
+			if (SignatureWidth > 0 && SignatureHeight > 0)
+			{
+				appearance = new SignatureAppearance
+				{
+					ImagePath = SignatureImagePath ?? "",
+					Text = (RenderText ?? "") != "" ? RenderText : "Digitally signed by " + signerName + "\n" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + ((SignReason ?? "") != "" ? "\n" + SignReason : ""),
+					TextOnImage = RenderOnImage,
+					Stacked = StichOnTopOfEachOther
+				};
+			}
+			return WriteSigned(InputPDF, InputPDFPassword, makeCms, signatureLength, signerName, SignReason, SignContact, SignLocation, SignPage, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SizeIsPercent, appearance);
+		}
+
+		/// <summary>
+		/// Opens the PDF, lets PDFsharp place the signature field (visible when an appearance is
+		/// given: left/top/width/height in points from the page's top left corner, or in percent of
+		/// the page) and fills it with the CMS that makeCms returns for the signed byte range.
+		/// </summary>
+		internal static byte[] WriteSigned(byte[] InputPDF, string InputPDFPassword, Func<byte[], byte[]> makeCms, int signatureLength, string signerName, string SignReason, string SignContact, string SignLocation, int SignPage, double SignatureLeft, double SignatureTop, double SignatureWidth, double SignatureHeight, bool SizeIsPercent, IAnnotationAppearanceHandler appearance)
+		{
+			EnsureFonts();
+			using (MemoryStream input = new MemoryStream(InputPDF))
+			using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(input, InputPDFPassword ?? "", PdfDocumentOpenMode.Modify))
+			{
+				int pageIndex = Math.Max(0, Math.Min(document.PageCount - 1, SignPage - 1));
+				XRect rect = new XRect();
+				if (appearance != null)
+				{
+					PdfSharp.Pdf.PdfPage page = document.Pages[pageIndex];
+					if (SizeIsPercent)
+					{
+						SignatureLeft = page.Width.Point * SignatureLeft / 100d;
+						SignatureTop = page.Height.Point * SignatureTop / 100d;
+						SignatureWidth = page.Width.Point * SignatureWidth / 100d;
+						SignatureHeight = page.Height.Point * SignatureHeight / 100d;
+					}
+					// PDFsharp places the box in PDF space (origin bottom left).
+					rect = new XRect(SignatureLeft, page.Height.Point - SignatureTop - SignatureHeight, SignatureWidth, SignatureHeight);
+				}
+				DigitalSignatureOptions options = new DigitalSignatureOptions
+				{
+					Reason = SignReason ?? "",
+					ContactInfo = SignContact ?? "",
+					Location = SignLocation ?? "",
+					AppName = "AlviNia",
+					PageIndex = pageIndex,
+					Rectangle = rect,
+					AppearanceHandler = appearance
+				};
+				DigitalSignatureHandler.ForDocument(document, new CmsSigner(makeCms, signatureLength, signerName), options);
+				using (MemoryStream output = new MemoryStream())
+				{
+					document.Save(output, false);
+					return output.ToArray();
+				}
+			}
+		}
+
+		/// <summary>PDFsharp finds no system fonts outside Windows; its fail-safe resolver serves the appearance text then.</summary>
+		internal static void EnsureFonts()
+		{
+			if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null && PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+			{
+				PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+			}
+		}
+
+		/// <summary>PDFsharp's hook for the CMS: it reserves signatureLength bytes and hands over the signed byte range.</summary>
+		internal sealed class CmsSigner : IDigitalSigner
+		{
+			private readonly Func<byte[], byte[]> makeCms;
+			private readonly int size;
+			private readonly string name;
+
+			public CmsSigner(Func<byte[], byte[]> MakeCms, int SignatureLength, string CertificateName)
+			{
+				makeCms = MakeCms;
+				size = SignatureLength > 0 ? SignatureLength : 30000;
+				name = CertificateName ?? "";
+			}
+
+			public string CertificateName
+			{
+				get { return name; }
+			}
+
+			public Task<int> GetSignatureSizeAsync()
+			{
+				return Task.FromResult(size);
+			}
+
+			public Task<byte[]> GetSignatureAsync(Stream stream)
+			{
+				// Read by hand from the start: PDFsharp's RangedStream takes a Position but no Seek, which Stream.CopyTo may try.
+				stream.Position = 0;
+				using (MemoryStream range = new MemoryStream())
+				{
+					byte[] buffer = new byte[65536];
+					int n;
+					while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+					{
+						range.Write(buffer, 0, n);
+					}
+					return Task.FromResult(makeCms(range.ToArray()));
+				}
+			}
+		}
+
+		/// <summary>The visible signature: an image, a text, or both (text on the image, or image above text / beside it).</summary>
+		internal sealed class SignatureAppearance : IAnnotationAppearanceHandler
+		{
+			public string ImagePath = "";
+			public string Text = "";
+			public bool TextOnImage;
+			public bool Stacked = true;
+
+			public void DrawAppearance(XGraphics gfx, XRect rect)
+			{
+				XRect textRect = rect;
+				if (ImagePath != "" && File.Exists(ImagePath))
+				{
+					XRect imageRect = rect;
+					if (!TextOnImage && Text != "")
+					{
+						if (Stacked)
+						{
+							imageRect = new XRect(rect.X, rect.Y, rect.Width, rect.Height / 2);
+							textRect = new XRect(rect.X, rect.Y + rect.Height / 2, rect.Width, rect.Height / 2);
+						}
+						else
+						{
+							imageRect = new XRect(rect.X, rect.Y, rect.Width / 2, rect.Height);
+							textRect = new XRect(rect.X + rect.Width / 2, rect.Y, rect.Width / 2, rect.Height);
+						}
+					}
+					using (XImage image = XImage.FromFile(ImagePath))
+					{
+						gfx.DrawImage(image, imageRect);
+					}
+				}
+				if (Text == "")
+				{
+					return;
+				}
+				string[] lines = Text.Replace("\r", "").Split('\n');
+				double size = Math.Max(4d, Math.Min(10d, textRect.Height / (lines.Length * 1.3)));
+				XFont font = new XFont("Arial", size);
+				for (int i = 0; i < lines.Length; i++)
+				{
+					gfx.DrawString(lines[i], font, XBrushes.Black, new XRect(textRect.X + 2, textRect.Y + i * size * 1.3, textRect.Width - 4, size * 1.3), XStringFormats.TopLeft);
+				}
+			}
+		}
+
+		// ---------------- sign-folder watch ----------------
+
+		/// <summary>
+		/// Starts the watch: every second the host may hand a new folder through SignFolderEvent,
+		/// then each PDF in PDF_SignFolder is signed with the signature settings (EldeRia's
+		/// SigsettingsVariables) into the subfolder "signed"; a PDF that can't be signed goes to
+		/// "error". SigningStopped is raised when the watch ends.
+		/// </summary>
+		public void StartSigning([Optional, DefaultParameterValue("")] ref string LastErrorSTR)
+		{
+			LastErrorSTR = "";
+			if (!_Licensed)
+			{
+				_LastError = "Not Licensed";
+				LastErrorSTR = _LastError;
+				LicenseProblemEvent?.Invoke();
+				return;
+			}
+			if (_CurrentlySigning)
+			{
+				return;
+			}
+			StopLoops = false;
+			_CurrentlySigning = true;
+			SignThreads = new Thread[] { new Thread(SignFolderLoop) { IsBackground = true, Name = "SignFolder" } };
+			SignThreads[0].Start();
+		}
+
+		public void StopSigning()
+		{
+			StopLoops = true;
+		}
+
+		private void SignFolderLoop()
+		{
+			try
+			{
+				while (!StopLoops)
+				{
+					string folder = PDF_SignFolder ?? "";
+					SignFolderEventEvent?.Invoke(ref folder);
+					if (Operators.CompareString(Strings.Trim(folder ?? ""), "", false) != 0)
+					{
+						PDF_SignFolder = folder;
+					}
+					if (Directory.Exists(PDF_SignFolder))
+					{
+						SignFolderOnce(PDF_SignFolder);
+					}
+					for (int i = 0; i < 10 && !StopLoops; i++)
+					{
+						Thread.Sleep(100);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				_LastError = ex.Message;
+			}
+			_CurrentlySigning = false;
+			SigningStoppedEvent?.Invoke();
+		}
+
+		private void SignFolderOnce(string folder)
+		{
+			string[] files = Directory.GetFiles(folder, "*.pdf");
+			for (int i = 0; i < files.Length && i < _MaxSignFiles && !StopLoops; i++)
+			{
+				string file = files[i];
+				string name = Path.GetFileName(file);
+				string work = Path.Combine(TempSignFolder, Guid.NewGuid().ToString("N") + ".pdf");
+				try
+				{
+					Directory.CreateDirectory(TempSignFolder);
+					// A file still being written can't be moved; it is taken on a later pass.
+					File.Move(file, work);
+				}
+				catch (IOException)
+				{
+					continue;
+				}
+				string signedFolder = Path.Combine(folder, "signed");
+				Directory.CreateDirectory(signedFolder);
+				string error = "";
+				string mail = "";
+				X509Certificate2 used = null;
+				string tsa = SigsettingsVariables.dEnableTS ? SigsettingsVariables.dTSA_URL : "";
+				string text = SigsettingsVariables.textSettings_Flag == 1 ? SigsettingsVariables.SignatureText : "";
+				bool signed = SignPDF(work, _LicenseKey, SigsettingsVariables.dSignCertSerial, SigsettingsVariables.dHashAlgo, SigsettingsVariables.dReason, SigsettingsVariables.dContact, SigsettingsVariables.dLocation, Path.Combine(signedFolder, name), SigsettingsVariables.dSignatureImagePath, 0d, 0d, 0d, 0d, 1, "", true, tsa, 30000, false, false, true, ref error, SigsettingsVariables.dSigFormat == 1, SigsettingsVariables.dIncludeCRL, "", ref mail, text, false, true, ref used);
+				if (signed)
+				{
+					File.Delete(work);
+				}
+				else
+				{
+					string errorFolder = Path.Combine(folder, "error");
+					Directory.CreateDirectory(errorFolder);
+					File.Copy(work, Path.Combine(errorFolder, name), true);
+					File.WriteAllText(Path.Combine(errorFolder, name + ".txt"), error);
+					File.Delete(work);
+				}
+			}
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -750,6 +751,403 @@ namespace AlviNia
                 case NS_QDT: return "qdt";
                 default: return null;
             }
+        }
+    }
+}
+
+namespace AlviNia
+{
+    /// <summary>
+    /// The members of PDFForms that _PDFForms declares: a PDF held in memory (PDFsharp), its form
+    /// fields and XMP metadata read and written, saved, flattened, or signed with PDF's PAdES
+    /// signature.
+    /// </summary>
+    internal partial class PDFForms
+    {
+        private PdfSharp.Pdf.PdfDocument formDoc;
+
+        private const string PdfxNamespace = "http://ns.adobe.com/pdfx/1.3/";
+
+        public PDFForms()
+        {
+            _LicenseKey = "";
+            _InputPDF = "";
+            _OutPutPDF = "";
+            _Password = "";
+            _LastErrorString = "";
+            _LastSignatureSerial = "";
+            _Licensed = ZUGFeRDCache.SomethingIsLicensed;
+        }
+
+        protected PDFForms(SerializationInfo info, StreamingContext context) : this()
+        {
+            _InputPDF = info.GetString("InputPDF");
+            _OutPutPDF = info.GetString("OutputPDF");
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("InputPDF", _InputPDF);
+            info.AddValue("OutputPDF", _OutPutPDF);
+        }
+
+        private bool CheckLicense(string LicenseKey)
+        {
+            if (!_Licensed && !string.IsNullOrEmpty(LicenseKey))
+            {
+                _Licensed = new PDF(LicenseKey).get_Licensed(LicenseKey);
+                if (_Licensed)
+                    _LicenseKey = LicenseKey;
+            }
+            if (!_Licensed)
+                _LastErrorString = "Not Licensed";
+            return _Licensed;
+        }
+
+        /// <summary>True when a PDF is in memory; loads InputPDF first when it is set but not loaded yet.</summary>
+        private bool PDFLoaded(string LicenseKey)
+        {
+            if (formDoc == null && !string.IsNullOrEmpty(_InputPDF))
+                LoadPDF2Mem(_InputPDF, LicenseKey);
+            return formDoc != null;
+        }
+
+        public void LoadPDF2Mem([Optional] [DefaultParameterValue("")] string InputPDFPath, [Optional] [DefaultParameterValue("")] string LicenseKey)
+        {
+            _LastErrorString = "";
+            try
+            {
+                if (!string.IsNullOrEmpty(InputPDFPath))
+                    _InputPDF = InputPDFPath;
+                CheckLicense(LicenseKey);
+                if (!File.Exists(_InputPDF))
+                {
+                    _LastErrorString = "File not found: " + _InputPDF;
+                    formDoc = null;
+                    return;
+                }
+                OpenFromBytes(File.ReadAllBytes(_InputPDF));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                _LastErrorString = ex.Message;
+                formDoc = null;
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void OpenFromBytes(byte[] Data)
+        {
+            PDF.EnsureFonts();
+            formDoc = PdfSharp.Pdf.IO.PdfReader.Open(new MemoryStream(Data), _Password ?? "", PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify);
+            _XMPEdited = false;
+            _XMP = "";
+            _XMPXML = null;
+            PdfSharp.Pdf.PdfDictionary meta = formDoc.Internals.Catalog.Elements.GetDictionary("/Metadata");
+            if (meta != null && meta.Stream != null)
+            {
+                _XMP = Encoding.UTF8.GetString(meta.Stream.UnfilteredValue);
+                _XMPXML = new XmlDocument();
+                _XMPXML.LoadXml(_XMP.Substring(_XMP.IndexOf('<')));
+            }
+            var names = new List<string>();
+            if (formDoc.AcroForm != null)
+                names.AddRange(formDoc.AcroForm.Fields.DescendantNames);
+            _FieldNames = names.ToArray();
+        }
+
+        private PdfSharp.Pdf.AcroForms.PdfAcroField FindField(string FormFieldName)
+        {
+            if (!PDFLoaded(_LicenseKey))
+            {
+                _LastErrorString = "No PDF loaded";
+                return null;
+            }
+            PdfSharp.Pdf.AcroForms.PdfAcroField field = formDoc.AcroForm == null ? null : formDoc.AcroForm.Fields[FormFieldName];
+            if (field == null)
+                _LastErrorString = "Form field not found: " + FormFieldName;
+            return field;
+        }
+
+        /// <summary>The field's value as text; FormFieldType comes back as 1 text, 2 push button, 3 check box, 4 radio button, 5 choice, 6 signature, 0 other.</summary>
+        public string ReadDataFromFormField(string FormFieldName, [Optional] [DefaultParameterValue(-1)] ref int FormFieldType)
+        {
+            _LastErrorString = "";
+            PdfSharp.Pdf.AcroForms.PdfAcroField field = FindField(FormFieldName);
+            if (field == null)
+            {
+                FormFieldType = 0;
+                return "";
+            }
+            FormFieldType = field is PdfSharp.Pdf.AcroForms.PdfTextField ? 1 : field is PdfSharp.Pdf.AcroForms.PdfPushButtonField ? 2 : field is PdfSharp.Pdf.AcroForms.PdfCheckBoxField ? 3 : field is PdfSharp.Pdf.AcroForms.PdfRadioButtonField ? 4 : field is PdfSharp.Pdf.AcroForms.PdfChoiceField ? 5 : field is PdfSharp.Pdf.AcroForms.PdfSignatureField ? 6 : 0;
+            if (field is PdfSharp.Pdf.AcroForms.PdfTextField)
+                return ((PdfSharp.Pdf.AcroForms.PdfTextField)field).Text;
+            if (field is PdfSharp.Pdf.AcroForms.PdfCheckBoxField)
+                return ((PdfSharp.Pdf.AcroForms.PdfCheckBoxField)field).Checked ? "true" : "false";
+            PdfSharp.Pdf.PdfItem value = field.Value;
+            if (value is PdfSharp.Pdf.PdfString)
+                return ((PdfSharp.Pdf.PdfString)value).Value;
+            if (value is PdfSharp.Pdf.PdfName)
+                return ((PdfSharp.Pdf.PdfName)value).Value.TrimStart('/');
+            return value == null ? "" : value.ToString();
+        }
+
+        /// <summary>Writes a field (text, check box, choice) and returns the value it now holds, or "" with LastErrorString set.</summary>
+        public string WriteData2FormField(string FormFieldName, string FormFieldData, [Optional] [DefaultParameterValue(false)] bool SetFormFieldAsReadOnly, [Optional] [DefaultParameterValue(-1d)] ref double FontSize, [Optional] [DefaultParameterValue(true)] ref bool IncludeFonts, bool ReUseExistingFont = false)
+        {
+            _LastErrorString = "";
+            try
+            {
+                PdfSharp.Pdf.AcroForms.PdfAcroField field = FindField(FormFieldName);
+                if (field == null)
+                    return "";
+                FormFieldData = FormFieldData ?? "";
+                if (field is PdfSharp.Pdf.AcroForms.PdfTextField)
+                {
+                    PdfSharp.Pdf.AcroForms.PdfTextField text = (PdfSharp.Pdf.AcroForms.PdfTextField)field;
+                    if (FontSize > 0 && !ReUseExistingFont)
+                    {
+                        text.Font = new PdfSharp.Drawing.XFont("Arial", FontSize);
+                    }
+                    text.Text = FormFieldData;
+                }
+                else if (field is PdfSharp.Pdf.AcroForms.PdfCheckBoxField)
+                {
+                    string v = FormFieldData.Trim().ToLowerInvariant();
+                    ((PdfSharp.Pdf.AcroForms.PdfCheckBoxField)field).Checked = v == "true" || v == "1" || v == "yes" || v == "on" || v == "x";
+                }
+                else if (field is PdfSharp.Pdf.AcroForms.PdfRadioButtonField)
+                {
+                    field.Elements.SetName("/V", "/" + FormFieldData);
+                }
+                else
+                {
+                    field.Elements.SetString("/V", FormFieldData);
+                }
+                if (SetFormFieldAsReadOnly)
+                    field.ReadOnly = true;
+                formDoc.AcroForm.Elements.SetBoolean("/NeedAppearances", true);
+                int type = -1;
+                return ReadDataFromFormField(FormFieldName, ref type);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                _LastErrorString = ex.Message;
+                ProjectData.ClearProjectError();
+                return "";
+            }
+        }
+
+        /// <summary>Value of the first XMP element with this local name, "" when there is none.</summary>
+        public string get_DataFromXMPField(string XMLFieldName)
+        {
+            XmlDocument xmp = get_XMPXML();
+            if (xmp == null)
+                return "";
+            XmlNodeList nodes = xmp.SelectNodes("//*[local-name()='" + (XMLFieldName ?? "").Replace("'", "") + "']");
+            return nodes.Count == 0 ? "" : nodes[0].InnerText;
+        }
+
+        /// <summary>Sets an XMP element (a new one goes into the pdfx schema of the first rdf:Description); returns the value read back.</summary>
+        public string WriteData2XMPField(string XMLFieldName, string FormFieldData)
+        {
+            _LastErrorString = "";
+            try
+            {
+                if (!PDFLoaded(_LicenseKey))
+                {
+                    _LastErrorString = "No PDF loaded";
+                    return "";
+                }
+                if (_XMPXML == null)
+                {
+                    _XMPXML = new XmlDocument();
+                    _XMPXML.LoadXml("<x:xmpmeta xmlns:x=\"adobe:ns:meta/\"><rdf:RDF xmlns:rdf=\"http://www.w3.org/1999/02/22-rdf-syntax-ns#\"><rdf:Description rdf:about=\"\"/></rdf:RDF></x:xmpmeta>");
+                }
+                XmlNodeList nodes = _XMPXML.SelectNodes("//*[local-name()='" + XMLFieldName.Replace("'", "") + "']");
+                if (nodes.Count > 0)
+                {
+                    nodes[0].InnerText = FormFieldData ?? "";
+                }
+                else
+                {
+                    XmlNode description = _XMPXML.SelectSingleNode("//*[local-name()='Description']");
+                    XmlElement element = _XMPXML.CreateElement("pdfx", XMLFieldName, PdfxNamespace);
+                    element.InnerText = FormFieldData ?? "";
+                    description.AppendChild(element);
+                }
+                _XMP = _XMPXML.OuterXml;
+                _XMPEdited = true;
+                return get_DataFromXMPField(XMLFieldName);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                _LastErrorString = ex.Message;
+                ProjectData.ClearProjectError();
+                return "";
+            }
+        }
+
+        /// <summary>The PDF in memory with its edits (fields, XMP) as bytes; the document is opened again from them, as PDFsharp saves a document once.</summary>
+        private byte[] SaveToBytes()
+        {
+            if (_XMPEdited)
+            {
+                byte[] xmp = Encoding.UTF8.GetBytes("<?xpacket begin=\"\uFEFF\" id=\"W5M0MpCehiHzreSzNTczkc9d\"?>" + _XMPXML.DocumentElement.OuterXml + "<?xpacket end=\"w\"?>");
+                PdfSharp.Pdf.PdfDictionary meta = formDoc.Internals.Catalog.Elements.GetDictionary("/Metadata");
+                if (meta == null)
+                {
+                    meta = new PdfSharp.Pdf.PdfDictionary(formDoc);
+                    meta.Elements.SetName("/Type", "/Metadata");
+                    meta.Elements.SetName("/Subtype", "/XML");
+                    meta.CreateStream(xmp);
+                    formDoc.Internals.AddObject(meta);
+                    formDoc.Internals.Catalog.Elements.SetReference("/Metadata", meta);
+                }
+                else
+                {
+                    meta.Elements.Remove("/Filter");
+                    meta.Elements.Remove("/DecodeParms");
+                    meta.Stream.Value = xmp;
+                }
+            }
+            using (MemoryStream ms = new MemoryStream())
+            {
+                formDoc.Save(ms, false);
+                byte[] data = ms.ToArray();
+                OpenFromBytes(data);
+                return data;
+            }
+        }
+
+        private bool WriteOutput(string OutputPDF, bool DoOverWrite, byte[] Data)
+        {
+            if (!string.IsNullOrEmpty(OutputPDF))
+                _OutPutPDF = OutputPDF;
+            string target = string.IsNullOrEmpty(_OutPutPDF) ? _InputPDF : _OutPutPDF;
+            if (File.Exists(target) && !DoOverWrite && target != _InputPDF)
+            {
+                _LastErrorString = "File exists: " + target;
+                return false;
+            }
+            PDF.WriteThroughTemp(target, Data);
+            return true;
+        }
+
+        public bool Save([Optional] [DefaultParameterValue("")] string OutputPDF, [Optional] [DefaultParameterValue(false)] bool DoOverWrite, [Optional] [DefaultParameterValue("")] string LibraryLicense, [Optional] [DefaultParameterValue(false)] bool CheckFormFieldFonts)
+        {
+            _LastErrorString = "";
+            try
+            {
+                if (!CheckLicense(LibraryLicense))
+                    return false;
+                if (!PDFLoaded(LibraryLicense))
+                {
+                    _LastErrorString = "No PDF loaded";
+                    return false;
+                }
+                return WriteOutput(OutputPDF, DoOverWrite, SaveToBytes());
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                _LastErrorString = PDF.InnerMessage(ex);
+                ProjectData.ClearProjectError();
+                return false;
+            }
+        }
+
+        /// <summary>Turns every form field into page content, so nothing can be changed any more, and saves.</summary>
+        public bool SealAndFlatten(string OutputPDF, [Optional] [DefaultParameterValue(false)] bool OverWriteTarget, [Optional] [DefaultParameterValue("")] string InputPDF, [Optional] [DefaultParameterValue("")] string LicenseKey)
+        {
+            _LastErrorString = "";
+            try
+            {
+                if (!CheckLicense(LicenseKey))
+                    return false;
+                if (!string.IsNullOrEmpty(InputPDF))
+                    LoadPDF2Mem(InputPDF, LicenseKey);
+                if (!PDFLoaded(LicenseKey))
+                {
+                    if (_LastErrorString == "")
+                        _LastErrorString = "No PDF loaded";
+                    return false;
+                }
+                PDF.EnsureFonts();
+                formDoc.Flatten();
+                return WriteOutput(OutputPDF, OverWriteTarget, SaveToBytes());
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                _LastErrorString = PDF.InnerMessage(ex);
+                ProjectData.ClearProjectError();
+                return false;
+            }
+        }
+
+        /// <summary>Saves the PDF with its edits and signs it (PAdES, PDF's signature core); the certificate used comes back in Sign_x509 and Usedx509.</summary>
+        public bool SignAndSave([Optional] [DefaultParameterValue("")] string CertificateSerialNumber, [Optional] [DefaultParameterValue("")] string OutputPDF, [Optional] [DefaultParameterValue(false)] bool DoOverWrite, [Optional] [DefaultParameterValue(1)] int SignPage, [Optional] [DefaultParameterValue("I have seen this document")] string SignReason, [Optional] [DefaultParameterValue("")] string SignContact, [Optional] [DefaultParameterValue("")] string SignLocation, [Optional] [DefaultParameterValue(SelravioPDFNewLib.HashTypes.SHA256)] SelravioPDFNewLib.HashTypes SignatureHashtype, [Optional] [DefaultParameterValue("")] string SignatureImagePath, [Optional] [DefaultParameterValue(0d)] double SignatureLeft, [Optional] [DefaultParameterValue(0d)] double SignatureTop, [Optional] [DefaultParameterValue(0d)] double SignatureWidth, [Optional] [DefaultParameterValue(0d)] double SignatureHeight, [Optional] [DefaultParameterValue("")] string InputPDFPassword, [Optional] [DefaultParameterValue("")] string TSAURL, [Optional] [DefaultParameterValue(30000)] int signatureLength, [Optional] [DefaultParameterValue(false)] bool SizeIsPercent, [Optional] [DefaultParameterValue(false)] bool ForceSettingsGUI, [Optional] [DefaultParameterValue(false)] bool StopIfCertNotFound, [Optional] [DefaultParameterValue(null)] ref X509Certificate2 Sign_x509, [Optional] [DefaultParameterValue("")] ref string LastSignError, [Optional] [DefaultParameterValue(false)] bool DoCAdES, [Optional] [DefaultParameterValue(false)] bool IncludeCRL, [Optional] [DefaultParameterValue("")] string PIN, [Optional] [DefaultParameterValue("")] ref string CertficateEMailAddress, [Optional] [DefaultParameterValue("")] string RenderText, [Optional] [DefaultParameterValue(false)] bool RenderOnImage, [Optional] [DefaultParameterValue(true)] bool StichOnTopOfEachOther, [Optional] [DefaultParameterValue(null)] ref X509Certificate2 Usedx509, string LibraryLicense = "", bool CheckFormFieldFonts = false, string UseExistingSignatureField = "")
+        {
+            _LastErrorString = "";
+            LastSignError = "";
+            try
+            {
+                if (!CheckLicense(LibraryLicense))
+                {
+                    LastSignError = _LastErrorString;
+                    return false;
+                }
+                if (!string.IsNullOrEmpty(InputPDFPassword))
+                    _Password = InputPDFPassword;
+                if (!PDFLoaded(LibraryLicense))
+                {
+                    if (_LastErrorString == "")
+                        _LastErrorString = "No PDF loaded";
+                    LastSignError = _LastErrorString;
+                    return false;
+                }
+                X509Certificate2 cert = Sign_x509 ?? PDF.FindCertificate(CertificateSerialNumber, PIN, ForceSettingsGUI, StopIfCertNotFound);
+                if (cert != null)
+                {
+                    CertficateEMailAddress = cert.GetNameInfo(X509NameType.EmailName, false);
+                    _LastSignatureSerial = cert.SerialNumber;
+                }
+                byte[] signed = PDF.SignPDFBytes(SaveToBytes(), _Password, cert, (int)SignatureHashtype + 1, SignReason, SignContact, SignLocation, SignatureImagePath, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SignPage, TSAURL, signatureLength, SizeIsPercent, DoCAdES, IncludeCRL, PIN, RenderText, RenderOnImage, StichOnTopOfEachOther);
+                if (!WriteOutput(OutputPDF, DoOverWrite, signed))
+                {
+                    LastSignError = _LastErrorString;
+                    return false;
+                }
+                _lastSignCert = cert;
+                uX509 = cert;
+                Sign_x509 = cert;
+                Usedx509 = cert;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                _LastErrorString = PDF.InnerMessage(ex);
+                LastSignError = _LastErrorString;
+                ProjectData.ClearProjectError();
+                return false;
+            }
+        }
+
+        /// <summary>SignAndSave for late-bound callers: the hash type as int (1 SHA-1, 2 SHA-256, 3 SHA-384, 4 SHA-512), certificates as objects.</summary>
+        public bool Sign_And_Save([Optional] [DefaultParameterValue("")] string CertificateSerialNumber, [Optional] [DefaultParameterValue("")] string OutputPDF, [Optional] [DefaultParameterValue(false)] bool DoOverWrite, [Optional] [DefaultParameterValue(1)] int SignPage, [Optional] [DefaultParameterValue("")] string SignReason, [Optional] [DefaultParameterValue("")] string SignContact, [Optional] [DefaultParameterValue("")] string SignLocation, [Optional] [DefaultParameterValue(2)] int SignatureHashtype, [Optional] [DefaultParameterValue("")] string SignatureImagePath, [Optional] [DefaultParameterValue(0d)] double SignatureLeft, [Optional] [DefaultParameterValue(0d)] double SignatureTop, [Optional] [DefaultParameterValue(0d)] double SignatureWidth, [Optional] [DefaultParameterValue(0d)] double SignatureHeight, [Optional] [DefaultParameterValue("")] string InputPDFPassword, [Optional] [DefaultParameterValue("")] string TSAURL, [Optional] [DefaultParameterValue(30000)] int signatureLength, [Optional] [DefaultParameterValue(false)] bool SizeIsPercent, [Optional] [DefaultParameterValue(false)] bool ForceSettingsGUI, [Optional] [DefaultParameterValue(false)] bool StopIfCertNotFound, [Optional] [DefaultParameterValue(null)] ref object Sign_x509, [Optional] [DefaultParameterValue("")] ref string LastSignError, [Optional] [DefaultParameterValue(false)] bool DoCAdES, [Optional] [DefaultParameterValue(false)] bool IncludeCRL, [Optional] [DefaultParameterValue("")] string PIN, [Optional] [DefaultParameterValue("")] ref string CertficateEMailAddress, [Optional] [DefaultParameterValue("")] string RenderText, [Optional] [DefaultParameterValue(false)] bool RenderOnImage, [Optional] [DefaultParameterValue(true)] bool StichOnTopOfEachOther, [Optional] [DefaultParameterValue(null)] ref object Usedx509, string LibraryLicense = "", bool CheckFormFieldFonts = false, string UseExistingSignatureField = "")
+        {
+            X509Certificate2 signCert = Sign_x509 as X509Certificate2;
+            X509Certificate2 usedCert = Usedx509 as X509Certificate2;
+            SelravioPDFNewLib.HashTypes hash = SignatureHashtype >= 1 && SignatureHashtype <= 4 ? (SelravioPDFNewLib.HashTypes)(SignatureHashtype - 1) : SelravioPDFNewLib.HashTypes.SHA256;
+            bool done = SignAndSave(CertificateSerialNumber, OutputPDF, DoOverWrite, SignPage, SignReason, SignContact, SignLocation, hash, SignatureImagePath, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, InputPDFPassword, TSAURL, signatureLength, SizeIsPercent, ForceSettingsGUI, StopIfCertNotFound, ref signCert, ref LastSignError, DoCAdES, IncludeCRL, PIN, ref CertficateEMailAddress, RenderText, RenderOnImage, StichOnTopOfEachOther, ref usedCert, LibraryLicense, CheckFormFieldFonts, UseExistingSignatureField);
+            Sign_x509 = signCert;
+            Usedx509 = usedCert;
+            return done;
         }
     }
 }

@@ -812,7 +812,7 @@ namespace AlviNia
                 ZUGfeRDStandard = iXML.ZUGFeRDVersion.xInvoice;
                 if (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.not_assigned) ZUGFeRD_Profile = iXML.ZUGFeRDProfile.comfort;
             }
-        } // BusinessProcessSpecifiedDocumentContextParameter }
+        } } // BusinessProcessSpecifiedDocumentContextParameter
 
 
         /// <summary>

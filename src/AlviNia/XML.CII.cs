@@ -9,8 +9,8 @@ namespace AlviNia
     /// <summary>
     /// The node builders SaveXML calls: they turn the in-memory invoice into the three parts of a
     /// Cross Industry Invoice (D16B, the syntax of ZUGFeRD 2 / Factur-X / XRechnung) in the order
-    /// the schema asks for. MINIMUM and BASIC WL carry no line items; MINIMUM keeps only the
-    /// header fields its profile has.
+    /// the schema asks for, or with ZUGFeRD 1.0's names and order. MINIMUM and BASIC WL carry no
+    /// line items; MINIMUM keeps only the header fields its profile has.
     /// </summary>
     public partial class XML : XML._XML, iXML, ISerializable, IDisposable
     {
@@ -20,6 +20,8 @@ namespace AlviNia
             string forced = ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameterSTR;
             if (forced != null && forced.Trim() != "") return forced.Trim();
             if (forecedGuidelineSpecifiedDocumentContextParameter != null && forecedGuidelineSpecifiedDocumentContextParameter.Trim() != "") return forecedGuidelineSpecifiedDocumentContextParameter.Trim();
+            if (IsZUGFeRD1)
+                return "urn:ferd:CrossIndustryDocument:invoice:1p0:" + (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.extended ? "extended" : ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basic || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.minimum || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basicwl ? "basic" : "comfort");
             switch (ZUGFeRD_Profile)
             {
                 case iXML.ZUGFeRDProfile.minimum: return "urn:factur-x.eu:1p0:minimum";
@@ -37,8 +39,37 @@ namespace AlviNia
         private bool HasNoLines { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.minimum || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basicwl; } }
         private bool IsExtended { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.extended; } }
 
-        private XmlElement Ram(XmlDocument d, string name) { return d.CreateElement(PrefixRAM, name, PrefixRAMURI); }
-        private XmlElement Rsm(XmlDocument d, string name) { return d.CreateElement(Prefix, name, PrefixURI); }
+        /// <summary>
+        /// ZUGFeRD 1.0 (CrossIndustryDocument) names the same parts differently; the builders
+        /// use the D16B names and this gives the 1.0 name where it differs.
+        /// </summary>
+        internal static readonly System.Collections.Generic.Dictionary<string, string> ZUGFeRD1Names = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "ExchangedDocumentContext", "SpecifiedExchangedDocumentContext" },
+            { "ExchangedDocument", "HeaderExchangedDocument" },
+            { "SupplyChainTradeTransaction", "SpecifiedSupplyChainTradeTransaction" },
+            { "ApplicableHeaderTradeAgreement", "ApplicableSupplyChainTradeAgreement" },
+            { "ApplicableHeaderTradeDelivery", "ApplicableSupplyChainTradeDelivery" },
+            { "ApplicableHeaderTradeSettlement", "ApplicableSupplyChainTradeSettlement" },
+            { "SpecifiedLineTradeAgreement", "SpecifiedSupplyChainTradeAgreement" },
+            { "SpecifiedLineTradeDelivery", "SpecifiedSupplyChainTradeDelivery" },
+            { "SpecifiedLineTradeSettlement", "SpecifiedSupplyChainTradeSettlement" },
+            { "SpecifiedTradeSettlementHeaderMonetarySummation", "SpecifiedTradeSettlementMonetarySummation" },
+            { "SpecifiedTradeSettlementLineMonetarySummation", "SpecifiedTradeSettlementMonetarySummation" },
+            { "RateApplicablePercent", "ApplicablePercent" },
+            { "IssuerAssignedID", "ID" },
+        };
+
+        private bool IsZUGFeRD1 { get { return ZUGFeRD_Version == iXML.ZUGFeRDVersion.ZUGFeRD1; } }
+
+        private string Named(string name)
+        {
+            string v1;
+            return IsZUGFeRD1 && ZUGFeRD1Names.TryGetValue(name, out v1) ? v1 : name;
+        }
+
+        private XmlElement Ram(XmlDocument d, string name) { return d.CreateElement(PrefixRAM, Named(name), PrefixRAMURI); }
+        private XmlElement Rsm(XmlDocument d, string name) { return d.CreateElement(Prefix, Named(name), PrefixURI); }
 
         /// <summary>Appends ram:name with the text when the text is not blank; returns the element or null.</summary>
         private XmlElement Add(XmlElement parent, string name, string text, string attr = null, string attrValue = null)
@@ -120,8 +151,9 @@ namespace AlviNia
             if (contact && ((p.PersonName ?? "") + (p.Department ?? "") + (p.Telephone ?? "") + (p.FAX ?? "") + (p.email ?? "")).Trim() != "")
             {
                 var c = Node(e, "DefinedTradeContact");
-                Add(c, "PersonName", p.PersonName);
-                Add(c, "DepartmentName", p.Department);
+                // BT-41 is one element: the person's name, else the department (CII-SR-465).
+                if ((p.PersonName ?? "").Trim() != "") Add(c, "PersonName", p.PersonName);
+                else Add(c, "DepartmentName", p.Department);
                 if ((p.Telephone ?? "").Trim() != "") Add(Node(c, "TelephoneUniversalCommunication"), "CompleteNumber", p.Telephone);
                 if ((p.FAX ?? "").Trim() != "" && IsExtended) Add(Node(c, "FaxUniversalCommunication"), "CompleteNumber", p.FAX);
                 if ((p.email ?? "").Trim() != "") Add(Node(c, "EmailURIUniversalCommunication"), "URIID", p.email);
@@ -201,6 +233,13 @@ namespace AlviNia
         private XmlElement get_SpecifiedSupplyChainTradeTransaction(XmlDocument xmlDoc)
         {
             var e = Rsm(xmlDoc, "SupplyChainTradeTransaction");
+            // ZUGFeRD 1.0 puts the header parts before the line items, D16B after them.
+            if (IsZUGFeRD1)
+            {
+                e.AppendChild(HeaderTradeAgreement(xmlDoc));
+                e.AppendChild(HeaderTradeDelivery(xmlDoc));
+                e.AppendChild(HeaderTradeSettlement(xmlDoc));
+            }
             if (!HasNoLines && ZUGFeRDData.TradeItems != null)
             {
                 for (int i = 0; i < ZUGFeRDData.TradeItems.Length; i++)
@@ -216,9 +255,12 @@ namespace AlviNia
                     e.AppendChild(li);
                 }
             }
-            e.AppendChild(HeaderTradeAgreement(xmlDoc));
-            e.AppendChild(HeaderTradeDelivery(xmlDoc));
-            e.AppendChild(HeaderTradeSettlement(xmlDoc));
+            if (!IsZUGFeRD1)
+            {
+                e.AppendChild(HeaderTradeAgreement(xmlDoc));
+                e.AppendChild(HeaderTradeDelivery(xmlDoc));
+                e.AppendChild(HeaderTradeSettlement(xmlDoc));
+            }
             return e;
         }
 

@@ -1,3 +1,5 @@
+// The SDK's files use the runtime helper (PlainHelper) without an import of their own: a project-wide import, as the VB project had.
+global using SelravioCrypto.Helper;
 using System;
 using System.Globalization;
 using System.IO;
@@ -149,40 +151,6 @@ namespace AlviNia
             }
         }
 
-        /// <summary>
-        /// Brings an amount to the invariant form with a dot and at least two decimals ("1.234,5" and
-        /// "1234.5" give "1234.50"); up to four decimals are kept, rounded half away from zero. Text
-        /// that is no number comes back trimmed.
-        /// </summary>
-        public string AmountText(string Amount)
-        {
-            if (Amount == null) return "";
-            string s = Amount.Trim().Replace(" ", "");
-            if (s == "") return "";
-            int lastComma = s.LastIndexOf(',');
-            int lastDot = s.LastIndexOf('.');
-            if (lastComma > -1 && lastDot > -1)
-            {
-                // The later sign is the decimal one, the other groups thousands.
-                if (lastComma > lastDot) s = s.Replace(".", "").Replace(",", ".");
-                else s = s.Replace(",", "");
-            }
-            else if (lastComma > -1)
-            {
-                s = s.Replace(",", ".");
-            }
-            decimal d;
-            if (!decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) return Amount.Trim();
-            int decimals = 0;
-            int p = s.IndexOf('.');
-            if (p > -1) decimals = s.Length - p - 1;
-            int maxDec = EightAfterKommaDigitsfor4 ? 8 : 4;
-            if (decimals > maxDec) decimals = maxDec;
-            if (decimals < 2) decimals = 2;
-            d = Math.Round(d, decimals, MidpointRounding.AwayFromZero);
-            return d.ToString("F" + decimals.ToString(), CultureInfo.InvariantCulture);
-        }
-
         private static double Str2Dbl(string s)
         {
             if (s == null) return 0;
@@ -206,16 +174,17 @@ namespace AlviNia
 
         // ------------------------------------------------------------------ invoice
 
-        /// <summary>Starts a new, empty invoice with its header fields.</summary>
+        /// <summary>
+        /// Starts a new, empty invoice with its header fields. The profile, business process and
+        /// version flags chosen before are kept; the rest of any earlier invoice is dropped.
+        /// </summary>
         public virtual iXML.ZUGFeRD CreateInvoice(string InvoiceID, string InvoiceNote = "", string InvoiceDate = "", string InvoiceDateFormat = "", string InvoiceName_FreeText = "", string InvoiceLanguageID_2Letter_ISO = "", string CurrencyID = "")
         {
             var profile = ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameter;
-            var forced = ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameterSTR;
             var process = ZUGFeRDData.SpecifiedExchangedDocumentContext.BusinessProcessSpecifiedDocumentContextParameter;
             var vp = ZUGFeRDData.VersionProperties;
             ZUGFeRDData = default(iXML.ZUGFeRD);
             ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameter = profile;
-            ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameterSTR = forced;
             ZUGFeRDData.SpecifiedExchangedDocumentContext.BusinessProcessSpecifiedDocumentContextParameter = process;
             ZUGFeRDData.VersionProperties = vp;
             ZUGFeRDData.HeaderExchangedDocument.Document_ID = NZ(InvoiceID).Trim();
@@ -285,9 +254,11 @@ namespace AlviNia
             ZUGFeRDData.HeaderExchangedDocument.Document_Note = AppendItem(ZUGFeRDData.HeaderExchangedDocument.Document_Note, n);
         }
 
+        /// <summary>Answers 1: lets a COM client see that the object is alive, as PDFForms.info does.</summary>
         public virtual int info()
         {
-            return TradeItemsCount;
+            Information.Err().Clear();
+            return 1;
         }
 
         // ------------------------------------------------------------------ parties

@@ -41,13 +41,18 @@ namespace AlviNia
                         int best = int.MaxValue;
                         foreach (var f in files)
                         {
-                            string name = (f.FileSpecification ?? f.Name ?? "").Trim();
-                            int rank = Array.FindIndex(InvoiceXmlNames, n => string.Equals(n, Path.GetFileName(name), StringComparison.OrdinalIgnoreCase));
-                            if (rank < 0 && name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) rank = InvoiceXmlNames.Length;
+                            int rank = -1;
+                            foreach (string candidate in new[] { f.FileSpecification, f.Name })
+                            {
+                                string name = (candidate ?? "").Trim();
+                                int r = Array.FindIndex(InvoiceXmlNames, n => string.Equals(n, Path.GetFileName(name), StringComparison.OrdinalIgnoreCase));
+                                if (r < 0 && name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) r = InvoiceXmlNames.Length;
+                                if (r >= 0 && (rank < 0 || r < rank)) rank = r;
+                            }
                             if (rank >= 0 && rank < best)
                             {
                                 best = rank;
-                                found = System.Linq.Enumerable.ToArray(f.Bytes);
+                                found = f.Memory.ToArray();
                             }
                         }
                     }
@@ -201,7 +206,7 @@ namespace AlviNia
                     System.Collections.Generic.IReadOnlyList<UglyToad.PdfPig.Content.EmbeddedFile> files;
                     if (doc.Advanced.TryGetEmbeddedFiles(out files) && files != null)
                         foreach (var f in files)
-                            list.Add(new iXML.PDFAttachment { FileName = f.FileSpecification ?? f.Name, Description = f.Name, MimeType = MimeOf(f.FileSpecification ?? f.Name), Data = System.Linq.Enumerable.ToArray(f.Bytes) });
+                            list.Add(new iXML.PDFAttachment { FileName = f.FileSpecification ?? f.Name, Description = f.Name, MimeType = MimeOf(f.FileSpecification ?? f.Name), Data = f.Memory.ToArray() });
                 }
             }
             catch (Exception ex)
@@ -248,7 +253,7 @@ namespace AlviNia
                 using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(InputPDF)))
                 {
                     UglyToad.PdfPig.Content.XmpMetadata xmp;
-                    if (doc.TryGetXmpMetadata(out xmp) && xmp != null) return Encoding.UTF8.GetString(System.Linq.Enumerable.ToArray(xmp.GetDecodedBytes()));
+                    if (doc.TryGetXmpMetadata(out xmp) && xmp != null) return Encoding.UTF8.GetString(xmp.GetXmlMemory().ToArray());
                 }
             }
             catch (Exception ex)

@@ -29,6 +29,8 @@ namespace CyleNix
         public Form1()
         {
             InitializeComponent();
+            AddViewer();
+            AddSigningItems();
             AddHelpItems();
             GuiTheme.Apply(this);
             RestoreWindow();
@@ -36,6 +38,12 @@ namespace CyleNix
 
         // Implemented by Form1.About.cs (About through AboutForm).
         partial void AddHelpItems();
+
+        // Implemented by Form1.Viewer.cs (the PDF viewer with its bookmarks).
+        partial void AddViewer();
+
+        // Implemented by Form1.Signing.cs (signature settings, batch signer, sign into a drawn box).
+        partial void AddSigningItems();
 
         private void InitializeComponent()
         {

@@ -1252,5 +1252,309 @@ namespace CyleNix
 			return randomValue.ToString(); // Converts the number to a string
 		}
 
+		/// <summary>Shows a seller (BG-4) in the fields; the typed values go back into it.</summary>
+		public void ShowSeller(AlviNia.iXML.Seller value)
+		{
+			isBuyer = false;
+			Seller = value;
+			glnLoading = true;
+			try
+			{
+				ShowParty(value.ID, value.Name, value.PersonName, value.Department, value.Telephone, value.FAX, value.email, value.AddressLine1, value.AddressLine2, value.City, value.PostCode, value.Country, value.Description, value.TAX);
+			}
+			finally
+			{
+				glnLoading = false;
+			}
+			GlnShow(FirstGln(value.GlobalID));
+		}
+
+		/// <summary>Shows a buyer (BG-7) in the fields; the typed values go back into it.</summary>
+		public void ShowBuyer(AlviNia.iXML.Buyer value)
+		{
+			isBuyer = true;
+			Buyer = value;
+			glnLoading = true;
+			try
+			{
+				ShowParty(value.ID, value.Name, value.PersonName, value.Department, value.Telephone, value.FAX, value.email, value.AddressLine1, value.AddressLine2, value.City, value.PostCode, value.Country, value.BuyerReference, value.TAX);
+			}
+			finally
+			{
+				glnLoading = false;
+			}
+			GlnShow(FirstGln(value.GlobalID));
+		}
+
+		public AlviNia.iXML.Seller GetSeller()
+		{
+			return Seller;
+		}
+
+		public AlviNia.iXML.Buyer GetBuyer()
+		{
+			return Buyer;
+		}
+
+		private string FirstGln(AlviNia.iXML.GlobalID[] ids)
+		{
+			if (ids != null)
+			{
+				foreach (AlviNia.iXML.GlobalID g in ids)
+				{
+					if (g.schemeID == "0088")
+						return GlnText(g);
+				}
+			}
+			return "";
+		}
+
+		private void ShowParty(string id, string name, string person, string dept, string phone, string faxNo, string mail, string s1, string s2, string town, string zip, string land, string reference, AlviNia.iXML.TAX[] tax)
+		{
+			// the heading and the reference row follow the role: the buyer reference (BT-10) is buyer data,
+			// the seller's row holds its additional legal information (BT-33)
+			PLabel234.Text = isBuyer ? SignConfig.T("Buyer", "Käufer") : SignConfig.T("Seller", "Verkäufer");
+			PLabel10.Text = isBuyer ? SignConfig.T("Buyer reference:", "Käuferreferenz:") : SignConfig.T("Legal information:", "Rechtliche Angaben:");
+			IDBox.Text = id ?? "";
+			cname.Text = name ?? "";
+			personname.Text = person ?? "";
+			department.Text = dept ?? "";
+			telephone.Text = phone ?? "";
+			fax.Text = faxNo ?? "";
+			email.Text = mail ?? "";
+			street1.Text = s1 ?? "";
+			street2.Text = s2 ?? "";
+			city.Text = town ?? "";
+			postcode.Text = zip ?? "";
+			country.Text = land ?? "";
+			breference.Text = reference ?? "";
+			string v = "";
+			if (tax != null)
+			{
+				foreach (AlviNia.iXML.TAX t in tax)
+				{
+					if (t.TAXType == "VA")
+						v = t.TAXNumber;
+				}
+			}
+			vat.Text = v ?? "";
+		}
+
+		// the party's tax numbers with the VAT ID (scheme VA) replaced or removed
+		private AlviNia.iXML.TAX[] WithVat(AlviNia.iXML.TAX[] tax, string number)
+		{
+			var list = new System.Collections.Generic.List<AlviNia.iXML.TAX>();
+			if (tax != null)
+			{
+				foreach (AlviNia.iXML.TAX t in tax)
+				{
+					if (t.TAXType != "VA")
+						list.Add(t);
+				}
+			}
+			if (number.Trim() != "")
+				list.Insert(0, new AlviNia.iXML.TAX { TAXType = "VA", TAXNumber = number.Trim() });
+			return list.ToArray();
+		}
+
+		// the party's global ids with the GLN (ICD 0088) replaced or removed
+		private AlviNia.iXML.GlobalID[] WithGln(AlviNia.iXML.GlobalID[] ids, string gln)
+		{
+			var list = new System.Collections.Generic.List<AlviNia.iXML.GlobalID>();
+			if (ids != null)
+			{
+				foreach (AlviNia.iXML.GlobalID g in ids)
+				{
+					if (g.schemeID != "0088")
+						list.Add(g);
+				}
+			}
+			if (gln.Trim() != "")
+				list.Insert(0, new AlviNia.iXML.GlobalID { Value = gln.Trim(), schemeID = "0088" });
+			return list.ToArray();
+		}
+
+		private void IDBox_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.ID = IDBox.Text; else Seller.ID = IDBox.Text;
+		}
+
+		private void cname_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.Name = cname.Text; else Seller.Name = cname.Text;
+		}
+
+		private void personname_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.PersonName = personname.Text; else Seller.PersonName = personname.Text;
+		}
+
+		private void department_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.Department = department.Text; else Seller.Department = department.Text;
+		}
+
+		private void telephone_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.Telephone = telephone.Text; else Seller.Telephone = telephone.Text;
+		}
+
+		private void fax_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.FAX = fax.Text; else Seller.FAX = fax.Text;
+		}
+
+		private void email_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.email = email.Text; else Seller.email = email.Text;
+		}
+
+		private void street1_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.AddressLine1 = street1.Text; else Seller.AddressLine1 = street1.Text;
+		}
+
+		private void street2_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.AddressLine2 = street2.Text; else Seller.AddressLine2 = street2.Text;
+		}
+
+		private void city_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.City = city.Text; else Seller.City = city.Text;
+		}
+
+		private void postcode_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.PostCode = postcode.Text; else Seller.PostCode = postcode.Text;
+		}
+
+		private void country_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.Country = country.Text; else Seller.Country = country.Text;
+		}
+
+		private void breference_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.BuyerReference = breference.Text; else Seller.Description = breference.Text;
+		}
+
+		private void vat_TextChanged(object sender, EventArgs e)
+		{
+			if (isBuyer) Buyer.TAX = WithVat(Buyer.TAX, vat.Text); else Seller.TAX = WithVat(Seller.TAX, vat.Text);
+		}
+
+		private void GlnBox_TextChanged(object sender, EventArgs e)
+		{
+			// a GLN shown from data is already in the party
+			if (glnLoading)
+				return;
+			if (isBuyer) Buyer.GlobalID = WithGln(Buyer.GlobalID, glnBox.Text); else Seller.GlobalID = WithGln(Seller.GlobalID, glnBox.Text);
+		}
+
+		/// <summary>
+		/// Loads the own data: the seller from the s_* settings, the buyer from the serialized
+		/// buyer kept in the Buyer setting.
+		/// </summary>
+		private void pload_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				My.MySettings s = My.MySettingsProperty.Settings;
+				if (isBuyer)
+				{
+					if (Strings.Trim(s.Buyer) == "")
+						return;
+					ShowBuyer((AlviNia.iXML.Buyer)helper.DeSerialize(s.Buyer, typeof(AlviNia.iXML.Buyer)));
+					return;
+				}
+				AlviNia.iXML.Seller own = Seller;
+				own.ID = s.s_ID;
+				own.Name = s.s_cname;
+				own.PersonName = s.s_personname;
+				own.Department = s.s_departmentname;
+				own.Telephone = s.s_telephone;
+				own.FAX = s.s_fax;
+				own.email = s.s_email;
+				own.PostCode = s.s_postcode;
+				own.AddressLine1 = s.s_street1;
+				own.AddressLine2 = s.s_street2;
+				own.City = s.s_city;
+				own.Country = s.s_country;
+				own.TAX = WithVat(own.TAX, s.s_vat ?? "");
+				ShowSeller(own);
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation);
+				ProjectData.ClearProjectError();
+			}
+		}
+
+		/// <summary>Keeps the shown party as the own data for the next invoice.</summary>
+		private void save_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				My.MySettings s = My.MySettingsProperty.Settings;
+				if (isBuyer)
+				{
+					object b = Buyer;
+					s.Buyer = helper.Serialize(ref b, typeof(AlviNia.iXML.Buyer));
+				}
+				else
+				{
+					s.s_ID = IDBox.Text;
+					s.s_cname = cname.Text;
+					s.s_personname = personname.Text;
+					s.s_departmentname = department.Text;
+					s.s_telephone = telephone.Text;
+					s.s_fax = fax.Text;
+					s.s_email = email.Text;
+					s.s_postcode = postcode.Text;
+					s.s_street1 = street1.Text;
+					s.s_street2 = street2.Text;
+					s.s_city = city.Text;
+					s.s_country = country.Text;
+					s.s_vat = vat.Text;
+				}
+				s.Save();
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation);
+				ProjectData.ClearProjectError();
+			}
+		}
+
+		private void Postal_Resize(object sender, EventArgs e)
+		{
+			DoResize();
+		}
+
+		/// <summary>Stretches the entry fields to the width of the panel and lays out the GLN rows.</summary>
+		private void DoResize()
+		{
+			if (DoResizeLock || vat is null)
+				return;
+			DoResizeLock = true;
+			try
+			{
+				MyWidth = ClientSize.Width;
+				foreach (Control c in Controls)
+				{
+					if (c is TextBox && c.Left + 60 < MyWidth)
+						c.Width = MyWidth - c.Left - 12;
+				}
+				GlnLayout();
+			}
+			finally
+			{
+				DoResizeLock = false;
+			}
+		}
+
 	}
 }

@@ -59,6 +59,7 @@ namespace CyleNix
         public static string Contact = "";
         public static bool SavePassword = false;
         private static string StoredPassword = "";
+        public static string WalletURL = WalletServer;
         public static string WalletUser = "";
         public static string WalletAgent = "";
         public static string WalletLevel = "aes";
@@ -167,6 +168,7 @@ namespace CyleNix
                         case "contact": Contact = Value; break;
                         case "savepassword": SavePassword = Value == "1"; break;
                         case "password": StoredPassword = Value; break;
+                        case "walleturl": WalletURL = Value; break;
                         case "walletuser": WalletUser = Value; break;
                         case "walletagent": WalletAgent = Value; break;
                         // Any value other than "qes" becomes "aes", so WalletLevel only ever holds
@@ -226,6 +228,7 @@ namespace CyleNix
                 // and saving drops it from the file, though the session copy stays in memory.
                 if (SavePassword && !string.IsNullOrEmpty(StoredPassword))
                     AddSetting(Doc, Root, "password", StoredPassword);
+                AddSetting(Doc, Root, "walleturl", WalletURL);
                 AddSetting(Doc, Root, "walletuser", WalletUser);
                 AddSetting(Doc, Root, "walletagent", WalletAgent);
                 AddSetting(Doc, Root, "walletlevel", WalletLevel);

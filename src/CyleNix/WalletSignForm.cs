@@ -209,12 +209,12 @@ namespace CyleNix
 
 		private void lnkApprovals_Click(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			OpenURL("https://phone.codeb.io/agent-approvals.html");
+			OpenURL(SignConfig.WalletURL + "/agent-approvals.html");
 		}
 
 		private void lnkRequests_Click(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			OpenURL("https://phone.codeb.io/sign-request.html");
+			OpenURL(SignConfig.WalletURL + "/sign-request.html");
 		}
 
 		protected override void OnShown(EventArgs e)
@@ -283,7 +283,7 @@ namespace CyleNix
 				{
 					this.lblStatus.Text = SignConfig.T("Step 1: approve this program on phone.codeb.io/agent-approvals.html under \"Waiting for your approval\". Code to compare: ",
 						"Schritt 1: Geben Sie dieses Programm auf phone.codeb.io/agent-approvals.html unter \"Waiting for your approval\" frei. Code zum Vergleichen: ") + this.Job.Code();
-					OpenURL("https://phone.codeb.io/agent-approvals.html");
+					OpenURL(SignConfig.WalletURL + "/agent-approvals.html");
 				}
 				else if (Operators.CompareString(s, "approved", false) == 0)
 				{
@@ -305,14 +305,14 @@ namespace CyleNix
 						this.lblStatus.Text = SignConfig.T(
 							"Step 2: sign in CodeB Wallet. Scan the QR code on phone.codeb.io/sign-request.html with the app. This window waits for the signed PDF (up to 30 minutes).",
 							"Schritt 2: Unterschreiben Sie in CodeB Wallet. Scannen Sie dazu den QR-Code auf phone.codeb.io/sign-request.html mit der App. Dieses Fenster wartet auf das signierte PDF (bis zu 30 Minuten).");
-						OpenURL("https://phone.codeb.io/sign-request.html");
+						OpenURL(SignConfig.WalletURL + "/sign-request.html");
 					}
 					else if (this.Job.SignSelf)
 					{
 						this.lblStatus.Text = SignConfig.T(
 							"Step 2: sign in CodeB Wallet. Scan the QR code on phone.codeb.io/sign-request.html with the app. Invited people get an e-mail afterwards. This window waits for the signed PDF (up to 30 minutes).",
 							"Schritt 2: Unterschreiben Sie in CodeB Wallet. Scannen Sie dazu den QR-Code auf phone.codeb.io/sign-request.html mit der App. Eingeladene Personen erhalten danach eine E-Mail. Dieses Fenster wartet auf das signierte PDF (bis zu 30 Minuten).");
-						OpenURL("https://phone.codeb.io/sign-request.html");
+						OpenURL(SignConfig.WalletURL + "/sign-request.html");
 					}
 					else
 					{
@@ -346,7 +346,7 @@ namespace CyleNix
 						"Das PDF wurde signiert, konnte aber nicht gespeichert werden: ") + this.Job.ErrorText()
 						+ "\r\n" + SignConfig.T("Download the signed PDF on phone.codeb.io/sign-request.html.",
 						"Laden Sie das signierte PDF auf phone.codeb.io/sign-request.html herunter.");
-					OpenURL("https://phone.codeb.io/sign-request.html");
+					OpenURL(SignConfig.WalletURL + "/sign-request.html");
 				}
 				else if (Operators.CompareString(this.Job.RequestID(), "", false) != 0
 					&& Operators.CompareString(this.Job.Stage(), "withdrawn", false) != 0)
@@ -696,7 +696,7 @@ namespace CyleNix
 				{
 					w = new AlviNia.WalletSignRequest();
 					w.LicenseKey = this.LicenseKey;
-					w.ServerURL = "https://phone.codeb.io";
+					w.ServerURL = SignConfig.WalletURL;
 					w.UserName = this.User;
 					w.AgentID = this.Agent;
 					w.AgentSecret = this.Secret;

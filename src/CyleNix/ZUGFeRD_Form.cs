@@ -1200,5 +1200,956 @@ namespace CyleNix
             if (SignSettingsForm.ShowSettings(this, CurrentLicenseKeyForSigning()) && SignPanel1 is not null)
                 SignPanel1.RefreshMethod();
         }
+            // ================= CONSTRUCTOR, LOAD, CLOSE =================
+
+        public ZUGFeRD_Form()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += MyResolveEventHandler;
+            AppDomain.CurrentDomain.UnhandledException += MyHandler;
+            InitializeComponent();
+            uxPendingDeleteRow = -1;
+            DeleteRow = -1;
+            LicenseKey = "";
+            // one SDK object holds the invoice that the fields edit
+            var version = AlviNia.iXML.ZUGFeRDVersion.xInvoice;
+            alo = new AlviNia.XML(CurrentLicenseKeyForSigning(), ref version);
+            Load += ZUGFeRD_Form_Load;
+            FormClosing += ZUGFeRD_Form_FormClosing;
+            FormClosed += ZUGFeRD_Form_FormClosed;
+        }
+
+        private void ZUGFeRD_Form_Load(object sender, EventArgs e)
+        {
+            My.MySettings s = My.MySettingsProperty.Settings;
+            Current_Culture = Strings.Trim(s.GUILanguageID);
+            if (Operators.CompareString(Current_Culture, "", false) == 0)
+                Current_Culture = System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+            IsEvaluation = Operators.CompareString(Strings.Trim(LicenseKey), "", false) == 0 || !alo.get_Licensed(LicenseKey);
+            EnterLicense.Visible = IsEvaluation;
+
+            FillChoices();
+            SplitContainer1.SplitterDistance = SplitContainer1.Width / 2;
+            SplitContainer2.SplitterDistance = SplitContainer2.Width / 2;
+            ItemGrid.AllowUserToAddRows = false;
+            ItemGrid.ContextMenuStrip = ContextMenuStrip1;
+            SetupItemGrid();
+            SetupFieldGroups();
+            SetupUxStatus();
+            SetupUxTooltips();
+            SetupSigningUI();
+            SetupValidationUI();
+            ApplySigningLanguage(Current_Culture);
+            GuiTheme.Apply(this);
+            if (s.wSize.Width > 0 && s.wSize.Height > 0)
+            {
+                Size = s.wSize;
+                Location = s.wPosi;
+            }
+            EnsureOnScreen();
+
+            // the paths of the last session
+            LastDataFile = s.LastDataFile;
+            LastDataFolder = s.LastDataFolder;
+            mpdf.Text = s.LastPDFAFile;
+            mxml.Text = s.LastXMLFile;
+            xml2pdf_xml.Text = s.LastXMLPath;
+            xml2pdf_docx.Text = s.LastDocXFile;
+            Sign1.Checked = s.sign;
+            enablegermannotation.Checked = s.enablegermannotation;
+
+            NewInvoice();
+        }
+
+        private void ZUGFeRD_Form_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            AppDomain.CurrentDomain.AssemblyResolve -= MyResolveEventHandler;
+            AppDomain.CurrentDomain.UnhandledException -= MyHandler;
+            try
+            {
+                My.MySettings s = My.MySettingsProperty.Settings;
+                if (uxCloseBounds.Width > 0)
+                {
+                    s.wPosi = uxCloseBounds.Location;
+                    s.wSize = uxCloseBounds.Size;
+                }
+                s.Save();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        // the code lists of the choice boxes: "code - name"
+        private void FillChoices()
+        {
+            doctype.Items.Clear();
+            foreach (AlviNia.iXML.DocumentType t in Enum.GetValues(typeof(AlviNia.iXML.DocumentType)))
+                doctype.Items.Add(((int)t).ToString() + " - " + t.ToString());
+            paytype.Items.Clear();
+            foreach (AlviNia.iXML.Payment_Means p in Enum.GetValues(typeof(AlviNia.iXML.Payment_Means)))
+                paytype.Items.Add(((int)p).ToString() + " - " + p.ToString());
+            vatcategory.Items.Clear();
+            vatcategory.Items.AddRange(new object[] { "S - Standard rate", "Z - Zero rated goods", "E - Exempt from tax", "AE - VAT reverse charge", "K - Intra-community supply", "G - Free export item", "O - Outside scope of tax", "L - Canary Islands", "M - Ceuta and Melilla" });
+        }
+
+        // the code in front of " - " of a choice box entry (a typed code stays as it is)
+        private static string CodeOf(string entry)
+        {
+            entry = Strings.Trim(entry ?? "");
+            int i = entry.IndexOf(" - ");
+            return i > 0 ? entry.Substring(0, i).Trim() : entry;
+        }
+
+        private static void ShowCode(ComboBox box, string code)
+        {
+            foreach (object item in box.Items)
+            {
+                if (Operators.CompareString(CodeOf(Conversions.ToString(item)), code, false) == 0)
+                {
+                    box.SelectedItem = item;
+                    return;
+                }
+            }
+            box.Text = code;
+        }
+
+        /// <summary>An empty invoice with the usual defaults (invoice, today, EUR, 19 % standard rate, SEPA transfer).</summary>
+        private void NewInvoice()
+        {
+            var z = new AlviNia.iXML.ZUGFeRD();
+            z.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameter = AlviNia.iXML.ZUGFeRDProfile.comfort;
+            z.HeaderExchangedDocument.Document_Type = AlviNia.iXML.DocumentType.Invoice;
+            z.HeaderExchangedDocument.Document_Date = DateTime.Today.ToString("yyyyMMdd");
+            z.HeaderExchangedDocument.Document_DateFormat = "102";
+            z.TradeSettlement.InvoiceCurrencyCode = "EUR";
+            z.TradeSettlement.PaymentMeans = new AlviNia.iXML.PaymentMeans[] { new AlviNia.iXML.PaymentMeans { TypeCode = AlviNia.iXML.Payment_Means.SEPACreditTransfer } };
+            z.TradeSettlement.TradeTAX = new AlviNia.iXML.TradeTax[] { new AlviNia.iXML.TradeTax { TypeCode = "VAT", CategoryCode = "S", RateApplicablePercent = "19" } };
+            z.TradeItems = new AlviNia.iXML.TradeItem[0];
+            var zero = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = "EUR" };
+            z.TradeSettlement.MonetarySummation = new AlviNia.iXML.MonetarySummation { LineTotalAmount = zero, ChargeTotalAmount = zero, AllowanceTotalAmount = zero, TaxBasisTotalAmount = zero, TaxTotalAmount = zero, GrandTotalAmount = zero, TotalPrepaidAmount = zero, DuePayableAmount = zero };
+            ShowInvoice(z);
+        }
+
+        /// <summary>Puts an invoice into the fields, the party and account panels and the item grid.</summary>
+        private void ShowInvoice(AlviNia.iXML.ZUGFeRD z)
+        {
+            var ci = System.Globalization.CultureInfo.InvariantCulture;
+            IsLoading = true;
+            InvoiceIsLoading = true;
+            try
+            {
+                zData = z;
+                if (zData.TradeItems is null)
+                    zData.TradeItems = new AlviNia.iXML.TradeItem[0];
+                if (zData.TradeSettlement.PaymentMeans is null || zData.TradeSettlement.PaymentMeans.Length == 0)
+                    zData.TradeSettlement.PaymentMeans = new AlviNia.iXML.PaymentMeans[] { new AlviNia.iXML.PaymentMeans { TypeCode = AlviNia.iXML.Payment_Means.SEPACreditTransfer } };
+                if (zData.TradeSettlement.TradeTAX is null || zData.TradeSettlement.TradeTAX.Length == 0)
+                    zData.TradeSettlement.TradeTAX = new AlviNia.iXML.TradeTax[] { new AlviNia.iXML.TradeTax { TypeCode = "VAT", CategoryCode = "S", RateApplicablePercent = "19" } };
+
+                AlviNia.iXML.HeaderExchangedDocument h = zData.HeaderExchangedDocument;
+                ID.Text = h.Document_ID ?? "";
+                IsCopy.Checked = h.Document_IsCopy;
+                ShowCode(doctype, ((int)h.Document_Type).ToString());
+                invdate.Text = h.Document_Date ?? "";
+                inote.Text = h.Document_Note is not null && h.Document_Note.Length > 0 ? h.Document_Note[0].Content ?? "" : "";
+                ddate.Text = zData.SupplyChain.ActualDeliveryDate.Document_Date ?? "";
+                curr.Text = zData.TradeSettlement.InvoiceCurrencyCode ?? "";
+                pref.Text = zData.TradeSettlement.PaymentReference ?? "";
+                ShowCode(paytype, ((int)zData.TradeSettlement.PaymentMeans[0].TypeCode).ToString());
+                AlviNia.iXML.TradeTax tax = zData.TradeSettlement.TradeTAX[0];
+                ShowCode(vatcategory, tax.CategoryCode ?? "");
+                vatp.Text = Operators.CompareString(tax.RateApplicablePercent ?? "", "", false) != 0 ? tax.RateApplicablePercent : tax.ApplicablePercent ?? "";
+                exemptionreason.Text = tax.ExemptionReason ?? "";
+
+                AlviNia.iXML.MonetarySummation m = zData.TradeSettlement.MonetarySummation;
+                LineTotalAmount.Text = m.LineTotalAmount.wx ?? "";
+                ChargeTotalAmount.Text = m.ChargeTotalAmount.wx ?? "";
+                AllowanceTotalAmount.Text = m.AllowanceTotalAmount.wx ?? "";
+                TaxBasisTotalAmount.Text = m.TaxBasisTotalAmount.wx ?? "";
+                TaxTotalAmount.Text = m.TaxTotalAmount.wx ?? "";
+                GrandTotalAmount.Text = m.GrandTotalAmount.wx ?? "";
+                TotalPrepaidAmount.Text = m.TotalPrepaidAmount.wx ?? "";
+                DuePayableAmount.Text = m.DuePayableAmount.wx ?? "";
+
+                Postal1.ShowSeller(zData.Seller);
+                Postal2.ShowBuyer(zData.Buyer);
+                Postal2.ShipToGLN = FirstGlobalID(zData.SupplyChain.ShipToTradeParty.GlobalID);
+                Account1.Title = SignConfig.T("Payee account (creditor)", "Konto des Zahlungsempfängers");
+                Account2.Title = SignConfig.T("Debited account (buyer)", "Belastetes Konto (Käufer)");
+                Account1.ShowAccount(zData.TradeSettlement.PaymentMeans[0].CreditorFinancialAccount);
+                Account2.ShowAccount(zData.TradeSettlement.PaymentMeans[0].DebtorFinancialAccount);
+                FillDataGrid(-1);
+            }
+            finally
+            {
+                IsLoading = false;
+                InvoiceIsLoading = false;
+            }
+        }
+
+        private static string FirstGlobalID(AlviNia.iXML.GlobalID[] ids)
+        {
+            return ids is not null && ids.Length > 0 ? ids[0].Value ?? "" : "";
+        }
+
+        /// <summary>Takes the panels' parties and accounts and the header's tax into the invoice.</summary>
+        private AlviNia.iXML.ZUGFeRD CollectInvoice()
+        {
+            zData.Seller = Postal1.GetSeller();
+            zData.Buyer = Postal2.GetBuyer();
+            string shipTo = Postal2.ShipToGLN;
+            zData.SupplyChain.ShipToTradeParty.GlobalID = Operators.CompareString(shipTo, "", false) != 0 ? new AlviNia.iXML.GlobalID[] { new AlviNia.iXML.GlobalID { Value = shipTo, schemeID = "0088" } } : null;
+            zData.TradeSettlement.PaymentMeans[0].CreditorFinancialAccount = Account1.GetAccount();
+            zData.TradeSettlement.PaymentMeans[0].DebtorFinancialAccount = Account2.GetAccount();
+            // the header's VAT breakdown (BG-23) follows the totals; every line takes its category and rate
+            zData.TradeSettlement.TradeTAX[0].TypeCode = "VAT";
+            zData.TradeSettlement.TradeTAX[0].BasisAmount = new AlviNia.iXML.Amount { wx = TaxBasisTotalAmount.Text, CurrencyID = curr.Text };
+            zData.TradeSettlement.TradeTAX[0].CalculatedAmount = new AlviNia.iXML.Amount { wx = TaxTotalAmount.Text, CurrencyID = curr.Text };
+            for (int i = 0; i < zData.TradeItems.Length; i++)
+            {
+                zData.TradeItems[i].TradeSettlement.TradeTax.TypeCode = "VAT";
+                zData.TradeItems[i].TradeSettlement.TradeTax.CategoryCode = zData.TradeSettlement.TradeTAX[0].CategoryCode;
+                zData.TradeItems[i].TradeSettlement.TradeTax.RateApplicablePercent = vatp.Text;
+                zData.TradeItems[i].TradeSettlement.TradeTax.ApplicablePercent = vatp.Text;
+            }
+            return zData;
+        }
+
+        // ================= INVOICE XML: SAVE AND LOAD =================
+
+        private void save1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!BasicFieldsOK())
+                    return;
+                SaveFileDialog1.Filter = SignConfig.T("Invoice XML (*.xml)|*.xml", "Rechnungs-XML (*.xml)|*.xml");
+                if (Operators.CompareString(LastDataFolder ?? "", "", false) != 0 && Directory.Exists(LastDataFolder))
+                    SaveFileDialog1.InitialDirectory = LastDataFolder;
+                if (Operators.CompareString(SaveFileDialog1.FileName ?? "", "", false) == 0)
+                    SaveFileDialog1.FileName = ID.Text + ".xml";
+                UxPresetSaveName("xml");
+                if (SaveFileDialog1.ShowDialog(this) == DialogResult.OK)
+                    SaveInvoiceXML(SaveFileDialog1.FileName);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, Text);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>Writes the invoice of the fields as CII XML; the raw XML tab shows what was written.</summary>
+        private bool SaveInvoiceXML(string path)
+        {
+            alo.ZUGFeRDData = CollectInvoice();
+            var version = AlviNia.iXML.ZUGFeRDVersion.xInvoice;
+            if (!alo.SaveXML(SdkPath(path), CurrentLicenseKeyForSigning(), ref version))
+            {
+                ShowUxStatus(alo.Last_Error, true);
+                Interaction.MsgBox(SignConfig.T("The XML was not saved:", "Die XML wurde nicht gespeichert:") + "\r\n" + alo.Last_Error, MsgBoxStyle.Exclamation, Text);
+                return false;
+            }
+            LastDataFile = path;
+            LastDataFolder = Path.GetDirectoryName(Path.GetFullPath(path));
+            My.MySettings s = My.MySettingsProperty.Settings;
+            s.LastDataFile = LastDataFile;
+            s.LastDataFolder = LastDataFolder;
+            s.LastSavePath = path;
+            s.Save();
+            TextBox1.Text = File.ReadAllText(path);
+            // the saved XML is the one the other tabs go on with
+            mxml.Text = path;
+            xml2pdf_xml.Text = path;
+            ShowUxStatus(SignConfig.T("Saved: ", "Gespeichert: ") + path, false);
+            return true;
+        }
+
+        // SaveXML takes only a path with backslashes; on Unix (run with MONO_IOMAP=all) the same
+        // file is named that way
+        private static string SdkPath(string path)
+        {
+            return Path.DirectorySeparatorChar == '/' ? Path.GetFullPath(path).Replace('/', '\\') : path;
+        }
+
+        private void Load1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                OpenFileDialog1.Filter = SignConfig.T("Invoice XML (*.xml)|*.xml|All files (*.*)|*.*", "Rechnungs-XML (*.xml)|*.xml|Alle Dateien (*.*)|*.*");
+                OpenFileDialog1.FileName = "";
+                if (Operators.CompareString(LastDataFolder ?? "", "", false) != 0 && Directory.Exists(LastDataFolder))
+                    OpenFileDialog1.InitialDirectory = LastDataFolder;
+                if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                    LoadInvoiceXML(OpenFileDialog1.FileName);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, Text);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>Reads an invoice XML (CII or UBL) into the fields.</summary>
+        private bool LoadInvoiceXML(string path)
+        {
+            if (!alo.FillZUGFeRD_Structure(path, CurrentLicenseKeyForSigning()))
+            {
+                ShowUxStatus(alo.Last_Error, true);
+                Interaction.MsgBox(SignConfig.T("The XML could not be read:", "Die XML konnte nicht gelesen werden:") + "\r\n" + alo.Last_Error, MsgBoxStyle.Exclamation, Text);
+                return false;
+            }
+            ShowInvoice(alo.ZUGFeRDData);
+            LastDataFile = path;
+            LastDataFolder = Path.GetDirectoryName(Path.GetFullPath(path));
+            My.MySettings s = My.MySettingsProperty.Settings;
+            s.LastDataFile = LastDataFile;
+            s.LastDataFolder = LastDataFolder;
+            s.LastLoadPath = path;
+            s.Save();
+            TextBox1.Text = File.ReadAllText(path);
+            ShowUxStatus(SignConfig.T("Loaded: ", "Geladen: ") + path, false);
+            return true;
+        }
+
+        // ================= HEADER FIELDS =================
+
+        private void ID_TextChanged_1(object sender, EventArgs e)
+        {
+            zData.HeaderExchangedDocument.Document_ID = ID.Text;
+        }
+
+        private void IsCopy_CheckedChanged_1(object sender, EventArgs e)
+        {
+            zData.HeaderExchangedDocument.Document_IsCopy = IsCopy.Checked;
+        }
+
+        private void doctype_SelectedIndexChanged1(object sender, EventArgs e)
+        {
+            int code;
+            if (int.TryParse(CodeOf(doctype.Text), out code))
+                zData.HeaderExchangedDocument.Document_Type = (AlviNia.iXML.DocumentType)code;
+        }
+
+        private void invdate_TextChanged_1(object sender, EventArgs e)
+        {
+            zData.HeaderExchangedDocument.Document_Date = Date102(invdate.Text);
+            zData.HeaderExchangedDocument.Document_DateFormat = "102";
+        }
+
+        private void ddate_TextChanged(object sender, EventArgs e)
+        {
+            zData.SupplyChain.ActualDeliveryDate.Document_Date = Date102(ddate.Text);
+            zData.SupplyChain.ActualDeliveryDate.Document_DateFormat = Operators.CompareString(ddate.Text.Trim(), "", false) != 0 ? "102" : null;
+        }
+
+        // a date as typed (yyyyMMdd, dd.MM.yyyy, yyyy-MM-dd) in format 102
+        private static string Date102(string text)
+        {
+            DateTime d;
+            text = Strings.Trim(text ?? "");
+            if (DateTime.TryParseExact(text, new string[] { "yyyyMMdd", "dd.MM.yyyy", "d.M.yyyy", "yyyy-MM-dd" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d))
+                return d.ToString("yyyyMMdd");
+            return text;
+        }
+
+        private void inote_TextChanged(object sender, EventArgs e)
+        {
+            zData.HeaderExchangedDocument.Document_Note = Operators.CompareString(inote.Text.Trim(), "", false) != 0 ? new AlviNia.iXML.DocumentNote[] { new AlviNia.iXML.DocumentNote { Content = inote.Text } } : null;
+        }
+
+        private void pref_TextChanged(object sender, EventArgs e)
+        {
+            zData.TradeSettlement.PaymentReference = pref.Text;
+            if (zData.TradeSettlement.PaymentMeans is not null && zData.TradeSettlement.PaymentMeans.Length > 0)
+                zData.TradeSettlement.PaymentMeans[0].Information = pref.Text;
+        }
+
+        private void curr_TextChanged(object sender, EventArgs e)
+        {
+            zData.TradeSettlement.InvoiceCurrencyCode = curr.Text.Trim().ToUpper();
+            if (!IsLoading)
+                StoreTotals();
+        }
+
+        private void paytype_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int code;
+            if (int.TryParse(CodeOf(paytype.Text), out code) && zData.TradeSettlement.PaymentMeans is not null && zData.TradeSettlement.PaymentMeans.Length > 0)
+                zData.TradeSettlement.PaymentMeans[0].TypeCode = (AlviNia.iXML.Payment_Means)code;
+        }
+
+        private void vatcategory_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (zData.TradeSettlement.TradeTAX is not null && zData.TradeSettlement.TradeTAX.Length > 0)
+                zData.TradeSettlement.TradeTAX[0].CategoryCode = CodeOf(vatcategory.Text);
+        }
+
+        private void exemptionreason_TextChanged(object sender, EventArgs e)
+        {
+            if (zData.TradeSettlement.TradeTAX is not null && zData.TradeSettlement.TradeTAX.Length > 0)
+                zData.TradeSettlement.TradeTAX[0].ExemptionReason = Operators.CompareString(exemptionreason.Text.Trim(), "", false) != 0 ? exemptionreason.Text : null;
+        }
+
+        private void vatp_TextChanged(object sender, EventArgs e)
+        {
+            if (zData.TradeSettlement.TradeTAX is not null && zData.TradeSettlement.TradeTAX.Length > 0)
+                zData.TradeSettlement.TradeTAX[0].RateApplicablePercent = vatp.Text;
+            CalcSums();
+        }
+
+        // ================= TOTALS =================
+
+        private static double Num(TextBox box)
+        {
+            return Conversion.Val(Strings.Trim(box.Text).Replace(",", "."));
+        }
+
+        /// <summary>
+        /// Works the totals out from the line total, charges, allowances, the VAT rate and the prepaid
+        /// amount: basis = lines + charges - allowances, VAT = basis * rate, grand total = basis + VAT,
+        /// due = grand total - prepaid. A loaded invoice keeps its own totals.
+        /// </summary>
+        private void CalcSums()
+        {
+            if (IsLoading || CalcSumsLock)
+                return;
+            CalcSumsLock = true;
+            try
+            {
+                var ci = System.Globalization.CultureInfo.InvariantCulture;
+                double basis = Math.Round(Num(LineTotalAmount) + Num(ChargeTotalAmount) - Num(AllowanceTotalAmount), 2);
+                double tax = Math.Round(basis * Num(vatp) / 100.0d, 2);
+                TaxBasisTotalAmount.Text = basis.ToString("0.00", ci);
+                TaxTotalAmount.Text = tax.ToString("0.00", ci);
+                GrandTotalAmount.Text = (basis + tax).ToString("0.00", ci);
+                DuePayableAmount.Text = Math.Round(basis + tax - Num(TotalPrepaidAmount), 2).ToString("0.00", ci);
+            }
+            finally
+            {
+                CalcSumsLock = false;
+            }
+            StoreTotals();
+        }
+
+        // the totals of the fields into the invoice (BG-22)
+        private void StoreTotals()
+        {
+            string c = curr.Text.Trim().ToUpper();
+            zData.TradeSettlement.MonetarySummation.LineTotalAmount = new AlviNia.iXML.Amount { wx = LineTotalAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.ChargeTotalAmount = new AlviNia.iXML.Amount { wx = ChargeTotalAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.AllowanceTotalAmount = new AlviNia.iXML.Amount { wx = AllowanceTotalAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.TaxBasisTotalAmount = new AlviNia.iXML.Amount { wx = TaxBasisTotalAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.TaxTotalAmount = new AlviNia.iXML.Amount { wx = TaxTotalAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.GrandTotalAmount = new AlviNia.iXML.Amount { wx = GrandTotalAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.TotalPrepaidAmount = new AlviNia.iXML.Amount { wx = TotalPrepaidAmount.Text, CurrencyID = c };
+            zData.TradeSettlement.MonetarySummation.DuePayableAmount = new AlviNia.iXML.Amount { wx = DuePayableAmount.Text, CurrencyID = c };
+        }
+
+        private void LineTotalAmount_TextChanged(object sender, EventArgs e)
+        {
+            CalcSums();
+        }
+
+        private void ChargeTotalAmount_TextChanged(object sender, EventArgs e)
+        {
+            CalcSums();
+        }
+
+        private void AllowanceTotalAmount_TextChanged(object sender, EventArgs e)
+        {
+            CalcSums();
+        }
+
+        private void TotalPrepaidAmount_TextChanged(object sender, EventArgs e)
+        {
+            CalcSums();
+        }
+
+        private void TaxBasisTotalAmount_TextChanged(object sender, EventArgs e)
+        {
+            zData.TradeSettlement.MonetarySummation.TaxBasisTotalAmount.wx = TaxBasisTotalAmount.Text;
+        }
+
+        private void TaxTotalAmount_TextChanged(object sender, EventArgs e)
+        {
+            zData.TradeSettlement.MonetarySummation.TaxTotalAmount.wx = TaxTotalAmount.Text;
+        }
+
+        private void GrandTotalAmount_TextChanged(object sender, EventArgs e)
+        {
+            zData.TradeSettlement.MonetarySummation.GrandTotalAmount.wx = GrandTotalAmount.Text;
+        }
+
+        private void DuePayableAmount_TextChanged(object sender, EventArgs e)
+        {
+            zData.TradeSettlement.MonetarySummation.DuePayableAmount.wx = DuePayableAmount.Text;
+        }
+
+        // ================= ITEMS =================
+
+        private static readonly string[] ItemColumns = new string[] { "Position", "Quantity", "Unit", "Name", "Description", "Price", "Currency", "Total", "GTIN" };
+
+        /// <summary>
+        /// Shows the items of the invoice in the grid; a DeleteRow of 0 or more drops that item
+        /// from the invoice first.
+        /// </summary>
+        private void FillDataGrid(int DeleteRow)
+        {
+            var items = new System.Collections.Generic.List<AlviNia.iXML.TradeItem>(zData.TradeItems ?? new AlviNia.iXML.TradeItem[0]);
+            if (DeleteRow > -1 && DeleteRow < items.Count)
+                items.RemoveAt(DeleteRow);
+            zData.TradeItems = items.ToArray();
+            var table = new System.Data.DataTable("Items");
+            foreach (string c in ItemColumns)
+                table.Columns.Add(c, typeof(string));
+            foreach (AlviNia.iXML.TradeItem it in items)
+                table.Rows.Add(it.PositionNumber_LineID, it.TradeDelivery.BilledQuantity.BasisQuantity, it.TradeDelivery.BilledQuantity.UnitCode, it.TradeProduct.Name.Value, it.TradeProduct.Description.Value, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.CurrencyID, it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx, it.TradeProduct.GlobalID.GlobalID);
+            ItemList = table;
+            ItemGrid.DataSource = table;
+        }
+
+        private void ItemGrid_DataSourceChanged(object sender, EventArgs e)
+        {
+            ApplyItemGridColumns();
+            if (ItemGrid.Columns.Contains("Total"))
+                ItemGrid.Columns["Total"].ReadOnly = true;
+        }
+
+        private void AddItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var it = new AlviNia.iXML.TradeItem();
+                string c = curr.Text.Trim().ToUpper();
+                it.PositionNumber_LineID = (zData.TradeItems.Length + 1).ToString();
+                it.TradeDelivery.BilledQuantity = new AlviNia.iXML.Quantity { BasisQuantity = "1", UnitCode = "C62" };
+                it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = c };
+                it.TradeAgreement.GrossPriceProductTradePrice.ChargeAmount = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = c };
+                it.TradeSettlement.Monetary_Summation.LineTotalAmount = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = c };
+                var items = new System.Collections.Generic.List<AlviNia.iXML.TradeItem>(zData.TradeItems);
+                items.Add(it);
+                zData.TradeItems = items.ToArray();
+                FillDataGrid(-1);
+                int last = ItemGrid.Rows.Count - 1;
+                if (last >= 0 && ItemGrid.Columns.Contains("Name"))
+                    ItemGrid.CurrentCell = ItemGrid.Rows[last].Cells["Name"];
+                xmltab.SelectedTab = TabPage7;
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ShowUxStatus(ex.Message, true);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>Takes an edited cell into its item; quantity times price gives the line total, and the totals follow.</summary>
+        private void ItemGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= zData.TradeItems.Length)
+                    return;
+                DataGridViewRow row = ItemGrid.Rows[e.RowIndex];
+                string v = row.Cells[e.ColumnIndex].Value is DBNull ? "" : Conversions.ToString(row.Cells[e.ColumnIndex].Value) ?? "";
+                v = v.Trim();
+                AlviNia.iXML.TradeItem it = zData.TradeItems[e.RowIndex];
+                switch (ItemGrid.Columns[e.ColumnIndex].Name)
+                {
+                    case "Position": it.PositionNumber_LineID = v; break;
+                    case "Quantity": it.TradeDelivery.BilledQuantity.BasisQuantity = v.Replace(",", "."); break;
+                    case "Unit": it.TradeDelivery.BilledQuantity.UnitCode = v.ToUpper(); break;
+                    case "Name": it.TradeProduct.Name.Value = v; break;
+                    case "Description": it.TradeProduct.Description.Value = v; break;
+                    case "Price":
+                        it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx = v.Replace(",", ".");
+                        it.TradeAgreement.GrossPriceProductTradePrice.ChargeAmount.wx = v.Replace(",", ".");
+                        break;
+                    case "Currency":
+                        it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.CurrencyID = v.ToUpper();
+                        it.TradeAgreement.GrossPriceProductTradePrice.ChargeAmount.CurrencyID = v.ToUpper();
+                        it.TradeSettlement.Monetary_Summation.LineTotalAmount.CurrencyID = v.ToUpper();
+                        break;
+                    case "GTIN":
+                        it.TradeProduct.GlobalID.GlobalID = v;
+                        it.TradeProduct.GlobalID.GlobalID_schemeID = Operators.CompareString(v, "", false) != 0 ? "0160" : null;
+                        break;
+                }
+                double total = Math.Round(Conversion.Val(it.TradeDelivery.BilledQuantity.BasisQuantity ?? "") * Conversion.Val(it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx ?? ""), 2);
+                it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx = total.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                zData.TradeItems[e.RowIndex] = it;
+                row.Cells["Total"].Value = it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx;
+                RecalcTotalsAfterDelete();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ShowUxStatus(ex.Message, true);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void ItemGrid_CurrentCellChanged(object sender, EventArgs e)
+        {
+            DeleteRow = ItemGrid.CurrentCell is not null ? ItemGrid.CurrentCell.RowIndex : -1;
+        }
+
+        // a right click picks the row the context menu deletes
+        private void ItemGrid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            {
+                DeleteRow = e.RowIndex;
+                ItemGrid.ClearSelection();
+                ItemGrid.Rows[e.RowIndex].Selected = true;
+            }
+        }
+
+        private void DeleteRowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (DeleteRow > -1 && DeleteRow < ItemGrid.RowCount)
+            {
+                FillDataGrid(DeleteRow);
+                DeleteRow = -1;
+                RecalcTotalsAfterDelete();
+                ShowUxStatus(SignConfig.T("Row deleted.", "Zeile gelöscht."), false);
+            }
+        }
+
+        // ================= RAW XML TAB =================
+
+        // Load XML... into the text box
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("XML (*.xml)|*.xml|All files (*.*)|*.*", "XML (*.xml)|*.xml|Alle Dateien (*.*)|*.*");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                TextBox1.Text = File.ReadAllText(OpenFileDialog1.FileName);
+                My.MySettingsProperty.Settings.LastXMLPath = OpenFileDialog1.FileName;
+            }
+        }
+
+        // Save to disk...: the text box as UTF-8 XML
+        private void save_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog1.Filter = SignConfig.T("XML (*.xml)|*.xml", "XML (*.xml)|*.xml");
+            UxPresetSaveName("xml");
+            if (SaveFileDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                File.WriteAllText(SaveFileDialog1.FileName, TextBox1.Text, new System.Text.UTF8Encoding(false));
+                ShowUxStatus(SignConfig.T("Saved: ", "Gespeichert: ") + SaveFileDialog1.FileName, false);
+            }
+        }
+
+        // Change font... of the XML text
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            FontDialog1.Font = TextBox1.Font;
+            if (FontDialog1.ShowDialog(this) == DialogResult.OK)
+                TextBox1.Font = FontDialog1.Font;
+        }
+
+        // Extract XML from PDF...: the invoice XML embedded in a PDF
+        private void Button4_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("PDF (*.pdf)|*.pdf", "PDF (*.pdf)|*.pdf");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            int length = 0;
+            byte[] x = alo.GetZUGFeRD_XMLfromPDF(OpenFileDialog1.FileName, CurrentLicenseKeyForSigning(), ref length);
+            if (x is null || x.Length == 0)
+            {
+                Interaction.MsgBox(SignConfig.T("No invoice XML found in the PDF.", "Keine Rechnungs-XML in der PDF gefunden.") + "\r\n" + alo.Last_Error, MsgBoxStyle.Exclamation, Text);
+                return;
+            }
+            TextBox1.Text = System.Text.Encoding.UTF8.GetString(x);
+        }
+
+        // Find: selects the next place of the text in the XML
+        private void TextBox2_TextChanged(object sender, EventArgs e)
+        {
+            if (Operators.CompareString(TextBox2.Text, "", false) == 0)
+                return;
+            int at = TextBox1.Text.IndexOf(TextBox2.Text, StringComparison.OrdinalIgnoreCase);
+            if (at >= 0)
+            {
+                TextBox1.Select(at, TextBox2.Text.Length);
+                TextBox1.ScrollToCaret();
+            }
+        }
+
+        // Word wrap
+        private void CheckBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            TextBox1.WordWrap = CheckBox1.Checked;
+        }
+
+        // ================= EMBED XML INTO PDF (TabPage5) =================
+
+        private void Button5_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("PDF/A (*.pdf)|*.pdf", "PDF/A (*.pdf)|*.pdf");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                mpdf.Text = OpenFileDialog1.FileName;
+        }
+
+        private void Button6_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("ZUGFeRD XML (*.xml)|*.xml", "ZUGFeRD-XML (*.xml)|*.xml");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                mxml.Text = OpenFileDialog1.FileName;
+        }
+
+        private void OptFile_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("All files (*.*)|*.*", "Alle Dateien (*.*)|*.*");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                OptionFIle.Text = OpenFileDialog1.FileName;
+        }
+
+        private void mpdf_TextChanged(object sender, EventArgs e)
+        {
+            My.MySettingsProperty.Settings.LastPDFAFile = mpdf.Text;
+            Button3.Enabled = File.Exists(mpdf.Text) && File.Exists(mxml.Text);
+        }
+
+        private void mxml_TextChanged(object sender, EventArgs e)
+        {
+            My.MySettingsProperty.Settings.LastXMLFile = mxml.Text;
+            Button3.Enabled = File.Exists(mpdf.Text) && File.Exists(mxml.Text);
+        }
+
+        // Generate ZUGFeRD PDF: asks where to write it
+        private void Button3_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SaveFileDialog1.Filter = SignConfig.T("PDF (*.pdf)|*.pdf", "PDF (*.pdf)|*.pdf");
+                SaveFileDialog1.FileName = Path.GetFileNameWithoutExtension(mpdf.Text) + "_zugferd.pdf";
+                string folder = My.MySettingsProperty.Settings.LastPDFSaveFolder;
+                if (Operators.CompareString(folder ?? "", "", false) != 0 && Directory.Exists(folder))
+                    SaveFileDialog1.InitialDirectory = folder;
+                if (SaveFileDialog1.ShowDialog(this) == DialogResult.OK)
+                    MergeIntoPDF(SaveFileDialog1.FileName);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, Text);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>Embeds the XML (and the optional file) into the PDF/A, then compares the PDF text with the XML.</summary>
+        private bool MergeIntoPDF(string outputPdf)
+        {
+            Cursor = Cursors.WaitCursor;
+            bool ok;
+            try
+            {
+                ok = alo.MergeXMLIntoPDF(mxml.Text, mpdf.Text, outputPdf, true, OptionFIle.Text.Trim(), CurrentLicenseKeyForSigning(), "", "", "", "");
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+            if (!ok)
+            {
+                ShowUxStatus(alo.Last_Error, true);
+                Interaction.MsgBox(SignConfig.T("The PDF was not created:", "Die PDF wurde nicht erstellt:") + "\r\n" + alo.Last_Error, MsgBoxStyle.Exclamation, Text);
+                return false;
+            }
+            PDFAFileName = outputPdf;
+            My.MySettingsProperty.Settings.LastPDFSaveFolder = Path.GetDirectoryName(Path.GetFullPath(outputPdf));
+            My.MySettingsProperty.Settings.Save();
+            ShowUxStatus(SignConfig.T("Created: ", "Erstellt: ") + outputPdf, false);
+            InvoiceCheck.CheckAfterMerge(this, outputPdf, CurrentLicenseKeyForSigning());
+            return true;
+        }
+
+        // ================= PDF/A FROM XML AND DOCX TEMPLATE (TabPage8) =================
+
+        private void Button7_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("ZUGFeRD XML (*.xml)|*.xml", "ZUGFeRD-XML (*.xml)|*.xml");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                xml2pdf_xml.Text = OpenFileDialog1.FileName;
+        }
+
+        private void Button8_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("Word template (*.docx)|*.docx", "Word-Vorlage (*.docx)|*.docx");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                xml2pdf_docx.Text = OpenFileDialog1.FileName;
+                My.MySettingsProperty.Settings.LastDocXFile = OpenFileDialog1.FileName;
+                My.MySettingsProperty.Settings.LastDocXPath = Path.GetDirectoryName(OpenFileDialog1.FileName);
+            }
+        }
+
+        // Attachment...: a file embedded beside the XML
+        private void Button11_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog1.Filter = SignConfig.T("All files (*.*)|*.*", "Alle Dateien (*.*)|*.*");
+            OpenFileDialog1.FileName = "";
+            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                xml2pdf_opt.Text = OpenFileDialog1.FileName;
+        }
+
+        // Edit template: opens the DOCX in its program
+        private void Button12_Click(object sender, EventArgs e)
+        {
+            if (File.Exists(xml2pdf_docx.Text))
+                SignConfig.OpenWebPage(xml2pdf_docx.Text);
+        }
+
+        private void xml2pdf_xml_TextChanged(object sender, EventArgs e)
+        {
+            My.MySettingsProperty.Settings.LastXMLPath = xml2pdf_xml.Text;
+            Button9.Enabled = File.Exists(xml2pdf_xml.Text);
+        }
+
+        private void Sign1_CheckedChanged(object sender, EventArgs e)
+        {
+            My.MySettingsProperty.Settings.sign = Sign1.Checked;
+        }
+
+        private void enablegermannotation_CheckedChanged(object sender, EventArgs e)
+        {
+            My.MySettingsProperty.Settings.enablegermannotation = enablegermannotation.Checked;
+        }
+
+        // Create PDF: asks where to write it
+        private void Button9_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SaveFileDialog1.Filter = SignConfig.T("PDF (*.pdf)|*.pdf", "PDF (*.pdf)|*.pdf");
+                SaveFileDialog1.FileName = Path.GetFileNameWithoutExtension(xml2pdf_xml.Text) + ".pdf";
+                string folder = My.MySettingsProperty.Settings.LastPDFSaveFolder;
+                if (Operators.CompareString(folder ?? "", "", false) != 0 && Directory.Exists(folder))
+                    SaveFileDialog1.InitialDirectory = folder;
+                if (SaveFileDialog1.ShowDialog(this) == DialogResult.OK)
+                    CreatePDFFromTemplate(SaveFileDialog1.FileName);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, Text);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>
+        /// Fills the DOCX template with the invoice values, turns it into a PDF/A, embeds the XML
+        /// (and the optional attachment), signs it when asked, and compares its text with the XML.
+        /// </summary>
+        private bool CreatePDFFromTemplate(string outputPdf)
+        {
+            string key = CurrentLicenseKeyForSigning();
+            string template = xml2pdf_docx.Text.Trim();
+            string filled = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(outputPdf) + "_" + Guid.NewGuid().ToString("N") + ".docx");
+            string plain = Path.ChangeExtension(filled, ".pdf");
+            bool ok = false;
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                ok = alo.CreateDocFromXML(xml2pdf_xml.Text, filled, ref template, key, true, "", enablegermannotation.Checked)
+                    && alo.ConvertDOCX2PDF(filled, ref plain, true, key, enablegermannotation.Checked)
+                    && alo.MergeXMLIntoPDF(xml2pdf_xml.Text, plain, outputPdf, true, xml2pdf_opt.Text.Trim(), key, "", "", "", "");
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                foreach (string f in new string[] { filled, plain })
+                {
+                    try
+                    {
+                        if (File.Exists(f))
+                            File.Delete(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                }
+            }
+            if (!ok)
+            {
+                ShowUxStatus(alo.Last_Error, true);
+                Interaction.MsgBox(SignConfig.T("The PDF was not created:", "Die PDF wurde nicht erstellt:") + "\r\n" + alo.Last_Error, MsgBoxStyle.Exclamation, Text);
+                return false;
+            }
+            PDFAFileName = outputPdf;
+            My.MySettingsProperty.Settings.LastPDFSaveFolder = Path.GetDirectoryName(Path.GetFullPath(outputPdf));
+            My.MySettingsProperty.Settings.Save();
+            ShowUxStatus(SignConfig.T("Created: ", "Erstellt: ") + outputPdf, false);
+            if (Sign1.Checked)
+            {
+                // the signed copy sits beside the PDF as <name>_signed.pdf
+                string signedPdf = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(outputPdf)), Path.GetFileNameWithoutExtension(outputPdf) + "_signed.pdf");
+                string error = "", level = "";
+                if (SignConfig.SignFileUI(outputPdf, signedPdf, key, "I created this documents", false, ref error, ref level))
+                    PDFAFileName = signedPdf;
+                else if (Operators.CompareString(error, "", false) != 0)
+                    Interaction.MsgBox(error, MsgBoxStyle.Exclamation, Text);
+            }
+            InvoiceCheck.CheckAfterMerge(this, PDFAFileName, key);
+            return true;
+        }
+
+        // ================= LICENCE AND LANGUAGE =================
+
+        private void EnterLicense_Click(object sender, EventArgs e)
+        {
+            string key = Strings.Trim(Interaction.InputBox(SignConfig.T("Please enter your license key:", "Bitte geben Sie Ihren Lizenzschlüssel ein:"), Text, LicenseKey));
+            if (Operators.CompareString(key, "", false) == 0)
+                return;
+            if (!alo.get_Licensed(key))
+            {
+                Interaction.MsgBox(SignConfig.T("The license key is not valid.", "Der Lizenzschlüssel ist ungültig."), MsgBoxStyle.Exclamation, Text);
+                return;
+            }
+            LicenseKey = key;
+            IsEvaluation = false;
+            EnterLicense.Visible = false;
+            My.MySettingsProperty.Settings.LicenseKey = key;
+            My.MySettingsProperty.Settings.Save();
+        }
+
+        private void ELang_Click(object sender, EventArgs e)
+        {
+            SetLanguage("en");
+        }
+
+        private void GLang_Click(object sender, EventArgs e)
+        {
+            SetLanguage("de");
+        }
+
+        private void SetLanguage(string lang)
+        {
+            Current_Culture = lang;
+            Form me = this;
+            ResourceTranslator.ApplyLocale(lang, ref me);
+            ApplySigningLanguage(lang);
+            ELang.Checked = Operators.CompareString(lang, "en", false) == 0;
+            GLang.Checked = Operators.CompareString(lang, "de", false) == 0;
+            My.MySettingsProperty.Settings.GUILanguageID = lang;
+            My.MySettingsProperty.Settings.Save();
+        }
     }
 }

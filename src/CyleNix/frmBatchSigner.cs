@@ -567,6 +567,146 @@ namespace CyleNix
         private bool IsSigning;
         private bool Licensed;
         private int LicensedUser;
+
+        // The folder, the auto start and the licence key are kept in My.Settings (LastFolder,
+        // AutoStart, LicenseKey). AlviNia.PDF raises its events on its own watch thread, so they
+        // only set the fields above; Timer1 shows them once a second on the window.
+        private void SelravioBatchSigner_Load(object sender, EventArgs e)
+        {
+            FormStarting = true;
+            SignFolder.Text = My.MySettingsProperty.Settings.LastFolder;
+            CheckBox1.Checked = My.MySettingsProperty.Settings.AutoStart;
+            string Key = My.MySettingsProperty.Settings.LicenseKey;
+            Licensed = PDF.IsAnyThing_Licensed(ref Key);
+            LicensedUser = PDF.Highest_UserCount();
+            Timer1_Tick(Timer1, EventArgs.Empty);
+            Timer1.Enabled = true;
+            FormStarting = false;
+            if (CheckBox1.Checked)
+                StartButton_Click(StartButton, EventArgs.Empty);
+        }
+
+        private void SelravioBatchSigner_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Timer1.Enabled = false;
+            if (IsSigning)
+                PDF.StopSigning();
+        }
+
+        private void SelravioBatchSigner_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            My.MySettingsProperty.Settings.Save();
+        }
+
+        private void SelravioBatchSigner_Disposed(object sender, EventArgs e)
+        {
+            AppDomain.CurrentDomain.UnhandledException -= MyHandler;
+            PDF.CloseAll();
+        }
+
+        // Takes the folder typed into SignFolder; false (with a message) when it does not exist.
+        private bool ApplyFolder()
+        {
+            string Folder = Strings.Trim(SignFolder.Text);
+            if (Operators.CompareString(Folder, "", false) == 0 || !System.IO.Directory.Exists(Folder))
+            {
+                Interaction.MsgBox(SignConfig.T("Please choose an existing folder to watch.", "Bitte einen vorhandenen Ordner zum Überwachen wählen."), MsgBoxStyle.Exclamation, Text);
+                return false;
+            }
+            SignFolder.Text = Folder;
+            My.MySettingsProperty.Settings.LastFolder = Folder;
+            My.MySettingsProperty.Settings.Save();
+            return true;
+        }
+
+        private void SetFolder_Click(object sender, EventArgs e)
+        {
+            ApplyFolder();
+        }
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog Dlg = new FolderBrowserDialog())
+            {
+                Dlg.SelectedPath = Strings.Trim(SignFolder.Text);
+                if (Dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    SignFolder.Text = Dlg.SelectedPath;
+                    ApplyFolder();
+                }
+            }
+        }
+
+        // The signature the watch applies (certificate, appearance, time stamp) is EldeRia's
+        // signature settings dialog.
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            using (EldeRia.SignatureSettings Dlg = new EldeRia.SignatureSettings())
+            {
+                Dlg.ShowDialog(this);
+            }
+        }
+
+        private void StartButton_Click(object sender, EventArgs e)
+        {
+            if (IsSigning || !ApplyFolder())
+                return;
+            string Err = "";
+            PDF.StartSigning(ref Err);
+            // A refused start raises LicenseProblem as well.
+            IsSigning = Operators.CompareString(Err, "", false) == 0;
+            Timer1_Tick(Timer1, EventArgs.Empty);
+        }
+
+        private void StopButton_Click(object sender, EventArgs e)
+        {
+            PDF.StopSigning();
+            StopButton.Enabled = false;
+        }
+
+        private void CheckBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (FormStarting)
+                return;
+            My.MySettingsProperty.Settings.AutoStart = CheckBox1.Checked;
+            My.MySettingsProperty.Settings.Save();
+        }
+
+        private void Timer1_Tick(object sender, EventArgs e)
+        {
+            StartButton.Enabled = !IsSigning;
+            StopButton.Enabled = IsSigning;
+            LicenseLabel.Text = "Licensed User: " + LicensedUser.ToString() + "     ";
+            if (Licensed)
+            {
+                Label2.Text = IsSigning && RunningEvents
+                    ? SignConfig.T("Signing every PDF put into the folder (into its subfolder \"signed\").", "Jedes PDF im Ordner wird signiert (in den Unterordner \"signed\").")
+                    : SignConfig.T("Signing is stopped.", "Das Signieren ist angehalten.");
+            }
+            else
+            {
+                Label2.Text = SignConfig.T("No valid licence installed.", "Keine gültige Lizenz installiert.");
+                StatusLicenseProblem.Text = SignConfig.T("Licence problem", "Lizenzproblem");
+            }
+        }
+
+        private void PDF_LicenseProblem()
+        {
+            Licensed = false;
+        }
+
+        // Asked by the watch before each pass: the folder to watch.
+        private void PDF_SignFolderEvent(ref string PDFSignFolder)
+        {
+            PDFSignFolder = My.MySettingsProperty.Settings.LastFolder;
+            RunningEvents = true;
+        }
+
+        private void PDF_SigningStopped()
+        {
+            RunningEvents = false;
+            IsSigning = false;
+        }
     }
 
     public class Dialogs

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.IO.Compression;
 
@@ -29,7 +30,7 @@ namespace DorvoNo
                     zip.CopyTo(output);
                 }
             }
-            catch (InvalidDataException)
+            catch (Exception ex) when (ex is InvalidDataException || ex is IOException)
             {
                 return new byte[0];
             }

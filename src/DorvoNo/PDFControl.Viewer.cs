@@ -25,6 +25,7 @@ namespace DorvoNo
             DragDrop += Panel1_DragDrop;
             pdf = new pdf("");
             Application.AddMessageFilter(this);
+            Disposed += (sender, e) => Application.RemoveMessageFilter(this);
         }
 
         /// <summary>

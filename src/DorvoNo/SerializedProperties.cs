@@ -7,7 +7,7 @@ namespace DorvoNo
     /// valid container on reading.
     /// </summary>
     [Serializable()]
-    internal class SerializedProperties
+    public class SerializedProperties
     {
         /// <summary>
         /// Public because XmlSerializer writes only public fields and properties.

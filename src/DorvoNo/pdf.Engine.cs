@@ -94,6 +94,8 @@ namespace DorvoNo
             double scale = 72.0 / DPI * Zoom;
             NewLateBinding.LateCall(engine, null, "NewDocument", new object[0], null, null, null, true);
             NewLateBinding.LateCall(engine, null, "SetPageDimensions", new object[] { rtfBox.Width * scale, rtfBox.Height * scale }, null, null, null, true);
+            // The box lays its lines out once it has a window handle.
+            IntPtr hwnd = rtfBox.Handle;
             int selStart = rtfBox.SelectionStart;
             int selLength = rtfBox.SelectionLength;
             string text = rtfBox.Text;

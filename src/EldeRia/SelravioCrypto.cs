@@ -651,7 +651,10 @@ namespace EldeRia
                     string password = PlainHelper.GUIDstr;
                     try
                     {
-                        System.IO.File.WriteAllBytes(pfx, this._TSACert.Export(System.Security.Cryptography.X509Certificates.X509ContentType.Pkcs12, password));
+                        var pkcs12 = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+                        pkcs12.SetKeyEntry("tsa", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(Org.BouncyCastle.Security.DotNetUtilities.GetKeyPair(this._TSACert.PrivateKey).Private), new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(Org.BouncyCastle.Security.DotNetUtilities.FromX509Certificate(this._TSACert)) });
+                        using (var file = System.IO.File.Create(pfx))
+                            pkcs12.Save(file, password.ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
                         string error = "";
                         byte[] token = global::EldeRia.SelravioBurg.Timestamping.CreateTimestamp.CreateTimeStamp(Hash, pfx, "", password, ref error, false);
                         if (token.Length == 0)

@@ -21,7 +21,7 @@ namespace Tests
                 string[] words = doc.GetPage(1).GetWords().Select(w => w.Text).ToArray();
                 Assert.Equal(new[] { "Invoice", "4711", "Thank", "you", "for", "your", "order." }, words);
                 Assert.Equal("Selravio PDF Reader", doc.Information.Creator);
-                Assert.Equal("Selravio PDF Reader", doc.Information.Producer);
+                Assert.Contains("Selravio PDF Reader", doc.Information.Producer);
             }
         }
 

@@ -38,6 +38,12 @@ namespace Tests
                 Assert.Equal(3, viewer.HScrollBar1.Value);
                 Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(image.Width / 2, image.Height / 2).ToArgb());
 
+                // The page scroll bar pages on; the vertical one moves the page up.
+                DorvoSamples.Raise(viewer.HScrollBar1, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 3, 4));
+                Assert.Equal(4, renderedPage);
+                viewer.VScrollBar1.Value = 50;
+                Assert.Equal(-50, viewer.Panel1.Top);
+
                 Assert.Equal(3, viewer.BookMarkCount);
                 Assert.Equal(3, marks.PDFBookmarks);
                 Assert.Equal("Chapter 1", marks[0].Text);
@@ -51,6 +57,23 @@ namespace Tests
                 marks.AfterSelect += (s, e, node) => viewer.NewPage(node.Page, viewer.Pages);
                 marks.Select_Node = (myTreeNode)marks[0].Nodes[0];
                 Assert.Equal(2, renderedPage);
+            }
+        }
+
+        [Fact]
+        public void DroppedFileIsOpened()
+        {
+            string file = DorvoSamples.FourPagesFile();
+            using (var viewer = new PDFControl())
+            {
+                string dropped = null;
+                viewer.FileDropped += (string f, ref object self) => dropped = f;
+                var data = new DataObject(DataFormats.FileDrop, new[] { file });
+                DorvoSamples.Raise(viewer.Panel1, "OnDragDrop", new DragEventArgs(data, 0, 10, 10, DragDropEffects.Copy, DragDropEffects.Copy));
+
+                Assert.Equal(file, dropped);
+                Assert.Equal(file, viewer.CurrentFile);
+                Assert.Equal(4, viewer.Pages);
             }
         }
     }

@@ -78,6 +78,46 @@ namespace Tests
             Assert.Equal("Certificate not defined", error);
         }
 
+        [Fact]
+        public void IncludeCrlEmbedsTheCrlFromTheDistributionPoint()
+        {
+            string url = "http://127.0.0.1:" + LocalTsa.FreePort() + "/ca.crl";
+            byte[] crl;
+            X509Certificate2 cert = TestCertificates.SignerWithCrl(url, out crl);
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add(url.Substring(0, url.LastIndexOf('/') + 1));
+            listener.Start();
+            try
+            {
+                listener.BeginGetContext(result =>
+                {
+                    try
+                    {
+                        var context = listener.EndGetContext(result);
+                        context.Response.OutputStream.Write(crl, 0, crl.Length);
+                        context.Response.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }, null);
+                string error = "";
+                byte[] cms = new CadesSignature { DigitalSignatureCertificate = cert }.ApplyDigitalSignature(Document, "", "", ref error, true);
+                Assert.Equal("", error);
+                var crls = new CmsSignedData(cms).GetCrls("Collection").GetMatches(null);
+                Assert.Equal(crl, crls.Cast<Org.BouncyCastle.X509.X509Crl>().Single().GetEncoded());
+            }
+            finally
+            {
+                listener.Close();
+            }
+
+            // Without a distribution point the signature is made without a CRL.
+            string noError = "";
+            byte[] plain = Signer().ApplyDigitalSignature(Document, "", "", ref noError, true);
+            Assert.Empty(new CmsSignedData(plain).GetCrls("Collection").GetMatches(null));
+        }
+
         internal static int FindSubsequence(byte[] haystack, byte[] needle)
         {
             for (int i = 0; i + needle.Length <= haystack.Length; i++)

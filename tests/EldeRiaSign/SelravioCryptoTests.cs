@@ -10,29 +10,60 @@ using Crypto = EldeRia.SelravioCrypto;
 namespace Tests
 {
     /// <summary>
-    /// SelravioCrypto finds its keys in the certificate store, so the test certificate with its
-    /// private key is put into CurrentUser\My for the test and taken out again.
+    /// SelravioCrypto finds its keys in the certificate store, so a test certificate with its
+    /// private key is put into CurrentUser\My for these tests and taken out again afterwards.
     /// </summary>
-    [Collection("EldeRiaSign")]
-    public class SelravioCryptoTests : IDisposable
+    public sealed class StoreCertificate : IDisposable
     {
-        private readonly X509Certificate2 cert;
+        public readonly X509Certificate2 Cert;
 
-        public SelravioCryptoTests()
+        public StoreCertificate()
         {
-            cert = new X509Certificate2(System.IO.File.ReadAllBytes(TestCertificates.SignerPfxPath), TestCertificates.Password, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.UserKeySet);
+            Cert = TestCertificates.Signer();
             var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);
-            store.Add(cert);
+            store.Add(Cert);
             store.Close();
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono's store keeps no key; it finds one in the key container named by the
+                // certificate hash (SHA-256 of the to-be-signed part, as the certificate is signed).
+                using (var key = new RSACryptoServiceProvider(MonoKeyContainer()))
+                {
+                    key.ImportParameters(((RSA)Cert.PrivateKey).ExportParameters(true));
+                    key.PersistKeyInCsp = true;
+                }
+            }
+        }
+
+        private CspParameters MonoKeyContainer()
+        {
+            byte[] tbs = Org.BouncyCastle.Security.DotNetUtilities.FromX509Certificate(Cert).GetTbsCertificate();
+            return new CspParameters { KeyContainerName = BitConverter.ToString(SHA256.Create().ComputeHash(tbs)).Replace("-", "") };
         }
 
         public void Dispose()
         {
             var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);
-            store.Remove(cert);
+            store.Remove(Cert);
             store.Close();
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                using (var key = new RSACryptoServiceProvider(MonoKeyContainer()))
+                    key.PersistKeyInCsp = false;
+            }
+        }
+    }
+
+    [Collection("EldeRiaSign")]
+    public class SelravioCryptoTests : IClassFixture<StoreCertificate>
+    {
+        private readonly X509Certificate2 cert;
+
+        public SelravioCryptoTests(StoreCertificate stored)
+        {
+            cert = stored.Cert;
         }
 
         [Fact]
@@ -75,6 +106,24 @@ namespace Tests
             Assert.Empty(crypto.get_SignHashBA("", "00112233445566778899AABBCCDDEEFF00112233", new byte[32]));
             Assert.Empty(crypto.get_CMS_Signature("0BADC0DE", "text", 2, true));
             Assert.Null(crypto.get_CertObj("0BADC0DE", ""));
+        }
+
+        [Fact]
+        public void MakeTsaStampsWithTsaCertificateOrServer()
+        {
+            byte[] hash = System.Security.Cryptography.SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("time stamp me"));
+            var crypto = new Crypto();
+            Assert.Empty(crypto.makeTSA(hash));
+
+            crypto.set_TSACert(TestCertificates.Tsa());
+            var token = new Org.BouncyCastle.Tsp.TimeStampToken(new Org.BouncyCastle.Cms.CmsSignedData(crypto.makeTSA(hash)));
+            Assert.Equal(hash, token.TimeStampInfo.GetMessageImprintDigest());
+
+            using (var tsa = new LocalTsa())
+            {
+                token = new Org.BouncyCastle.Tsp.TimeStampToken(new Org.BouncyCastle.Cms.CmsSignedData(crypto.makeTSA(hash, tsa.Url)));
+                Assert.Equal(hash, token.TimeStampInfo.GetMessageImprintDigest());
+            }
         }
     }
 }

@@ -26,6 +26,22 @@ namespace Tests
 
         public static string Folder { get; } = Path.Combine(Path.GetTempPath(), "EldeRiaSign-" + Guid.NewGuid().ToString("N"));
 
+        static TestCertificates()
+        {
+            EventHandler removeFolder = (sender, e) =>
+            {
+                try
+                {
+                    Directory.Delete(Folder, true);
+                }
+                catch (Exception)
+                {
+                }
+            };
+            AppDomain.CurrentDomain.DomainUnload += removeFolder;
+            AppDomain.CurrentDomain.ProcessExit += removeFolder;
+        }
+
         public static string SignerPfxPath
         {
             get { lock (Gate) return signerPfx ?? (signerPfx = MakePfx("signer", "CN=EldeRia Test Signer, O=Test", false)); }
@@ -44,6 +60,41 @@ namespace Tests
         public static X509Certificate2 Tsa()
         {
             return new X509Certificate2(File.ReadAllBytes(TsaPfxPath), Password, X509KeyStorageFlags.Exportable);
+        }
+
+        /// <summary>A signer whose CRL distribution point is crlUrl, and the (empty) CRL it issues itself.</summary>
+        public static X509Certificate2 SignerWithCrl(string crlUrl, out byte[] crl)
+        {
+            var random = new SecureRandom();
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new KeyGenerationParameters(random, 2048));
+            AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
+            var name = new X509Name("CN=EldeRia Test CRL Signer, O=Test");
+            var generator = new X509V3CertificateGenerator();
+            generator.SetSerialNumber(BigInteger.ProbablePrime(64, random));
+            generator.SetIssuerDN(name);
+            generator.SetSubjectDN(name);
+            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            generator.SetPublicKey(pair.Public);
+            var point = new DistributionPoint(new DistributionPointName(new GeneralNames(new GeneralName(GeneralName.UniformResourceIdentifier, crlUrl))), null, null);
+            generator.AddExtension(X509Extensions.CrlDistributionPoints, false, new CrlDistPoint(new[] { point }));
+            var factory = new Asn1SignatureFactory("SHA256WITHRSA", pair.Private, random);
+            Org.BouncyCastle.X509.X509Certificate cert = generator.Generate(factory);
+
+            var crlGenerator = new X509V2CrlGenerator();
+            crlGenerator.SetIssuerDN(name);
+            crlGenerator.SetThisUpdate(DateTime.UtcNow.AddMinutes(-5));
+            crlGenerator.SetNextUpdate(DateTime.UtcNow.AddDays(7));
+            crl = crlGenerator.Generate(factory).GetEncoded();
+
+            Pkcs12Store store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("crl", new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(cert) });
+            using (var ms = new MemoryStream())
+            {
+                store.Save(ms, Password.ToCharArray(), random);
+                return new X509Certificate2(ms.ToArray(), Password, X509KeyStorageFlags.Exportable);
+            }
         }
 
         private static string MakePfx(string name, string subject, bool timeStamping)

@@ -3,6 +3,7 @@ using System.Text;
 using EldeRia;
 using EldeRia.SelravioBurg;
 using EldeRia.SelravioBurg.CAdES;
+using EldeRia.EldeRia;
 using Org.BouncyCastle.Tsp;
 using Xunit;
 
@@ -84,6 +85,18 @@ namespace Tests
             error = "";
             Assert.Empty(new CadesSignature().TimeStampExistingPKCS7_CMS(cms, TestCertificates.TsaPfxPath, HashAlgorithm.SHA256, "", "wrong", ref error));
             Assert.NotEqual("", error);
+        }
+        [Fact]
+        public void ApplyTimeStamp2SignatureHEXStampsAHexSignature()
+        {
+            string error = "";
+            byte[] cms = new CadesSignature { DigitalSignatureCertificate = TestCertificates.Signer() }.ApplyDigitalSignature(Document, "", "", ref error);
+            string hex = BitConverter.ToString(cms).Replace("-", "");
+
+            byte[] stamped = new SelravioPDFNewLib("", "", "", false, false).ApplyTimeStamp2SignatureHEX(hex, TestCertificates.TsaPfxPath, TestCertificates.Password, 512);
+            var info = Assert.Single(new CadesVerify(stamped).Signatures);
+            Assert.True(info.SignatureIsValid);
+            Assert.True(info.SignatureIsTimestamped);
         }
     }
 }

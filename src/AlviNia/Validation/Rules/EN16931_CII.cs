@@ -5,7 +5,8 @@ namespace AlviNia.Validation.Rules
     /// already with their CII contexts, tests and texts: this set takes its namespaces, code lists,
     /// globals, patterns, rules and lets as they are, and of the checks those of EN 16931 (BR-*,
     /// BR-CO-*, BR-DEC-*, the VAT category rules, CII-SR/CII-DT) and the code-list checks (FX-CODE);
-    /// the Factur-X profile checks (element not used, occurrence, BR-FX*) stay out.
+    /// the Factur-X profile checks (element not used, occurrence, BR-FX*, the profile's own guideline
+    /// id) stay out.
     /// </summary>
     internal class EN16931_CII : CompiledRuleSet
     {
@@ -30,7 +31,7 @@ namespace AlviNia.Validation.Rules
                     for (int j = 0; j < r.LetNames.Count; j++)
                         s.AddLet(r.LetNames[j], r.LetFuncs[j]);
                     foreach (CompiledCheck c in r.Checks)
-                        if (IsEN16931(c.Id))
+                        if (IsEN16931(c.Id) && !r.ContextText.EndsWith("GuidelineSpecifiedDocumentContextParameter/ram:ID"))
                             s.Checks.Add(c);
                 }
             }

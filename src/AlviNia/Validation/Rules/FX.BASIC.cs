@@ -14,189 +14,57 @@ namespace AlviNia.Validation.Rules
 			// not(not(@listID)) just tests that the attribute exists. The rule at line 33 covers
 			// codes with no listID, so the two paths never overlap.
 			this.P66.AddRule(
-				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator=\"true\"]/ram:ReasonCode[ not(not (@listID)) and  not(@listID=\"5153\")]", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			).AddCheck(
+				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator=\"true\"]/ram:ReasonCode[ not(not (@listID)) and  not(@listID=\"5153\")]", fq.jpd.nov).AddCheck(
 				true, 
 				"FX-NOT-USED", 
 				"warning", 
 				"Element variant \'ram:ReasonCode[ not(not (@listID)) and not(@listID=\"5153\")]\' is marked as not used in " +
-				"the given context.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						// Returns true for every match, so each node the path selects is reported
-						// as a warning.
-						return ValBoolean.True;
-					})
-			);
+				"the given context.", fq.jpd.noy);
 			// Reason codes on charge lines (ChargeIndicator true) that have no listID must appear
 			// in the UNTDID 4451 code list.
 			CompiledRule reasonCodeRule = this.P66.AddRule(
-				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator=\"true\"]/ram:ReasonCode[not (@listID)]", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			);
+				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator=\"true\"]/ram:ReasonCode[not (@listID)]", fq.jpd.noz);
 			reasonCodeRule.AddLet(
-				"codeValue10", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			);
+				"codeValue10", fq.jpd.npc);
 			reasonCodeRule.AddCheck(
 				false, 
 				"FX-CODE", 
 				"fatal", 
-				"Value of \'ram:ReasonCode[not (@listID)]\' is not allowed.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						// A null string value falls back to the empty string, so an empty code is
-						// looked up like any other value.
-						return builtin.fn_contains(
-							ctx, this.codelist_UNTDID_4451, ctx_string(ctx) ?? ctx_emptyString(ctx)
-						);
-					})
-			);
+				"Value of \'ram:ReasonCode[not (@listID)]\' is not allowed.", fq.jpd.npd);
 			this.P66.AddRule(
-				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeSettlementLineMonetarySummation", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			).AddCheck(
+				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeSettlementLineMonetarySummation", fq.jpd.npg).AddCheck(
 				false, 
 				"FX-OCCURS", 
 				"fatal", 
-				"Element \'ram:LineTotalAmount\' must occur exactly 1 times.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						// Requires exactly one LineTotalAmount, so a missing element and a
-						// duplicate both fail.
-						return builtin.op_eq(
-							builtin.fn_count(
-								ctx, builtin.op_slash(ctx, ctx_node(ctx), "ram:LineTotalAmount")
-							),
-							1
-						);
-					})
-			);
+				"Element \'ram:LineTotalAmount\' must occur exactly 1 times.", fq.jpd.nph);
 			this.P66.AddRule(
-				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeSettlementLineMonetarySummation/ram:LineTotalAmount", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			).AddCheck(
+				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeSettlementLineMonetarySummation/ram:LineTotalAmount", fq.jpd.npi).AddCheck(
 				true, 
 				"FX-NOT-USED", 
 				"warning", 
-				"Attribute @currencyID\' marked as not used in the given context.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						// Any currencyID on a line total is reported, whatever its value.
-						return ValBoolean.True;
-					})
-			);
+				"Attribute @currencyID\' marked as not used in the given context.", fq.jpd.npj);
 			this.P66.AddRule(
-				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedTradeProduct", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			).AddCheck(
+				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedTradeProduct", fq.jpd.npk).AddCheck(
 				false, 
 				"FX-OCCURS", 
 				"fatal", 
-				"Element \'ram:Name\' must occur exactly 1 times.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						// Requires exactly one product Name, so both zero and two or more fail.
-						return builtin.op_eq(
-							builtin.fn_count(
-								ctx, builtin.op_slash(ctx, ctx_node(ctx), "ram:Name")
-							),
-							1
-						);
-					})
-			);
+				"Element \'ram:Name\' must occur exactly 1 times.", fq.jpd.npl);
 			CompiledRule globalIdRule = this.P66.AddRule(
-				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedTradeProduct/ram:GlobalID", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			);
+				"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedTradeProduct/ram:GlobalID", fq.jpd.npm);
 			globalIdRule.AddLet(
-				"codeValue5", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return help.xsequence(ctx_root(ctx));
-					})
-			);
+				"codeValue5", fq.jpd.npn);
 			// Presence of schemeID is a separate check from its value, so a missing attribute is
 			// reported here as well as by the code check.
 			globalIdRule.AddCheck(
 				false, 
 				"FX-ATTR-REQUIRED", 
 				"fatal", 
-				"Attribute \'@schemeID\' is required in this context.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						return builtin.op_eq(
-							builtin.fn_count(
-								ctx, builtin.op_slash(ctx, ctx_node(ctx), "@schemeID")
-							),
-							1
-						);
-					})
-			);
+				"Attribute \'@schemeID\' is required in this context.", fq.jpd.npo);
 			globalIdRule.AddCheck(
 				false, 
 				"FX-CODE", 
 				"fatal", 
-				"Value of \'@schemeID\' is not allowed.", 
-				new XFunc(
-					(ctx__) =>
-					{
-						Context ctx = new Context(ctx__);
-						// When schemeID is missing, the value looked up in the UNTDID 1153 list is
-						// the empty string.
-						return builtin.fn_contains(
-							ctx, this.codelist_UNTDID_1153, ctx_string(ctx) ?? ctx_emptyString(ctx)
-						);
-					})
-			);
+				"Value of \'@schemeID\' is not allowed.", fq.jpd.npp);
 		}
 	}
 }

@@ -13,7 +13,6 @@ namespace AlviNia.Validation.Rules {
     using System.Xml.Xsl;
     
     internal partial class FX_BASIC : CompiledRuleSet {
-        private CompiledPattern P66;
 
         /// <summary>
         /// Adds the second-to-last batch of rules to the shared pattern P66. It must run after P66

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.XPath;
-using org.w3.www._2000._10.XPathFunctions;
 
 namespace AlviNia.Validation.Rules
 {

@@ -2,7 +2,6 @@ namespace AlviNia.Validation.Rules {
     using System.Linq;
     using System.Xml.XPath;
     using System.Collections.Generic;
-    using Schematron;
     
     
     internal partial class FX_BASIC : CompiledRuleSet {

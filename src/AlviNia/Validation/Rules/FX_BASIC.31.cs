@@ -6,11 +6,9 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.ServiceProcess;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 
 namespace AlviNia.Validation.Rules {
-internal partial class FX_BASIC : global::AlviNia.Validation.Rules.CompiledRuleSet {
+internal partial class FX_BASIC : CompiledRuleSet {
   internal sealed partial class fq {
     
     /// <summary>

@@ -6,25 +6,25 @@ namespace AlviNia.Validation.Rules
     {
         internal sealed partial class fq
         {
-            internal List<object> ExportTaxConsistent(EvalContext context)
+            internal List<object> moh(EvalContext context)
             {
                 // Each XFunc predicate is built on first use and cached in its field, so repeated
                 // evaluations reuse the same delegate instead of allocating a new one.
-                bool noHeaderOrLineTax = CountEquals(context, HeaderTaxes(context, kny ?? (kny = new XFunc(jpd.IsExportHeaderTax))), decimal.Zero)
-                    && CountEquals(context, LineTaxes(context, knz ?? (knz = new XFunc(jpd.IsExportLineTax))), decimal.Zero);
+                bool noHeaderOrLineTax = CountEquals(context, HeaderTaxes(context, kny ?? (kny = new XFunc(jpd.moi))), decimal.Zero)
+                    && CountEquals(context, LineTaxes(context, knz ?? (knz = new XFunc(jpd.moj))), decimal.Zero);
                 // The lookup in the category breakdown runs only when no header or line tax uses
                 // "G"; a "G" on the header or a line skips it and goes to the check below.
                 bool noExportTax = RT.EBV(RT.B(noHeaderOrLineTax))
-                    && CountEquals(context, CategoryTaxes(context, koa ?? (koa = new XFunc(jpd.IsExportCategoryTax))), decimal.Zero);
+                    && CountEquals(context, CategoryTaxes(context, koa ?? (koa = new XFunc(jpd.mok))), decimal.Zero);
                 bool consistent;
                 // When "G" appears anywhere, the invoice needs exactly one header tax with "G"
                 // plus a "G" on at least one line or in the category breakdown; two header "G"
                 // entries fail even with matching lines.
                 if (!RT.EBV(RT.B(noExportTax)))
                 {
-                    bool singleHeaderTax = CountEquals(context, HeaderTaxes(context, kob ?? (kob = new XFunc(jpd.IsSingleExportHeaderTax))), decimal.One)
-                        && RT.EBV(RT.B(Test(context, "exists", LineTaxes(context, koc ?? (koc = new XFunc(jpd.IsExportLineTaxPresent))))
-                            || Test(context, "exists", CategoryTaxes(context, kod ?? (kod = new XFunc(jpd.IsExportCategoryTaxPresent))))));
+                    bool singleHeaderTax = CountEquals(context, HeaderTaxes(context, kob ?? (kob = new XFunc(jpd.mol))), decimal.One)
+                        && RT.EBV(RT.B(Test(context, "exists", LineTaxes(context, koc ?? (koc = new XFunc(jpd.mom))))
+                            || Test(context, "exists", CategoryTaxes(context, kod ?? (kod = new XFunc(jpd.mon))))));
                     consistent = RT.EBV(RT.B(singleHeaderTax));
                 }
                 else
@@ -36,48 +36,48 @@ namespace AlviNia.Validation.Rules
                 return RT.B(consistent);
             }
 
-            internal List<object> IsExportHeaderTax(EvalContext context)
+            internal List<object> moi(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
             }
 
-            internal List<object> IsExportLineTax(EvalContext context)
+            internal List<object> moj(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
             }
 
-            internal List<object> IsExportCategoryTax(EvalContext context)
+            internal List<object> mok(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
             }
 
-            internal List<object> IsSingleExportHeaderTax(EvalContext context)
+            internal List<object> mol(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
             }
 
-            internal List<object> IsExportLineTaxPresent(EvalContext context)
+            internal List<object> mom(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
             }
 
-            internal List<object> IsExportCategoryTaxPresent(EvalContext context)
+            internal List<object> mon(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("G"));
             }
 
-            internal List<object> NotSubjectTaxConsistent(EvalContext context)
+            internal List<object> moo(EvalContext context)
             {
                 bool consistent;
                 // The check passes at once when no header tax uses "O"; a line or category tax
                 // with "O" and no header entry is not caught here.
-                if (!Test(context, "not", HeaderTaxes(context, kof ?? (kof = new XFunc(jpd.IsNotSubjectHeaderTax)))))
+                if (!Test(context, "not", HeaderTaxes(context, kof ?? (kof = new XFunc(jpd.mop)))))
                 {
                     // With "O" on the header there must be exactly one such header tax and at
                     // least one matching line or category tax.
-                    bool singleHeaderTax = CountEquals(context, HeaderTaxes(context, kog ?? (kog = new XFunc(jpd.IsSingleNotSubjectHeaderTax))), decimal.One)
-                        && RT.EBV(RT.B(Test(context, "exists", LineTaxes(context, koh ?? (koh = new XFunc(jpd.IsNotSubjectLineTaxPresent))))
-                            || Test(context, "exists", CategoryTaxes(context, koi ?? (koi = new XFunc(jpd.IsNotSubjectCategoryTaxPresent))))));
+                    bool singleHeaderTax = CountEquals(context, HeaderTaxes(context, kog ?? (kog = new XFunc(jpd.moq))), decimal.One)
+                        && RT.EBV(RT.B(Test(context, "exists", LineTaxes(context, koh ?? (koh = new XFunc(jpd.mor))))
+                            || Test(context, "exists", CategoryTaxes(context, koi ?? (koi = new XFunc(jpd.mos))))));
                     consistent = RT.EBV(RT.B(singleHeaderTax));
                 }
                 else
@@ -87,116 +87,116 @@ namespace AlviNia.Validation.Rules
                 return RT.B(consistent);
             }
 
-            internal List<object> IsNotSubjectHeaderTax(EvalContext context)
+            internal List<object> mop(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("O"));
             }
 
-            internal List<object> IsSingleNotSubjectHeaderTax(EvalContext context)
+            internal List<object> moq(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("O"));
             }
 
-            internal List<object> IsNotSubjectLineTaxPresent(EvalContext context)
+            internal List<object> mor(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("O"));
             }
 
-            internal List<object> IsNotSubjectCategoryTaxPresent(EvalContext context)
+            internal List<object> mos(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("O"));
             }
 
-            internal List<object> IgicTaxConsistent(EvalContext context)
+            internal List<object> mot(EvalContext context)
             {
                 // Line taxes and header taxes with "L" must together number at least two, or lines
                 // must not use "L" at all. One header "L" plus one line "L" gives 1 + 1 = 2 and
                 // passes; a lone header "L" with one line "L" missing from the header gives 0 + 1
                 // = 1 and fails.
                 bool lineTaxesCovered = SumAtLeastTwo(
-                        CallFunction(context, "count", LineTaxes(context, kok ?? (kok = new XFunc(jpd.IsIgicLineTaxCounted)))),
-                        CallFunction(context, "count", HeaderTaxes(context, kol ?? (kol = new XFunc(jpd.IsIgicHeaderTaxCounted)))))
-                    || Test(context, "not", LineTaxes(context, kom ?? (kom = new XFunc(jpd.IsIgicLineTaxAbsent))));
+                        CallFunction(context, "count", LineTaxes(context, kok ?? (kok = new XFunc(jpd.mou)))),
+                        CallFunction(context, "count", HeaderTaxes(context, kol ?? (kol = new XFunc(jpd.mov)))))
+                    || Test(context, "not", LineTaxes(context, kom ?? (kom = new XFunc(jpd.mow))));
                 // The same pairing applies to the category breakdown: category and header taxes
                 // with "L" must sum to two or more, unless the breakdown has no "L" at all. Both
                 // halves must hold.
                 bool consistent = RT.EBV(RT.B(lineTaxesCovered))
                     && RT.EBV(RT.B(SumAtLeastTwo(
-                            CallFunction(context, "count", CategoryTaxes(context, kon ?? (kon = new XFunc(jpd.IsIgicCategoryTaxCounted)))),
-                            CallFunction(context, "count", HeaderTaxes(context, koo ?? (koo = new XFunc(jpd.IsIgicHeaderTaxCountedWithCategory)))))
-                        || Test(context, "not", CategoryTaxes(context, kop ?? (kop = new XFunc(jpd.IsIgicCategoryTaxAbsent))))));
+                            CallFunction(context, "count", CategoryTaxes(context, kon ?? (kon = new XFunc(jpd.mox)))),
+                            CallFunction(context, "count", HeaderTaxes(context, koo ?? (koo = new XFunc(jpd.moy)))))
+                        || Test(context, "not", CategoryTaxes(context, kop ?? (kop = new XFunc(jpd.moz))))));
                 return RT.B(consistent);
             }
 
-            internal List<object> IsIgicLineTaxCounted(EvalContext context)
+            internal List<object> mou(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("L"));
             }
 
-            internal List<object> IsIgicHeaderTaxCounted(EvalContext context)
+            internal List<object> mov(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("L"));
             }
 
-            internal List<object> IsIgicLineTaxAbsent(EvalContext context)
+            internal List<object> mow(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("L"));
             }
 
-            internal List<object> IsIgicCategoryTaxCounted(EvalContext context)
+            internal List<object> mox(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("L"));
             }
 
-            internal List<object> IsIgicHeaderTaxCountedWithCategory(EvalContext context)
+            internal List<object> moy(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("L"));
             }
 
-            internal List<object> IsIgicCategoryTaxAbsent(EvalContext context)
+            internal List<object> moz(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("L"));
             }
 
-            internal List<object> IpsiTaxConsistent(EvalContext context)
+            internal List<object> mpa(EvalContext context)
             {
                 // Same structure as the "L" rule above, applied to code "M": line and header
                 // counts must reach two together, or no line uses "M".
                 bool lineTaxesCovered = SumAtLeastTwo(
-                        CallFunction(context, "count", LineTaxes(context, kor ?? (kor = new XFunc(jpd.IsIpsiLineTaxCounted)))),
-                        CallFunction(context, "count", HeaderTaxes(context, kos ?? (kos = new XFunc(jpd.IsIpsiHeaderTaxCounted)))))
-                    || Test(context, "not", LineTaxes(context, kot ?? (kot = new XFunc(jpd.IsIpsiLineTaxAbsent))));
+                        CallFunction(context, "count", LineTaxes(context, kor ?? (kor = new XFunc(jpd.mpb)))),
+                        CallFunction(context, "count", HeaderTaxes(context, kos ?? (kos = new XFunc(jpd.mpc)))))
+                    || Test(context, "not", LineTaxes(context, kot ?? (kot = new XFunc(jpd.mpd))));
                 // The category half sums category and header "M" counts; when the category
                 // breakdown has no matching entry the second operand of the "or" decides.
                 bool consistent = RT.EBV(RT.B(lineTaxesCovered))
                     && RT.EBV(RT.B(SumAtLeastTwo(
-                            CallFunction(context, "count", CategoryTaxes(context, kou ?? (kou = new XFunc(jpd.IsIpsiCategoryTaxCounted)))),
-                            CallFunction(context, "count", HeaderTaxes(context, kov ?? (kov = new XFunc(jpd.IsIpsiHeaderTaxCountedWithCategory)))))
+                            CallFunction(context, "count", CategoryTaxes(context, kou ?? (kou = new XFunc(jpd.mpe)))),
+                            CallFunction(context, "count", HeaderTaxes(context, kov ?? (kov = new XFunc(jpd.mpf)))))
                         || Test(context, "not", CategoryTaxes(context, kow ?? (kow = new XFunc(jpd.mpg))))));
                 return RT.B(consistent);
             }
 
-            internal List<object> IsIpsiLineTaxCounted(EvalContext context)
+            internal List<object> mpb(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"));
             }
 
-            internal List<object> IsIpsiHeaderTaxCounted(EvalContext context)
+            internal List<object> mpc(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"));
             }
 
-            internal List<object> IsIpsiLineTaxAbsent(EvalContext context)
+            internal List<object> mpd(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"));
             }
 
-            internal List<object> IsIpsiCategoryTaxCounted(EvalContext context)
+            internal List<object> mpe(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"));
             }
 
-            internal List<object> IsIpsiHeaderTaxCountedWithCategory(EvalContext context)
+            internal List<object> mpf(EvalContext context)
             {
                 return RT.Cmp("=", false, RT.Axis(RT.Dot(context), context, "child", "name", "CategoryCode", "ram", null), RT.S("M"));
             }

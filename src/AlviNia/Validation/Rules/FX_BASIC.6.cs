@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using Saxon.Api;
 
 namespace AlviNia.Validation.Rules
 {
@@ -20,32 +19,32 @@ namespace AlviNia.Validation.Rules
 		/// </summary>
 		void Pattern61_Part1 ()
 		{
-/*1854*/			CompiledRule R8769 = this.P61.AddRule("/rsm:CrossIndustryInvoice", (XFunc) ((object d, ExtendedXmlNode e) => this.mmg(e)));
-/*1856*/			R8769.AddCheck(false, "BR-16", "fatal", "[BR-16]-An Invoice shall have at least one Invoice line (BG-25).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmh(e)));
-/*1857*/			R8769.AddCheck(false, "BR-01", "fatal", "[BR-01]-An Invoice shall have a Specification identifier (BT-24).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmi(e)));
-/*1858*/			R8769.AddCheck(false, "BR-02", "fatal", "[BR-02]-An Invoice shall have an Invoice number (BT-1).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmj(e)));
-/*1859*/			R8769.AddCheck(false, "BR-03", "fatal", "[BR-03]-An Invoice shall have an Invoice issue date (BT-2).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmk(e)));
-/*1860*/			R8769.AddCheck(false, "BR-04", "fatal", "[BR-04]-An Invoice shall have an Invoice type code (BT-3).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmm(e)));
-/*1861*/			R8769.AddCheck(false, "BR-05", "fatal", "[BR-05]-An Invoice shall have an Invoice currency code (BT-5).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmn(e)));
-/*1862*/			R8769.AddCheck(false, "BR-06", "fatal", "[BR-06]-An Invoice shall contain the Seller name (BT-27).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmo(e)));
-/*1863*/			R8769.AddCheck(false, "BR-07", "fatal", "[BR-07]-An Invoice shall contain the Buyer name (BT-44).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmp(e)));
-/*1864*/			R8769.AddCheck(false, "BR-08", "fatal", "[BR-08]-An Invoice shall contain the Seller postal address (BG-5).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmq(e)));
-/*1865*/			R8769.AddCheck(false, "BR-09", "fatal", "[BR-09]-The Seller postal address (BG-5) shall contain a Seller country code (BT-40).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmr(e)));
-/*1866*/			R8769.AddCheck(false, "BR-10", "fatal", "[BR-10]-An Invoice shall contain the Buyer postal address (BG-8).", (XFunc) ((object d, ExtendedXmlNode e) => this.mms(e)));
-/*1867*/			R8769.AddCheck(false, "BR-11", "fatal", "[BR-11]-The Buyer postal address shall contain a Buyer country code (BT-55).", (XFunc) ((object d, ExtendedXmlNode e) => this.mmt(e)));
-/*1868*/			R8769.AddCheck(false, "BR-62", "fatal", "[BR-62]-The Seller electronic address (BT-34) shall have a Scheme identifier.", (XFunc) ((object d, ExtendedXmlNode e) => this.mmu(e)));
-/*1869*/			R8769.AddCheck(false, "BR-63", "fatal", "[BR-63]-The Buyer electronic address (BT-49) shall have a Scheme identifier.", (XFunc) ((object d, ExtendedXmlNode e) => this.mmw(e)));
-/*1870*/			R8769.AddCheck(false, "BR-S-01", "fatal", "[BR-S-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Standard rated\" shall contain in the VAT breakdown (BG-23) at least one VAT category code (BT-118) equal with \"Standard rated\".", (XFunc) ((object d, ExtendedXmlNode e) => this.mmy(e)));
-/*1871*/			R8769.AddCheck(false, "BR-Z-01", "fatal", "[BR-Z-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Zero rated\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"Zero rated\".", (XFunc) ((object d, ExtendedXmlNode e) => this.mnf(e)));
-/*1872*/			R8769.AddCheck(false, "BR-E-01", "fatal", "[BR-E-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is “Exempt from VAT” shall contain exactly one VAT breakdown (BG-23) with the VAT category code (BT-118) equal to \"Exempt from VAT\".", (XFunc) ((object d, ExtendedXmlNode e) => this.mnm(e)));
-/*1873*/			R8769.AddCheck(false, "BR-AE-01", "fatal", "[BR-AE-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Reverse charge\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"VAT reverse charge\".", (XFunc) ((object d, ExtendedXmlNode e) => this.mnt(e)));
-/*1874*/			R8769.AddCheck(false, "BR-IC-01", "fatal", "[BR-IC-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Intra-community supply\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"Intra-community supply\".", (XFunc) ((object d, ExtendedXmlNode e) => this.moa(e)));
-/*1875*/			R8769.AddCheck(false, "BR-G-01", "fatal", "[BR-G-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Export outside the EU\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"Export outside the EU\".", (XFunc) ((object d, ExtendedXmlNode e) => this.moh(e)));
-/*1876*/			R8769.AddCheck(false, "BR-O-01", "fatal", "[BR-O-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Not subject to VAT\" shall contain exactly one VAT breakdown group (BG-23) with the VAT category code (BT-118) equal to \"Not subject to VAT\".", (XFunc) ((object d, ExtendedXmlNode e) => this.moo(e)));
-/*1877*/			R8769.AddCheck(false, "BR-AF-01", "fatal", "[BR-AF-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"IGIC\" shall contain in the VAT breakdown (BG-23) at least one VAT category code (BT-118) equal with \"IGIC\".", (XFunc) ((object d, ExtendedXmlNode e) => this.mot(e)));
-/*1878*/			R8769.AddCheck(false, "BR-AG-01", "fatal", "[BR-AG-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"IPSI\" shall contain in the VAT breakdown (BG-23) at least one VAT category code (BT-118) equal with \"IPSI\".", (XFunc) ((object d, ExtendedXmlNode e) => this.mpa(e)));
-/*1879*/			R8769.AddCheck(false, "BR-B-01", "fatal", "[BR-B-01]-An Invoice where the VAT category code (BT-151, BT-95 or BT-102) is “Split payment” shall be a domestic Italian invoice.", (XFunc) ((object d, ExtendedXmlNode e) => this.mph(e)));
-/*1880*/			R8769.AddCheck(false, "BR-B-02", "fatal", "[BR-B-02]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is “Split payment\" shall not contain an invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is “Standard rated”.", (XFunc) ((object d, ExtendedXmlNode e) => this.mpi(e)));
+/*1854*/			CompiledRule R8769 = this.P61.AddRule("/rsm:CrossIndustryInvoice", fq.jpd.mmg);
+/*1856*/			R8769.AddCheck(false, "BR-16", "fatal", "[BR-16]-An Invoice shall have at least one Invoice line (BG-25).", fq.jpd.mmh);
+/*1857*/			R8769.AddCheck(false, "BR-01", "fatal", "[BR-01]-An Invoice shall have a Specification identifier (BT-24).", fq.jpd.mmi);
+/*1858*/			R8769.AddCheck(false, "BR-02", "fatal", "[BR-02]-An Invoice shall have an Invoice number (BT-1).", fq.jpd.mmj);
+/*1859*/			R8769.AddCheck(false, "BR-03", "fatal", "[BR-03]-An Invoice shall have an Invoice issue date (BT-2).", fq.jpd.mmk);
+/*1860*/			R8769.AddCheck(false, "BR-04", "fatal", "[BR-04]-An Invoice shall have an Invoice type code (BT-3).", fq.jpd.mmm);
+/*1861*/			R8769.AddCheck(false, "BR-05", "fatal", "[BR-05]-An Invoice shall have an Invoice currency code (BT-5).", fq.jpd.mmn);
+/*1862*/			R8769.AddCheck(false, "BR-06", "fatal", "[BR-06]-An Invoice shall contain the Seller name (BT-27).", fq.jpd.mmo);
+/*1863*/			R8769.AddCheck(false, "BR-07", "fatal", "[BR-07]-An Invoice shall contain the Buyer name (BT-44).", fq.jpd.mmp);
+/*1864*/			R8769.AddCheck(false, "BR-08", "fatal", "[BR-08]-An Invoice shall contain the Seller postal address (BG-5).", fq.jpd.mmq);
+/*1865*/			R8769.AddCheck(false, "BR-09", "fatal", "[BR-09]-The Seller postal address (BG-5) shall contain a Seller country code (BT-40).", fq.jpd.mmr);
+/*1866*/			R8769.AddCheck(false, "BR-10", "fatal", "[BR-10]-An Invoice shall contain the Buyer postal address (BG-8).", fq.jpd.mms);
+/*1867*/			R8769.AddCheck(false, "BR-11", "fatal", "[BR-11]-The Buyer postal address shall contain a Buyer country code (BT-55).", fq.jpd.mmt);
+/*1868*/			R8769.AddCheck(false, "BR-62", "fatal", "[BR-62]-The Seller electronic address (BT-34) shall have a Scheme identifier.", fq.jpd.mmu);
+/*1869*/			R8769.AddCheck(false, "BR-63", "fatal", "[BR-63]-The Buyer electronic address (BT-49) shall have a Scheme identifier.", fq.jpd.mmw);
+/*1870*/			R8769.AddCheck(false, "BR-S-01", "fatal", "[BR-S-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Standard rated\" shall contain in the VAT breakdown (BG-23) at least one VAT category code (BT-118) equal with \"Standard rated\".", fq.jpd.mmy);
+/*1871*/			R8769.AddCheck(false, "BR-Z-01", "fatal", "[BR-Z-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Zero rated\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"Zero rated\".", fq.jpd.mnf);
+/*1872*/			R8769.AddCheck(false, "BR-E-01", "fatal", "[BR-E-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is “Exempt from VAT” shall contain exactly one VAT breakdown (BG-23) with the VAT category code (BT-118) equal to \"Exempt from VAT\".", fq.jpd.mnm);
+/*1873*/			R8769.AddCheck(false, "BR-AE-01", "fatal", "[BR-AE-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Reverse charge\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"VAT reverse charge\".", fq.jpd.mnt);
+/*1874*/			R8769.AddCheck(false, "BR-IC-01", "fatal", "[BR-IC-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Intra-community supply\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"Intra-community supply\".", fq.jpd.moa);
+/*1875*/			R8769.AddCheck(false, "BR-G-01", "fatal", "[BR-G-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Export outside the EU\" shall contain in the VAT breakdown (BG-23) exactly one VAT category code (BT-118) equal with \"Export outside the EU\".", fq.jpd.moh);
+/*1876*/			R8769.AddCheck(false, "BR-O-01", "fatal", "[BR-O-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"Not subject to VAT\" shall contain exactly one VAT breakdown group (BG-23) with the VAT category code (BT-118) equal to \"Not subject to VAT\".", fq.jpd.moo);
+/*1877*/			R8769.AddCheck(false, "BR-AF-01", "fatal", "[BR-AF-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"IGIC\" shall contain in the VAT breakdown (BG-23) at least one VAT category code (BT-118) equal with \"IGIC\".", fq.jpd.mot);
+/*1878*/			R8769.AddCheck(false, "BR-AG-01", "fatal", "[BR-AG-01]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is \"IPSI\" shall contain in the VAT breakdown (BG-23) at least one VAT category code (BT-118) equal with \"IPSI\".", fq.jpd.mpa);
+/*1879*/			R8769.AddCheck(false, "BR-B-01", "fatal", "[BR-B-01]-An Invoice where the VAT category code (BT-151, BT-95 or BT-102) is “Split payment” shall be a domestic Italian invoice.", fq.jpd.mph);
+/*1880*/			R8769.AddCheck(false, "BR-B-02", "fatal", "[BR-B-02]-An Invoice that contains an Invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is “Split payment\" shall not contain an invoice line (BG-25), a Document level allowance (BG-20) or a Document level charge (BG-21) where the VAT category code (BT-151, BT-95 or BT-102) is “Standard rated”.", fq.jpd.mpi);
 		}
 		/// <summary>
 		/// Each DefinePatternNN creates a pattern with the next "M" name and then fills it. The
@@ -65,11 +64,11 @@ namespace AlviNia.Validation.Rules
 		/// </summary>
 		void Pattern62_Part1 ()
 		{
-/*1883*/			CompiledRule R8772 = this.P62.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement", (XFunc) ((object d, ExtendedXmlNode e) => this.mpj(e)));
-/*1885*/			R8772.AddCheck(false, "CII-SR-465", "fatal", "[CII-SR-465]-Only one BT-41 element is allowed on an invoice.", (XFunc) ((object d, ExtendedXmlNode e) => this.mpk(e)));
-/*1886*/			R8772.AddCheck(false, "CII-SR-466", "fatal", "[CII-SR-466]-Only one BT-56 element is allowed on an invoice.", (XFunc) ((object d, ExtendedXmlNode e) => this.mpl(e)));
-/*1887*/			R8772.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:SellerTradeParty' must occur exactly 1 times.", (XFunc) ((object d, ExtendedXmlNode e) => this.mpm(e)));
-/*1888*/			R8772.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:BuyerTradeParty' must occur exactly 1 times.", (XFunc) ((object d, ExtendedXmlNode e) => this.mpn(e)));
+/*1883*/			CompiledRule R8772 = this.P62.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement", fq.jpd.mpj);
+/*1885*/			R8772.AddCheck(false, "CII-SR-465", "fatal", "[CII-SR-465]-Only one BT-41 element is allowed on an invoice.", fq.jpd.mpk);
+/*1886*/			R8772.AddCheck(false, "CII-SR-466", "fatal", "[CII-SR-466]-Only one BT-56 element is allowed on an invoice.", fq.jpd.mpl);
+/*1887*/			R8772.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:SellerTradeParty' must occur exactly 1 times.", fq.jpd.mpm);
+/*1888*/			R8772.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:BuyerTradeParty' must occur exactly 1 times.", fq.jpd.mpn);
 		}
 		void DefinePattern63 ()
 		{
@@ -82,7 +81,7 @@ namespace AlviNia.Validation.Rules
 		/// </summary>
 		void Pattern63_Part1 ()
 		{
-/*1892*/			this.P63.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeDelivery", (XFunc) ((object d, ExtendedXmlNode e) => this.mpo(e))).AddCheck(false, "BR-57", "fatal", "[BR-57]-Each Deliver to address (BG-15) shall contain a Deliver to country code (BT-80).", (XFunc) ((object d, ExtendedXmlNode e) => this.mpp(e)));
+/*1892*/			this.P63.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeDelivery", fq.jpd.mpo).AddCheck(false, "BR-57", "fatal", "[BR-57]-Each Deliver to address (BG-15) shall contain a Deliver to country code (BT-80).", fq.jpd.mpp);
 		}
 		void DefinePattern64 ()
 		{
@@ -97,9 +96,9 @@ namespace AlviNia.Validation.Rules
 		/// </summary>
 		void Pattern64_Part1 ()
 		{
-/*1896*/			CompiledRule R8773 = this.P64.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoiceReferencedDocument", (XFunc) ((object d, ExtendedXmlNode e) => this.mpq(e)));
-/*1898*/			R8773.AddCheck(false, "BR-55", "fatal", "[BR-55]-Each Preceding Invoice reference (BG-3) shall contain a Preceding Invoice reference (BT-25).", (XFunc) ((object d, ExtendedXmlNode e) => this.mpr(e)));
-/*1899*/			R8773.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:IssuerAssignedID' must occur exactly 1 times.", (XFunc) ((object d, ExtendedXmlNode e) => this.mps(e)));
+/*1896*/			CompiledRule R8773 = this.P64.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoiceReferencedDocument", fq.jpd.mpq);
+/*1898*/			R8773.AddCheck(false, "BR-55", "fatal", "[BR-55]-Each Preceding Invoice reference (BG-3) shall contain a Preceding Invoice reference (BT-25).", fq.jpd.mpr);
+/*1899*/			R8773.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:IssuerAssignedID' must occur exactly 1 times.", fq.jpd.mps);
 		}
 		void DefinePattern65 ()
 		{
@@ -118,7 +117,7 @@ namespace AlviNia.Validation.Rules
 		/// </summary>
 		void Pattern65_Part1 ()
 		{
-/*1903*/			this.P65.AddRule("/rsm:CrossIndustryInvoice[\r\n  rsm:ExchangedDocument/ram:TypeCode != '386'\r\n]/rsm:SupplyChainTradeTransaction[\r\n  (\r\n    ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n  or\r\n  (\r\n    ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoiceeTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n  or\r\n  (\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n  or\r\n  (\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoiceeTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n]", (XFunc) ((object d, ExtendedXmlNode e) => this.mpt(e))).AddCheck(false, "BR-FX-EN-04", "fatal", "[BR-FX-EN-04]-An invoice that is not a down payment invoice (code 386) must contain either BT-72 \"Actual delivery date\", BG-14 \"Invoicing period\" or BG-26 \"Invoice line period\" in each invoice item to indicate the delivery/service date. If BT-72 is not used, at least the country of delivery (BT-80) must be specified for technical reasons.", (XFunc) ((object d, ExtendedXmlNode e) => this.mqe(e)));
+/*1903*/			this.P65.AddRule("/rsm:CrossIndustryInvoice[\r\n  rsm:ExchangedDocument/ram:TypeCode != '386'\r\n]/rsm:SupplyChainTradeTransaction[\r\n  (\r\n    ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n  or\r\n  (\r\n    ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoiceeTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n  or\r\n  (\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n  or\r\n  (\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n    and\r\n    ram:ApplicableHeaderTradeSettlement/ram:InvoiceeTradeParty/ram:PostalTradeAddress/ram:CountryID[upper-case(normalize-space(.))='DE']\r\n  )\r\n]", fq.jpd.mpt).AddCheck(false, "BR-FX-EN-04", "fatal", "[BR-FX-EN-04]-An invoice that is not a down payment invoice (code 386) must contain either BT-72 \"Actual delivery date\", BG-14 \"Invoicing period\" or BG-26 \"Invoice line period\" in each invoice item to indicate the delivery/service date. If BT-72 is not used, at least the country of delivery (BT-80) must be specified for technical reasons.", fq.jpd.mqe);
 		}
 		/// <summary>
 		/// The parts are called in numeric order, so any rule ordering within pattern M70 follows

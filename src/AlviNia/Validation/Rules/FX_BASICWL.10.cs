@@ -37,7 +37,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnm));
+                xfunc = new XFunc(FX_BASICWL.fp.hcn.jnm);
                 FX_BASICWL.fp.ihd = xfunc;
             }
             // The rule's context is the element path given here. The XFunc passed with it picks
@@ -57,7 +57,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc2 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnn));
+                xfunc2 = new XFunc(FX_BASICWL.fp.hcn.jnn);
                 FX_BASICWL.fp.ihe = xfunc2;
             }
             compiledRule.AddCheck(flag, str, str2, str3, xfunc2);
@@ -69,7 +69,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc3 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jno));
+                xfunc3 = new XFunc(FX_BASICWL.fp.hcn.jno);
                 FX_BASICWL.fp.ihf = xfunc3;
             }
             CompiledRule compiledRule2 = pattern2.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeSettlementHeaderMonetarySummation/ram:TaxBasisTotalAmount", xfunc3);
@@ -84,7 +84,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc4 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnp));
+                xfunc4 = new XFunc(FX_BASICWL.fp.hcn.jnp);
                 FX_BASICWL.fp.ihg = xfunc4;
             }
             compiledRule2.AddCheck(flag2, str4, str5, str6, xfunc4);
@@ -96,7 +96,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc5 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnq));
+                xfunc5 = new XFunc(FX_BASICWL.fp.hcn.jnq);
                 FX_BASICWL.fp.ihi = xfunc5;
             }
             // This variant matches a TaxTotalAmount whose currency equals neither the invoice
@@ -115,7 +115,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc6 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jns));
+                xfunc6 = new XFunc(FX_BASICWL.fp.hcn.jns);
                 FX_BASICWL.fp.ihj = xfunc6;
             }
             compiledRule3.AddCheck(flag3, str7, str8, str9, xfunc6);
@@ -127,7 +127,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc7 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnt));
+                xfunc7 = new XFunc(FX_BASICWL.fp.hcn.jnt);
                 FX_BASICWL.fp.ihl = xfunc7;
             }
             // A TaxTotalAmount in the invoice currency. If InvoiceCurrencyCode and TaxCurrencyCode
@@ -143,7 +143,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc8 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnv));
+                xfunc8 = new XFunc(FX_BASICWL.fp.hcn.jnv);
                 FX_BASICWL.fp.ihm = xfunc8;
             }
             // The value bound to codeValue19 must be registered before the check on the next
@@ -163,7 +163,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc9 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnw));
+                xfunc9 = new XFunc(FX_BASICWL.fp.hcn.jnw);
                 FX_BASICWL.fp.ihp = xfunc9;
             }
             compiledRule4.AddCheck(flag4, str10, str11, str12, xfunc9);
@@ -175,7 +175,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc10 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jnz));
+                xfunc10 = new XFunc(FX_BASICWL.fp.hcn.jnz);
                 FX_BASICWL.fp.ihr = xfunc10;
             }
             // Same code check as above, for a TaxTotalAmount in the tax currency, with codeValue20
@@ -190,7 +190,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc11 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joc));
+                xfunc11 = new XFunc(FX_BASICWL.fp.hcn.joc);
                 FX_BASICWL.fp.ihs = xfunc11;
             }
             compiledRule7.AddLet(name2, xfunc11);
@@ -205,7 +205,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc12 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jod));
+                xfunc12 = new XFunc(FX_BASICWL.fp.hcn.jod);
                 FX_BASICWL.fp.ihv = xfunc12;
             }
             compiledRule6.AddCheck(flag5, str13, str14, str15, xfunc12);
@@ -217,7 +217,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc13 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jog));
+                xfunc13 = new XFunc(FX_BASICWL.fp.hcn.jog);
                 FX_BASICWL.fp.ihw = xfunc13;
             }
             CompiledRule compiledRule8 = pattern6.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeSettlementHeaderMonetarySummation/ram:TotalPrepaidAmount", xfunc13);
@@ -232,7 +232,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc14 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joh));
+                xfunc14 = new XFunc(FX_BASICWL.fp.hcn.joh);
                 FX_BASICWL.fp.ihx = xfunc14;
             }
             compiledRule8.AddCheck(flag6, str16, str17, str18, xfunc14);
@@ -244,7 +244,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc15 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joi));
+                xfunc15 = new XFunc(FX_BASICWL.fp.hcn.joi);
                 FX_BASICWL.fp.ihy = xfunc15;
             }
             // The payment-means element carries two occurrence checks. TypeCode must appear
@@ -265,7 +265,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc16 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joj));
+                xfunc16 = new XFunc(FX_BASICWL.fp.hcn.joj);
                 FX_BASICWL.fp.ihz = xfunc16;
             }
             compiledRule10.AddCheck(flag7, str19, str20, str21, xfunc16);
@@ -280,7 +280,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc17 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jok));
+                xfunc17 = new XFunc(FX_BASICWL.fp.hcn.jok);
                 FX_BASICWL.fp.iia = xfunc17;
             }
             compiledRule9.AddCheck(flag8, str22, str23, str24, xfunc17);
@@ -292,7 +292,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc18 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jol));
+                xfunc18 = new XFunc(FX_BASICWL.fp.hcn.jol);
                 FX_BASICWL.fp.iib = xfunc18;
             }
             // Only the schemeID attribute is warned about for the payee IBANID and ProprietaryID.
@@ -309,7 +309,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc19 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jom));
+                xfunc19 = new XFunc(FX_BASICWL.fp.hcn.jom);
                 FX_BASICWL.fp.iic = xfunc19;
             }
             compiledRule11.AddCheck(flag9, str25, str26, str27, xfunc19);
@@ -321,7 +321,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc20 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jon));
+                xfunc20 = new XFunc(FX_BASICWL.fp.hcn.jon);
                 FX_BASICWL.fp.iid = xfunc20;
             }
             CompiledRule compiledRule12 = pattern9.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeSettlementPaymentMeans/ram:PayeePartyCreditorFinancialAccount/ram:ProprietaryID", xfunc20);
@@ -336,7 +336,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc21 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joo));
+                xfunc21 = new XFunc(FX_BASICWL.fp.hcn.joo);
                 FX_BASICWL.fp.iie = xfunc21;
             }
             compiledRule12.AddCheck(flag10, str28, str29, str30, xfunc21);
@@ -348,7 +348,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc22 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jop));
+                xfunc22 = new XFunc(FX_BASICWL.fp.hcn.jop);
                 FX_BASICWL.fp.iif = xfunc22;
             }
             // A debtor account present on the payment means must hold exactly one IBANID. A
@@ -365,7 +365,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc23 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joq));
+                xfunc23 = new XFunc(FX_BASICWL.fp.hcn.joq);
                 FX_BASICWL.fp.iig = xfunc23;
             }
             compiledRule13.AddCheck(flag11, str31, str32, str33, xfunc23);
@@ -387,7 +387,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jor));
+                xfunc = new XFunc(FX_BASICWL.fp.hcn.jor);
                 FX_BASICWL.fp.iih = xfunc;
             }
             // Same warning-only schemeID check as for the payee account's IBANID.
@@ -403,7 +403,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc2 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jos));
+                xfunc2 = new XFunc(FX_BASICWL.fp.hcn.jos);
                 FX_BASICWL.fp.iii = xfunc2;
             }
             compiledRule.AddCheck(flag, str, str2, str3, xfunc2);
@@ -415,7 +415,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc3 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jot));
+                xfunc3 = new XFunc(FX_BASICWL.fp.hcn.jot);
                 FX_BASICWL.fp.iij = xfunc3;
             }
             // The TypeCode value is tested against codeValue12. Because the check's flag is false,
@@ -430,7 +430,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc4 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jou));
+                xfunc4 = new XFunc(FX_BASICWL.fp.hcn.jou);
                 FX_BASICWL.fp.iik = xfunc4;
             }
             // The let must be added before the check on line 411, which is meant to use it.
@@ -446,7 +446,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc5 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jov));
+                xfunc5 = new XFunc(FX_BASICWL.fp.hcn.jov);
                 FX_BASICWL.fp.iin = xfunc5;
             }
             compiledRule2.AddCheck(flag2, str4, str5, str6, xfunc5);
@@ -458,7 +458,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc6 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joy));
+                xfunc6 = new XFunc(FX_BASICWL.fp.hcn.joy);
                 FX_BASICWL.fp.iio = xfunc6;
             }
             // TaxCurrencyCode is checked against codeValue11. This is separate from the
@@ -474,7 +474,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc7 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.joz));
+                xfunc7 = new XFunc(FX_BASICWL.fp.hcn.joz);
                 FX_BASICWL.fp.iip = xfunc7;
             }
             // The binding must exist before the FX-CODE check that is meant to read it is added.
@@ -490,7 +490,7 @@ namespace AlviNia.Validation.Rules
             }
             else
             {
-                xfunc8 = new XFunc(new CompiledRuleSet.XFunc_Delegate(FX_BASICWL.fp.hcn.jpa));
+                xfunc8 = new XFunc(FX_BASICWL.fp.hcn.jpa);
                 FX_BASICWL.fp.iis = xfunc8;
             }
             compiledRule4.AddCheck(flag3, str7, str8, str9, xfunc8);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AlviNia.Validation;
-using AlviNia.Validation.Resolve;
 
 namespace AlviNia.Validation.Rules {
     internal partial class FX_BASICWL : CompiledRuleSet

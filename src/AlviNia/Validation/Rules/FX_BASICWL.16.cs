@@ -479,6 +479,175 @@ namespace AlviNia.Validation.Rules
 			{
 				return ChargeIndicatorEquals(context, "false");
 			}
+
+			internal List<object> irc(EvalContext context)
+			{
+				return ChargeIndicatorEquals(context, "false");
+			}
+
+			internal List<object> ird(EvalContext context)
+			{
+				if (hkv == null)
+				{
+					hkv = new XFunc(hcn.ire);
+				}
+				// The same test as ira for charges: the stated ChargeTotalAmount must equal the
+				// rounded sum of the header charges plus the rounded sum of the logistics charges.
+				List<object> charges = RT.Axis(HeaderTradeSettlement(context), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { hkv });
+				bool nothingToCheck;
+				if (RT.EBV(Not(context, charges)))
+				{
+					nothingToCheck = RT.EBV(Not(context, ChildOfDot(context, "ChargeTotalAmount")));
+				}
+				else
+				{
+					nothingToCheck = false;
+				}
+				bool valid;
+				if (!RT.EBV(RT.B(nothingToCheck)))
+				{
+					List<object> chargeTotal = ChildOfDot(context, "ChargeTotalAmount");
+					if (hkw == null)
+					{
+						hkw = new XFunc(hcn.irf);
+					}
+					List<object> amounts = RT.Axis(RT.Axis(HeaderTradeSettlement(context), context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[] { hkw }), context, "child", "name", "ActualAmount", "ram", null);
+					List<object> logistics = RT.Axis(RT.Axis(HeaderTradeSettlement(context), context, "child", "name", "SpecifiedLogisticsServiceCharge", "ram", null), context, "child", "name", "AppliedAmount", "ram", null);
+					List<object> sum = RT.Arith("+", RoundedSum(context, amounts), RoundedSum(context, logistics));
+					List<object> rounded = RT.Arith("div", RT.Call(context, "round", new List<object>[] { RT.Arith("*", RT.Arith("*", sum, RT.I(new decimal(10L))), RT.I(new decimal(10L))) }), RT.I(new decimal(100L)));
+					valid = RT.EBV(RT.Cmp("=", false, chargeTotal, rounded));
+				}
+				else
+				{
+					valid = true;
+				}
+				return RT.B(valid);
+			}
+
+			internal List<object> ire(EvalContext context)
+			{
+				return ChargeIndicatorEquals(context, "true");
+			}
+
+			internal List<object> irf(EvalContext context)
+			{
+				return ChargeIndicatorEquals(context, "true");
+			}
+
+			private static List<object> RoundedSum(EvalContext context, List<object> amounts)
+			{
+				List<object> sum = RT.Call(context, "sum", new List<object>[] { amounts });
+				return RT.Arith("div", RT.Call(context, "round", new List<object>[] { RT.Arith("*", RT.Arith("*", sum, RT.I(new decimal(10L))), RT.I(new decimal(10L))) }), RT.I(new decimal(100L)));
+			}
+
+			/// <summary>
+			/// BR-CO-13: TaxBasisTotalAmount must equal LineTotalAmount minus AllowanceTotalAmount
+			/// plus ChargeTotalAmount, only the amounts that are present taking part. Four cases
+			/// are tried in order: all three amounts, no charge total, no allowance total, neither.
+			/// Each amount is read through a positional predicate [1] (irh to irs).
+			/// </summary>
+			internal List<object> irg(EvalContext context)
+			{
+				List<object> noCharge = Not(context, ChildOfDot(context, "ChargeTotalAmount"));
+				List<object> noAllowance = Not(context, ChildOfDot(context, "AllowanceTotalAmount"));
+				if (TaxBasisMatches(context, hky ?? (hky = new XFunc(hcn.irh)), RT.Arith("+", RT.Arith("-", FirstAmount(context, "LineTotalAmount", hkz ?? (hkz = new XFunc(hcn.iri))), FirstAmount(context, "AllowanceTotalAmount", hla ?? (hla = new XFunc(hcn.irj)))), FirstAmount(context, "ChargeTotalAmount", hlb ?? (hlb = new XFunc(hcn.irk))))))
+				{
+					return RT.B(true);
+				}
+				if (TaxBasisMatches(context, hlc ?? (hlc = new XFunc(hcn.irl)), RT.Arith("-", FirstAmount(context, "LineTotalAmount", hld ?? (hld = new XFunc(hcn.irm))), FirstAmount(context, "AllowanceTotalAmount", hle ?? (hle = new XFunc(hcn.irn))))) && RT.EBV(noCharge))
+				{
+					return RT.B(true);
+				}
+				if (TaxBasisMatches(context, hlf ?? (hlf = new XFunc(hcn.iro)), RT.Arith("+", FirstAmount(context, "LineTotalAmount", hlg ?? (hlg = new XFunc(hcn.irp))), FirstAmount(context, "ChargeTotalAmount", hlh ?? (hlh = new XFunc(hcn.irq))))) && RT.EBV(noAllowance))
+				{
+					return RT.B(true);
+				}
+				return RT.B(TaxBasisMatches(context, hli ?? (hli = new XFunc(hcn.irr)), FirstAmount(context, "LineTotalAmount", hlj ?? (hlj = new XFunc(hcn.irs)))) && RT.EBV(noCharge) && RT.EBV(noAllowance));
+			}
+
+			private static List<object> FirstAmount(EvalContext context, string name, XFunc first)
+			{
+				return RT.Call(context, "xs:decimal", new List<object>[] { RT.Axis(RT.Dot(context), context, "child", "name", name, "ram", new XFunc[] { first }) });
+			}
+
+			/// <summary>
+			/// The tax basis is compared unrounded with the computed value rounded to two decimals;
+			/// a missing amount makes the computed value empty and the case false.
+			/// </summary>
+			private static bool TaxBasisMatches(EvalContext context, XFunc first, List<object> computed)
+			{
+				List<object> rounded = RT.Arith("div", RT.Call(context, "round", new List<object>[] { RT.Arith("*", RT.Arith("*", computed, RT.I(new decimal(10L))), RT.I(new decimal(10L))) }), RT.I(new decimal(100L)));
+				return RT.EBV(RT.Cmp("=", false, FirstAmount(context, "TaxBasisTotalAmount", first), rounded));
+			}
+
+			internal List<object> irh(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> iri(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irj(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irk(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irl(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irm(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irn(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> iro(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irp(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irq(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irr(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			internal List<object> irs(EvalContext context)
+			{
+				return RT.I(decimal.One);
+			}
+
+			/// <summary>
+			/// BR-CO-15 holds for every invoice currency code; iru reads it as $Currency.
+			/// </summary>
+			internal List<object> irt(EvalContext context)
+			{
+				List<object> currencies = RT.Axis(HeaderTradeSettlement(context), context, "child", "name", "InvoiceCurrencyCode", "ram", null);
+				return RT.Every(context, "Currency", currencies, hlk ?? (hlk = new XFunc(hcn.iru)));
+			}
 		}
 	}
 }

@@ -7,10 +7,10 @@ namespace AlviNia.Validation.Rules
 {
     internal partial class FX_BASICWL : CompiledRuleSet
     {
-        internal sealed partial class FX_BASICWL_fp
+        internal sealed partial class fp
         {
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_0(EvalContext c350)
+            internal List<object> iwm(EvalContext c350)
             {
                 List<object> FX_BASICWL_fp_0 = default;
                 // Exactly one IssuerAssignedID child is required. Both zero and two or more fail.
@@ -19,7 +19,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_1(EvalContext c351)
+            internal List<object> iwn(EvalContext c351)
             {
                 List<object> FX_BASICWL_fp_1 = default;
                 // Selects the ExchangedDocument element under the CrossIndustryInvoice root. The
@@ -30,7 +30,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_2(EvalContext c352)
+            internal List<object> iwo(EvalContext c352)
             {
                 List<object> FX_BASICWL_fp_2 = default;
                 // Exactly one ID child is required. A missing ID fails, and so does a repeated
@@ -40,7 +40,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_3(EvalContext c353)
+            internal List<object> iwp(EvalContext c353)
             {
                 List<object> FX_BASICWL_fp_3 = default;
                 // Exactly one TypeCode child is required.
@@ -49,7 +49,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_4(EvalContext c354)
+            internal List<object> iwq(EvalContext c354)
             {
                 List<object> FX_BASICWL_fp_4 = default;
                 // Selects the document ID under ExchangedDocument, starting from the root, so it
@@ -59,7 +59,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_5(EvalContext c355)
+            internal List<object> iwr(EvalContext c355)
             {
                 List<object> FX_BASICWL_fp_5 = default;
                 // Returns the schemeID attribute of the current node. The result is empty when the
@@ -69,7 +69,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_6(EvalContext c356)
+            internal List<object> iws(EvalContext c356)
             {
                 List<object> FX_BASICWL_fp_6 = default;
                 // Selects every IncludedNote. Each note is a separate node, so a per-note check
@@ -79,7 +79,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_7(EvalContext c357)
+            internal List<object> iwt(EvalContext c357)
             {
                 List<object> FX_BASICWL_fp_7 = default;
                 // Exactly one Content child is required under each note.
@@ -88,7 +88,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_8(EvalContext c358)
+            internal List<object> iwu(EvalContext c358)
             {
                 List<object> FX_BASICWL_fp_8 = default;
                 // At most one SubjectCode is allowed. Absence passes, and two or more fail.
@@ -97,7 +97,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_9(EvalContext c359)
+            internal List<object> iwv(EvalContext c359)
             {
                 List<object> FX_BASICWL_fp_9 = default;
                 // Selects SubjectCode inside any IncludedNote. A document without notes yields an
@@ -107,7 +107,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_10(EvalContext c360)
+            internal List<object> iww(EvalContext c360)
             {
                 List<object> FX_BASICWL_fp_10 = default;
                 // Returns the current context node unchanged.
@@ -116,7 +116,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_11(EvalContext c361)
+            internal List<object> iwx(EvalContext c361)
             {
                 List<object> FX_BASICWL_fp_11 = default;
                 // Passes when codeValue4 is empty, so a missing or blank value is not checked
@@ -124,12 +124,12 @@ namespace AlviNia.Validation.Rules
                 // codedb/cl element whose id is 4 and whose enumeration value equals codeValue4
                 // exactly. For example, with codeValue4 "ABC", the list 4 must contain an
                 // enumeration with value "ABC".
-                FX_BASICWL_fp_11 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c361, "string-length", RT.Var(c361, "codeValue4")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c361, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c361, null), c361, "child", "name", "codedb", "", null), c361, "child", "name", "cl", "", new XFunc[] { hqm ?? (hqm = new XFunc(hcn.FX_BASICWL_fp_12)) }), c361, "child", "name", "enumeration", "", new XFunc[] { hqn ?? (hqn = new XFunc(hcn.FX_BASICWL_fp_13)) })));
+                FX_BASICWL_fp_11 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c361, "string-length", RT.Var(c361, "codeValue4")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c361, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c361, null), c361, "child", "name", "codedb", "", null), c361, "child", "name", "cl", "", new XFunc[] { hqm ?? (hqm = new XFunc(hcn.iwy)) }), c361, "child", "name", "enumeration", "", new XFunc[] { hqn ?? (hqn = new XFunc(hcn.iwz)) })));
                 return FX_BASICWL_fp_11;
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_12(EvalContext c362)
+            internal List<object> iwy(EvalContext c362)
             {
                 List<object> FX_BASICWL_fp_12 = default;
                 // Predicate on codedb/cl: keeps only the list whose id attribute equals 4. The id
@@ -139,7 +139,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_13(EvalContext c363)
+            internal List<object> iwz(EvalContext c363)
             {
                 List<object> FX_BASICWL_fp_13 = default;
                 // Predicate on enumeration: matches only the entry whose value attribute equals
@@ -149,7 +149,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_14(EvalContext c364)
+            internal List<object> ixa(EvalContext c364)
             {
                 List<object> FX_BASICWL_fp_14 = default;
                 // Selects the DateTimeString of IssueDateTime. Its prefix is udt, not ram, and
@@ -159,7 +159,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_15(EvalContext c365)
+            internal List<object> ixb(EvalContext c365)
             {
                 List<object> FX_BASICWL_fp_15 = default;
                 // Returns the format attribute of the current node. The result is empty when the
@@ -169,7 +169,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_16(EvalContext c366)
+            internal List<object> ixc(EvalContext c366)
             {
                 List<object> FX_BASICWL_fp_16 = default;
                 // Identical to the expression above: the format attribute of the current node.
@@ -178,17 +178,17 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_17(EvalContext c367)
+            internal List<object> ixd(EvalContext c367)
             {
                 List<object> FX_BASICWL_fp_17 = default;
                 // Same lookup as the list 4 check, here for codeValue3 against code list 3. An
                 // empty codeValue3 passes without the code list being consulted.
-                FX_BASICWL_fp_17 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c367, "string-length", RT.Var(c367, "codeValue3")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c367, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c367, null), c367, "child", "name", "codedb", "", null), c367, "child", "name", "cl", "", new XFunc[] { hqs ?? (hqs = new XFunc(hcn.FX_BASICWL_fp_18)) }), c367, "child", "name", "enumeration", "", new XFunc[] { hqt ?? (hqt = new XFunc(hcn.FX_BASICWL_fp_19)) })));
+                FX_BASICWL_fp_17 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c367, "string-length", RT.Var(c367, "codeValue3")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c367, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c367, null), c367, "child", "name", "codedb", "", null), c367, "child", "name", "cl", "", new XFunc[] { hqs ?? (hqs = new XFunc(hcn.ixe)) }), c367, "child", "name", "enumeration", "", new XFunc[] { hqt ?? (hqt = new XFunc(hcn.ixf)) })));
                 return FX_BASICWL_fp_17;
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_18(EvalContext c368)
+            internal List<object> ixe(EvalContext c368)
             {
                 List<object> FX_BASICWL_fp_18 = default;
                 // Keeps only the code list whose id attribute equals 3.
@@ -197,7 +197,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_19(EvalContext c369)
+            internal List<object> ixf(EvalContext c369)
             {
                 List<object> FX_BASICWL_fp_19 = default;
                 // Matches the enumeration entry whose value attribute equals codeValue3.
@@ -206,7 +206,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_20(EvalContext c370)
+            internal List<object> ixg(EvalContext c370)
             {
                 List<object> FX_BASICWL_fp_20 = default;
                 // Selects the document TypeCode, the same node that the exactly-one check above
@@ -216,7 +216,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_21(EvalContext c371)
+            internal List<object> ixh(EvalContext c371)
             {
                 List<object> FX_BASICWL_fp_21 = default;
                 // Returns the current context node unchanged.
@@ -225,18 +225,18 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_22(EvalContext c372)
+            internal List<object> ixi(EvalContext c372)
             {
                 List<object> FX_BASICWL_fp_22 = default;
                 // Code list 2 check for codeValue2. It passes on an empty value, or when an
                 // enumeration with a matching value exists under the cl element whose id is 2. The
                 // predicates are cached in hqx and hqy.
-                FX_BASICWL_fp_22 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c372, "string-length", RT.Var(c372, "codeValue2")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c372, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c372, null), c372, "child", "name", "codedb", "", null), c372, "child", "name", "cl", "", new XFunc[] { hqx ?? (hqx = new XFunc(hcn.FX_BASICWL_fp_23)) }), c372, "child", "name", "enumeration", "", new XFunc[] { hqy ?? (hqy = new XFunc(hcn.FX_BASICWL_fp_24)) })));
+                FX_BASICWL_fp_22 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c372, "string-length", RT.Var(c372, "codeValue2")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c372, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c372, null), c372, "child", "name", "codedb", "", null), c372, "child", "name", "cl", "", new XFunc[] { hqx ?? (hqx = new XFunc(hcn.ixj)) }), c372, "child", "name", "enumeration", "", new XFunc[] { hqy ?? (hqy = new XFunc(hcn.ixk)) })));
                 return FX_BASICWL_fp_22;
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_23(EvalContext c373)
+            internal List<object> ixj(EvalContext c373)
             {
                 List<object> FX_BASICWL_fp_23 = default;
                 // Keeps only the code list whose id attribute equals 2.
@@ -245,7 +245,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_24(EvalContext c374)
+            internal List<object> ixk(EvalContext c374)
             {
                 List<object> FX_BASICWL_fp_24 = default;
                 // Matches the enumeration entry whose value attribute equals codeValue2.
@@ -254,7 +254,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_25(EvalContext c375)
+            internal List<object> ixl(EvalContext c375)
             {
                 List<object> FX_BASICWL_fp_25 = default;
                 // Selects ExchangedDocumentContext directly under the root.
@@ -263,7 +263,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_26(EvalContext c376)
+            internal List<object> ixm(EvalContext c376)
             {
                 List<object> FX_BASICWL_fp_26 = default;
                 // At most one BusinessProcessSpecifiedDocumentContextParameter is allowed. Zero
@@ -273,7 +273,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_27(EvalContext c377)
+            internal List<object> ixn(EvalContext c377)
             {
                 List<object> FX_BASICWL_fp_27 = default;
                 // Exactly one GuidelineSpecifiedDocumentContextParameter is required. Absence
@@ -283,7 +283,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_28(EvalContext c378)
+            internal List<object> ixo(EvalContext c378)
             {
                 List<object> FX_BASICWL_fp_28 = default;
                 // Selects the business process parameter. Because that parameter is optional, this
@@ -293,7 +293,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_29(EvalContext c379)
+            internal List<object> ixp(EvalContext c379)
             {
                 List<object> FX_BASICWL_fp_29 = default;
                 // Exactly one ID child is required under the current node.
@@ -302,7 +302,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_30(EvalContext c380)
+            internal List<object> ixq(EvalContext c380)
             {
                 List<object> FX_BASICWL_fp_30 = default;
                 // Selects the ID of the business process parameter.
@@ -311,7 +311,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_31(EvalContext c381)
+            internal List<object> ixr(EvalContext c381)
             {
                 List<object> FX_BASICWL_fp_31 = default;
                 // Returns the schemeID attribute of the current node. The result is empty when the
@@ -321,7 +321,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_32(EvalContext c382)
+            internal List<object> ixs(EvalContext c382)
             {
                 List<object> FX_BASICWL_fp_32 = default;
                 // Selects the guideline parameter under ExchangedDocumentContext.
@@ -330,7 +330,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_33(EvalContext c383)
+            internal List<object> ixt(EvalContext c383)
             {
                 List<object> FX_BASICWL_fp_33 = default;
                 // Exactly one ID child is required under the current node.
@@ -339,7 +339,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_34(EvalContext c384)
+            internal List<object> ixu(EvalContext c384)
             {
                 List<object> FX_BASICWL_fp_34 = default;
                 // Selects the guideline parameter's ID.
@@ -348,7 +348,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_35(EvalContext c385)
+            internal List<object> ixv(EvalContext c385)
             {
                 List<object> FX_BASICWL_fp_35 = default;
                 // Returns the current context node unchanged.
@@ -357,17 +357,17 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_36(EvalContext c386)
+            internal List<object> ixw(EvalContext c386)
             {
                 List<object> FX_BASICWL_fp_36 = default;
                 // Code list 1 check for codeValue1, with the same empty-value pass-through as the
                 // other lists. The predicates are cached in hrl and hrm.
-                FX_BASICWL_fp_36 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c386, "string-length", RT.Var(c386, "codeValue1")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c386, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c386, null), c386, "child", "name", "codedb", "", null), c386, "child", "name", "cl", "", new XFunc[] { hrl ?? (hrl = new XFunc(hcn.FX_BASICWL_fp_37)) }), c386, "child", "name", "enumeration", "", new XFunc[] { hrm ?? (hrm = new XFunc(hcn.FX_BASICWL_fp_38)) })));
+                FX_BASICWL_fp_36 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c386, "string-length", RT.Var(c386, "codeValue1")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c386, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c386, null), c386, "child", "name", "codedb", "", null), c386, "child", "name", "cl", "", new XFunc[] { hrl ?? (hrl = new XFunc(hcn.ixx)) }), c386, "child", "name", "enumeration", "", new XFunc[] { hrm ?? (hrm = new XFunc(hcn.ixy)) })));
                 return FX_BASICWL_fp_36;
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_37(EvalContext c387)
+            internal List<object> ixx(EvalContext c387)
             {
                 List<object> FX_BASICWL_fp_37 = default;
                 // Keeps only the code list whose id attribute equals 1.
@@ -376,7 +376,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_38(EvalContext c388)
+            internal List<object> ixy(EvalContext c388)
             {
                 List<object> FX_BASICWL_fp_38 = default;
                 // Matches the enumeration entry whose value attribute equals codeValue1.
@@ -385,7 +385,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_39(EvalContext c389)
+            internal List<object> ixz(EvalContext c389)
             {
                 List<object> FX_BASICWL_fp_39 = default;
                 // Returns the schemeID attribute of the current node.
@@ -394,7 +394,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_40(EvalContext c390)
+            internal List<object> iya(EvalContext c390)
             {
                 List<object> FX_BASICWL_fp_40 = default;
                 // Selects BuyerOrderReferencedDocument inside ApplicableHeaderTradeAgreement.
@@ -403,7 +403,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_41(EvalContext c391)
+            internal List<object> iyb(EvalContext c391)
             {
                 List<object> FX_BASICWL_fp_41 = default;
                 // Exactly one IssuerAssignedID child under the current node is required. Both zero
@@ -413,7 +413,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_42(EvalContext c392)
+            internal List<object> iyc(EvalContext c392)
             {
                 List<object> FX_BASICWL_fp_42 = default;
                 // Selects FormattedIssueDateTime of the buyer order reference. This element is
@@ -423,7 +423,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_43(EvalContext c393)
+            internal List<object> iyd(EvalContext c393)
             {
                 List<object> FX_BASICWL_fp_43 = default;
                 // Constant true, so this test never fails for any node it is applied to.
@@ -432,7 +432,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_44(EvalContext c394)
+            internal List<object> iye(EvalContext c394)
             {
                 List<object> FX_BASICWL_fp_44 = default;
                 // Selects the IssuerAssignedID of the buyer order reference.
@@ -441,7 +441,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_45(EvalContext c395)
+            internal List<object> iyf(EvalContext c395)
             {
                 List<object> FX_BASICWL_fp_45 = default;
                 // Returns the schemeID attribute of the current node.
@@ -450,7 +450,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_46(EvalContext c396)
+            internal List<object> iyg(EvalContext c396)
             {
                 List<object> FX_BASICWL_fp_46 = default;
                 // Selects BuyerTradeParty inside ApplicableHeaderTradeAgreement. Each match is a
@@ -460,7 +460,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_47(EvalContext c397)
+            internal List<object> iyh(EvalContext c397)
             {
                 List<object> FX_BASICWL_fp_47 = default;
                 // At most one ID is allowed. A buyer with no ID passes.
@@ -469,7 +469,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_48(EvalContext c398)
+            internal List<object> iyi(EvalContext c398)
             {
                 List<object> FX_BASICWL_fp_48 = default;
                 // At most one GlobalID is allowed. Zero passes.
@@ -478,7 +478,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_49(EvalContext c399)
+            internal List<object> iyj(EvalContext c399)
             {
                 List<object> FX_BASICWL_fp_49 = default;
                 // Exactly one Name is required. This is stricter than the optional identifiers
@@ -488,7 +488,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_50(EvalContext c400)
+            internal List<object> iyk(EvalContext c400)
             {
                 List<object> FX_BASICWL_fp_50 = default;
                 // Exactly one PostalTradeAddress is required.
@@ -497,7 +497,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_51(EvalContext c401)
+            internal List<object> iyl(EvalContext c401)
             {
                 List<object> FX_BASICWL_fp_51 = default;
                 // At most one URIUniversalCommunication is allowed.
@@ -506,7 +506,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_52(EvalContext c402)
+            internal List<object> iym(EvalContext c402)
             {
                 List<object> FX_BASICWL_fp_52 = default;
                 // At most one SpecifiedTaxRegistration is allowed.
@@ -515,7 +515,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_53(EvalContext c403)
+            internal List<object> iyn(EvalContext c403)
             {
                 List<object> FX_BASICWL_fp_53 = default;
                 // Selects the buyer's GlobalID elements. Each one carries its own schemeID.
@@ -524,7 +524,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_54(EvalContext c404)
+            internal List<object> iyo(EvalContext c404)
             {
                 List<object> FX_BASICWL_fp_54 = default;
                 // Returns the schemeID attribute of the current node.
@@ -533,7 +533,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_55(EvalContext c405)
+            internal List<object> iyp(EvalContext c405)
             {
                 List<object> FX_BASICWL_fp_55 = default;
                 // Returns the schemeID attribute of the current node.
@@ -542,18 +542,18 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_56(EvalContext c406)
+            internal List<object> iyq(EvalContext c406)
             {
                 List<object> FX_BASICWL_fp_56 = default;
                 // Code list 5 check for codeValue5. It passes on an empty value, or when the value
                 // is found under the cl element whose id is 5. The predicates are cached in hsf
                 // and hsg.
-                FX_BASICWL_fp_56 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c406, "string-length", RT.Var(c406, "codeValue5")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c406, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c406, null), c406, "child", "name", "codedb", "", null), c406, "child", "name", "cl", "", new XFunc[] { hsf ?? (hsf = new XFunc(hcn.FX_BASICWL_fp_57)) }), c406, "child", "name", "enumeration", "", new XFunc[] { hsg ?? (hsg = new XFunc(hcn.FX_BASICWL_fp_58)) })));
+                FX_BASICWL_fp_56 = RT.B(RT.EBV(RT.Cmp("=", false, RT.Call(c406, "string-length", RT.Var(c406, "codeValue5")), RT.I(decimal.Zero))) || RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c406, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")), c406, null), c406, "child", "name", "codedb", "", null), c406, "child", "name", "cl", "", new XFunc[] { hsf ?? (hsf = new XFunc(hcn.iyr)) }), c406, "child", "name", "enumeration", "", new XFunc[] { hsg ?? (hsg = new XFunc(hcn.iys)) })));
                 return FX_BASICWL_fp_56;
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_57(EvalContext c407)
+            internal List<object> iyr(EvalContext c407)
             {
                 List<object> FX_BASICWL_fp_57 = default;
                 // Keeps only the code list whose id attribute equals 5.
@@ -562,7 +562,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_58(EvalContext c408)
+            internal List<object> iys(EvalContext c408)
             {
                 List<object> FX_BASICWL_fp_58 = default;
                 // Matches the enumeration entry whose value attribute equals codeValue5.
@@ -571,7 +571,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_59(EvalContext c409)
+            internal List<object> iyt(EvalContext c409)
             {
                 List<object> FX_BASICWL_fp_59 = default;
                 // Selects the buyer's ID elements.
@@ -580,7 +580,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_60(EvalContext c410)
+            internal List<object> iyu(EvalContext c410)
             {
                 List<object> FX_BASICWL_fp_60 = default;
                 // Returns the schemeID attribute of the current node.
@@ -589,7 +589,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_61(EvalContext c411)
+            internal List<object> iyv(EvalContext c411)
             {
                 List<object> FX_BASICWL_fp_61 = default;
                 // Selects the buyer's PostalTradeAddress.
@@ -598,7 +598,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_62(EvalContext c412)
+            internal List<object> iyw(EvalContext c412)
             {
                 List<object> FX_BASICWL_fp_62 = default;
                 // Exactly one CountryID is required in the address.
@@ -607,7 +607,7 @@ namespace AlviNia.Validation.Rules
             }
 
             [SpecialName]
-            internal List<object> FX_BASICWL_fp_63(EvalContext c413)
+            internal List<object> iyx(EvalContext c413)
             {
                 List<object> FX_BASICWL_fp_63 = default;
                 // At most one CountrySubDivisionName is allowed. Absence passes.

@@ -65,7 +65,7 @@ namespace AlviNia.Validation.Rules
                 (
                   RT.Axis
                   (
-                    RT.Filter
+                    RT.Axis(RT.Filter
                     (
                       RT.Call(context, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")),
                       context, null
@@ -78,7 +78,7 @@ namespace AlviNia.Validation.Rules
                 ),
                 context, "child", "name", "enumeration", "",
                 hsq ??
-                (hsq = new XFunc(fp.hcn.izc))
+                (hsq = new XFunc(fp.hcn.izc)))
               )
             );
           }
@@ -160,7 +160,7 @@ namespace AlviNia.Validation.Rules
                 (
                   RT.Axis
                   (
-                    RT.Filter
+                    RT.Axis(RT.Filter
                     (
                       RT.Call(context, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")),
                       context, null
@@ -173,7 +173,7 @@ namespace AlviNia.Validation.Rules
                 ),
                 context, "child", "name", "enumeration", "",
                 hsv ??
-                (hsv = new XFunc(fp.hcn.izh))
+                (hsv = new XFunc(fp.hcn.izh)))
               )
             );
           }
@@ -321,7 +321,7 @@ namespace AlviNia.Validation.Rules
                 (
                   RT.Axis
                   (
-                    RT.Filter
+                    RT.Axis(RT.Filter
                     (
                       RT.Call(context, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")),
                       context, null
@@ -334,7 +334,7 @@ namespace AlviNia.Validation.Rules
                 ),
                 context, "child", "name", "enumeration", "",
                 htf ??
-                (htf = new XFunc(fp.hcn.izr))
+                (htf = new XFunc(fp.hcn.izr)))
               )
             );
           }
@@ -449,7 +449,7 @@ namespace AlviNia.Validation.Rules
                 (
                   RT.Axis
                   (
-                    RT.Filter
+                    RT.Axis(RT.Filter
                     (
                       RT.Call(context, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")),
                       context, null
@@ -462,7 +462,7 @@ namespace AlviNia.Validation.Rules
                 ),
                 context, "child", "name", "enumeration", "",
                 htn ??
-                (htn = new XFunc(fp.hcn.izz))
+                (htn = new XFunc(fp.hcn.izz)))
               )
             );
           }
@@ -785,7 +785,7 @@ namespace AlviNia.Validation.Rules
                 (
                   RT.Axis
                   (
-                    RT.Filter
+                    RT.Axis(RT.Filter
                     (
                       RT.Call(context, "document", RT.S("FACTUR-X_BASIC-WL_codedb.xml")),
                       context, null
@@ -798,7 +798,7 @@ namespace AlviNia.Validation.Rules
                 ),
                 context, "child", "name", "enumeration", "",
                 huj ??
-                (huj = new XFunc(fp.hcn.jav))
+                (huj = new XFunc(fp.hcn.jav)))
               )
             );
           }

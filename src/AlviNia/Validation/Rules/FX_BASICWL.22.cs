@@ -7,7 +7,6 @@ namespace AlviNia.Validation.Rules {
     using System.Runtime;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using System.Xml.Xsl.Runtime;
     
     
     internal partial class FX_BASICWL : CompiledRuleSet {

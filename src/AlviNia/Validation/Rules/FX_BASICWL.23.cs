@@ -1,8 +1,5 @@
 using System; using System.Collections.Generic; using System.Text.RegularExpressions;
 namespace AlviNia.Validation.Rules {
-	using RT=RuntimeFunctions;
-	using EvalContext=RuntimeFunctions.EvalContext;
-	using XFunc=RuntimeFunctions.XFunc;
 	internal partial class FX_BASICWL:CompiledRuleSet {
 		
 		internal sealed partial class fp {

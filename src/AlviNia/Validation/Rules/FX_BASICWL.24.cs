@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace AlviNia.Validation.Rules {
 				// schematron
-				using XFunc = Func<EvalContext, List<object>>;
 				partial class FX_BASICWL: CompiledRuleSet {
 								internal sealed partial class fp {
 												internal List<object> jho(EvalContext ctx) {

@@ -9,25 +9,6 @@ namespace AlviNia.Validation.Rules {
         /// filled in by its PatternN_PartX methods, so a Part method must not run before its Define
         /// method.
         /// </summary>
-        private CompiledPattern P38;
-        
-        private CompiledPattern P39;
-        
-        private CompiledPattern P40;
-        
-        private CompiledPattern P41;
-        
-        private CompiledPattern P42;
-        
-        private CompiledPattern P43;
-        
-        private CompiledPattern P44;
-        
-        private CompiledPattern P45;
-        
-        private CompiledPattern P46;
-        
-        private CompiledPattern P47;
         
         /// <summary>
         /// Registers one rule for the export-outside-the-EU category code G. It assumes P38 was

@@ -133,19 +133,19 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P1;
             // Fires once for every VAT breakdown under the header settlement, so an invoice with
             // several breakdowns is checked once per breakdown.
-            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax", M5_Context);
+            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax", fp.hcn.iit);
             // The first argument is false on every check here; the id, severity and message text
             // are what get reported when the named check method fails.
-            rule.AddCheck(false, "BR-45", "fatal", "[BR-45]-Each VAT breakdown (BG-23) shall have a VAT category taxable amount (BT-116).", M5_BR45);
-            rule.AddCheck(false, "BR-46", "fatal", "[BR-46]-Each VAT breakdown (BG-23) shall have a VAT category tax amount (BT-117).", M5_BR46);
-            rule.AddCheck(false, "BR-47", "fatal", "[BR-47]-Each VAT breakdown (BG-23) shall be defined through a VAT category code (BT-118).", M5_BR47);
-            rule.AddCheck(false, "BR-48", "fatal", "[BR-48]-Each VAT breakdown (BG-23) shall have a VAT category rate (BT-119), except if the Invoice is not subject to VAT.", M5_BR48);
-            rule.AddCheck(false, "BR-CO-03", "fatal", "[BR-CO-03]-Value added tax point date (BT-7) and Value added tax point date code (BT-8) are mutually exclusive.", M5_BRCO03);
+            rule.AddCheck(false, "BR-45", "fatal", "[BR-45]-Each VAT breakdown (BG-23) shall have a VAT category taxable amount (BT-116).", fp.hcn.iiu);
+            rule.AddCheck(false, "BR-46", "fatal", "[BR-46]-Each VAT breakdown (BG-23) shall have a VAT category tax amount (BT-117).", fp.hcn.iiv);
+            rule.AddCheck(false, "BR-47", "fatal", "[BR-47]-Each VAT breakdown (BG-23) shall be defined through a VAT category code (BT-118).", fp.hcn.iiw);
+            rule.AddCheck(false, "BR-48", "fatal", "[BR-48]-Each VAT breakdown (BG-23) shall have a VAT category rate (BT-119), except if the Invoice is not subject to VAT.", fp.hcn.iix);
+            rule.AddCheck(false, "BR-CO-03", "fatal", "[BR-CO-03]-Value added tax point date (BT-7) and Value added tax point date code (BT-8) are mutually exclusive.", fp.hcn.iiy);
             // Worked example of the rule text: a taxable amount of 100.00 at a rate of 19 gives a
             // tax amount of 19.00, and 33.33 at 19 gives 6.3327, which rounds to 6.33.
-            rule.AddCheck(false, "BR-CO-17", "fatal", "[BR-CO-17]-VAT category tax amount (BT-117) = VAT category taxable amount (BT-116) x (VAT category rate (BT-119) / 100), rounded to two decimals.", M5_BRCO17);
-            rule.AddCheck(false, "BR-DEC-19", "fatal", "[BR-DEC-19]-The allowed maximum number of decimals for the VAT category taxable amount (BT-116) is 2.", M5_BRDEC19);
-            rule.AddCheck(false, "BR-DEC-20", "fatal", "[BR-DEC-20]-The allowed maximum number of decimals for the VAT category tax amount (BT-117) is 2.", M5_BRDEC20);
+            rule.AddCheck(false, "BR-CO-17", "fatal", "[BR-CO-17]-VAT category tax amount (BT-117) = VAT category taxable amount (BT-116) x (VAT category rate (BT-119) / 100), rounded to two decimals.", fp.hcn.iiz);
+            rule.AddCheck(false, "BR-DEC-19", "fatal", "[BR-DEC-19]-The allowed maximum number of decimals for the VAT category taxable amount (BT-116) is 2.", fp.hcn.ijk);
+            rule.AddCheck(false, "BR-DEC-20", "fatal", "[BR-DEC-20]-The allowed maximum number of decimals for the VAT category tax amount (BT-117) is 2.", fp.hcn.ijl);
         }
 
         private void DefinePattern2() {
@@ -157,9 +157,9 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P2;
             // The predicate limits this rule to breakdowns whose category code is exactly 'Z'; the
             // context node is the CategoryCode element, not the breakdown itself.
-            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[. = 'Z']", M6_Context);
-            rule.AddCheck(false, "BR-Z-09", "fatal", "[BR-Z-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where VAT category code (BT-118) is \"Zero rated\" shall equal 0 (zero).", M6_BRZ09);
-            rule.AddCheck(false, "BR-Z-10", "fatal", "[BR-Z-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \"Zero rated\" shall not have a VAT exemption reason code (BT-121) or VAT exemption reason text (BT-120).", M6_BRZ10);
+            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[. = 'Z']", fp.hcn.ijm);
+            rule.AddCheck(false, "BR-Z-09", "fatal", "[BR-Z-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where VAT category code (BT-118) is \"Zero rated\" shall equal 0 (zero).", fp.hcn.ijo);
+            rule.AddCheck(false, "BR-Z-10", "fatal", "[BR-Z-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \"Zero rated\" shall not have a VAT exemption reason code (BT-121) or VAT exemption reason text (BT-120).", fp.hcn.ijp);
         }
 
         private void DefinePattern3() {
@@ -171,9 +171,9 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P3;
             // Same shape as the 'Z' rule: it matches only category code 'S', and the context node
             // is the CategoryCode element.
-            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[.='S']", M7_Context);
-            rule.AddCheck(false, "BR-S-09", "fatal", "[BR-S-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where VAT category code (BT-118) is \"Standard rated\" shall equal the VAT category taxable amount (BT-116) multiplied by the VAT category rate (BT-119).", M7_BRS09);
-            rule.AddCheck(false, "BR-S-10", "fatal", "[BR-S-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \"Standard rate\" shall not have a VAT exemption reason code (BT-121) or VAT exemption reason text (BT-120).", M7_BRS10);
+            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[.='S']", fp.hcn.ijq);
+            rule.AddCheck(false, "BR-S-09", "fatal", "[BR-S-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where VAT category code (BT-118) is \"Standard rated\" shall equal the VAT category taxable amount (BT-116) multiplied by the VAT category rate (BT-119).", fp.hcn.ijs);
+            rule.AddCheck(false, "BR-S-10", "fatal", "[BR-S-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \"Standard rate\" shall not have a VAT exemption reason code (BT-121) or VAT exemption reason text (BT-120).", fp.hcn.ijt);
         }
 
         private void DefinePattern4() {
@@ -185,9 +185,9 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P4;
             // Fires only when a billing period element is present; an invoice without one raises
             // neither BR-29 nor BR-CO-19.
-            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:BillingSpecifiedPeriod", M8_Context);
-            rule.AddCheck(false, "BR-29", "fatal", "[BR-29]-If both Invoicing period start date (BT-73) and Invoicing period end date (BT-74) are given then the Invoicing period end date (BT-74) shall be later or equal to the Invoicing period start date (BT-73).", M8_BR29);
-            rule.AddCheck(false, "BR-CO-19", "fatal", "[BR-CO-19]-If Invoicing period (BG-14) is used, the Invoicing period start date (BT-73) or the Invoicing period end date (BT-74) shall be filled, or both.", M8_BRCO19);
+            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:BillingSpecifiedPeriod", fp.hcn.iju);
+            rule.AddCheck(false, "BR-29", "fatal", "[BR-29]-If both Invoicing period start date (BT-73) and Invoicing period end date (BT-74) are given then the Invoicing period end date (BT-74) shall be later or equal to the Invoicing period start date (BT-73).", fp.hcn.ijv);
+            rule.AddCheck(false, "BR-CO-19", "fatal", "[BR-CO-19]-If Invoicing period (BG-14) is used, the Invoicing period start date (BT-73) or the Invoicing period end date (BT-74) shall be filled, or both.", fp.hcn.ijy);
         }
 
         private void DefinePattern5() {
@@ -199,14 +199,14 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P5;
             // The context is the ChargeIndicator whose indicator is the text 'false', which marks
             // the entry as an allowance; any other value is not matched here.
-            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeAllowanceCharge/ram:ChargeIndicator[udt:Indicator='false']", M9_Context);
-            rule.AddCheck(false, "BR-31", "fatal", "[BR-31]-Each Document level allowance (BG-20) shall have a Document level allowance amount (BT-92).", M9_BR31);
-            rule.AddCheck(false, "BR-32", "fatal", "[BR-32]-Each Document level allowance (BG-20) shall have a Document level allowance VAT category code (BT-95).", M9_BR32);
-            rule.AddCheck(false, "BR-33", "fatal", "[BR-33]-Each Document level allowance (BG-20) shall have a Document level allowance reason (BT-97) or a Document level allowance reason code (BT-98).", M9_BR33);
-            rule.AddCheck(false, "BR-CO-05", "fatal", "[BR-CO-05]-Document level allowance reason code (BT-98) and Document level allowance reason (BT-97) shall indicate the same type of allowance.", M9_BRCO05);
-            rule.AddCheck(false, "BR-CO-21", "fatal", "[BR-CO-21]-Each Document level allowance (BG-20) shall contain a Document level allowance reason (BT-97) or a Document level allowance reason code (BT-98), or both.", M9_BRCO21);
-            rule.AddCheck(false, "BR-DEC-01", "fatal", "[BR-DEC-01]-The allowed maximum number of decimals for the Document level allowance amount (BT-92) is 2.", M9_BRDEC01);
-            rule.AddCheck(false, "BR-DEC-02", "fatal", "[BR-DEC-02]-The allowed maximum number of decimals for the Document level allowance base amount (BT-93) is 2.", M9_BRDEC02);
+            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeAllowanceCharge/ram:ChargeIndicator[udt:Indicator='false']", fp.hcn.ijz);
+            rule.AddCheck(false, "BR-31", "fatal", "[BR-31]-Each Document level allowance (BG-20) shall have a Document level allowance amount (BT-92).", fp.hcn.ikb);
+            rule.AddCheck(false, "BR-32", "fatal", "[BR-32]-Each Document level allowance (BG-20) shall have a Document level allowance VAT category code (BT-95).", fp.hcn.ikc);
+            rule.AddCheck(false, "BR-33", "fatal", "[BR-33]-Each Document level allowance (BG-20) shall have a Document level allowance reason (BT-97) or a Document level allowance reason code (BT-98).", fp.hcn.ike);
+            rule.AddCheck(false, "BR-CO-05", "fatal", "[BR-CO-05]-Document level allowance reason code (BT-98) and Document level allowance reason (BT-97) shall indicate the same type of allowance.", fp.hcn.ikf);
+            rule.AddCheck(false, "BR-CO-21", "fatal", "[BR-CO-21]-Each Document level allowance (BG-20) shall contain a Document level allowance reason (BT-97) or a Document level allowance reason code (BT-98), or both.", fp.hcn.ikg);
+            rule.AddCheck(false, "BR-DEC-01", "fatal", "[BR-DEC-01]-The allowed maximum number of decimals for the Document level allowance amount (BT-92) is 2.", fp.hcn.ikh);
+            rule.AddCheck(false, "BR-DEC-02", "fatal", "[BR-DEC-02]-The allowed maximum number of decimals for the Document level allowance base amount (BT-93) is 2.", fp.hcn.ikj);
         }
 
         private void DefinePattern6() {
@@ -218,14 +218,14 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P6;
             // Mirror of the allowance rule: the indicator 'true' marks a charge. An indicator that
             // is neither 'true' nor 'false' is caught by neither rule.
-            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeAllowanceCharge/ram:ChargeIndicator[udt:Indicator='true']", M10_Context);
-            rule.AddCheck(false, "BR-36", "fatal", "[BR-36]-Each Document level charge (BG-21) shall have a Document level charge amount (BT-99).", M10_BR36);
-            rule.AddCheck(false, "BR-37", "fatal", "[BR-37]-Each Document level charge (BG-21) shall have a Document level charge VAT category code (BT-102).", M10_BR37);
-            rule.AddCheck(false, "BR-38", "fatal", "[BR-38]-Each Document level charge (BG-21) shall have a Document level charge reason (BT-104) or a Document level charge reason code (BT-105).", M10_BR38);
-            rule.AddCheck(false, "BR-CO-06", "fatal", "[BR-CO-06]-Document level charge reason code (BT-105) and Document level charge reason (BT-104) shall indicate the same type of charge.", M10_BRCO06);
-            rule.AddCheck(false, "BR-CO-22", "fatal", "[BR-CO-22]-Each Document level charge (BG-21) shall contain a Document level charge reason (BT-104) or a Document level charge reason code (BT-105), or both.", M10_BRCO22);
-            rule.AddCheck(false, "BR-DEC-05", "fatal", "[BR-DEC-05]-The allowed maximum number of decimals for the Document level charge amount (BT-99) is 2.", M10_BRDEC05);
-            rule.AddCheck(false, "BR-DEC-06", "fatal", "[BR-DEC-06]-The allowed maximum number of decimals for the Document level charge base amount (BT-100) is 2.", M10_BRDEC06);
+            CompiledRule rule = pattern.AddRule("//ram:ApplicableHeaderTradeSettlement/ram:SpecifiedTradeAllowanceCharge/ram:ChargeIndicator[udt:Indicator='true']", fp.hcn.ikk);
+            rule.AddCheck(false, "BR-36", "fatal", "[BR-36]-Each Document level charge (BG-21) shall have a Document level charge amount (BT-99).", fp.hcn.ikm);
+            rule.AddCheck(false, "BR-37", "fatal", "[BR-37]-Each Document level charge (BG-21) shall have a Document level charge VAT category code (BT-102).", fp.hcn.ikn);
+            rule.AddCheck(false, "BR-38", "fatal", "[BR-38]-Each Document level charge (BG-21) shall have a Document level charge reason (BT-104) or a Document level charge reason code (BT-105).", fp.hcn.ikp);
+            rule.AddCheck(false, "BR-CO-06", "fatal", "[BR-CO-06]-Document level charge reason code (BT-105) and Document level charge reason (BT-104) shall indicate the same type of charge.", fp.hcn.ikq);
+            rule.AddCheck(false, "BR-CO-22", "fatal", "[BR-CO-22]-Each Document level charge (BG-21) shall contain a Document level charge reason (BT-104) or a Document level charge reason code (BT-105), or both.", fp.hcn.ikr);
+            rule.AddCheck(false, "BR-DEC-05", "fatal", "[BR-DEC-05]-The allowed maximum number of decimals for the Document level charge amount (BT-99) is 2.", fp.hcn.iks);
+            rule.AddCheck(false, "BR-DEC-06", "fatal", "[BR-DEC-06]-The allowed maximum number of decimals for the Document level charge base amount (BT-100) is 2.", fp.hcn.iku);
         }
 
         private void DefinePattern7() {
@@ -237,8 +237,8 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P7;
             // Matches a payee party wherever it appears in the document, since the path starts
             // with "//" and has no settlement prefix.
-            CompiledRule rule = pattern.AddRule("//ram:PayeeTradeParty", M11_Context);
-            rule.AddCheck(false, "BR-17", "fatal", "[BR-17]-The Payee name (BT-59) shall be provided in the Invoice, if the Payee (BG-10) is different from the Seller (BG-4).", M11_BR17);
+            CompiledRule rule = pattern.AddRule("//ram:PayeeTradeParty", fp.hcn.ikv);
+            rule.AddCheck(false, "BR-17", "fatal", "[BR-17]-The Payee name (BT-59) shall be provided in the Invoice, if the Payee (BG-10) is different from the Seller (BG-4).", fp.hcn.ikw);
         }
 
         private void DefinePattern8() {
@@ -250,11 +250,11 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P8;
             // All four checks apply only when a tax representative party exists; if it is absent,
             // none of them fire.
-            CompiledRule rule = pattern.AddRule("//ram:SellerTaxRepresentativeTradeParty", M12_Context);
-            rule.AddCheck(false, "BR-18", "fatal", "[BR-18]-The Seller tax representative name (BT-62) shall be provided in the Invoice, if the Seller (BG-4) has a Seller tax representative party (BG-11).", M12_BR18);
-            rule.AddCheck(false, "BR-19", "fatal", "[BR-19]-The Seller tax representative postal address (BG-12) shall be provided in the Invoice, if the Seller (BG-4) has a Seller tax representative party (BG-11).", M12_BR19);
-            rule.AddCheck(false, "BR-20", "fatal", "[BR-20]-The Seller tax representative postal address (BG-12) shall contain a Tax representative country code (BT-69), if the Seller (BG-4) has a Seller tax representative party (BG-11).", M12_BR20);
-            rule.AddCheck(false, "BR-56", "fatal", "[BR-56]-Each Seller tax representative party (BG-11) shall have a Seller tax representative VAT identifier (BT-63).", M12_BR56);
+            CompiledRule rule = pattern.AddRule("//ram:SellerTaxRepresentativeTradeParty", fp.hcn.ikx);
+            rule.AddCheck(false, "BR-18", "fatal", "[BR-18]-The Seller tax representative name (BT-62) shall be provided in the Invoice, if the Seller (BG-4) has a Seller tax representative party (BG-11).", fp.hcn.iky);
+            rule.AddCheck(false, "BR-19", "fatal", "[BR-19]-The Seller tax representative postal address (BG-12) shall be provided in the Invoice, if the Seller (BG-4) has a Seller tax representative party (BG-11).", fp.hcn.ikz);
+            rule.AddCheck(false, "BR-20", "fatal", "[BR-20]-The Seller tax representative postal address (BG-12) shall contain a Tax representative country code (BT-69), if the Seller (BG-4) has a Seller tax representative party (BG-11).", fp.hcn.ila);
+            rule.AddCheck(false, "BR-56", "fatal", "[BR-56]-Each Seller tax representative party (BG-11) shall have a Seller tax representative VAT identifier (BT-63).", fp.hcn.ilb);
         }
 
         private void DefinePattern9() {
@@ -266,8 +266,8 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P9;
             // Runs once for each seller party; BR-CO-26 passes when at least one of the three
             // identifiers is present.
-            CompiledRule rule = pattern.AddRule("//ram:SellerTradeParty", M13_Context);
-            rule.AddCheck(false, "BR-CO-26", "fatal", "[BR-CO-26]-In order for the buyer to automatically identify a supplier, the Seller identifier (BT-29), the Seller legal registration identifier (BT-30) and/or the Seller VAT identifier (BT-31) shall be present.", M13_BRCO26);
+            CompiledRule rule = pattern.AddRule("//ram:SellerTradeParty", fp.hcn.ild);
+            rule.AddCheck(false, "BR-CO-26", "fatal", "[BR-CO-26]-In order for the buyer to automatically identify a supplier, the Seller identifier (BT-29), the Seller legal registration identifier (BT-30) and/or the Seller VAT identifier (BT-31) shall be present.", fp.hcn.ile);
         }
 
         private void DefinePattern10() {
@@ -279,8 +279,8 @@ namespace AlviNia.Validation.Rules {
             CompiledPattern pattern = P10;
             // Matches every tax registration ID with schemeID 'VA' under any party, so the seller,
             // tax representative and buyer VAT identifiers are all checked by this single rule.
-            CompiledRule rule = pattern.AddRule("//ram:SpecifiedTaxRegistration/ram:ID[@schemeID='VA']", M14_Context);
-            rule.AddCheck(false, "BR-CO-09", "fatal", "[BR-CO-09]-The Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) shall have a prefix in accordance with ISO code ISO 3166-1 alpha-2 by which the country of issue may be identified. Nevertheless, Greece may use the prefix ‘EL’.", M14_BRCO09);
+            CompiledRule rule = pattern.AddRule("//ram:SpecifiedTaxRegistration/ram:ID[@schemeID='VA']", fp.hcn.ilg);
+            rule.AddCheck(false, "BR-CO-09", "fatal", "[BR-CO-09]-The Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) shall have a prefix in accordance with ISO code ISO 3166-1 alpha-2 by which the country of issue may be identified. Nevertheless, Greece may use the prefix ‘EL’.", fp.hcn.ili);
         }
 
         private void DefinePattern11() {

@@ -15,15 +15,15 @@ namespace AlviNia.Validation.Rules
 			// by CII-SR-463. The category patterns below only match an indicator of exactly
 			// 'false' or 'true', so an entry whose indicator is missing or spelled another way
 			// gets only these four general checks.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge", Pattern11_Context);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge", fp.hcn.ilj);
 			// The message says "should", but the check is still registered as fatal like the
 			// others. Changing the wording alone does not lower the severity.
-			r.AddCheck(false, "CII-SR-472", "fatal", "[CII-SR-472]-Each Specified Trade Allowance Charge (BG-20)(BG-21) should contain a VAT rate (BT-96).", Check_CII_SR_472);
-			r.AddCheck(false, "CII-SR-471", "fatal", "[CII-SR-471]-Each Specified Trade Allowance Charge (BG-20)(BG-21) shall contain a VAT category code (BT-95).", Check_CII_SR_471);
+			r.AddCheck(false, "CII-SR-472", "fatal", "[CII-SR-472]-Each Specified Trade Allowance Charge (BG-20)(BG-21) should contain a VAT rate (BT-96).", fp.hcn.ilk);
+			r.AddCheck(false, "CII-SR-471", "fatal", "[CII-SR-471]-Each Specified Trade Allowance Charge (BG-20)(BG-21) shall contain a VAT category code (BT-95).", fp.hcn.ill);
 			// ActualAmount may appear at most once, so a duplicated amount on one entry is
 			// reported here rather than being summed or ignored.
-			r.AddCheck(false, "CII-SR-473", "fatal", "[CII-SR-473] - ActualAmount should exist maximum once", Check_CII_SR_473);
-			r.AddCheck(false, "CII-SR-463", "fatal", "[CII-SR-463]-Each Specified Trade Allowance Charge (BG-20)(BG-21) shall contain a Charge Indicator.", Check_CII_SR_463);
+			r.AddCheck(false, "CII-SR-473", "fatal", "[CII-SR-473] - ActualAmount should exist maximum once", fp.hcn.ilm);
+			r.AddCheck(false, "CII-SR-463", "fatal", "[CII-SR-463]-Each Specified Trade Allowance Charge (BG-20)(BG-21) shall contain a Charge Indicator.", fp.hcn.iln);
 		}
 		
 		/// <summary>
@@ -46,12 +46,12 @@ namespace AlviNia.Validation.Rules
 			// not trim, so any other spelling matches neither branch. The rule's context node is
 			// the CategoryTradeTax element, not the allowance, so the check methods start from the
 			// tax group.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'AE']", Pattern12_Context);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'AE']", fp.hcn.ilo);
 			// Reverse charge needs identifiers from both parties: a seller identifier (BT-31,
 			// BT-32 or BT-63) and a buyer identifier (BT-48 or BT-47). Either side missing fails
 			// the rule.
-			r.AddCheck(false, "BR-AE-03", "fatal", "[BR-AE-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Reverse charge\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) and/or the Buyer legal registration identifier (BT-47).", Check_BR_AE_03);
-			r.AddCheck(false, "BR-AE-06", "fatal", "[BR-AE-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Reverse charge\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", Check_BR_AE_06);
+			r.AddCheck(false, "BR-AE-03", "fatal", "[BR-AE-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Reverse charge\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) and/or the Buyer legal registration identifier (BT-47).", fp.hcn.ilr);
+			r.AddCheck(false, "BR-AE-06", "fatal", "[BR-AE-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Reverse charge\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", fp.hcn.ilv);
 		}
 		
 		private void DefinePattern13()
@@ -65,9 +65,9 @@ namespace AlviNia.Validation.Rules
 			CompiledPattern p = P13;
 			// Exempt ('E') has the same identifier requirement as 'S', 'Z', 'L' and 'M': BT-31,
 			// BT-32 and/or BT-63. Only the rate rule and the category code differ.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'E']", Pattern13_Context);
-			r.AddCheck(false, "BR-E-03", "fatal", "[BR-E-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_E_03);
-			r.AddCheck(false, "BR-E-06", "fatal", "[BR-E-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Exempt from VAT\", the Document level allowance VAT rate (BT-96) shall be 0 (zero).", Check_BR_E_06);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'E']", fp.hcn.ilw);
+			r.AddCheck(false, "BR-E-03", "fatal", "[BR-E-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.ilz);
+			r.AddCheck(false, "BR-E-06", "fatal", "[BR-E-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Exempt from VAT\", the Document level allowance VAT rate (BT-96) shall be 0 (zero).", fp.hcn.imc);
 		}
 		
 		private void DefinePattern14()
@@ -79,11 +79,11 @@ namespace AlviNia.Validation.Rules
 		private void Pattern14_Part1()
 		{
 			CompiledPattern p = P14;
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'G']", Pattern14_Context);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'G']", fp.hcn.imd);
 			// Unlike S, E, Z, L and M, export ('G') accepts only BT-31 or BT-63. A seller tax
 			// registration identifier (BT-32) on its own does not satisfy this rule.
-			r.AddCheck(false, "BR-G-03", "fatal", "[BR-G-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", Check_BR_G_03);
-			r.AddCheck(false, "BR-G-06", "fatal", "[BR-G-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Export outside the EU\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", Check_BR_G_06);
+			r.AddCheck(false, "BR-G-03", "fatal", "[BR-G-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", fp.hcn.imh);
+			r.AddCheck(false, "BR-G-06", "fatal", "[BR-G-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Export outside the EU\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", fp.hcn.imk);
 		}
 		
 		private void DefinePattern15()
@@ -95,12 +95,12 @@ namespace AlviNia.Validation.Rules
 		private void Pattern15_Part1()
 		{
 			CompiledPattern p = P15;
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", Pattern15_Context);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", fp.hcn.iml);
 			// Intra-community supply ('K') adds the buyer VAT identifier (BT-48) to the seller
 			// requirement. Reverse charge ('AE') instead also accepts the buyer legal registration
 			// identifier (BT-47).
-			r.AddCheck(false, "BR-IC-03", "fatal", "[BR-IC-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", Check_BR_IC_03);
-			r.AddCheck(false, "BR-IC-06", "fatal", "[BR-IC-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", Check_BR_IC_06);
+			r.AddCheck(false, "BR-IC-03", "fatal", "[BR-IC-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", fp.hcn.imo);
+			r.AddCheck(false, "BR-IC-06", "fatal", "[BR-IC-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", fp.hcn.ims);
 		}
 		
 		private void DefinePattern16()
@@ -112,11 +112,11 @@ namespace AlviNia.Validation.Rules
 		private void Pattern16_Part1()
 		{
 			CompiledPattern p = P16;
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'L']", Pattern16_Context);
-			r.AddCheck(false, "BR-AF-03", "fatal", "[BR-AF-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IGIC\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_AF_03);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'L']", fp.hcn.imt);
+			r.AddCheck(false, "BR-AF-03", "fatal", "[BR-AF-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IGIC\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.imw);
 			// IGIC ('L') and IPSI ('M') accept any rate of zero or more. Standard rated ('S')
 			// requires a rate above zero, and AE, E, G, K and Z require exactly zero.
-			r.AddCheck(false, "BR-AF-06", "fatal", "[BR-AF-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IGIC\" the Document level allowance VAT rate (BT-96) shall be 0 (zero) or greater than zero.", Check_BR_AF_06);
+			r.AddCheck(false, "BR-AF-06", "fatal", "[BR-AF-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IGIC\" the Document level allowance VAT rate (BT-96) shall be 0 (zero) or greater than zero.", fp.hcn.imz);
 		}
 		
 		private void DefinePattern17()
@@ -128,9 +128,9 @@ namespace AlviNia.Validation.Rules
 		private void Pattern17_Part1()
 		{
 			CompiledPattern p = P17;
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'M']", Pattern17_Context);
-			r.AddCheck(false, "BR-AG-03", "fatal", "[BR-AG-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IPSI\" shall contain the Seller VAT Identifier (BT-31), the Seller Tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_AG_03);
-			r.AddCheck(false, "BR-AG-06", "fatal", "[BR-AG-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IPSI\" the Document level allowance VAT rate (BT-96) shall be 0 (zero) or greater than zero.", Check_BR_AG_06);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'M']", fp.hcn.ina);
+			r.AddCheck(false, "BR-AG-03", "fatal", "[BR-AG-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IPSI\" shall contain the Seller VAT Identifier (BT-31), the Seller Tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.ind);
+			r.AddCheck(false, "BR-AG-06", "fatal", "[BR-AG-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"IPSI\" the Document level allowance VAT rate (BT-96) shall be 0 (zero) or greater than zero.", fp.hcn.ing);
 		}
 		
 		private void DefinePattern18()
@@ -145,9 +145,9 @@ namespace AlviNia.Validation.Rules
 			// Category 'O' reverses the pattern the other categories follow. Per its messages, the
 			// seller and buyer VAT identifiers and the rate must be absent rather than present, so
 			// a rate of 0 still breaks BR-O-06.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'O']", Pattern18_Context);
-			r.AddCheck(false, "BR-O-03", "fatal", "[BR-O-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Not subject to VAT\" shall not contain the Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) or the Buyer VAT identifier (BT-48).", Check_BR_O_03);
-			r.AddCheck(false, "BR-O-06", "fatal", "[BR-O-06]-A Document level allowance (BG-20) where VAT category code (BT-95) is \"Not subject to VAT\" shall not contain a Document level allowance VAT rate (BT-96).", Check_BR_O_06);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'O']", fp.hcn.inh);
+			r.AddCheck(false, "BR-O-03", "fatal", "[BR-O-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Not subject to VAT\" shall not contain the Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) or the Buyer VAT identifier (BT-48).", fp.hcn.ink);
+			r.AddCheck(false, "BR-O-06", "fatal", "[BR-O-06]-A Document level allowance (BG-20) where VAT category code (BT-95) is \"Not subject to VAT\" shall not contain a Document level allowance VAT rate (BT-96).", fp.hcn.ino);
 		}
 		
 		private void DefinePattern19()
@@ -161,9 +161,9 @@ namespace AlviNia.Validation.Rules
 			CompiledPattern p = P19;
 			// For a charge or allowance under 'S', a rate of 0 fails BR-S-06 even when the
 			// category code is correct. In that case the line belongs under 'Z' or 'E' instead.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'S']", Pattern19_Context);
-			r.AddCheck(false, "BR-S-03", "fatal", "[BR-S-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Standard rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_S_03);
-			r.AddCheck(false, "BR-S-06", "fatal", "[BR-S-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Standard rated\" the Document level allowance VAT rate (BT-96) shall be greater than zero.", Check_BR_S_06);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'S']", fp.hcn.inq);
+			r.AddCheck(false, "BR-S-03", "fatal", "[BR-S-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Standard rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.inv);
+			r.AddCheck(false, "BR-S-06", "fatal", "[BR-S-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Standard rated\" the Document level allowance VAT rate (BT-96) shall be greater than zero.", fp.hcn.iny);
 		}
 		
 		private void DefinePattern20()
@@ -177,9 +177,9 @@ namespace AlviNia.Validation.Rules
 			CompiledPattern p = P20;
 			// Zero rated ('Z') differs from exempt ('E') only by code. Both require a seller
 			// identifier and a rate of exactly 0.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'Z']", Pattern20_Context);
-			r.AddCheck(false, "BR-Z-03", "fatal", "[BR-Z-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Zero rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_Z_03);
-			r.AddCheck(false, "BR-Z-06", "fatal", "[BR-Z-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Zero rated\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", Check_BR_Z_06);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'Z']", fp.hcn.inz);
+			r.AddCheck(false, "BR-Z-03", "fatal", "[BR-Z-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Zero rated\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.ioc);
+			r.AddCheck(false, "BR-Z-06", "fatal", "[BR-Z-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Zero rated\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", fp.hcn.iof);
 		}
 		
 		private void DefinePattern21()
@@ -195,9 +195,9 @@ namespace AlviNia.Validation.Rules
 			// category codes in the same order (AE, E, G, K, L, M, O, S, Z). Rule numbers run
 			// -03/-06 for allowances and -04/-07 for charges, and the charge messages cite
 			// BT-102/BT-103 instead of BT-95/BT-96.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'AE']", Pattern21_Context);
-			r.AddCheck(false, "BR-AE-04", "fatal", "[BR-AE-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Reverse charge\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) and/or the Buyer legal registration identifier (BT-47).", Check_BR_AE_04);
-			r.AddCheck(false, "BR-AE-07", "fatal", "[BR-AE-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Reverse charge\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", Check_BR_AE_07);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'AE']", fp.hcn.iog);
+			r.AddCheck(false, "BR-AE-04", "fatal", "[BR-AE-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Reverse charge\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48) and/or the Buyer legal registration identifier (BT-47).", fp.hcn.ioj);
+			r.AddCheck(false, "BR-AE-07", "fatal", "[BR-AE-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Reverse charge\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", fp.hcn.ion);
 		}
 		
 		private void DefinePattern22()
@@ -212,9 +212,9 @@ namespace AlviNia.Validation.Rules
 			// Because of the "//" prefix, the XPath matches allowance charges at any depth. That
 			// includes any SpecifiedTradeAllowanceCharge elements nested below document level, if
 			// the document has them.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'E']", Pattern22_Context);
-			r.AddCheck(false, "BR-E-04", "fatal", "[BR-E-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_E_04);
-			r.AddCheck(false, "BR-E-07", "fatal", "[BR-E-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\", the Document level charge VAT rate (BT-103) shall be 0 (zero).", Check_BR_E_07);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'E']", fp.hcn.ioo);
+			r.AddCheck(false, "BR-E-04", "fatal", "[BR-E-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.ior);
+			r.AddCheck(false, "BR-E-07", "fatal", "[BR-E-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\", the Document level charge VAT rate (BT-103) shall be 0 (zero).", fp.hcn.iou);
 		}
 		
 		private void DefinePattern23()
@@ -226,9 +226,9 @@ namespace AlviNia.Validation.Rules
 		private void Pattern23_Part1()
 		{
 			CompiledPattern p = P23;
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'G']", Pattern23_Context);
-			r.AddCheck(false, "BR-G-04", "fatal", "[BR-G-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", Check_BR_G_04);
-			r.AddCheck(false, "BR-G-07", "fatal", "[BR-G-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", Check_BR_G_07);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'G']", fp.hcn.iov);
+			r.AddCheck(false, "BR-G-04", "fatal", "[BR-G-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", fp.hcn.ioy);
+			r.AddCheck(false, "BR-G-07", "fatal", "[BR-G-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", fp.hcn.ipb);
 		}
 		
 		private void DefinePattern24()
@@ -242,9 +242,9 @@ namespace AlviNia.Validation.Rules
 			CompiledPattern p = P24;
 			// The charge side of 'K' keeps the buyer VAT identifier requirement, and here too
 			// BT-47 is not accepted in its place.
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", Pattern24_Context);
-			r.AddCheck(false, "BR-IC-04", "fatal", "[BR-IC-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", Check_BR_IC_04);
-			r.AddCheck(false, "BR-IC-07", "fatal", "[BR-IC-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", Check_BR_IC_07);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", fp.hcn.ipc);
+			r.AddCheck(false, "BR-IC-04", "fatal", "[BR-IC-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", fp.hcn.ipf);
+			r.AddCheck(false, "BR-IC-07", "fatal", "[BR-IC-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", fp.hcn.ipj);
 		}
 		
 		private void DefinePattern25()
@@ -256,9 +256,9 @@ namespace AlviNia.Validation.Rules
 		private void Pattern25_Part1()
 		{
 			CompiledPattern p = P25;
-			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'L']", Pattern25_Context);
-			r.AddCheck(false, "BR-AF-04", "fatal", "[BR-AF-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"IGIC\" shall contain the Seller VAT Identifier (BT-31), the Seller Tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", Check_BR_AF_04);
-			r.AddCheck(false, "BR-AF-07", "fatal", "[BR-AF-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"IGIC\" the Document level charge VAT rate (BT-103) shall be 0 (zero) or greater than zero.", Check_BR_AF_07);
+			CompiledRule r = p.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'L']", fp.hcn.ipk);
+			r.AddCheck(false, "BR-AF-04", "fatal", "[BR-AF-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"IGIC\" shall contain the Seller VAT Identifier (BT-31), the Seller Tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fp.hcn.ipn);
+			r.AddCheck(false, "BR-AF-07", "fatal", "[BR-AF-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"IGIC\" the Document level charge VAT rate (BT-103) shall be 0 (zero) or greater than zero.", fp.hcn.ipq);
 		}
 		
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Xml.Schema;
 
-using AlviNia.Validation.XPath;
 
 namespace AlviNia.Validation.Rules
 {

@@ -151,7 +151,7 @@ namespace AlviNia.Validation.Rules {
                     return RT.Axis(RT.Dot(__ctxt), __ctxt, "attribute", "name", "schemeID", "", null);
             }
             /// <summary>
-            /// Reads the schemeID attribute, the same node BuyerGlobalIdSchemeId returns. The list
+            /// Reads the schemeID attribute, the same node xri returns. The list
             /// check for list 11 is thus made against the scheme attribute, not against the
             /// GlobalID text.
             /// </summary>
@@ -252,7 +252,7 @@ namespace AlviNia.Validation.Rules {
             }
             /// <summary>
             /// Selects the ID of the legal organisation, one level below BuyerTradeParty. This is
-            /// not the ID directly under the party, which BuyerIdContext selects.
+            /// not the ID directly under the party, which xrn selects.
             /// </summary>
             internal List<object> xsa(EvalContext __ctxt) {
                     return RT.Union(new List<object>[] { RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(__ctxt), __ctxt, "child", "name", "CrossIndustryInvoice", "rsm", null), __ctxt, "child", "name", "SupplyChainTradeTransaction", "rsm", null), __ctxt, "child", "name", "ApplicableHeaderTradeAgreement", "ram", null), __ctxt, "child", "name", "BuyerTradeParty", "ram", null), __ctxt, "child", "name", "SpecifiedLegalOrganization", "ram", null), __ctxt, "child", "name", "ID", "ram", null), RT.Empty() });

@@ -31,12 +31,8 @@ namespace AlviNia.Validation.Rules
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:DefinedTradeContact/ram:EmailURIUniversalCommunication", new XFunc(ft.nps.xnx));
 			rule.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:URIID' must occur exactly 1 times.", new XFunc(ft.nps.xny));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:DefinedTradeContact/ram:EmailURIUniversalCommunication/ram:CompleteNumber", new XFunc(ft.nps.xnz));
-			// This uses the same merge-and-count test as the URIID check above. The path segments
-			// passed to both context calls end at CompleteNumber.
 			rule.AddCheck(true, "FX-NOT-USED", "warning", "Element 'ram:CompleteNumber' is marked as not used in the given context.", new XFunc(ft.nps.xoa));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:DefinedTradeContact/ram:EmailURIUniversalCommunication/ram:URIID", new XFunc(ft.nps.xob));
-			// These path segments stop at EmailURIUniversalCommunication, one level above the
-			// element this rule selects. The lookup therefore runs on the parent's keys.
 			rule.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @schemeID' marked as not used in the given context.", new XFunc(ft.nps.xoc));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:DefinedTradeContact/ram:FaxUniversalCommunication", new XFunc(ft.nps.xod));
 			// A fax entry without CompleteNumber fails this check, and so does one with two.
@@ -53,14 +49,11 @@ namespace AlviNia.Validation.Rules
 
 		/// <summary>
 		/// Registers rules on P82 for the tax representative's global ID, ID, postal addresses,
-		/// legal organization and tax registration. The code checks compare values against lists
-		/// taken from xsd and fail whenever xsd is null.
+		/// legal organization and tax registration.
 		/// </summary>
 		private void Pattern82_Part10()
 		{
 			CompiledRule rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:GlobalID", new XFunc(ft.nps.xon));
-			// The let binds codeValue11, but the check below reads the attribute again itself.
-			// Both expressions must be changed together.
 			rule.AddLet("codeValue11", new XFunc(ft.nps.xoo));
 			// A missing @schemeID is reported here as its own fatal result, separate from the code
 			// check that follows.
@@ -74,8 +67,6 @@ namespace AlviNia.Validation.Rules
 			rule.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:CountryID' must occur exactly 1 times.", new XFunc(ft.nps.xox));
 			rule.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:CountrySubDivisionName' may occur at maximum 1 times.", new XFunc(ft.nps.xoy));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:PostalTradeAddress/ram:CountryID", new XFunc(ft.nps.xoz));
-			// context.Value is the node's string value. Surrounding whitespace is not trimmed
-			// here, so a padded country code is compared as written.
 			rule.AddLet("codeValue10", new XFunc(ft.nps.xpa));
 			rule.AddCheck(false, "FX-CODE", "fatal", "Value of 'ram:CountryID' is not allowed.", new XFunc(ft.nps.xpb));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:PostalTradeAddress/ram:PostcodeCode", new XFunc(ft.nps.xpe));
@@ -84,18 +75,16 @@ namespace AlviNia.Validation.Rules
 			// run independently, so each can warn on its own.
 			rule.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @listVersionID' marked as not used in the given context.", new XFunc(ft.nps.xpg));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:SpecifiedLegalOrganization/ram:ID", new XFunc(ft.nps.xph));
-			// The name codeValue12 is bound on this rule only. The same pattern of a let plus a
-			// re-read of the attribute applies as for codeValue11.
+			// The name codeValue12 is bound on this rule only.
 			rule.AddLet("codeValue12", new XFunc(ft.nps.xpi));
-			// Unlike GlobalID, this rule has no separate required-attribute check, so a missing
-			// @schemeID reaches Contains as null.
+			// Unlike GlobalID, this rule has no separate required-attribute check.
 			rule.AddCheck(false, "FX-CODE", "fatal", "Value of '@schemeID' is not allowed.", new XFunc(ft.nps.xpj));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:SpecifiedLegalOrganization/ram:PostalTradeAddress", new XFunc(ft.nps.xpm));
 			rule.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:CountryID' must occur exactly 1 times.", new XFunc(ft.nps.xpn));
 			rule.AddCheck(false, "FX-OCCURS", "fatal", "Element 'ram:CountrySubDivisionName' may occur at maximum 1 times.", new XFunc(ft.nps.xpo));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:SpecifiedLegalOrganization/ram:PostalTradeAddress/ram:CountryID", new XFunc(ft.nps.xpp));
 			// The name codeValue10 is reused from the earlier CountryID rule. The two rules are
-			// registered separately, and each check reads context.Value directly.
+			// registered separately, each with its own let.
 			rule.AddLet("codeValue10", new XFunc(ft.nps.xpq));
 			rule.AddCheck(false, "FX-CODE", "fatal", "Value of 'ram:CountryID' is not allowed.", new XFunc(ft.nps.xpr));
 			rule = P82.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:SpecifiedLegalOrganization/ram:PostalTradeAddress/ram:PostcodeCode", new XFunc(ft.nps.xpu));

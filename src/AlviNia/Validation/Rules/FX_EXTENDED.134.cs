@@ -81,7 +81,7 @@ namespace AlviNia.Validation.Rules {
 			}
 
 			/// <summary>
-			/// Same test as IsCodeValue11Listed, but against list 10 and the variable codeValue10.
+			/// Same test as zuy, but against list 10 and the variable codeValue10.
 			/// An empty codeValue10 passes.
 			/// </summary>
 			internal List<object> zvi(EvalContext ctx) {
@@ -148,7 +148,7 @@ namespace AlviNia.Validation.Rules {
 			}
 
 			/// <summary>
-			/// Same cardinality rule as PayeeAddressHasOneCountry, applied to the legal
+			/// Same cardinality rule as zve, applied to the legal
 			/// organization's address.
 			/// </summary>
 			internal List<object> zvu(EvalContext ctx) {
@@ -156,7 +156,7 @@ namespace AlviNia.Validation.Rules {
 			}
 
 			/// <summary>
-			/// Same rule as PayeeAddressHasAtMostOneSubdivision, applied to the legal
+			/// Same rule as zvf, applied to the legal
 			/// organization's address.
 			/// </summary>
 			internal List<object> zvv(EvalContext ctx) {
@@ -254,7 +254,7 @@ namespace AlviNia.Validation.Rules {
 			}
 
 			/// <summary>
-			/// Selects the same schemeID attribute as PayeeUriIdSchemeId. It is evaluated by the
+			/// Selects the same schemeID attribute as zwn. It is evaluated by the
 			/// code-list check rather than the presence check.
 			/// </summary>
 			internal List<object> zwo(EvalContext ctx) {

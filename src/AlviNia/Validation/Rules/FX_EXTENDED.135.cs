@@ -385,7 +385,7 @@ namespace AlviNia.Validation.Rules
 			internal System.Collections.Generic.List<object> zyd(EvalContext c3633)
 			{
 				{
-					// Identical test to TaxTotalHasTaxCurrency, but kept as its own predicate for
+					// Identical test to zxa, but kept as its own predicate for
 					// the context selection.
 					return RT.Cmp("=", false, RT.Axis(RT.Dot(c3633), c3633, "attribute", "name", "currencyID", "", null), RT.Axis(RT.Axis(RT.Axis(RT.Dot(c3633), c3633, "parent", "kind", "node", "", null), c3633, "parent", "kind", "node", "", null), c3633, "child", "name", "TaxCurrencyCode", "ram", null));
 				}

@@ -137,7 +137,7 @@ namespace AlviNia.Validation.Rules
 			}
 
 			/// <summary>
-			/// This returns the mimeCode attribute node, the same as SelectMimeCodeAttribute. When
+			/// This returns the mimeCode attribute node, the same as aabu. When
 			/// it is compared as codeValue19, the string value of the node is used.
 			/// </summary>
 			internal List<object> aabv(EvalContext context)
@@ -200,7 +200,7 @@ namespace AlviNia.Validation.Rules
 			}
 
 			/// <summary>
-			/// This returns the format attribute node, the same as SelectFormatAttribute. A missing
+			/// This returns the format attribute node, the same as aacb. A missing
 			/// attribute gives an empty set.
 			/// </summary>
 			internal List<object> aacc(EvalContext context)

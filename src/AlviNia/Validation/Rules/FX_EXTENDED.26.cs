@@ -18,16 +18,16 @@ namespace AlviNia.Validation.Rules {
 			// every fatal check passes false; keep that pairing when adding rules of either kind.
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:BasisAmount", new XFunc(ft.nps.yug)).AddCheck(true, @"FX-NOT-USED", "warning", @"Attribute @currencyID' marked as not used in the given context.", new XFunc(ft.nps.yuh));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CalculatedAmount", new XFunc(ft.nps.yui)).AddCheck(true, @"FX-NOT-USED", "warning", @"Attribute @currencyID' marked as not used in the given context.", new XFunc(ft.nps.yuj));
-			// The allowed-code list is built once per rule through AddLet and read back by name in
-			// the check. The let name and the info.let key must match exactly, or the lookup in
+			// The value to look up is bound once per rule through AddLet and read back by name in
+			// the check. The let name and the name the check reads must match exactly, or the lookup in
 			// the check fails.
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode", new XFunc(ft.nps.yuk)).AddLet("codeValue24", new XFunc(ft.nps.yul)).AddCheck(false, "FX-CODE", "fatal", @"Value of 'ram:CategoryCode' is not allowed.", new XFunc(ft.nps.yum));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:DueDateTypeCode", new XFunc(ft.nps.yup)).AddLet("codeValue27", new XFunc(ft.nps.yuq)).AddCheck(false, "FX-CODE", "fatal", @"Value of 'ram:DueDateTypeCode' is not allowed.", new XFunc(ft.nps.yur));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:ExemptionReasonCode", new XFunc(ft.nps.yuu)).AddLet("codeValue25", new XFunc(ft.nps.yuv)).AddCheck(false, "FX-CODE", "fatal", @"Value of 'ram:ExemptionReasonCode' is not allowed.", new XFunc(ft.nps.yuw)).AddCheck(true, "FX-NOT-USED", "warning", @"Attribute @listID' marked as not used in the given context.", new XFunc(ft.nps.yuz)).AddCheck(true, "FX-NOT-USED", "warning", @"Attribute @listVersionID' marked as not used in the given context.", new XFunc(ft.nps.yva));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:LineTotalBasisAmount", new XFunc(ft.nps.yvb)).AddCheck(true, @"FX-NOT-USED", "warning", @"Attribute @currencyID' marked as not used in the given context.", new XFunc(ft.nps.yvc));
 			// Date rules run two checks in order. A missing @format is reported as
-			// FX-ATTR-REQUIRED, and the FX-CODE check then still compares the node value against
-			// the allowed formats.
+			// FX-ATTR-REQUIRED, and the FX-CODE check then compares the @format value against
+			// the allowed formats, passing an empty one.
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:TaxPointDate/udt:DateString", new XFunc(ft.nps.yvd)).AddLet("codeValue44", new XFunc(ft.nps.yve)).AddCheck(false, "FX-ATTR-REQUIRED", "fatal", @"Attribute '@format' is required in this context.", new XFunc(ft.nps.yvf)).AddCheck(false, "FX-CODE", "fatal", @"Value of '@format' is not allowed.", new XFunc(ft.nps.yvg));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:TypeCode", new XFunc(ft.nps.yvj)).AddLet("codeValue26", new XFunc(ft.nps.yvk)).AddCheck(false, "FX-CODE", "fatal", @"Value of 'ram:TypeCode' is not allowed.", new XFunc(ft.nps.yvl));
 			// The cardinality rule sits on the period element, not on Description itself, so that
@@ -45,7 +45,7 @@ namespace AlviNia.Validation.Rules {
 		/// </summary>
 		private void Pattern82_Part38() {
 			// End and start date strings use the same two-step @format check as TaxPointDate. Each
-			// rule gets its own allowed-format list from a different ft member.
+			// rule binds its own format value.
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:BillingSpecifiedPeriod/ram:EndDateTime/udt:DateTimeString", new XFunc(ft.nps.yvs)).AddLet("codeValue3", new XFunc(ft.nps.yvt)).AddCheck(false, "FX-ATTR-REQUIRED", "fatal", @"Attribute '@format' is required in this context.", new XFunc(ft.nps.yvu)).AddCheck(false, "FX-CODE", "fatal", @"Value of '@format' is not allowed.", new XFunc(ft.nps.yvv));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:BillingSpecifiedPeriod/ram:StartDateTime/udt:DateTimeString", new XFunc(ft.nps.yvy)).AddLet("codeValue3", new XFunc(ft.nps.yvz)).AddCheck(false, "FX-ATTR-REQUIRED", "fatal", @"Attribute '@format' is required in this context.", new XFunc(ft.nps.ywa)).AddCheck(false, "FX-CODE", "fatal", @"Value of '@format' is not allowed.", new XFunc(ft.nps.ywb));
 			this.P82.AddRule(@"/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:CreditorReferenceID", new XFunc(ft.nps.ywe)).AddCheck(true, @"FX-NOT-USED", "warning", @"Attribute @schemeID' marked as not used in the given context.", new XFunc(ft.nps.ywf));

@@ -22,13 +22,7 @@ namespace AlviNia.Validation.Rules
       // warnings, so it sets which way a check's result counts. Changing it reverses when the
       // message fires.
       rule.AddCheck(false, /*CN*/"FX-OCCURS", /*R*/"fatal", "Element 'ram:ID' must occur exactly 1 times.", new XFunc(ft.nps.yzo));
-      // Every rule in this file is added with a context XPath and a delegate. In the shown calls
-      // the delegate's first argument only ever names a codeValueNN variable, not the node's own
-      // child or attribute, so the message text is the only readable statement of what each check
-      // looks for.
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoiceeTradeParty/ram:SpecifiedTaxRegistration/ram:ID", new XFunc(ft.nps.yzp));
-      // This check passes "schemeID" where the rule delegate above passes "codeValue20". The
-      // attribute name is the one the message reports.
       rule.AddCheck(false, /*CN*/"FX-ATTR-REQUIRED", /*R*/"fatal", "Attribute '@schemeID' is required in this context.", new XFunc(ft.nps.yzq));
     // Rule: Rechnungsempfänger - Uniform Resource Identifier - URI 
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoiceeTradeParty/ram:URIUniversalCommunication", new XFunc(ft.nps.yzr));
@@ -42,13 +36,12 @@ namespace AlviNia.Validation.Rules
       // up, so the let must be added before that check and the two names must stay in step.
       rule.AddLet("codeValue13", new XFunc(ft.nps.yzw));
       rule.AddCheck(false, /*CN*/"FX-ATTR-REQUIRED", /*R*/"fatal", "Attribute '@schemeID' is required in this context.", new XFunc(ft.nps.yzx));
-      // XFunc.Signal wraps the code-list result with a null first argument. Together with the
-      // false flag, the fatal message is raised when the schemeID value is not in list
-      // UNTDID_1153.
+      // With the false flag, the fatal message is raised when the schemeID value is not in the
+      // code list.
       rule.AddCheck(false, /*CN*/"FX-CODE", /*R*/"fatal", "Value of '@schemeID' is not allowed.", new XFunc(ft.nps.yzy));
     // Rule: Rechnungssteller 
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty", new XFunc(ft.nps.zab));
-      // All five cardinality checks on InvoicerTradeParty share codeValue22. Only Name is required
+      // Only Name is required
       // exactly once; ID, RoleCode, URIUniversalCommunication and SpecifiedTaxRegistration may
       // each be absent or appear once.
       rule.AddCheck(false, /*CN*/"FX-OCCURS", /*R*/"fatal", "Element 'ram:ID' may occur at maximum 1 times.", new XFunc(ft.nps.zac));
@@ -82,8 +75,6 @@ namespace AlviNia.Validation.Rules
       // are finished here.
       CompiledPattern patt = P82;
       CompiledRule rule;
-      // Under this path the rule and its check reuse codeValue24 from the fax rule in
-      // Pattern82_Part41, so the variable name links the two methods.
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:DefinedTradeContact/ram:FaxUniversalCommunication/ram:URIID", new XFunc(ft.nps.zap));
       rule.AddCheck(true, /*CN*/"FX-NOT-USED", /*R*/"warning", "Element 'ram:URIID' is marked as not used in the given context.", new XFunc(ft.nps.zaq));
     // Rule: Rechnungssteller - Telefon 
@@ -96,7 +87,7 @@ namespace AlviNia.Validation.Rules
       rule.AddCheck(true, /*CN*/"FX-NOT-USED", /*R*/"warning", "Element 'ram:Description' is marked as not used in the given context.", new XFunc(ft.nps.zaw));
     // Rule: Rechnungssteller - global eindeutige Identifikation 
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:GlobalID", new XFunc(ft.nps.zax));
-      // Binds codeValue11 for the UNTDID_1153 check below. The scheme of GlobalID is validated
+      // Binds codeValue11 for the code list check below. The scheme of GlobalID is validated
       // against the same list as the invoicee URI scheme and the legal organisation ID scheme.
       rule.AddLet("codeValue11", new XFunc(ft.nps.zay));
       rule.AddCheck(false, /*CN*/"FX-ATTR-REQUIRED", /*R*/"fatal", "Attribute '@schemeID' is required in this context.", new XFunc(ft.nps.zaz));
@@ -109,7 +100,7 @@ namespace AlviNia.Validation.Rules
     // Rule: Rechnungssteller - Anschrift 
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:PostalTradeAddress", new XFunc(ft.nps.zbf));
       // CountryID is mandatory in the invoicer address, and at most one CountrySubDivisionName is
-      // allowed. Both checks share codeValue29 with the CountryID and PostcodeCode rules below.
+      // allowed.
       rule.AddCheck(false, /*CN*/"FX-OCCURS", /*R*/"fatal", "Element 'ram:CountryID' must occur exactly 1 times.", new XFunc(ft.nps.zbg));
       rule.AddCheck(false, /*CN*/"FX-OCCURS", /*R*/"fatal", "Element 'ram:CountrySubDivisionName' may occur at maximum 1 times.", new XFunc(ft.nps.zbh));
       rule = patt.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:InvoicerTradeParty/ram:PostalTradeAddress/ram:CountryID", new XFunc(ft.nps.zbi));

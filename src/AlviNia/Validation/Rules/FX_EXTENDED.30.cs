@@ -21,7 +21,6 @@ namespace AlviNia.Validation.Rules {
                 // the same code list.
                 CompiledRule r = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:PayeeTradeParty/ram:PostalTradeAddress/ram:CountryID", new XFunc(ft.nps.zeb));
                 CompiledRule r0_p = r;
-                // The code list name passed to getCodes must match a list known to the rule set.
                 // The same list name is bound again under the legal organization address, so both
                 // country fields accept the same values.
                 r0_p.AddLet("codeValue10", new XFunc(ft.nps.zec));

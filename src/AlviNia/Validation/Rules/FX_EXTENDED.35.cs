@@ -36,8 +36,8 @@ namespace AlviNia.Validation.Rules
       // The let is added before the checks, so the code check can read codeValue11 when it
       // evaluates the schemeID value.
       r6.AddLet("codeValue11", new XFunc(ft.nps.zuw));
-      // Required and allowed-value checks run on the same GlobalID; a missing schemeID can raise
-      // both the fatal attribute error and the fatal code error.
+      // Required and allowed-value checks run on the same GlobalID; a missing schemeID raises
+      // the fatal attribute error, a value outside the list the fatal code error.
       r6.AddCheck(false, "FX-ATTR-REQUIRED", "fatal", "Attribute '@schemeID' is required in this context.", new XFunc(ft.nps.zux));
       r6.AddCheck(false, "FX-CODE", "fatal", "Value of '@schemeID' is not allowed.", new XFunc(ft.nps.zuy));
       CompiledPattern _root7_part57 = this.P82;

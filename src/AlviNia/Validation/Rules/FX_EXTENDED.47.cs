@@ -17,17 +17,17 @@ namespace AlviNia.Validation.Rules
         {
             CompiledPattern p = this.P82;
             CompiledRule rule = p.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode", new XFunc(ft.nps.aaye));
-            // Each let is bound to its own rule and read back by name through h.A. The name passed
-            // to h.A in a check must match the name given to AddLet on the same rule, or the
+            // Each let is bound to its own rule and read back by name. The name read
+            // in a check must match the name given to AddLet on the same rule, or the
             // lookup refers to something else.
             rule.AddLet("codeValue24", new XFunc(ft.nps.aayf));
-            // The element's text must equal one member of codeValue24 exactly. Comparison is on
-            // the raw value, so "s" or " S" is rejected unless h.Value trims or folds it.
+            // The element's text must equal one member of code list 24 exactly. Comparison is on
+            // the raw value, so "s" or " S" is rejected.
             rule.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:CategoryCode\' is not allowed.", new XFunc(ft.nps.aayg));
             CompiledPattern p0 = this.P82;
             CompiledRule rule0 = p0.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax/ram:DueDateTypeCode", new XFunc(ft.nps.aayj));
             rule0.AddLet("codeValue27", new XFunc(ft.nps.aayk));
-            // DueDateTypeCode accepts only the three codes in codeValue27. Each is compared as a
+            // DueDateTypeCode accepts only the codes of its code list. Each is compared as a
             // string, so "05" does not match "5".
             rule0.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:DueDateTypeCode\' is not allowed.", new XFunc(ft.nps.aayl));
             CompiledPattern p1 = this.P82;
@@ -36,8 +36,6 @@ namespace AlviNia.Validation.Rules
             // ExemptionReasonCode rule. A code outside codeValue25 is fatal. listID or
             // listVersionID on the same element only produce warnings.
             CompiledRule rule2 = rule1;
-            // The list is an exact whitelist. Adding a new exemption code means adding the string
-            // here. A prefix such as "VATEX-EU-132" does not cover "VATEX-EU-132-2".
             rule2.AddLet("codeValue25", new XFunc(ft.nps.aayp));
             rule2.AddCheck(false, "FX-CODE", "fatal", "Value of \'ram:ExemptionReasonCode\' is not allowed.", new XFunc(ft.nps.aayq));
             // Warnings with the first argument set to true sit next to fatal checks that pass
@@ -46,7 +44,7 @@ namespace AlviNia.Validation.Rules
             rule2.AddCheck(true, "FX-NOT-USED", "warning", "Attribute @listVersionID\' marked as not used in the given context.", new XFunc(ft.nps.aayu));
             CompiledPattern p2 = this.P82;
             CompiledRule rule3 = p2.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:ApplicableTradeTax/ram:LineTotalBasisAmount", new XFunc(ft.nps.aayv));
-            // A test that always returns false means the rule reports whenever the element is
+            // A test that always returns true means the rule reports whenever the element is
             // present. The element's content is never inspected, so an empty LineTotalBasisAmount
             // is reported the same way as a filled one.
             rule3.AddCheck(true, "FX-NOT-USED", "warning", "Element \'ram:LineTotalBasisAmount\' is marked as not used in the given context.", new XFunc(ft.nps.aayw));
@@ -70,8 +68,8 @@ namespace AlviNia.Validation.Rules
             CompiledRule rule9 = rule8;
             rule9.AddLet("codeValue3", new XFunc(ft.nps.aazj));
             // The presence check and the value check are independent. When format is missing, this
-            // check fails as fatal. The anyOf check then receives whatever h.Attribute gives for
-            // an absent attribute, so both may report on the same node.
+            // check fails as fatal. The code check passes an empty value, so only the presence
+            // check reports a missing attribute.
             rule9.AddCheck(false, "FX-ATTR-REQUIRED", "fatal", "Attribute \'@format\' is required in this context.", new XFunc(ft.nps.aazk));
             CompiledRule rule10 = rule8;
             rule10.AddCheck(false, "FX-CODE", "fatal", "Value of \'@format\' is not allowed.", new XFunc(ft.nps.aazl));
@@ -138,7 +136,7 @@ namespace AlviNia.Validation.Rules
             // indicator never reach this rule. Any other spelling, such as "0" or "TRUE", is
             // reported as an unused variant.
             CompiledRule rule10 = p8.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:IncludedSupplyChainTradeLineItem/ram:SpecifiedLineTradeSettlement/ram:SpecifiedTradeAllowanceCharge[ not(ram:ChargeIndicator/udt:Indicator=\"false\") and  not(ram:ChargeIndicator/udt:Indicator=\"true\")]", new XFunc(ft.nps.abat));
-            // The test always returns false, so every node matched by the predicate above is
+            // The test always returns true, so every node matched by the predicate above is
             // reported. Because the first argument is true and the level is "warning", this report
             // does not fail the document.
             rule10.AddCheck(true, "FX-NOT-USED", "warning", "Element variant \'ram:SpecifiedTradeAllowanceCharge[ not(ram:ChargeIndicator/udt:Indicator=\"false\") and not(ram:ChargeIndicator/udt:Indicator=\"true\")]\' is marked as not used in the given context.", new XFunc(ft.nps.abav));

@@ -8,7 +8,7 @@ namespace AlviNia.Validation.Rules
         {
             /// <summary>
             /// Binds the rounded sum of AE allowances at the current rate to
-            /// "allowancesAmountBT92ini", then continues into BindChargesAmount. Each Bind step
+            /// "allowancesAmountBT92ini", then continues into upp. Each Bind step
             /// below opens the scope for the next one, so a later step can see every variable bound
             /// before it. Reordering the chain changes which variables are in scope.
             /// </summary>
@@ -143,7 +143,7 @@ namespace AlviNia.Validation.Rules
 
             /// <summary>
             /// Binds "chargesAmountBT99ini" to the rounded sum of AE charges at $rate, ignoring the
-            /// exemption fields, then continues into BindLineItemCount.
+            /// exemption fields, then continues into upx.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
             internal System.Collections.Generic.List<object> BindChargesAmountInitial(EvalContext context)
@@ -251,7 +251,7 @@ namespace AlviNia.Validation.Rules
 
             /// <summary>
             /// Binds "nbLineItemsini" to the number of AE lines at $rate, ignoring the exemption
-            /// fields, then continues into BindAllowanceChargeCount.
+            /// fields, then continues into uqd.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
             internal System.Collections.Generic.List<object> BindLineItemCountInitial(EvalContext context)

@@ -220,7 +220,7 @@ namespace AlviNia.Validation.Rules {
             internal System.Collections.Generic.List<object> urd(EvalContext c108) {
                 // True when LineStatusReasonCode is absent or equals DETAIL; a line carrying any
                 // other status code is left out of the line total.
-                return RT.B((!(RT.EBV(RT.Call(c108, "not", new List<object>[] {
+                return RT.B(((RT.EBV(RT.Call(c108, "not", new List<object>[] {
                     RT.Axis(RT.Axis(RT.Dot(c108), c108, "child", "name", "AssociatedDocumentLineDocument", "ram", null), c108, "child", "name", "LineStatusReasonCode", "ram", null)
                 }))) || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(c108), c108, "child", "name", "AssociatedDocumentLineDocument", "ram", null), c108, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL")))));
             }

@@ -20,7 +20,7 @@ namespace AlviNia.Validation.Rules
             {
                 List<object> settlement = RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child", "name", "CrossIndustryInvoice", "rsm", null), context, "child", "name", "SupplyChainTradeTransaction", "rsm", null), context, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null);
                 // Only charges (ChargeIndicator true) are summed here. The count in
-                // BindAllowanceChargeCount takes allowances and charges alike, so the two filters
+                // uxz takes allowances and charges alike, so the two filters
                 // differ on purpose by that one condition.
                 List<object> charges = RT.Axis(settlement, context, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", new XFunc[]
                 {

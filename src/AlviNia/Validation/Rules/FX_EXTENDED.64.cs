@@ -21,7 +21,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> uzq(EvalContext c311)
       {
-        return RT.Call(c311, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c311), (EvalContext) c311, "child", "name", "ActualAmount", "ram", (XFunc) null) });
+        return RT.Call(c311, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c311), (EvalContext) c311, "child", "name", "ActualAmount", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -48,7 +48,7 @@ namespace AlviNia.Validation.Rules
         int index2 = 0;
         // Starts from the document root, so the count covers the whole invoice whatever node is
         // current when this runs.
-        List<object> objList = RT.Axis(RT.Axis(RT.Root((EvalContext) c282), (EvalContext) c282, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c282, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Root((EvalContext) c282), (EvalContext) c282, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c282, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null);
         EvalContext evalContext3 = c282;
         string axis = "child";
         string name = "name";
@@ -108,15 +108,15 @@ namespace AlviNia.Validation.Rules
         bool flag;
         // A line with no LineStatusReasonCode counts as a normal line. A line that has one counts
         // only when the code is DETAIL, so lines with any other status code are excluded.
-        if (!RT.EBV(RT.Call(c307, "not", new List<object>[1]{ (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "LineStatusReasonCode", "ram", (XFunc) null) })))
-          flag = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "LineStatusReasonCode", "ram", (XFunc) null), RT.S("DETAIL")));
+        if (!RT.EBV(RT.Call(c307, "not", new List<object>[1]{ (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "LineStatusReasonCode", "ram", (XFunc[]) null) })))
+          flag = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "LineStatusReasonCode", "ram", (XFunc[]) null), RT.S("DETAIL")));
         else
           flag = true;
         bool b;
         // The category must be exactly G. The comparison is on the raw text with no space
         // normalising, so a value padded with spaces does not match.
         if (RT.EBV(RT.B(flag)))
-          b = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G")));
+          b = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G")));
         else
           b = false;
         bool h;
@@ -125,7 +125,7 @@ namespace AlviNia.Validation.Rules
           string op = "=";
           bool reverse = false;
           // Selects this line's own ApplicableTradeTax elements, not the document-level ones.
-          List<object> objList = RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc[]) null);
           EvalContext c308 = c307;
           XFunc body1;
           if (FX_EXTENDED.ft.oaz != null)
@@ -141,7 +141,7 @@ namespace AlviNia.Validation.Rules
           // Each tax element's RateApplicablePercent is turned into a decimal before it is
           // compared, so 0 and 0.00 are treated as equal to the variable rate. A missing percent
           // gives no value, and then this step fails.
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c308, body1, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c308, body1, (XFunc[]) null);
           // rate, exempReasonCode and exempReasonText must be bound by the caller before this
           // chain runs. They are read here, not defined.
           List<object> rand = RT.Var((EvalContext) c307, "rate");
@@ -155,7 +155,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(h)))
           i = RT.EBV(RT.Cmp("=", false, RT.Call(c307, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "ExemptionReasonCode", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "ExemptionReasonCode", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c307, "exempReasonCode")));
         else
           i = false;
@@ -165,7 +165,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(i)))
           j = RT.EBV(RT.Cmp("=", false, RT.Call(c307, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc) null), (EvalContext) c307, "child", "name", "ExemptionReason", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c307), (EvalContext) c307, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "ApplicableTradeTax", "ram", (XFunc[]) null), (EvalContext) c307, "child", "name", "ExemptionReason", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c307, "exempReasonText")));
         else
           j = false;
@@ -179,7 +179,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> uzt(EvalContext c308)
       {
-        return RT.Call(c308, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c308), (EvalContext) c308, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c308, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c308), (EvalContext) c308, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -204,7 +204,7 @@ namespace AlviNia.Validation.Rules
         int index2 = 0;
         // The path is identical to uzr so that both counts are taken over the same set of lines.
         // If one path is changed, the other must change too.
-        List<object> objList = RT.Axis(RT.Axis(RT.Root((EvalContext) c283), (EvalContext) c283, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c283, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Root((EvalContext) c283), (EvalContext) c283, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c283, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null);
         EvalContext evalContext3 = c283;
         string axis = "child";
         string name = "name";
@@ -256,13 +256,13 @@ namespace AlviNia.Validation.Rules
       {
         bool flag;
         // No status code, or DETAIL, lets the line through, as in uzs.
-        if (!RT.EBV(RT.Call(c305, "not", new List<object>[1]{ (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc) null), (EvalContext) c305, "child", "name", "LineStatusReasonCode", "ram", (XFunc) null) })))
-          flag = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc) null), (EvalContext) c305, "child", "name", "LineStatusReasonCode", "ram", (XFunc) null), RT.S("DETAIL")));
+        if (!RT.EBV(RT.Call(c305, "not", new List<object>[1]{ (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc[]) null), (EvalContext) c305, "child", "name", "LineStatusReasonCode", "ram", (XFunc[]) null) })))
+          flag = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "AssociatedDocumentLineDocument", "ram", (XFunc[]) null), (EvalContext) c305, "child", "name", "LineStatusReasonCode", "ram", (XFunc[]) null), RT.S("DETAIL")));
         else
           flag = true;
         bool b;
         if (RT.EBV(RT.B(flag)))
-          b = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc) null), (EvalContext) c305, "child", "name", "ApplicableTradeTax", "ram", (XFunc) null), (EvalContext) c305, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G")));
+          b = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc[]) null), (EvalContext) c305, "child", "name", "ApplicableTradeTax", "ram", (XFunc[]) null), (EvalContext) c305, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G")));
         else
           b = false;
         bool h;
@@ -270,7 +270,7 @@ namespace AlviNia.Validation.Rules
         {
           string op = "=";
           bool reverse = false;
-          List<object> objList = RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc) null), (EvalContext) c305, "child", "name", "ApplicableTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Axis(RT.Dot((EvalContext) c305), (EvalContext) c305, "child", "name", "SpecifiedLineTradeSettlement", "ram", (XFunc[]) null), (EvalContext) c305, "child", "name", "ApplicableTradeTax", "ram", (XFunc[]) null);
           EvalContext c306 = c305;
           XFunc body1;
           if (FX_EXTENDED.ft.obb != null)
@@ -284,7 +284,7 @@ namespace AlviNia.Validation.Rules
             body1 = xfunc;
           }
           // Rate is compared as a decimal through uzw.
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c306, body1, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c306, body1, (XFunc[]) null);
           List<object> rand = RT.Var((EvalContext) c305, "rate");
           h = RT.EBV(RT.Cmp(op, reverse, objList1, rand));
         }
@@ -299,7 +299,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> uzw(EvalContext c306)
       {
-        return RT.Call(c306, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c306), (EvalContext) c306, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c306, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c306), (EvalContext) c306, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -323,7 +323,7 @@ namespace AlviNia.Validation.Rules
         int index2 = 0;
         // Only allowances and charges under ApplicableHeaderTradeSettlement are counted.
         // Line-level allowances are not part of this selection.
-        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c284), (EvalContext) c284, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c284, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null), (EvalContext) c284, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c284), (EvalContext) c284, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c284, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null), (EvalContext) c284, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc[]) null);
         EvalContext evalContext3 = c284;
         string axis = "child";
         string name = "name";
@@ -374,11 +374,11 @@ namespace AlviNia.Validation.Rules
       {
         bool flag;
         // There is no line status test here, because only line items carry LineStatusReasonCode.
-        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc) null), (EvalContext) c303, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G"))))
+        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc[]) null), (EvalContext) c303, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G"))))
         {
           string op = "=";
           bool reverse = false;
-          List<object> objList = RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc[]) null);
           EvalContext c304 = c303;
           XFunc body;
           if (FX_EXTENDED.ft.obd != null)
@@ -392,7 +392,7 @@ namespace AlviNia.Validation.Rules
             body = xfunc;
           }
           // The rate is converted with uzz before it is compared with rate.
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c304, body, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c304, body, (XFunc[]) null);
           List<object> rand = RT.Var((EvalContext) c303, "rate");
           flag = RT.EBV(RT.Cmp(op, reverse, objList1, rand));
         }
@@ -403,7 +403,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(flag)))
           b = RT.EBV(RT.Cmp("=", false, RT.Call(c303, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc) null), (EvalContext) c303, "child", "name", "ExemptionReasonCode", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc[]) null), (EvalContext) c303, "child", "name", "ExemptionReasonCode", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c303, "exempReasonCode")));
         else
           b = false;
@@ -411,7 +411,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(b)))
           h = RT.EBV(RT.Cmp("=", false, RT.Call(c303, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc) null), (EvalContext) c303, "child", "name", "ExemptionReason", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c303), (EvalContext) c303, "child", "name", "CategoryTradeTax", "ram", (XFunc[]) null), (EvalContext) c303, "child", "name", "ExemptionReason", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c303, "exempReasonText")));
         else
           h = false;
@@ -424,7 +424,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> uzz(EvalContext c304)
       {
-        return RT.Call(c304, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c304), (EvalContext) c304, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c304, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c304), (EvalContext) c304, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -447,7 +447,7 @@ namespace AlviNia.Validation.Rules
         List<object>[] objArray3 = objArray2;
         int index2 = 0;
         // This path must stay the same as in uzx, so the two counts cover the same elements.
-        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c285), (EvalContext) c285, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c285, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null), (EvalContext) c285, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c285), (EvalContext) c285, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c285, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null), (EvalContext) c285, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc[]) null);
         EvalContext evalContext3 = c285;
         string axis = "child";
         string name = "name";
@@ -496,11 +496,11 @@ namespace AlviNia.Validation.Rules
       internal List<object> vab(EvalContext c301)
       {
         bool flag;
-        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c301), (EvalContext) c301, "child", "name", "CategoryTradeTax", "ram", (XFunc) null), (EvalContext) c301, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G"))))
+        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c301), (EvalContext) c301, "child", "name", "CategoryTradeTax", "ram", (XFunc[]) null), (EvalContext) c301, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G"))))
         {
           string op = "=";
           bool reverse = false;
-          List<object> objList = RT.Axis(RT.Dot((EvalContext) c301), (EvalContext) c301, "child", "name", "CategoryTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Dot((EvalContext) c301), (EvalContext) c301, "child", "name", "CategoryTradeTax", "ram", (XFunc[]) null);
           EvalContext c302 = c301;
           XFunc body;
           if (FX_EXTENDED.ft.obf != null)
@@ -513,7 +513,7 @@ namespace AlviNia.Validation.Rules
             FX_EXTENDED.ft.obf = xfunc;
             body = xfunc;
           }
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c302, body, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c302, body, (XFunc[]) null);
           List<object> rand = RT.Var((EvalContext) c301, "rate");
           flag = RT.EBV(RT.Cmp(op, reverse, objList1, rand));
         }
@@ -528,7 +528,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> vac(EvalContext c302)
       {
-        return RT.Call(c302, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c302), (EvalContext) c302, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c302, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c302), (EvalContext) c302, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -560,7 +560,7 @@ namespace AlviNia.Validation.Rules
         List<object>[] objArray3 = numArray3;
         int num2 = 0;
         // Logistics service charges are read from header trade settlement only.
-        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c286), (EvalContext) c286, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c286, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null), (EvalContext) c286, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c286), (EvalContext) c286, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c286, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null), (EvalContext) c286, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc[]) null);
         EvalContext evalContext4 = c286;
         string axis = "child";
         string name = "name";
@@ -598,7 +598,7 @@ namespace AlviNia.Validation.Rules
         }
         // Second step of the path: each kept charge is mapped through vag to its AppliedAmount as
         // a decimal. Summing decimals avoids floating-point drift before the rounding.
-        List<object> objList1 = RT.FilterStep(ominus1, (EvalContext) c301, body1, (XFunc) null);
+        List<object> objList1 = RT.FilterStep(ominus1, (EvalContext) c301, body1, (XFunc[]) null);
         objArray3[num2] = objList1;
         // The multiply, round and divide below must stay in this order. Rounding the raw sum would
         // round to a whole unit instead of to two decimals.
@@ -637,11 +637,11 @@ namespace AlviNia.Validation.Rules
       internal List<object> vae(EvalContext c298)
       {
         bool flag;
-        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c298, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G"))))
+        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c298, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G"))))
         {
           string op = "=";
           bool reverse = false;
-          List<object> objList = RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null);
           EvalContext c299 = c298;
           XFunc body;
           if (FX_EXTENDED.ft.obh != null)
@@ -655,7 +655,7 @@ namespace AlviNia.Validation.Rules
             body = xfunc;
           }
           // The rate is converted with vaf before it is compared.
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c299, body, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c299, body, (XFunc[]) null);
           List<object> rand = RT.Var((EvalContext) c298, "rate");
           flag = RT.EBV(RT.Cmp(op, reverse, objList1, rand));
         }
@@ -665,7 +665,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(flag)))
           b = RT.EBV(RT.Cmp("=", false, RT.Call(c298, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c298, "child", "name", "ExemptionReasonCode", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c298, "child", "name", "ExemptionReasonCode", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c298, "exempReasonCode")));
         else
           b = false;
@@ -673,7 +673,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(b)))
           h = RT.EBV(RT.Cmp("=", false, RT.Call(c298, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c298, "child", "name", "ExemptionReason", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c298), (EvalContext) c298, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c298, "child", "name", "ExemptionReason", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c298, "exempReasonText")));
         else
           h = false;
@@ -686,7 +686,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> vaf(EvalContext c299)
       {
-        return RT.Call(c299, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c299), (EvalContext) c299, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c299, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c299), (EvalContext) c299, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -696,7 +696,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> vag(EvalContext c300)
       {
-        return RT.Call(c300, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c300), (EvalContext) c300, "child", "name", "AppliedAmount", "ram", (XFunc) null) });
+        return RT.Call(c300, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c300), (EvalContext) c300, "child", "name", "AppliedAmount", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -727,7 +727,7 @@ namespace AlviNia.Validation.Rules
         List<object>[] objArray3 = numArray3;
         int num2 = 0;
         // This path must stay the same as in vad.
-        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c287), (EvalContext) c287, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c287, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null), (EvalContext) c287, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c287), (EvalContext) c287, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c287, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null), (EvalContext) c287, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc[]) null);
         EvalContext evalContext4 = c287;
         string axis = "child";
         string name = "name";
@@ -762,7 +762,7 @@ namespace AlviNia.Validation.Rules
           body1 = xfunc;
         }
         // AppliedAmount is extracted through vak, which matches vag.
-        List<object> objList1 = RT.FilterStep(ominus1, (EvalContext) c300, body1, (XFunc) null);
+        List<object> objList1 = RT.FilterStep(ominus1, (EvalContext) c300, body1, (XFunc[]) null);
         objArray3[num2] = objList1;
         List<object> valueOf = RT.Call(c299, qname5, numArray3);
         // The same scale-round-unscale as vad: multiply by 100, round, divide by 100.
@@ -795,11 +795,11 @@ namespace AlviNia.Validation.Rules
       internal List<object> vai(EvalContext c295)
       {
         bool flag;
-        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c295), (EvalContext) c295, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c295, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G"))))
+        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c295), (EvalContext) c295, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c295, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G"))))
         {
           string op = "=";
           bool reverse = false;
-          List<object> objList = RT.Axis(RT.Dot((EvalContext) c295), (EvalContext) c295, "child", "name", "AppliedTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Dot((EvalContext) c295), (EvalContext) c295, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null);
           EvalContext c296 = c295;
           XFunc body;
           if (FX_EXTENDED.ft.obl != null)
@@ -812,7 +812,7 @@ namespace AlviNia.Validation.Rules
             FX_EXTENDED.ft.obl = xfunc;
             body = xfunc;
           }
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c296, body, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c296, body, (XFunc[]) null);
           List<object> rand = RT.Var((EvalContext) c295, "rate");
           flag = RT.EBV(RT.Cmp(op, reverse, objList1, rand));
         }
@@ -827,7 +827,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> vaj(EvalContext c296)
       {
-        return RT.Call(c296, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c296), (EvalContext) c296, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c296, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c296), (EvalContext) c296, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -836,7 +836,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> vak(EvalContext c297)
       {
-        return RT.Call(c297, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c297), (EvalContext) c297, "child", "name", "AppliedAmount", "ram", (XFunc) null) });
+        return RT.Call(c297, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c297), (EvalContext) c297, "child", "name", "AppliedAmount", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -858,7 +858,7 @@ namespace AlviNia.Validation.Rules
         List<object>[] objArray2 = new List<object>[1];
         List<object>[] objArray3 = objArray2;
         int index2 = 0;
-        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c288), (EvalContext) c288, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c288, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null), (EvalContext) c288, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c288), (EvalContext) c288, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c288, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null), (EvalContext) c288, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc[]) null);
         EvalContext evalContext3 = c288;
         string axis = "child";
         string name = "name";
@@ -908,11 +908,11 @@ namespace AlviNia.Validation.Rules
       internal List<object> van(EvalContext c293)
       {
         bool flag;
-        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c293, "child", "name", "CategoryCode", "ram", (XFunc) null), RT.S("G"))))
+        if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c293, "child", "name", "CategoryCode", "ram", (XFunc[]) null), RT.S("G"))))
         {
           string op = "=";
           bool reverse = false;
-          List<object> objList = RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc) null);
+          List<object> objList = RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null);
           EvalContext c294 = c293;
           XFunc body;
           if (FX_EXTENDED.ft.obo != null)
@@ -926,7 +926,7 @@ namespace AlviNia.Validation.Rules
             body = xfunc;
           }
           // The rate is converted with vao before it is compared.
-          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c294, body, (XFunc) null);
+          List<object> objList1 = RT.FilterStep(objList, (EvalContext) c294, body, (XFunc[]) null);
           List<object> rand = RT.Var((EvalContext) c293, "rate");
           flag = RT.EBV(RT.Cmp(op, reverse, objList1, rand));
         }
@@ -936,7 +936,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(flag)))
           b = RT.EBV(RT.Cmp("=", false, RT.Call(c293, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c293, "child", "name", "ExemptionReasonCode", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c293, "child", "name", "ExemptionReasonCode", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c293, "exempReasonCode")));
         else
           b = false;
@@ -944,7 +944,7 @@ namespace AlviNia.Validation.Rules
         if (RT.EBV(RT.B(b)))
           h = RT.EBV(RT.Cmp("=", false, RT.Call(c293, "normalize-space", new List<object>[1]
           {
-            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc) null), (EvalContext) c293, "child", "name", "ExemptionReason", "ram", (XFunc) null)
+            (List<object>) RT.Axis(RT.Axis(RT.Dot((EvalContext) c293), (EvalContext) c293, "child", "name", "AppliedTradeTax", "ram", (XFunc[]) null), (EvalContext) c293, "child", "name", "ExemptionReason", "ram", (XFunc[]) null)
           }), RT.Var((EvalContext) c293, "exempReasonText")));
         else
           h = false;
@@ -957,7 +957,7 @@ namespace AlviNia.Validation.Rules
       [SpecialName]
       internal List<object> vao(EvalContext c294)
       {
-        return RT.Call(c294, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c294), (EvalContext) c294, "child", "name", "RateApplicablePercent", "ram", (XFunc) null) });
+        return RT.Call(c294, "xs:decimal", new List<object>[1]{ (List<object>) RT.Axis(RT.Dot((EvalContext) c294), (EvalContext) c294, "child", "name", "RateApplicablePercent", "ram", (XFunc[]) null) });
       }
 
       /// <summary>
@@ -981,7 +981,7 @@ namespace AlviNia.Validation.Rules
         List<object>[] objArray3 = objArray2;
         int index2 = 0;
         // This path must stay the same as in vam, so the two counts cover the same charges.
-        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c289), (EvalContext) c289, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc) null), (EvalContext) c289, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc) null), (EvalContext) c289, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc) null);
+        List<object> objList = RT.Axis(RT.Axis(RT.Axis(RT.Root((EvalContext) c289), (EvalContext) c289, "child", "name", "CrossIndustryInvoice", "rsm", (XFunc[]) null), (EvalContext) c289, "child", "name", "SupplyChainTradeTransaction", "rsm", (XFunc[]) null), (EvalContext) c289, "child", "name", "ApplicableHeaderTradeSettlement", "ram", (XFunc[]) null);
         EvalContext evalContext3 = c289;
         string axis = "child";
         string name = "name";

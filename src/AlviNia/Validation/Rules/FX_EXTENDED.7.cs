@@ -100,7 +100,7 @@ namespace AlviNia.Validation.Rules {
             CompiledRule r = r_266;
             r.AddCheck(false, "BR-AG-02", "fatal", "[BR-AG-02]-An Invoice that contains an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IPSI\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", new XFunc(ft.nps.wwb));
             // Category 'M' accepts zero or a positive rate, so this rule fails only on a negative
-            // rate or a missing or unreadable one. The exact outcome depends on Check_BR_AG_05.
+            // rate or a missing or unreadable one.
             r.AddCheck(false, "BR-AG-05", "fatal", "[BR-AG-05]-In an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is \"IPSI\" the Invoiced item VAT rate (BT-152) shall be 0 (zero) or greater than zero.", new XFunc(ft.nps.wwe));
         }
 

@@ -95,7 +95,7 @@ namespace AlviNia.Validation.Rules
             }
 
             /// <summary>
-            /// Has the same rules as LogisticsChargeExemptionFilter. Changing one without the other
+            /// Has the same rules as vkb. Changing one without the other
             /// makes the count and the matching set disagree.
             /// </summary>
             internal List<object> CountedLogisticsChargeFilter(EvalContext context)

@@ -8,7 +8,7 @@ namespace AlviNia.Validation.Rules {
 	internal partial class FX_EXTENDED : CompiledRuleSet {
 		internal sealed partial class ft {
 			/// <summary>
-			/// Binds allowancesAmountBT92, then hands on to BindChargesAmount. Each Bind step nests
+			/// Binds allowancesAmountBT92, then hands on to vml. Each Bind step nests
 			/// the next inside its ForEach, so every later step, and the final check, sees all
 			/// earlier variables. Adding a step means splicing it into this chain.
 			/// </summary>
@@ -45,7 +45,7 @@ RT.FilterStep(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(context), context, "child"
 			
 			/// <summary>
 			/// Binds chargesAmountBT99, rounded to cents as in vmh, and then continues to
-			/// BindLineItemCount.
+			/// vmp.
 			/// </summary>
 			internal List<object> vml(EvalContext context) {
 				return RT.ForEach(context, "chargesAmountBT99", RT.Call(context, "xs:decimal", new List<object>[] {RT.Arith("div", RT.Call(context, "round", new List<object>[] {RT.Arith("*", RT.Call(context, "sum", new List<object>[] {

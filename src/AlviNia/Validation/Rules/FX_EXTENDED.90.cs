@@ -124,7 +124,7 @@ namespace AlviNia.Validation.Rules
 			{
 				// A line takes part only if it has no LineStatusReasonCode at all or the code
 				// equals DETAIL. A line with any other status code is left out even when its tax
-				// data matches. This is the same test as IsDetailOrUnflaggedLine, written inline.
+				// data matches. This is the same test as wfj, written inline.
 				return RT.B((RT.EBV(RT.Call(ctx, "not", new List<object>[] { RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null) }))
 					|| RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "AssociatedDocumentLineDocument", "ram", null), ctx, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL"))))
 					&& RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(ctx), ctx, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), ctx, "child", "name", "ApplicableTradeTax", "ram", null), ctx, "child", "name", "CategoryCode", "ram", null), RT.S("Z")))

@@ -558,7 +558,7 @@ namespace AlviNia.Validation.Rules {
             }
 
             /// <summary>
-            /// The loose line total sums LineTotalAmount over detail lines whose line tax has
+            /// The loose line total sums wed over detail lines whose line tax has
             /// category Z and the bound rate. It is rounded to cents in the same way as the other
             /// totals.
             /// </summary>

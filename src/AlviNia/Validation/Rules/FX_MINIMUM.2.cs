@@ -14,37 +14,11 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern10_Part1() {
             CompiledPattern P = this.P10;
-            // This predicate holds when a seller tax representative party exists, or when both of
-            // these hold: the Join of the seller's registration IDs with the settlement
-            // TaxRegistrationIDs is non-empty, and the buyer has an ID with schemeID 'VA'. The &&
-            // is evaluated inside the right-hand operand of ||. Paths starting with
-            // /rsm:CrossIndustryDocument find nothing unless that element is the document root.
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", (c, ns) => {
-                {
-                    return
-                    ((c.AddNS<Boolean>(ns).Node.Select("/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty").Count != 0) ||
-                    (( (SelectElements(c.Node, "/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:SpecifiedTaxRegistration/ram:ID") )
-                    .Join((SelectElements(c.Node, "/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:TaxRegistrationID") )).Count != 0) &&
-                    (c.AddNS<Boolean>(ns).Node.Select("/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0)))
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", fn.eud.gqw);
             // The first AddCheck argument is false for every check in this file, and every check
             // is given the severity "fatal".
-            R.AddCheck(false, "BR-IC-03", "fatal", "[BR-IC-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, null, "E", null, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-06", "fatal", "[BR-IC-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(false, null, "O", null, true)
-                    ;
-                }
-            });
+            R.AddCheck(false, "BR-IC-03", "fatal", "[BR-IC-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", fn.eud.gqz);
+            R.AddCheck(false, "BR-IC-06", "fatal", "[BR-IC-06]-In a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Intra-community supply\" the Document level allowance VAT rate (BT-96) shall be 0 (zero).", fn.eud.grd);
 
         }
         #endregion
@@ -69,30 +43,9 @@ namespace AlviNia.Validation.Rules {
             // representative, a seller ID with schemeID 'VA', or a buyer ID with schemeID 'VA'.
             // Each path starts with //, so the match is found anywhere in the document, whatever
             // the root element is.
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'O']", (c, ns) => {
-                {
-                    return
-                    ((c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty").Count != 0)
-                    || (c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0)
-                    || (c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0))
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-03", "fatal", "[BR-O-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Not subject to VAT\" shall not contain the Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) or the Buyer VAT identifier (BT-48).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, null, "E", null, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-06", "fatal", "[BR-O-06]-A Document level allowance (BG-20) where VAT category code (BT-95) is \"Not subject to VAT\" shall not contain a Document level allowance VAT rate (BT-96).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(false, null, "O", null, true)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='false']/ram:CategoryTradeTax[ram:CategoryCode = 'O']", fn.eud.gre);
+            R.AddCheck(false, "BR-O-03", "fatal", "[BR-O-03]-An Invoice that contains a Document level allowance (BG-20) where the Document level allowance VAT category code (BT-95) is \"Not subject to VAT\" shall not contain the Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) or the Buyer VAT identifier (BT-48).", fn.eud.grh);
+            R.AddCheck(false, "BR-O-06", "fatal", "[BR-O-06]-A Document level allowance (BG-20) where VAT category code (BT-95) is \"Not subject to VAT\" shall not contain a Document level allowance VAT rate (BT-96).", fn.eud.grl);
 
         }
         #endregion
@@ -111,30 +64,9 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern12_Part1() {
             CompiledPattern P = this.P12;
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'E']", (c, ns) => {
-                {
-                    // Only a seller ID with schemeID 'VA' satisfies this predicate. IDs with any
-                    // other schemeID, or with no schemeID, are not counted.
-                    return
-                    (c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0)
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-E-04", "fatal", "[BR-E-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, null, "E", null, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-E-07", "fatal", "[BR-E-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\", the Document level charge VAT rate (BT-103) shall be 0 (zero).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(false, null, "O", null, true)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'E']", fn.eud.grm);
+            R.AddCheck(false, "BR-E-04", "fatal", "[BR-E-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\" shall contain the Seller VAT Identifier (BT-31), the Seller tax registration identifier (BT-32) and/or the Seller tax representative VAT identifier (BT-63).", fn.eud.grq);
+            R.AddCheck(false, "BR-E-07", "fatal", "[BR-E-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Exempt from VAT\", the Document level charge VAT rate (BT-103) shall be 0 (zero).", fn.eud.grt);
 
         }
         #endregion
@@ -153,28 +85,9 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern13_Part1() {
             CompiledPattern P = this.P13;
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'G']", (c, ns) => {
-                {
-                    return
-                    false
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-G-04", "fatal", "[BR-G-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, null, "E", null, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-G-07", "fatal", "[BR-G-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(false, null, "O", null, true)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'G']", fn.eud.gru);
+            R.AddCheck(false, "BR-G-04", "fatal", "[BR-G-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63).", fn.eud.grx);
+            R.AddCheck(false, "BR-G-07", "fatal", "[BR-G-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Export outside the EU\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", fn.eud.gsa);
 
         }
         #endregion
@@ -194,30 +107,9 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern14_Part1() {
             CompiledPattern P = this.P14;
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", (c, ns) => {
-                {
-                    return
-                    ((c.AddNS<Boolean>(ns).Node.Select("/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty").Count != 0) ||
-                    (( (SelectElements(c.Node, "/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:SpecifiedTaxRegistration/ram:ID") )
-                    .Join((SelectElements(c.Node, "/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:TaxRegistrationID") )).Count != 0) &&
-                    (c.AddNS<Boolean>(ns).Node.Select("/rsm:CrossIndustryDocument/ram:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0)))
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-04", "fatal", "[BR-IC-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, null, "E", null, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-07", "fatal", "[BR-IC-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(false, null, "O", null, true)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'K']", fn.eud.gsb);
+            R.AddCheck(false, "BR-IC-04", "fatal", "[BR-IC-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" shall contain the Seller VAT Identifier (BT-31) or the Seller tax representative VAT identifier (BT-63) and the Buyer VAT identifier (BT-48).", fn.eud.gse);
+            R.AddCheck(false, "BR-IC-07", "fatal", "[BR-IC-07]-In a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Intra-community supply\" the Document level charge VAT rate (BT-103) shall be 0 (zero).", fn.eud.gsi);
 
         }
         #endregion
@@ -237,23 +129,8 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern15_Part1() {
             CompiledPattern P = this.P15;
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'O']", (c, ns) => {
-                {
-                    return
-                    ((c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:SellerTaxRepresentativeTradeParty").Count != 0)
-                    || (c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:SellerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0)
-                    || (c.AddNS<Boolean>(ns).Node.Select("//ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:SpecifiedTaxRegistration/ram:ID[@schemeID = 'VA']").Count != 0))
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-04", "fatal", "[BR-O-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Not subject to VAT\" shall not contain the Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) or the Buyer VAT identifier (BT-48).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, null, "E", null, false)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeAllowanceCharge[ram:ChargeIndicator/udt:Indicator='true']/ram:CategoryTradeTax[ram:CategoryCode = 'O']", fn.eud.gsj);
+            R.AddCheck(false, "BR-O-04", "fatal", "[BR-O-04]-An Invoice that contains a Document level charge (BG-21) where the Document level charge VAT category code (BT-102) is \"Not subject to VAT\" shall not contain the Seller VAT identifier (BT-31), the Seller tax representative VAT identifier (BT-63) or the Buyer VAT identifier (BT-48).", fn.eud.gsm);
 
         }
         #endregion
@@ -273,70 +150,17 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern16_Part1() {
             CompiledPattern P = this.P16;
-            CompiledRule R = P.AddRule("//ram:SpecifiedTradeSettlementHeaderMonetarySummation", (c, ns) => {
-                {
-                    return
-                    true
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-13", "fatal", "[BR-13]-An Invoice shall have the Invoice total amount without VAT (BT-109).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-14", "fatal", "[BR-14]-An Invoice shall have the Invoice total amount with VAT (BT-112).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-15", "fatal", "[BR-15]-An Invoice shall have the Amount due for payment (BT-115).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//ram:SpecifiedTradeSettlementHeaderMonetarySummation", fn.eud.gsq);
+            R.AddCheck(false, "BR-13", "fatal", "[BR-13]-An Invoice shall have the Invoice total amount without VAT (BT-109).", fn.eud.gsr);
+            R.AddCheck(false, "BR-14", "fatal", "[BR-14]-An Invoice shall have the Invoice total amount with VAT (BT-112).", fn.eud.gss);
+            R.AddCheck(false, "BR-15", "fatal", "[BR-15]-An Invoice shall have the Amount due for payment (BT-115).", fn.eud.gst);
             // The four BR-DEC checks share one pattern. It allows at most two digits after the
             // point: "12.34" matches and "12.345" does not. After "100" only zeros may follow the
             // point, so "100.5" does not match.
-            R.AddCheck(false, "BR-DEC-12", "fatal", "[BR-DEC-12]-The allowed maximum number of decimals for the Invoice total amount without VAT (BT-109) is 2.", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.AM(@"^(100\.0{0,2}|[0-9][0-9]{0,1}\.\d{0,2})$")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-DEC-13", "fatal", "[BR-DEC-13]-The allowed maximum number of decimals for the Invoice total VAT amount (BT-110) is 2.", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.AM(@"^(100\.0{0,2}|[0-9][0-9]{0,1}\.\d{0,2})$")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-DEC-14", "fatal", "[BR-DEC-14]-The allowed maximum number of decimals for the Invoice total amount with VAT (BT-112) is 2.", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.AM(@"^(100\.0{0,2}|[0-9][0-9]{0,1}\.\d{0,2})$")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-DEC-18", "fatal", "[BR-DEC-18]-The allowed maximum number of decimals for the Amount due for payment (BT-115) is 2.", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.AM(@"^(100\.0{0,2}|[0-9][0-9]{0,1}\.\d{0,2})$")
-
-                    ;
-                }
-            });
+            R.AddCheck(false, "BR-DEC-12", "fatal", "[BR-DEC-12]-The allowed maximum number of decimals for the Invoice total amount without VAT (BT-109) is 2.", fn.eud.gsu);
+            R.AddCheck(false, "BR-DEC-13", "fatal", "[BR-DEC-13]-The allowed maximum number of decimals for the Invoice total VAT amount (BT-110) is 2.", fn.eud.gsv);
+            R.AddCheck(false, "BR-DEC-14", "fatal", "[BR-DEC-14]-The allowed maximum number of decimals for the Invoice total amount with VAT (BT-112) is 2.", fn.eud.gsx);
+            R.AddCheck(false, "BR-DEC-18", "fatal", "[BR-DEC-18]-The allowed maximum number of decimals for the Amount due for payment (BT-115) is 2.", fn.eud.gsy);
 
         }
         #endregion
@@ -356,25 +180,8 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern17_Part1() {
             CompiledPattern P = this.P17;
-            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[. = 'E']", (c, ns) => {
-                {
-                    return
-                    true
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-E-10", "fatal", "[BR-E-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \"Exempt from VAT\" shall have a VAT exemption reason code (BT-121) or a VAT exemption reason text (BT-120).", (c, ns) => {
-                {
-                    // The | union counts ExemptionReasonCode and ExemptionReason children
-                    // together. Having either one, or both, gives a count greater than zero. A
-                    // child element that is present but empty still counts.
-                    return
-                    c.AddNS<Boolean>(ns).Node.Select("ram:ExemptionReasonCode|ram:ExemptionReason").Count > 0
-
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[. = 'E']", fn.eud.gsz);
+            R.AddCheck(false, "BR-E-10", "fatal", "[BR-E-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \"Exempt from VAT\" shall have a VAT exemption reason code (BT-121) or a VAT exemption reason text (BT-120).", fn.eud.gtb);
 
         }
         #endregion
@@ -393,56 +200,11 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern18_Part1() {
             CompiledPattern P = this.P18;
-            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[. = 'G']", (c, ns) => {
-                {
-                    return
-                    true
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-G-08", "fatal", "[BR-G-08]-In a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Export outside the EU\" the VAT category taxable amount (BT-116) shall equal the sum of Invoice line net amounts (BT-131) minus the sum of Document level allowance amounts (BT-92) plus the sum of Document level charge amounts (BT-99) where the VAT category codes (BT-151, BT-95, BT-102) are \"Export outside the EU\".", (c, ns) => {
-                {
-                    // The amount is computed as the sum of BasisAmount, minus the sum of
-                    // AllowanceChargeBasisAmount, plus the sum of ChargeAmount. For example,
-                    // 100.00 − 10.00 + 5.00 = 95.00. A selection with no nodes sums to 0. The
-                    // invariant culture means '.' is the only decimal separator accepted. A value
-                    // such as "1,5" or an empty text makes double.Parse throw a FormatException
-                    // instead of failing the check. Because the sums are doubles, they can carry
-                    // binary rounding, so 0.1 + 0.2 is not exactly 0.3.
-                    return
-                    AlviNia.Validation.Rules.Rule.ED(c.AddNS<Double>(ns).Node.Select("ram:BasisAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)) - c.AddNS<Double>(ns).Node.Select("ram:AllowanceChargeBasisAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)) + c.AddNS<Double>(ns).Node.Select("ram:ChargeAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)))
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-FXEXT-G-08", "fatal", "[BR-FXEXT-G-08]-In a VAT breakdown (BG-23) where VAT category code (BT-118) is equal to “G” (\"Export outside the EU\"), Absolute Value of (VAT category taxable amount (BT-116) - ∑ Invoice line net amounts (BT-131) + Σ Document level allowance amounts (BT-92) - Σ Document level charges amounts (BT-99) - Σ Logistics Service fee amounts (BT-x-272)) <= 0,01 * ((Number of line net amounts (BT-131) + Number of Document level allowance amounts (BT-92) + Number of Document level charge amounts (BT-99) + Number of Logistics Service fee amounts (BT-X-272)), where the VAT category code (BT-151, BT-95, BT-102, BT-X-273) is \" Export outside the EU \" (G).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.AM(@"^(100\.0{0,2}|[0-9][0-9]{0,1}\.\d{0,2})$")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-G-09", "fatal", "[BR-G-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Export outside the EU\" shall be 0 (zero).", (c, ns) => {
-                {
-                    // The string "0" and the culture name "en" are passed to EQ together with the
-                    // selected CalculatedAmount nodes.
-                    return
-                    AlviNia.Validation.Rules.Rule.EQ(c.AddNS<String>(ns).Node.Select("ram:CalculatedAmount"), "0", "en")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-G-10", "fatal", "[BR-G-10]-A VAT Breakdown (BG-23) with the VAT Category code (BT-118) \"Export outside the EU\" shall have a VAT exemption reason code (BT-121), meaning \"Export outside the EU\" or the VAT exemption reason text (BT-120) \"Export outside the EU\" (or the equivalent standard text in another language).", (c, ns) => {
-                {
-                    // This uses the same union test as BR-E-10: the presence of a code or a text
-                    // is enough, and their content is not examined here.
-                    return
-                    c.AddNS<Boolean>(ns).Node.Select("ram:ExemptionReasonCode|ram:ExemptionReason").Count > 0
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[. = 'G']", fn.eud.gtc);
+            R.AddCheck(false, "BR-G-08", "fatal", "[BR-G-08]-In a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Export outside the EU\" the VAT category taxable amount (BT-116) shall equal the sum of Invoice line net amounts (BT-131) minus the sum of Document level allowance amounts (BT-92) plus the sum of Document level charge amounts (BT-99) where the VAT category codes (BT-151, BT-95, BT-102) are \"Export outside the EU\".", fn.eud.gte);
+            R.AddCheck(false, "BR-FXEXT-G-08", "fatal", "[BR-FXEXT-G-08]-In a VAT breakdown (BG-23) where VAT category code (BT-118) is equal to “G” (\"Export outside the EU\"), Absolute Value of (VAT category taxable amount (BT-116) - ∑ Invoice line net amounts (BT-131) + Σ Document level allowance amounts (BT-92) - Σ Document level charges amounts (BT-99) - Σ Logistics Service fee amounts (BT-x-272)) <= 0,01 * ((Number of line net amounts (BT-131) + Number of Document level allowance amounts (BT-92) + Number of Document level charge amounts (BT-99) + Number of Logistics Service fee amounts (BT-X-272)), where the VAT category code (BT-151, BT-95, BT-102, BT-X-273) is \" Export outside the EU \" (G).", fn.eud.gtv);
+            R.AddCheck(false, "BR-G-09", "fatal", "[BR-G-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Export outside the EU\" shall be 0 (zero).", fn.eud.guv);
+            R.AddCheck(false, "BR-G-10", "fatal", "[BR-G-10]-A VAT Breakdown (BG-23) with the VAT Category code (BT-118) \"Export outside the EU\" shall have a VAT exemption reason code (BT-121), meaning \"Export outside the EU\" or the VAT exemption reason text (BT-120) \"Export outside the EU\" (or the equivalent standard text in another language).", fn.eud.guw);
 
         }
         #endregion
@@ -461,53 +223,12 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern19_Part1() {
             CompiledPattern P = this.P19;
-            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[.= 'K']", (c, ns) => {
-                {
-                    return
-                    true
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-08", "fatal", "[BR-IC-08]-In a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" the VAT category taxable amount (BT-116) shall equal the sum of Invoice line net amounts (BT-131) minus the sum of Document level allowance amounts (BT-92) plus the sum of Document level charge amounts (BT-99) where the VAT category codes (BT-151, BT-95, BT-102) are \"Intra-community supply\".", (c, ns) => {
-                {
-                    // This is the same basis − allowance + charge sum as in BR-G-08, with the same
-                    // parse and rounding behaviour.
-                    return
-                    AlviNia.Validation.Rules.Rule.ED(c.AddNS<Double>(ns).Node.Select("ram:BasisAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)) - c.AddNS<Double>(ns).Node.Select("ram:AllowanceChargeBasisAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)) + c.AddNS<Double>(ns).Node.Select("ram:ChargeAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)))
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-09", "fatal", "[BR-IC-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" shall be 0 (zero).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.EQ(c.AddNS<String>(ns).Node.Select("ram:CalculatedAmount"), "0", "en")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-10", "fatal", "[BR-IC-10]-A VAT Breakdown (BG-23) with the VAT Category code (BT-118) \"Intra-community supply\" shall have a VAT exemption reason code (BT-121), meaning \"Intra-community supply\" or the VAT exemption reason text (BT-120) \"Intra-community supply\" (or the equivalent standard text in another language).", (c, ns) => {
-                {
-                    return
-                    c.AddNS<Boolean>(ns).Node.Select("ram:ExemptionReasonCode|ram:ExemptionReason").Count > 0
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-11", "fatal", "[BR-IC-11]-In an Invoice with a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" the Actual delivery date (BT-72) or the Invoicing period (BG-14) shall not be blank.", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "E", false, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-IC-12", "fatal", "[BR-IC-12]-In an Invoice with a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" the Deliver to country code (BT-80) shall not be blank.", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "E", false, false)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax/ram:CategoryCode[.= 'K']", fn.eud.gux);
+            R.AddCheck(false, "BR-IC-08", "fatal", "[BR-IC-08]-In a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" the VAT category taxable amount (BT-116) shall equal the sum of Invoice line net amounts (BT-131) minus the sum of Document level allowance amounts (BT-92) plus the sum of Document level charge amounts (BT-99) where the VAT category codes (BT-151, BT-95, BT-102) are \"Intra-community supply\".", fn.eud.guz);
+            R.AddCheck(false, "BR-IC-09", "fatal", "[BR-IC-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" shall be 0 (zero).", fn.eud.gvq);
+            R.AddCheck(false, "BR-IC-10", "fatal", "[BR-IC-10]-A VAT Breakdown (BG-23) with the VAT Category code (BT-118) \"Intra-community supply\" shall have a VAT exemption reason code (BT-121), meaning \"Intra-community supply\" or the VAT exemption reason text (BT-120) \"Intra-community supply\" (or the equivalent standard text in another language).", fn.eud.gvr);
+            R.AddCheck(false, "BR-IC-11", "fatal", "[BR-IC-11]-In an Invoice with a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" the Actual delivery date (BT-72) or the Invoicing period (BG-14) shall not be blank.", fn.eud.gvs);
+            R.AddCheck(false, "BR-IC-12", "fatal", "[BR-IC-12]-In an Invoice with a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Intra-community supply\" the Deliver to country code (BT-80) shall not be blank.", fn.eud.gvt);
 
         }
         #endregion
@@ -528,69 +249,14 @@ namespace AlviNia.Validation.Rules {
         /// </summary>
         private void Pattern20_Part1() {
             CompiledPattern P = this.P20;
-            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'O']", (c, ns) => {
-                {
-                    return
-                    true
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-08", "fatal", "[BR-O-08]-In a VAT breakdown (BG-23) where the VAT category code (BT-118) is \" Not subject to VAT\" the VAT category taxable amount (BT-116) shall equal the sum of Invoice line net amounts (BT-131) minus the sum of Document level allowance amounts (BT-92) plus the sum of Document level charge amounts (BT-99) where the VAT category codes (BT-151, BT-95, BT-102) are \"Not subject to VAT\".", (c, ns) => {
-                {
-                    // The sum is built in the same way as in BR-G-08 and BR-IC-08, but it is
-                    // passed to EQ instead of ED.
-                    return
-                    AlviNia.Validation.Rules.Rule.EQ(c.AddNS<Double>(ns).Node.Select("ram:BasisAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)) - c.AddNS<Double>(ns).Node.Select("ram:AllowanceChargeBasisAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)) + c.AddNS<Double>(ns).Node.Select("ram:ChargeAmount").Sum(x => double.Parse(x.Value, CultureInfo.InvariantCulture)))
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-09", "fatal", "[BR-O-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Not subject to VAT\" shall be 0 (zero).", (c, ns) => {
-                {
-                    // CalculatedAmount is selected through AddNS<Double> here, while Patterns 18
-                    // and 19 use AddNS<String> for the same comparison.
-                    return
-                    AlviNia.Validation.Rules.Rule.EQ(c.AddNS<Double>(ns).Node.Select("ram:CalculatedAmount"), "0", "en")
-
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-10", "fatal", "[BR-O-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \" Not subject to VAT\" shall have a VAT exemption reason code (BT-121), meaning \" Not subject to VAT\" or a VAT exemption reason text (BT-120) \" Not subject to VAT\" (or the equivalent standard text in another language).", (c, ns) => {
-                {
-                    return
-                    c.AddNS<Boolean>(ns).Node.Select("ram:ExemptionReasonCode|ram:ExemptionReason").Count > 0
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-11", "fatal", "[BR-O-11]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain other VAT breakdown groups (BG-23).", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-12", "fatal", "[BR-O-12]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is not \"Not subject to VAT\".", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-13", "fatal", "[BR-O-13]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain Document level allowances (BG-20) where Document level allowance VAT category code (BT-95) is not \"Not subject to VAT\".", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
-            R.AddCheck(false, "BR-O-14", "fatal", "[BR-O-14]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain Document level charges (BG-21) where Document level charge VAT category code (BT-102) is not \"Not subject to VAT\".", (c, ns) => {
-                {
-                    return
-                    AlviNia.Validation.Rules.Rule.VEVERIFY(true, true, "O", false, false)
-                    ;
-                }
-            });
+            CompiledRule R = P.AddRule("//rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeSettlement/ram:ApplicableTradeTax[ram:CategoryCode = 'O']", fn.eud.gvu);
+            R.AddCheck(false, "BR-O-08", "fatal", "[BR-O-08]-In a VAT breakdown (BG-23) where the VAT category code (BT-118) is \" Not subject to VAT\" the VAT category taxable amount (BT-116) shall equal the sum of Invoice line net amounts (BT-131) minus the sum of Document level allowance amounts (BT-92) plus the sum of Document level charge amounts (BT-99) where the VAT category codes (BT-151, BT-95, BT-102) are \"Not subject to VAT\".", fn.eud.gvw);
+            R.AddCheck(false, "BR-O-09", "fatal", "[BR-O-09]-The VAT category tax amount (BT-117) in a VAT breakdown (BG-23) where the VAT category code (BT-118) is \"Not subject to VAT\" shall be 0 (zero).", fn.eud.gwf);
+            R.AddCheck(false, "BR-O-10", "fatal", "[BR-O-10]-A VAT Breakdown (BG-23) with VAT Category code (BT-118) \" Not subject to VAT\" shall have a VAT exemption reason code (BT-121), meaning \" Not subject to VAT\" or a VAT exemption reason text (BT-120) \" Not subject to VAT\" (or the equivalent standard text in another language).", fn.eud.gwg);
+            R.AddCheck(false, "BR-O-11", "fatal", "[BR-O-11]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain other VAT breakdown groups (BG-23).", fn.eud.gwh);
+            R.AddCheck(false, "BR-O-12", "fatal", "[BR-O-12]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain an Invoice line (BG-25) where the Invoiced item VAT category code (BT-151) is not \"Not subject to VAT\".", fn.eud.gwj);
+            R.AddCheck(false, "BR-O-13", "fatal", "[BR-O-13]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain Document level allowances (BG-20) where Document level allowance VAT category code (BT-95) is not \"Not subject to VAT\".", fn.eud.gwl);
+            R.AddCheck(false, "BR-O-14", "fatal", "[BR-O-14]-An Invoice that contains a VAT breakdown group (BG-23) with a VAT category code (BT-118) \"Not subject to VAT\" shall not contain Document level charges (BG-21) where Document level charge VAT category code (BT-102) is not \"Not subject to VAT\".", fn.eud.gwn);
 
         }
         #endregion

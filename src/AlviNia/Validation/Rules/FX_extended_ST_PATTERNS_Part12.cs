@@ -15,8 +15,6 @@ namespace AlviNia.Validation.Rules
     private void Pattern82_Part11() {
       CompiledPattern pattern = this.P82;
       {
-        // Every rule context delegate here returns true, so the path alone decides which nodes a
-        // rule applies to.
         CompiledRule rule1 = pattern.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:SpecifiedTaxRegistration/ram:ID", new XFunc(ft.nps.xpz)
         );;
         // The first argument of AddCheck picks the polarity. When it is false the delegate is the
@@ -35,26 +33,22 @@ namespace AlviNia.Validation.Rules
       {
         CompiledRule rule3 = pattern.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:URIUniversalCommunication/ram:CompleteNumber", new XFunc(ft.nps.xqd)
         );;
-        // When the first argument is true the delegate states the failing condition. A constant
-        // false here means the rule only reports when CompleteNumber is present and its context
-        // matches, and the warning never stops validation.
+        // When the first argument is true the test states the failing condition, and the
+        // warning never stops validation.
         rule3.AddCheck(true, "FX-NOT-USED", "warning", "Element 'ram:CompleteNumber' is marked as not used in the given context.", new XFunc(ft.nps.xqe)
         );;
       }
       {
         CompiledRule rule4 = pattern.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTaxRepresentativeTradeParty/ram:URIUniversalCommunication/ram:URIID", new XFunc(ft.nps.xqf)
         );;
-        // The let is evaluated before the checks below, which read it back through theVariables
-        // under the same name. Renaming it in one place breaks the lookups in the other.
+        // The let is evaluated before the checks below, which read it back under the same
+        // name. Renaming it in one place breaks the lookups in the other.
         rule4.AddLet("codeValue13", new XFunc(ft.nps.xqg)
         );;
-        // An absent attribute fails this check. The code check below then compares an empty value,
-        // so a missing schemeID can report both messages.
+        // An absent attribute fails this check. The code check below passes an empty value,
+        // so a missing schemeID reports only this message.
         rule4.AddCheck(false, "FX-ATTR-REQUIRED", "fatal", "Attribute '@schemeID' is required in this context.", new XFunc(ft.nps.xqh)
         );;
-        // The value is allowed only when it equals one of the listed constants, compared with
-        // ft.eq against ft.cn numbers. To change the allowed set, edit this chain of or calls,
-        // which is nested two operands at a time.
         rule4.AddCheck(false, "FX-CODE", "fatal", "Value of '@schemeID' is not allowed.", new XFunc(ft.nps.xqi)
         );;
       }
@@ -140,8 +134,6 @@ namespace AlviNia.Validation.Rules
         );;
         rule13.AddCheck(false, "FX-ATTR-REQUIRED", "fatal", "Attribute '@schemeID' is required in this context.", new XFunc(ft.nps.xrj)
         );;
-        // GlobalID accepts a wider set of constants than the tax representative URIID and the
-        // legal organization ID. Those two lack 7 and 9, so the lists must not be merged.
         rule13.AddCheck(false, "FX-CODE", "fatal", "Value of '@schemeID' is not allowed.", new XFunc(ft.nps.xrk)
         );;
       }
@@ -205,12 +197,10 @@ namespace AlviNia.Validation.Rules
       {
         CompiledRule rule20 = pattern.AddRule("/rsm:CrossIndustryInvoice/rsm:SupplyChainTradeTransaction/ram:ApplicableHeaderTradeAgreement/ram:BuyerTradeParty/ram:SpecifiedLegalOrganization/ram:PostalTradeAddress/ram:CountryID", new XFunc(ft.nps.xsi)
         );;
-        // rule16 also uses the name codeValue10. This works only if theVariables is scoped to the
-        // rule currently being evaluated, so each rule must keep its own AddLet.
+        // rule16 also uses the name codeValue10. Lets are scoped to the rule currently being
+        // evaluated, so each rule must keep its own AddLet.
         rule20.AddLet("codeValue10", new XFunc(ft.nps.xsj)
         );;
-        // This is the same list as rule16. The buyer address and the legal organization address
-        // are kept in step by repeating the list, so change both together.
         rule20.AddCheck(false, "FX-CODE", "fatal", "Value of 'ram:CountryID' is not allowed.", new XFunc(ft.nps.xsk)
         );;
       }

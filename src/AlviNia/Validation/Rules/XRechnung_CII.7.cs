@@ -40,7 +40,7 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialName()]
             internal List<object> @eow(EvalContext @c132)
             {
-                return RT.Call(@c132, "tokenize", new List<Object>[]{RT.Dot(@c132), RT.S("")});
+                return RT.Call(@c132, "tokenize", new List<Object>[]{RT.Dot(@c132), RT.S("(\\r?\\n)")});
             }
 
             [System.Runtime.CompilerServices.SpecialName()]

@@ -18,7 +18,7 @@ namespace AlviNia.Validation.Rules
             compiledRule.AddLet("allowancesTotal", fv.ahvf.ailf);
             compiledRule.AddLet("chargesTotal", fv.ahvf.ailj);
             compiledRule.AddCheck(false, "PEPPOL-EN16931-R120", "warning", "[PEPPOL-EN16931-R120]-Invoice line net amount MUST equal (Invoiced quantity * (Item net price/item price base quantity) + Sum of invoice line charge amount - sum of invoice line allowance amount", fv.ahvf.ailn);
-            // R121 is raised as "fatal" even though isError is false. The severity string, not the
+            // R121 is raised as "fatal" although the first argument is false. The severity string, not the
             // flag, carries how serious the finding is.
             compiledRule.AddCheck(false, "PEPPOL-EN16931-R121", "fatal", "[PEPPOL-EN16931-R121]-Base quantity MUST be a positive number above zero.", fv.ahvf.ailo);
             compiledRule.AddCheck(false, "PEPPOL-EN16931-R101", "fatal", "[PEPPOL-EN16931-R101]-Element Document reference can only be used for Invoice line object", fv.ahvf.ailp);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using System.Xml.Xsl.Runtime;
 namespace AlviNia.Validation.Rules {
 	#pragma warning disable 1591
 

@@ -33,7 +33,16 @@ namespace EldeRia.SelravioBurg.Certificates
             if (!cert.HasPrivateKey)
                 throw new CryptographicException("No private key for certificate " + cert.Subject);
             PlainHelper.set_PermCache(cert.Thumbprint, PIN);
-            if (cert.PrivateKey is RSACryptoServiceProvider csp && (csp.CspKeyContainerInfo.HardwareDevice || csp.CspKeyContainerInfo.Removable))
+            AsymmetricAlgorithm key = null;
+            try
+            {
+                key = cert.PrivateKey;
+            }
+            catch (CryptographicException)
+            {
+                // A CNG key has no CSP to log on to; it is opened when it signs.
+            }
+            if (key is RSACryptoServiceProvider csp && (csp.CspKeyContainerInfo.HardwareDevice || csp.CspKeyContainerInfo.Removable))
             {
                 var parameters = new CspParameters(csp.CspKeyContainerInfo.ProviderType, csp.CspKeyContainerInfo.ProviderName, csp.CspKeyContainerInfo.KeyContainerName);
                 parameters.KeyNumber = (int)csp.CspKeyContainerInfo.KeyNumber;

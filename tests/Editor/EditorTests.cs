@@ -1,0 +1,205 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CyleNix;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The invoice editor (ZUGFeRD_Form) and the validation windows, driven through their own
+    /// handlers. The SDK object of the editor is put into its licensed state through its own field
+    /// (LicKey refuses every key); file dialogs and message boxes are answered by ModalDriver.
+    /// </summary>
+    public class EditorTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        internal static object Call(object target, string name, params object[] args)
+        {
+            Type t = target as Type ?? target.GetType();
+            MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try
+            {
+                return m.Invoke(target is Type ? null : target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        internal static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, Any).GetValue(target);
+        }
+
+        internal static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Opens the editor (its Load runs) with its SDK object licensed.</summary>
+        internal static ZUGFeRD_Form OpenEditor()
+        {
+            ZUGFeRD_Form f = new ZUGFeRD_Form();
+            object sdk = Field(f, "alo");
+            sdk.GetType().GetField("_licensed", Any).SetValue(sdk, true);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        private static void SetCell(ZUGFeRD_Form f, int row, string column, string value)
+        {
+            f.ItemGrid.Rows[row].Cells[column].Value = value;
+            Call(f, "ItemGrid_CellEndEdit", f.ItemGrid, new DataGridViewCellEventArgs(f.ItemGrid.Columns[column].Index, row));
+        }
+
+        private static void AddItem(ZUGFeRD_Form f, string name, string quantity, string price)
+        {
+            Call(f, "AddItem_Click", f.AddItem, EventArgs.Empty);
+            int row = f.ItemGrid.Rows.Count - 1;
+            SetCell(f, row, "Name", name);
+            SetCell(f, row, "Quantity", quantity);
+            SetCell(f, row, "Price", price);
+        }
+
+        /// <summary>Fills header, parties, account and two items (a third is added and deleted again).</summary>
+        internal static void FillInvoice(ZUGFeRD_Form f)
+        {
+            f.ID.Text = "RE-2024-001";
+            f.invdate.Text = "15.01.2024";
+            f.pref.Text = "RE-2024-001";
+            Postal s = f.Postal1;
+            s.cname.Text = "Muster Software GmbH";
+            s.street1.Text = "Hauptstr. 1";
+            s.postcode.Text = "10115";
+            s.city.Text = "Berlin";
+            s.country.Text = "DE";
+            s.vat.Text = "DE123456789";
+            s.email.Text = "billing@seller.example";
+            Postal b = f.Postal2;
+            b.cname.Text = "Kunde AG";
+            b.street1.Text = "Ringweg 5";
+            b.postcode.Text = "80331";
+            b.city.Text = "München";
+            b.country.Text = "DE";
+            b.breference.Text = "04011000-12345-03";
+            f.Account1.iban.Text = "DE02120300000000202051";
+            f.Account1.Accountname.Text = "Muster Software GmbH";
+            AddItem(f, "Consulting", "2", "10.00");
+            AddItem(f, "Licence", "3", "5.00");
+            AddItem(f, "Discarded line", "1", "99.00");
+            // a right click picks the row, the context menu deletes it
+            Call(f, "ItemGrid_CellMouseClick", f.ItemGrid, new DataGridViewCellMouseEventArgs(0, 2, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+            Call(f, "DeleteRowToolStripMenuItem_Click", f.DeleteRowToolStripMenuItem, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void EditorSavesAnInvoiceOfTwoItemsAndLoadsItBackIntoAnEmptyEditor()
+        {
+            string xml = Path.Combine(TempDir(), "RE-2024-001.xml");
+            UiThread.Run(() =>
+            {
+                using (ZUGFeRD_Form f = OpenEditor())
+                using (ModalDriver d = new ModalDriver(f))
+                {
+                    FillInvoice(f);
+                    Assert.Equal(2, f.ItemGrid.Rows.Count);
+                    Assert.Equal("35.00", f.LineTotalAmount.Text);
+                    Assert.Equal("6.65", f.TaxTotalAmount.Text);
+                    Assert.Equal("41.65", f.GrandTotalAmount.Text);
+                    Assert.Equal("41.65", f.DuePayableAmount.Text);
+                    d.Paths.Enqueue(xml);
+                    Call(f, "save1_Click", f.save1, EventArgs.Empty);
+                    Assert.True(File.Exists(xml), string.Join(" | ", d.Messages));
+                    Assert.Contains("RE-2024-001", f.TextBox1.Text);
+                    Assert.Equal(xml, CyleNix.My.MySettingsProperty.Settings.LastDataFile);
+                }
+                using (ZUGFeRD_Form g = OpenEditor())
+                using (ModalDriver d = new ModalDriver(g))
+                {
+                    Assert.Equal("", g.ID.Text);
+                    d.Paths.Enqueue(xml);
+                    Call(g, "Load1_Click", g.Load1, EventArgs.Empty);
+                    Assert.Empty(d.Messages);
+                    Assert.Equal("RE-2024-001", g.ID.Text);
+                    Assert.Equal("20240115", g.invdate.Text);
+                    Assert.Equal("EUR", g.curr.Text);
+                    Assert.Equal("Muster Software GmbH", g.Postal1.cname.Text);
+                    Assert.Equal("DE123456789", g.Postal1.vat.Text);
+                    Assert.Equal("Kunde AG", g.Postal2.cname.Text);
+                    Assert.Equal("04011000-12345-03", g.Postal2.breference.Text);
+                    Assert.Equal("DE02120300000000202051", g.Account1.iban.Text);
+                    Assert.Equal(2, g.ItemGrid.Rows.Count);
+                    Assert.Equal("Consulting", g.ItemGrid.Rows[0].Cells["Name"].Value);
+                    Assert.Equal("Licence", g.ItemGrid.Rows[1].Cells["Name"].Value);
+                    Assert.Equal(15.0, double.Parse(Convert.ToString(g.ItemGrid.Rows[1].Cells["Total"].Value), System.Globalization.CultureInfo.InvariantCulture));
+                    Assert.Equal(35.0, double.Parse(g.LineTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));
+                    Assert.Equal(41.65, double.Parse(g.GrandTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));
+                }
+            });
+        }
+
+        [Fact]
+        public void SaveWithoutAnInvoiceNumberIsRefusedByBasicFieldsOK()
+        {
+            string dir = TempDir();
+            UiThread.Run(() =>
+            {
+                using (ZUGFeRD_Form f = OpenEditor())
+                using (ModalDriver d = new ModalDriver(f))
+                {
+                    FillInvoice(f);
+                    f.ID.Text = "";
+                    d.Paths.Enqueue(Path.Combine(dir, "x.xml"));
+                    Call(f, "save1_Click", f.save1, EventArgs.Empty);
+                    Assert.Equal(new[] { "Please fill in the highlighted fields." }, d.Messages);
+                    Assert.Empty(d.Windows);
+                    Assert.Equal("Invoice number (BT-1) is required", ((ErrorProvider)Field(f, "uxErrors")).GetError(f.ID));
+                    Assert.Empty(Directory.GetFiles(dir));
+                }
+            });
+        }
+
+        /// <summary>A one-page PDF showing the invoice's values, with the XML attached as factur-x.xml.</summary>
+        internal static void MakeInvoicePdf(string pdf, string xml, string[] lines)
+        {
+            using (PdfDocument doc = new PdfDocument())
+            {
+                PdfPage page = doc.AddPage();
+                using (XGraphics g = XGraphics.FromPdfPage(page))
+                {
+                    XFont font = new XFont("DejaVu Sans", 11);
+                    for (int i = 0; i < lines.Length; i++)
+                        g.DrawString(lines[i], font, XBrushes.Black, 50, 60 + 18 * i);
+                }
+                if (xml != null)
+                    doc.AddEmbeddedFile("factur-x.xml", xml);
+                doc.Save(pdf);
+            }
+        }
+
+        internal static readonly string[] InvoiceLines = new string[] { "Invoice RE-2024-001", "Date 15.01.2024", "Muster Software GmbH, Hauptstr. 1, 10115 Berlin", "Kunde AG", "Consulting 2 x 10.00 = 20.00", "Licence 3 x 5.00 = 15.00", "Net 35.00  VAT 19 % 6.65  Total 41.65 EUR", "IBAN DE02120300000000202051" };
+
+        // Saves the filled editor's invoice through its handler (used by the tests of the other jobs).
+        internal static void SaveInvoice(string xml)
+        {
+            using (ZUGFeRD_Form f = OpenEditor())
+            using (ModalDriver d = new ModalDriver(f))
+            {
+                FillInvoice(f);
+                d.Paths.Enqueue(xml);
+                Call(f, "save1_Click", f.save1, EventArgs.Empty);
+                Assert.True(File.Exists(xml), string.Join(" | ", d.Messages));
+            }
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using AlviNia;
+using EldeRia;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Signing")]
+    public class LocalSigningTests
+    {
+        /// <summary>A PDF object behind the licence check (LicKey refuses every key): its licensed state set as the object keeps it.</summary>
+        internal static PDF LicensedPdf()
+        {
+            PDF pdf = new PDF("");
+            typeof(PDF).GetField("_Licensed", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pdf, true);
+            return pdf;
+        }
+
+        private static bool Sign(PDF pdf, string input, string output, string certificate, string tsa, bool cades, double width, ref string error)
+        {
+            string mail = "";
+            X509Certificate2 used = null;
+            return pdf.SignPDF(input, "", certificate, 2, "Approved", "test@example.org", "Test City", output, "", 300, 80, width, width / 3, 1, "", true, tsa, 30000, false, false, true, ref error, cades, false, TestCertificates.Password, ref mail, "", false, true, ref used);
+        }
+
+        [Fact]
+        public void PfxSignatureWithTimestampVerifiesOverTheByteRange()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "in.pdf"));
+            string output = Path.Combine(folder, "out.pdf");
+            string error = "";
+            using (var tsa = new LocalTsa())
+                Assert.True(Sign(LicensedPdf(), input, output, TestCertificates.SignerPfxPath, tsa.Url, true, 180, ref error), error);
+
+            var signature = SignedPdf.Verify(output);
+            Assert.True(signature.SignatureIsValid);
+            Assert.True(signature.SignatureIsTimestamped);
+            Assert.Equal(TestCertificates.Signer().Thumbprint, signature.SignatureCertificate.Thumbprint);
+            string text = File.ReadAllText(output, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            Assert.Matches(@"/Reason\s*\(Approved\)", text);
+            Assert.Matches(@"/Rect\s*\[300 702 480 762\]", text);
+                    }
+
+        [Fact]
+        public void PlainPkcs7SignatureAsTheProgramAsksForIt()
+        {
+            // SignConfig.SignFile: DoCAdES false, invisible, no time stamp.
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "in.pdf"));
+            string error = "";
+            Assert.True(Sign(LicensedPdf(), input, "", TestCertificates.SignerPfxPath, "", false, 0, ref error), error);
+            var signature = SignedPdf.Verify(input);
+            Assert.True(signature.SignatureIsValid);
+            Assert.False(signature.SignatureIsTimestamped);
+        }
+
+        [Fact]
+        public void WithoutLicenceNothingIsSigned()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "in.pdf"));
+            PDF pdf = new PDF("NOT-A-KEY");
+            bool problem = false;
+            pdf.LicenseProblem += () => problem = true;
+            string error = "";
+            Assert.False(Sign(pdf, input, Path.Combine(folder, "out.pdf"), TestCertificates.SignerPfxPath, "", true, 0, ref error));
+            Assert.Equal("Not Licensed", error);
+            Assert.True(problem);
+            Assert.False(File.Exists(Path.Combine(folder, "out.pdf")));
+        }
+
+        [Fact]
+        public void MissingCertificateGivesTheSignersMessage()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "in.pdf"));
+            string output = Path.Combine(folder, "out.pdf");
+            string error = "";
+            Assert.False(Sign(LicensedPdf(), input, output, "0BADC0FFEE0BADC0FFEE", "", true, 0, ref error));
+            Assert.Equal("Certificate not defined", error);
+            Assert.False(File.Exists(output));
+        }
+
+        [Fact]
+        public void BatchSignerSignsEveryPdfDroppedIntoTheFolder()
+        {
+            string folder = SignedPdf.NewFolder();
+            // The batch signer signs with the settings dialog's certificate and no PIN: here a PFX file without password.
+            string pfx = Path.Combine(folder, "..", Path.GetFileName(folder) + ".pfx");
+            File.WriteAllBytes(pfx, TestCertificates.Signer().Export(X509ContentType.Pfx, ""));
+            SigsettingsVariables.dSignCertSerial = pfx;
+            SigsettingsVariables.dSigFormat = 1;
+            SigsettingsVariables.dReason = "Batch";
+            SigsettingsVariables.dEnableTS = false;
+            PDF pdf = LicensedPdf();
+            var stopped = new ManualResetEventSlim();
+            pdf.SignFolderEvent += (ref string f) => f = folder;
+            pdf.SigningStopped += () => stopped.Set();
+            string error = "";
+            pdf.StartSigning(ref error);
+            Assert.Equal("", error);
+            SignedPdf.Make(Path.Combine(folder, "a.pdf"));
+            SignedPdf.Make(Path.Combine(folder, "b.pdf"));
+            string a = Path.Combine(folder, "signed", "a.pdf"), b = Path.Combine(folder, "signed", "b.pdf");
+            for (int i = 0; i < 300 && !(File.Exists(a) && File.Exists(b)); i++)
+                Thread.Sleep(100);
+            pdf.StopSigning();
+            Assert.True(stopped.Wait(10000));
+            Assert.True(SignedPdf.Verify(a).SignatureIsValid);
+            Assert.True(SignedPdf.Verify(b).SignatureIsValid);
+            Assert.Empty(Directory.GetFiles(folder, "*.pdf"));
+        }
+    }
+}

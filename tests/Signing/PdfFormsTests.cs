@@ -1,0 +1,63 @@
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+using AlviNia;
+using EldeRia.EldeRia;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Signing")]
+    public class PdfFormsTests
+    {
+        private static PDFForms LicensedForms(string input)
+        {
+            PDFForms forms = new PDFForms();
+            typeof(PDFForms).GetField("_Licensed", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(forms, true);
+            forms.LoadPDF2Mem(input, "");
+            return forms;
+        }
+
+        [Fact]
+        public void FillFieldAndXmpThenSignAndSave()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "form.pdf"));
+            string output = Path.Combine(folder, "signed.pdf");
+            PDFForms forms = LicensedForms(input);
+            double size = 11;
+            bool fonts = true;
+            Assert.Equal("Jane Doe", forms.WriteData2FormField("Name", "Jane Doe", true, ref size, ref fonts));
+            Assert.Equal("4711", forms.WriteData2XMPField("InvoiceNumber", "4711"));
+            X509Certificate2 cert = TestCertificates.Signer();
+            X509Certificate2 used = null;
+            string error = "", mail = "";
+            Assert.True(forms.SignAndSave("", output, true, 1, "Filled", "", "", SelravioPDFNewLib.HashTypes.SHA256, "", 0, 0, 0, 0, "", "", 30000, false, false, true, ref cert, ref error, true, false, "", ref mail, "", false, true, ref used), error);
+            Assert.Equal(cert.Thumbprint, used.Thumbprint);
+
+            Assert.True(SignedPdf.Verify(output).SignatureIsValid);
+            PDFForms reread = LicensedForms(output);
+            int type = -1;
+            Assert.Equal("Jane Doe", reread.ReadDataFromFormField("Name", ref type));
+            Assert.Equal(1, type);
+        }
+
+        [Fact]
+        public void SealAndFlattenMakesFieldsReadOnlyAndNeedsLicence()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "form.pdf"));
+            string output = Path.Combine(folder, "flat.pdf");
+            Assert.False(new PDFForms().SealAndFlatten(output, true, input, "NOT-A-KEY"));
+            Assert.False(File.Exists(output));
+
+            PDFForms forms = LicensedForms(input);
+            double size = -1;
+            bool fonts = true;
+            forms.WriteData2FormField("Name", "Jane Doe", false, ref size, ref fonts);
+            Assert.True(forms.SealAndFlatten(output, true), forms.get_LastErrorString());
+            using (var flat = PdfSharp.Pdf.IO.PdfReader.Open(output, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                Assert.True(flat.AcroForm.Fields["Name"].ReadOnly);
+        }
+    }
+}
