@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using EldeRia.EldeRia;
 using Microsoft.Win32;
@@ -994,32 +995,50 @@ namespace AlviNia
         /// <summary>The PDF in memory with its edits (fields, XMP) as bytes; the document is opened again from them, as PDFsharp saves a document once.</summary>
         private byte[] SaveToBytes()
         {
-            if (_XMPEdited)
-            {
-                byte[] xmp = Encoding.UTF8.GetBytes("<?xpacket begin=\"\uFEFF\" id=\"W5M0MpCehiHzreSzNTczkc9d\"?>" + _XMPXML.DocumentElement.OuterXml + "<?xpacket end=\"w\"?>");
-                PdfSharp.Pdf.PdfDictionary meta = formDoc.Internals.Catalog.Elements.GetDictionary("/Metadata");
-                if (meta == null)
-                {
-                    meta = new PdfSharp.Pdf.PdfDictionary(formDoc);
-                    meta.Elements.SetName("/Type", "/Metadata");
-                    meta.Elements.SetName("/Subtype", "/XML");
-                    meta.CreateStream(xmp);
-                    formDoc.Internals.AddObject(meta);
-                    formDoc.Internals.Catalog.Elements.SetReference("/Metadata", meta);
-                }
-                else
-                {
-                    meta.Elements.Remove("/Filter");
-                    meta.Elements.Remove("/DecodeParms");
-                    meta.Stream.Value = xmp;
-                }
-            }
+            byte[] data;
             using (MemoryStream ms = new MemoryStream())
             {
                 formDoc.Save(ms, false);
-                byte[] data = ms.ToArray();
-                OpenFromBytes(data);
-                return data;
+                data = ms.ToArray();
+            }
+            // PDFsharp writes metadata of its own on every save: the document's XMP, with the edits, goes back in.
+            if (_XMPXML != null)
+                data = AppendMetadata(data, Encoding.UTF8.GetBytes("<?xpacket begin=\"\uFEFF\" id=\"W5M0MpCehiHzreSzNTczkc9d\"?>" + _XMPXML.DocumentElement.OuterXml + "<?xpacket end=\"w\"?>"));
+            OpenFromBytes(data);
+            return data;
+        }
+
+        /// <summary>
+        /// An incremental update that gives the catalog's metadata object this XMP: the object
+        /// again under its number, a one-entry cross-reference section and the trailer with /Prev.
+        /// </summary>
+        private static byte[] AppendMetadata(byte[] pdf, byte[] xmp)
+        {
+            Encoding latin = Encoding.GetEncoding("ISO-8859-1");
+            string text = latin.GetString(pdf);
+            int trailerAt = text.LastIndexOf("trailer");
+            int startAt = text.LastIndexOf("startxref");
+            string trailer = text.Substring(trailerAt, startAt - trailerAt);
+            string inner = trailer.Substring(trailer.IndexOf("<<") + 2, trailer.LastIndexOf(">>") - trailer.IndexOf("<<") - 2);
+            string prev = Regex.Match(text.Substring(startAt), @"startxref\s+(\d+)").Groups[1].Value;
+            string root = Regex.Match(inner, @"/Root\s*(\d+)\s+\d+\s+R").Groups[1].Value;
+            string catalog = "";
+            foreach (Match m in Regex.Matches(text, @"(?<![0-9])" + root + @"\s+0\s+obj(.*?)endobj", RegexOptions.Singleline))
+                catalog = m.Groups[1].Value;
+            string meta = Regex.Match(catalog, @"/Metadata\s*(\d+)\s+0\s+R").Groups[1].Value;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                ms.Write(pdf, 0, pdf.Length);
+                byte[] head = latin.GetBytes("\n" + meta + " 0 obj\n<</Type/Metadata/Subtype/XML/Length " + xmp.Length + ">>\nstream\n");
+                long objAt = ms.Position + 1;
+                ms.Write(head, 0, head.Length);
+                ms.Write(xmp, 0, xmp.Length);
+                byte[] end = latin.GetBytes("\nendstream\nendobj\n");
+                ms.Write(end, 0, end.Length);
+                long xrefAt = ms.Position;
+                byte[] tail = latin.GetBytes("xref\n0 1\n0000000000 65535 f \n" + meta + " 1\n" + objAt.ToString("D10") + " 00000 n \ntrailer\n<<" + Regex.Replace(inner, @"/Prev\s*\d+", "") + "/Prev " + prev + ">>\nstartxref\n" + xrefAt + "\n%%EOF\n");
+                ms.Write(tail, 0, tail.Length);
+                return ms.ToArray();
             }
         }
 
@@ -1116,6 +1135,13 @@ namespace AlviNia
                     CertficateEMailAddress = cert.GetNameInfo(X509NameType.EmailName, false);
                     _LastSignatureSerial = cert.SerialNumber;
                 }
+                if (!string.IsNullOrEmpty(UseExistingSignatureField) && !TakeSignatureField(UseExistingSignatureField, ref SignPage, ref SignatureLeft, ref SignatureTop, ref SignatureWidth, ref SignatureHeight))
+                {
+                    LastSignError = _LastErrorString;
+                    return false;
+                }
+                if (!string.IsNullOrEmpty(UseExistingSignatureField))
+                    SizeIsPercent = false;
                 byte[] signed = PDF.SignPDFBytes(SaveToBytes(), _Password, cert, (int)SignatureHashtype + 1, SignReason, SignContact, SignLocation, SignatureImagePath, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SignPage, TSAURL, signatureLength, SizeIsPercent, DoCAdES, IncludeCRL, PIN, RenderText, RenderOnImage, StichOnTopOfEachOther);
                 if (!WriteOutput(OutputPDF, DoOverWrite, signed))
                 {
@@ -1136,6 +1162,56 @@ namespace AlviNia
                 ProjectData.ClearProjectError();
                 return false;
             }
+        }
+
+        /// <summary>
+        /// An empty signature field prepared in the form gives the place of the signature: its page
+        /// and box (as left/top/width/height from the page's top left corner); the field itself
+        /// makes way for the signed one.
+        /// </summary>
+        private bool TakeSignatureField(string FieldName, ref int SignPage, ref double SignatureLeft, ref double SignatureTop, ref double SignatureWidth, ref double SignatureHeight)
+        {
+            PdfSharp.Pdf.AcroForms.PdfAcroField field = FindField(FieldName);
+            if (field == null)
+                return false;
+            PdfSharp.Pdf.PdfArray rect = field.Elements.GetArray("/Rect");
+            PdfSharp.Pdf.PdfDictionary pageDict = field.Elements.GetDictionary("/P");
+            if (!(field is PdfSharp.Pdf.AcroForms.PdfSignatureField) || rect == null || rect.Elements.Count != 4)
+            {
+                _LastErrorString = "Not an empty signature field: " + FieldName;
+                return false;
+            }
+            int pageIndex = 0;
+            for (int i = 0; i < formDoc.PageCount; i++)
+            {
+                if (pageDict != null && ReferenceEquals(formDoc.Pages[i], pageDict))
+                    pageIndex = i;
+                PdfSharp.Pdf.PdfArray annots = formDoc.Pages[i].Elements.GetArray("/Annots");
+                if (annots != null)
+                {
+                    for (int k = annots.Elements.Count - 1; k >= 0; k--)
+                    {
+                        if (ReferenceEquals(annots.Elements.GetObject(k), field))
+                        {
+                            pageIndex = i;
+                            annots.Elements.RemoveAt(k);
+                        }
+                    }
+                }
+            }
+            PdfSharp.Pdf.PdfArray fields = formDoc.AcroForm.Elements.GetArray("/Fields");
+            for (int k = fields.Elements.Count - 1; k >= 0; k--)
+            {
+                if (ReferenceEquals(fields.Elements.GetObject(k), field))
+                    fields.Elements.RemoveAt(k);
+            }
+            double x1 = rect.Elements.GetReal(0), y1 = rect.Elements.GetReal(1), x2 = rect.Elements.GetReal(2), y2 = rect.Elements.GetReal(3);
+            SignPage = pageIndex + 1;
+            SignatureLeft = Math.Min(x1, x2);
+            SignatureTop = formDoc.Pages[pageIndex].Height.Point - Math.Max(y1, y2);
+            SignatureWidth = Math.Abs(x2 - x1);
+            SignatureHeight = Math.Abs(y2 - y1);
+            return true;
         }
 
         /// <summary>SignAndSave for late-bound callers: the hash type as int (1 SHA-1, 2 SHA-256, 3 SHA-384, 4 SHA-512), certificates as objects.</summary>

@@ -30,7 +30,8 @@ namespace AlviNia
                 case iXML.ZUGFeRDProfile.extended: return "urn:cen.eu:en16931:2017#conformant#urn:factur-x.eu:1p0:extended";
                 case iXML.ZUGFeRDProfile.xrechnung: return "urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0";
                 default:
-                    if (ZUGFeRDData.VersionProperties.IsXRechnung || isKOSIT) return "urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0";
+                    // KoSIT's rules mean XRechnung (SaveXML also sets IsXRechnung for EXTENDED, so that flag alone does not).
+                    if (isKOSIT) return "urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0";
                     return "urn:cen.eu:en16931:2017";
             }
         }
@@ -421,13 +422,20 @@ namespace AlviNia
                     AddAmount(le, "AppliedAmount", l.AppliedAmount.wx);
                     CategoryTax(le, "AppliedTradeTax", l.AppliedTradeTax);
                 }
-            if (s.TradePaymentTerms != null)
-                foreach (var pt in s.TradePaymentTerms)
+            // A direct debit's mandate (BT-89) belongs to the payment terms; without terms it gets one of its own.
+            string mandate = "";
+            if (s.PaymentMeans != null)
+                foreach (var pm in s.PaymentMeans)
+                    if (pm.isDirectDebit && (pm.DirectDebitID ?? "").Trim() != "") { mandate = pm.DirectDebitID; break; }
+            var terms = s.TradePaymentTerms;
+            if ((terms == null || terms.Length == 0) && mandate != "") terms = new[] { new iXML.TradePaymentTerms() };
+            if (terms != null)
+                foreach (var pt in terms)
                 {
                     var te = Node(e, "SpecifiedTradePaymentTerms");
                     Add(te, "Description", pt.Description);
                     AddDate(te, "DueDateDateTime", pt.DueDate.Document_Date, pt.DueDate.Document_DateFormat);
-                    Add(te, "DirectDebitMandateID", pt.DirectDebitMandateID);
+                    Add(te, "DirectDebitMandateID", (pt.DirectDebitMandateID ?? "").Trim() != "" ? pt.DirectDebitMandateID : mandate);
                     var dt = pt.ApplicableTradePaymentDiscountTerms;
                     if (IsExtended && ((dt.CalculationPercent ?? "") + (dt.ActualDiscountAmount ?? "")).Trim() != "")
                     {

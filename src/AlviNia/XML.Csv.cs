@@ -94,7 +94,13 @@ namespace AlviNia
             put("type", ((int)(h.Document_Type == 0 ? iXML.DocumentType.Invoice : h.Document_Type)).ToString(CultureInfo.InvariantCulture));
             put("currency", InvoiceCurrencyCode);
             put("languageid", h.Document_Language);
-            put("invoicenote", h.Document_Note != null && h.Document_Note.Length > 0 ? h.Document_Note[0].Content : "");
+            // Notes go as InvoiceNote1.. with their subject codes, read back in that order.
+            if (h.Document_Note != null)
+                for (int i = 0; i < h.Document_Note.Length && i < 100; i++)
+                {
+                    put("invoicenote" + (i + 1).ToString(CultureInfo.InvariantCulture), (h.Document_Note[i].Content ?? "").Replace("\r\n", "\\n").Replace("\n", "\\n"));
+                    put("invoicenotecode" + (i + 1).ToString(CultureInfo.InvariantCulture), h.Document_Note[i].SubjectCode);
+                }
             put("buyerreference", ZUGFeRDData.Buyer.BuyerReference);
             put("buyerorderreferenceddocumentid", ZUGFeRDData.Buyer.OrderReferencedDocument.IssuerAssignedID);
             put("contractreferenceddocumentid", s.ContractReferencedDocument.IssuerAssignedID);

@@ -11,8 +11,9 @@ namespace AlviNia
     /// <summary>
     /// The members of XML that work on PDF files: attachments, the invoice XML inside a PDF,
     /// streams, conversion and signing. Reading the invoice XML out of a PDF is done here with
-    /// PdfPig; embedding, conversion, printing and signing are the PDF library's and the signing
-    /// part's work, and report "not available" through Last_Error while those are not here.
+    /// PdfPig; SignPDF hands on to the PDF class; embedding, conversion and XML signing are the
+    /// PDF library's and the signing part's work, and report "not available" through Last_Error
+    /// while those are not here.
     /// </summary>
     public partial class XML : XML._XML, iXML, ISerializable, IDisposable
     {
@@ -302,8 +303,10 @@ namespace AlviNia
 
         public virtual bool SignPDF(string InputPDFPath, string Licensekey, [Optional, DefaultParameterValue("")] string CertificateSerialNumber, [Optional, DefaultParameterValue(2)] int SignatureHashtype, [Optional, DefaultParameterValue("I have seen this document")] string SignReason, [Optional, DefaultParameterValue("")] string SignContact, [Optional, DefaultParameterValue("")] string SignLocation, [Optional, DefaultParameterValue("")] string OutputPDFPath, [Optional, DefaultParameterValue("")] string SignatureImagePath, [Optional, DefaultParameterValue(0.0)] double SignatureLeft, [Optional, DefaultParameterValue(0.0)] double SignatureTop, [Optional, DefaultParameterValue(0.0)] double SignatureWidth, [Optional, DefaultParameterValue(0.0)] double SignatureHeight, [Optional, DefaultParameterValue(1)] int SignPage, [Optional, DefaultParameterValue("")] string InputPDFPassword, [Optional, DefaultParameterValue(true)] bool DoOverWrite, [Optional, DefaultParameterValue("")] string TSAURL, [Optional, DefaultParameterValue(30000)] int signatureLength, [Optional, DefaultParameterValue(false)] bool SizeIsPercent, [Optional, DefaultParameterValue(false)] bool ForceSettingsGUI, [Optional, DefaultParameterValue(false)] bool StopIfCertNotFound, [Optional, DefaultParameterValue("")] ref string LastErrorSTR, [Optional, DefaultParameterValue(false)] bool DoCAdES, [Optional, DefaultParameterValue(false)] bool IncludeCRL, [Optional, DefaultParameterValue("")] string PIN, [Optional, DefaultParameterValue("")] ref string CertificateEmailAddress, [Optional, DefaultParameterValue("")] string RenderText, [Optional, DefaultParameterValue(false)] bool RenderOnImage, [Optional, DefaultParameterValue(true)] bool StichOnTopOfEachOther, [Optional, DefaultParameterValue(null)] ref X509Certificate2 Usedx509)
         {
-            bool r = PdfNotAvailable("SignPDF");
-            LastErrorSTR = Last_Error;
+            // The PAdES signature is the PDF class's work; its error comes back here as well.
+            var signer = new PDF(Licensekey);
+            bool r = signer.SignPDF(InputPDFPath, Licensekey, CertificateSerialNumber, SignatureHashtype, SignReason, SignContact, SignLocation, OutputPDFPath, SignatureImagePath, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SignPage, InputPDFPassword, DoOverWrite, TSAURL, signatureLength, SizeIsPercent, ForceSettingsGUI, StopIfCertNotFound, ref LastErrorSTR, DoCAdES, IncludeCRL, PIN, ref CertificateEmailAddress, RenderText, RenderOnImage, StichOnTopOfEachOther, ref Usedx509);
+            if (!r) Last_Error = LastErrorSTR ?? "";
             return r;
         }
 

@@ -80,17 +80,22 @@ namespace AlviNia
         }
 
         /// <summary>
-        /// True when the object is licensed already or LicKey accepts the key for an invoice
-        /// product (ZUGFeRD, the SDK or the viewer).
+        /// True when the object is licensed already, a licence was found earlier in this process
+        /// (ZUGFeRDCache, as PDF and PDFForms read it), or LicKey accepts the key for an invoice
+        /// product (ZUGFeRD, the SDK or the viewer); an accepted key is cached for the process.
         /// </summary>
         private bool get_Licensed_old(string LicenseKey)
         {
-            if (_licensed) return true;
+            if (_licensed || ZUGFeRDCache.SomethingIsLicensed) return true;
             if (LicenseKey == null || LicenseKey.Trim() == "") return false;
             if (LK == null) LK = new LicKey("");
             var p = LK.get_LicenseProduct(LicenseKey.Trim(), false);
             _licensed = p == LicKey.Products.ZUGFeRD || p == LicKey.Products.ZUGFeRDsdk || p == LicKey.Products.PDFViewer;
-            if (_licensed) LicenseString = LicenseKey.Trim();
+            if (_licensed)
+            {
+                LicenseString = LicenseKey.Trim();
+                ZUGFeRDCache.SomethingIsLicensed = true;
+            }
             return _licensed;
         }
 

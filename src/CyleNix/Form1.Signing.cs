@@ -24,7 +24,7 @@ namespace CyleNix
 
         partial void AddSigningItems()
         {
-            SignMenu = new ToolStripMenuItem(SignConfig.T("Sign", "Signieren"));
+            SignMenu = new ToolStripMenuItem(SignConfig.T("&Sign", "&Signieren"));
             SignMenu.Name = "SignMenu";
             SignSettingsItem = new ToolStripMenuItem(SignConfig.T("Signature settings…", "Signatur-Einstellungen…"));
             SignSettingsItem.Name = "SignSettingsItem";

@@ -32,12 +32,14 @@ namespace CyleNix
             AddViewer();
             AddSigningItems();
             AddHelpItems();
+            AddEditorItems();
             GuiTheme.Apply(this);
             RestoreWindow();
         }
 
         // Implemented by Form1.About.cs (About through AboutForm).
         partial void AddHelpItems();
+        partial void AddEditorItems();
 
         // Implemented by Form1.Viewer.cs (the PDF viewer with its bookmarks).
         partial void AddViewer();

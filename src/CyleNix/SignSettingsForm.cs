@@ -264,7 +264,7 @@ namespace CyleNix {
     }
 
     private void lnkWAgent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-      SignConfig.OpenWebPage("https://phone.codeb.io/agent-approvals.html");
+      SignConfig.OpenWebPage(SignConfig.WalletURL + "/agent-approvals.html");
     }
 
     private void lnkWGuide_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {

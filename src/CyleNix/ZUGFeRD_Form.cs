@@ -2145,6 +2145,17 @@ namespace CyleNix
             Current_Culture = lang;
             Form me = this;
             ResourceTranslator.ApplyLocale(lang, ref me);
+            foreach (Control panel in new Control[] { Postal1, Postal2, Account1, Account2 })
+            {
+                Control c = panel;
+                ResourceTranslator.ApplyControl(lang, ref c);
+            }
+            Postal1.ShowSeller(Postal1.GetSeller());
+            Postal2.ShowBuyer(Postal2.GetBuyer());
+            Account1.Title = SignConfig.T("Payee account (creditor)", "Konto des Zahlungsempfängers");
+            Account2.Title = SignConfig.T("Debited account (buyer)", "Belastetes Konto (Käufer)");
+            languageDrop.Text = SignConfig.T("Language", "Sprache");
+            DeleteRowToolStripMenuItem.Text = SignConfig.T("Delete row", "Zeile löschen");
             ApplySigningLanguage(lang);
             ELang.Checked = Operators.CompareString(lang, "en", false) == 0;
             GLang.Checked = Operators.CompareString(lang, "de", false) == 0;

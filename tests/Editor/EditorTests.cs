@@ -48,12 +48,19 @@ namespace Tests
         /// <summary>Opens the editor (its Load runs) with its SDK object licensed.</summary>
         internal static ZUGFeRD_Form OpenEditor()
         {
-            ZUGFeRD_Form f = new ZUGFeRD_Form();
+            ZUGFeRD_Form f = NewEditor();
             object sdk = Field(f, "alo");
             sdk.GetType().GetField("_licensed", Any).SetValue(sdk, true);
             f.Show();
             Application.DoEvents();
             return f;
+        }
+
+        // the editor takes its language from the settings: the tests read the English texts
+        internal static ZUGFeRD_Form NewEditor()
+        {
+            CyleNix.My.MySettingsProperty.Settings.GUILanguageID = "en";
+            return new ZUGFeRD_Form();
         }
 
         private static void SetCell(ZUGFeRD_Form f, int row, string column, string value)
@@ -169,9 +176,119 @@ namespace Tests
             });
         }
 
+        private static byte[] EmbeddedXml(ZUGFeRD_Form f, string pdf)
+        {
+            int length = 0;
+            return ((AlviNia.XML)Field(f, "alo")).GetZUGFeRD_XMLfromPDF(pdf, "", ref length);
+        }
+
+        [Fact]
+        public void TabPage5EmbedsTheXmlIntoAPdf()
+        {
+            string dir = TempDir();
+            string xml = Path.Combine(dir, "RE-2024-001.xml");
+            string plain = Path.Combine(dir, "letter.pdf");
+            string output = Path.Combine(dir, "RE-2024-001_zugferd.pdf");
+            UiThread.Run(() =>
+            {
+                SaveInvoice(xml);
+                MakeInvoicePdf(plain, null, InvoiceLines);
+                using (ZUGFeRD_Form f = OpenEditor())
+                using (ModalDriver d = new ModalDriver(f))
+                {
+                    f.mpdf.Text = plain;
+                    f.mxml.Text = xml;
+                    Assert.True(f.Button3.Enabled);
+                    d.Paths.Enqueue(output);
+                    Call(f, "Button3_Click", f.Button3, EventArgs.Empty);
+                    Assert.True(File.Exists(output), string.Join(" | ", d.Messages));
+                    Assert.Equal(File.ReadAllBytes(xml), EmbeddedXml(f, output));
+                    Assert.Equal(output, Field(f, "PDFAFileName"));
+                }
+            });
+        }
+
+        /// <summary>A DOCX of two paragraphs, the first bold.</summary>
+        internal static void MakeTemplate(string docx)
+        {
+            const string w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+            using (var zip = System.IO.Compression.ZipFile.Open(docx, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                Action<string, string> add = (name, text) =>
+                {
+                    using (var s = new StreamWriter(zip.CreateEntry(name).Open()))
+                        s.Write(text);
+                };
+                add("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
+                add("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"word/document.xml\"/></Relationships>");
+                add("word/document.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><w:document xmlns:w=\"" + w + "\"><w:body><w:p><w:r><w:rPr><w:b/></w:rPr><w:t>Muster Software GmbH</w:t></w:r></w:p><w:p><w:r><w:t>Thank you for your order.</w:t></w:r></w:p></w:body></w:document>");
+            }
+        }
+
+        [Fact]
+        public void TabPage8MakesAPdfFromADocxTemplate()
+        {
+            string dir = TempDir();
+            string xml = Path.Combine(dir, "RE-2024-001.xml");
+            string docx = Path.Combine(dir, "template.docx");
+            string output = Path.Combine(dir, "RE-2024-001.pdf");
+            UiThread.Run(() =>
+            {
+                SaveInvoice(xml);
+                MakeTemplate(docx);
+                using (ZUGFeRD_Form f = OpenEditor())
+                using (ModalDriver d = new ModalDriver(f))
+                {
+                    f.xml2pdf_xml.Text = xml;
+                    f.xml2pdf_docx.Text = docx;
+                    f.Sign1.Checked = false;
+                    d.Paths.Enqueue(output);
+                    Call(f, "Button9_Click", f.Button9, EventArgs.Empty);
+                    Assert.True(File.Exists(output), string.Join(" | ", d.Messages));
+                    Assert.Equal(File.ReadAllBytes(xml), EmbeddedXml(f, output));
+                    using (var pdf = UglyToad.PdfPig.PdfDocument.Open(output))
+                        Assert.Contains("Thank you for your order.", string.Join("\n", pdf.GetPages().Select(p => p.Text)));
+                }
+            });
+        }
+
+        [Fact]
+        public void WithoutALicenceAMadeUpKeyIsRefusedAndNothingIsSaved()
+        {
+            string xml = Path.Combine(TempDir(), "RE-2024-001.xml");
+            UiThread.Run(() =>
+            {
+                using (ZUGFeRD_Form f = NewEditor())
+                using (ModalDriver d = new ModalDriver(f))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.True(f.EnterLicense.Visible);
+                    d.OnWindow = w =>
+                    {
+                        TextBox key = ModalDriver.AllControls(w).OfType<TextBox>().Single();
+                        key.Text = "ABCD-1234-EFGH-5678";
+                        ((Button)w.AcceptButton).PerformClick();
+                        return true;
+                    };
+                    Call(f, "EnterLicense_Click", f.EnterLicense, EventArgs.Empty);
+                    Assert.Equal(new[] { "The license key is not valid." }, d.Messages);
+                    Assert.True(f.EnterLicense.Visible);
+
+                    FillInvoice(f);
+                    d.Paths.Enqueue(xml);
+                    Call(f, "save1_Click", f.save1, EventArgs.Empty);
+                    Assert.Equal("The XML was not saved:\r\nNO License", d.Messages[1]);
+                    Assert.False(File.Exists(xml));
+                }
+            });
+        }
+
         /// <summary>A one-page PDF showing the invoice's values, with the XML attached as factur-x.xml.</summary>
         internal static void MakeInvoicePdf(string pdf, string xml, string[] lines)
         {
+            if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null && PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
             using (PdfDocument doc = new PdfDocument())
             {
                 PdfPage page = doc.AddPage();

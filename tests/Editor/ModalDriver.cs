@@ -66,7 +66,7 @@ namespace Tests
             }
         }
 
-        private static IEnumerable<Control> AllControls(Control c)
+        public static IEnumerable<Control> AllControls(Control c)
         {
             foreach (Control x in c.Controls)
             {

@@ -34,7 +34,7 @@ namespace Tests
 
         private static Label Verdict(Form f)
         {
-            return f.Controls.OfType<Label>().First(l => l.Dock == DockStyle.Top);
+            return ModalDriver.AllControls(f).OfType<Label>().First(l => l.Dock == DockStyle.Top && l.Font.Bold);
         }
 
         [Fact]
@@ -113,7 +113,7 @@ namespace Tests
                     owner.Show();
                     d.OnWindow = w =>
                     {
-                        shown = w.Controls.OfType<Label>().First(l => l.Dock == DockStyle.Top).Text;
+                        shown = Verdict(w).Text;
                         return false;
                     };
                     InvoiceCheck.ShowPdfTextCheck(owner, Path.ChangeExtension(xml, ".pdf"), differ.Verdict, differ.Report, "");

@@ -9,11 +9,11 @@ namespace Tests
     public class IniTests
     {
         // The object cache writes only to Windows paths (drive and backslash); on Linux such a
-        // name is one file in the folder.
+        // name is one file in the folder, or, under MONO_IOMAP, the file sig.ini in a folder "C:".
         private static string NewIni(string content)
         {
             string folder = Path.Combine(TestCertificates.Folder, Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Path.Combine(folder, "C:"));
             string path = Path.Combine(folder, Path.DirectorySeparatorChar == '\\' ? "sig.ini" : @"C:\sig.ini");
             File.WriteAllText(path, content);
             return path;

@@ -11,9 +11,9 @@ namespace Tests
     /// an invoice made for the test (data/extended-valid.xml) and on copies with one field broken.</summary>
     public class RulesExtendedTests
     {
-        private static string Data([CallerFilePath] string here = "")
+        private static string Data(string name = "extended-valid.xml", [CallerFilePath] string here = "")
         {
-            return File.ReadAllText(Path.Combine(Path.GetDirectoryName(here), "data", "extended-valid.xml"));
+            return File.ReadAllText(Path.Combine(Path.GetDirectoryName(here), "data", name));
         }
 
         private static InvoiceValidation Run(string xml)
@@ -57,6 +57,18 @@ namespace Tests
             InvoiceValidation v = Run(xml);
             Assert.False(v.Accepted);
             Assert.Contains(v.Messages, x => x.RuleId == "FX-OCCURS" && x.Text == "Element 'ram:IncludedTradeTax' must occur at least 1 times.");
+        }
+
+        [Fact]
+        public void ReverseChargeBreakdownMustMatchItsLinesAllowancesAndCharges()
+        {
+            // Line 200.00 - allowance 10.00 + charge 5.00 + logistics 15.00 = 210.00, all category AE.
+            string xml = Data("extended-reverse-charge.xml");
+            InvoiceValidation ok = Run(xml);
+            Assert.True(ok.Accepted, Errors(ok));
+            InvoiceValidation v = Run(xml.Replace("<ram:BasisAmount>210.00</ram:BasisAmount>", "<ram:BasisAmount>215.00</ram:BasisAmount>"));
+            Assert.False(v.Accepted);
+            Assert.Contains(v.Messages, x => x.RuleId == "BR-FXEXT-AE-08b");
         }
     }
 }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("Signing")]
+    [Collection("SigningGui")]
     public class LocalSigningTests
     {
         /// <summary>A PDF object behind the licence check (LicKey refuses every key): its licensed state set as the object keeps it.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("Signing")]
+    [Collection("SigningGui")]
     public class PdfFormsTests
     {
         private static PDFForms LicensedForms(string input)
@@ -19,7 +19,7 @@ namespace Tests
         }
 
         [Fact]
-        public void FillFieldAndXmpThenSignAndSave()
+        public void FillFieldThenSignIntoThePreparedField()
         {
             string folder = SignedPdf.NewFolder();
             string input = SignedPdf.Make(Path.Combine(folder, "form.pdf"));
@@ -28,18 +28,33 @@ namespace Tests
             double size = 11;
             bool fonts = true;
             Assert.Equal("Jane Doe", forms.WriteData2FormField("Name", "Jane Doe", true, ref size, ref fonts));
-            Assert.Equal("4711", forms.WriteData2XMPField("InvoiceNumber", "4711"));
             X509Certificate2 cert = TestCertificates.Signer();
             X509Certificate2 used = null;
             string error = "", mail = "";
-            Assert.True(forms.SignAndSave("", output, true, 1, "Filled", "", "", SelravioPDFNewLib.HashTypes.SHA256, "", 0, 0, 0, 0, "", "", 30000, false, false, true, ref cert, ref error, true, false, "", ref mail, "", false, true, ref used), error);
+            Assert.True(forms.SignAndSave("", output, true, 1, "Filled", "", "", SelravioPDFNewLib.HashTypes.SHA256, "", 0, 0, 0, 0, "", "", 30000, false, false, true, ref cert, ref error, true, false, "", ref mail, "", false, true, ref used, "", false, "Sig1"), error);
             Assert.Equal(cert.Thumbprint, used.Thumbprint);
 
             Assert.True(SignedPdf.Verify(output).SignatureIsValid);
+            // The signature takes the place of the prepared field "Sig1".
+            string text = File.ReadAllText(output, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            Assert.Matches(@"/Rect\s*\[350 50 550 110\]", text);
+            Assert.DoesNotContain("(Sig1)", text);
             PDFForms reread = LicensedForms(output);
             int type = -1;
             Assert.Equal("Jane Doe", reread.ReadDataFromFormField("Name", ref type));
             Assert.Equal(1, type);
+        }
+
+        [Fact]
+        public void XmpFieldSurvivesSave()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "form.pdf"));
+            string output = Path.Combine(folder, "saved.pdf");
+            PDFForms forms = LicensedForms(input);
+            Assert.Equal("4711", forms.WriteData2XMPField("InvoiceNumber", "4711"));
+            Assert.True(forms.Save(output, true), forms.get_LastErrorString());
+            Assert.Equal("4711", LicensedForms(output).get_DataFromXMPField("InvoiceNumber"));
         }
 
         [Fact]

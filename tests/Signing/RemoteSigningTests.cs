@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Remote seal (RemoteSigner -> CscRemoteCore -> CSC stand-in) and wallet signing (WalletSignRequest -> wallet stand-in).</summary>
-    [Collection("Signing")]
+    [Collection("SigningGui")]
     public class RemoteSigningTests
     {
         /// <summary>

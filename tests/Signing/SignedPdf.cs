@@ -23,17 +23,18 @@ namespace Tests
             return folder;
         }
 
-        /// <summary>A one-page PDF with an AcroForm text field "Name" (offsets computed, so any reader takes it).</summary>
+        /// <summary>A one-page PDF with an AcroForm text field "Name" and an empty signature field "Sig1" (offsets computed, so any reader takes it).</summary>
         public static string Make(string path)
         {
             string[] objects =
             {
-                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [5 0 R] /DA (/Helv 0 Tf 0 g) /DR << /Font << /Helv 6 0 R >> >> >> >>",
+                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [5 0 R 7 0 R] /DA (/Helv 0 Tf 0 g) /DR << /Font << /Helv 6 0 R >> >> >> >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Annots [5 0 R] /Resources << /Font << /Helv 6 0 R >> >> >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Annots [5 0 R 7 0 R] /Resources << /Font << /Helv 6 0 R >> >> >>",
                 "<< /Length 44 >>\nstream\nBT /Helv 12 Tf 72 760 Td (Invoice 1) Tj ET\nendstream",
                 "<< /Type /Annot /Subtype /Widget /FT /Tx /T (Name) /Rect [72 700 300 720] /P 3 0 R /DA (/Helv 10 Tf 0 g) /F 4 >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>",
+                "<< /Type /Annot /Subtype /Widget /FT /Sig /T (Sig1) /Rect [350 50 550 110] /P 3 0 R /F 4 >>"
             };
             StringBuilder pdf = new StringBuilder("%PDF-1.7\n");
             int[] offsets = new int[objects.Length];

@@ -15,16 +15,20 @@ namespace Tests
             UiThread.Run(() =>
             {
                 using (SigningGuiSetup setup = new SigningGuiSetup())
-                using (ModalAnswers answers = new ModalAnswers(f =>
+                using (ModalDriver answers = new ModalDriver
                 {
-                    // "Signature Appearance": the certificate is chosen in EldeRia's signature settings.
-                    EldeRia.SignatureSettings settings = f as EldeRia.SignatureSettings;
-                    if (settings == null)
-                        return false;
-                    settings.certserial.Text = setup.Certificate.SerialNumber;
-                    settings.OK_Button.PerformClick();
-                    return true;
-                }))
+                    OnWindow = f =>
+                    {
+                        // "Signature Appearance": the certificate is chosen in EldeRia's signature settings.
+                        EldeRia.SignatureSettings settings = f as EldeRia.SignatureSettings;
+                        if (settings != null)
+                        {
+                            settings.certserial.Text = setup.Certificate.SerialNumber;
+                            settings.OK_Button.PerformClick();
+                        }
+                        return true;
+                    }
+                })
                 {
                     CyleNix.My.MySettingsProperty.Settings.AutoStart = false;
                     string watched = Path.Combine(setup.Folder, "watched");
@@ -49,7 +53,7 @@ namespace Tests
                         Assert.True(SignedPdf.Verify(a).SignatureIsValid);
                         Assert.Equal(setup.Certificate.Thumbprint, SignedPdf.Verify(b).SignatureCertificate.Thumbprint);
                         Assert.Equal(watched, CyleNix.My.MySettingsProperty.Settings.LastFolder);
-                        Assert.Empty(answers.Texts);
+                        Assert.Empty(answers.Messages);
                     }
                 }
             });

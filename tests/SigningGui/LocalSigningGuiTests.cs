@@ -1,13 +1,31 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using CyleNix;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 5, local certificate: SignConfig.SignFileUI (what SignPanel's Sign button calls) with the certificate the settings name by serial number.</summary>
+    /// <summary>Job 5, local certificate: the Sign PDF button of SignPanel (SignConfig.SignFileUI) with the certificate the settings name by serial number.</summary>
     [Collection("SigningGui")]
     public class LocalSigningGuiTests
     {
+        /// <summary>Signs through a SignPanel on a shown window and returns the message it shows.</summary>
+        private static string SignWithPanel(string input, bool useStatic)
+        {
+            using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
+            using (Form host = new Form())
+            {
+                SignPanel panel = new SignPanel { Dock = DockStyle.Fill, UseStaticPDFSign = useStatic };
+                host.Controls.Add(panel);
+                host.Show();
+                panel.SetFile(input);
+                SigningGuiSetup.Field<Button>(panel, "btnSign").PerformClick();
+                Assert.True(SigningGuiSetup.WaitFor(() => answers.Messages.Count > 0, 10));
+                return answers.Messages.Single();
+            }
+        }
+
         [Theory]
         [InlineData(false)] // SignPanel's default: XML.SignPDF
         [InlineData(true)]  // UseStaticPDFSign: PDF.Sign_PDF
@@ -19,9 +37,9 @@ namespace Tests
                 {
                     SignConfig.CertSerial = setup.Certificate.SerialNumber;
                     string input = setup.Pdf("invoice.pdf");
+                    // SignPanel proposes name_signed.pdf beside the input.
                     string output = Path.Combine(setup.Folder, "invoice_signed.pdf");
-                    string error = "", level = "";
-                    Assert.True(SignConfig.SignFileUI(input, output, "", "I have seen this document", useStatic, ref error, ref level), error);
+                    Assert.Equal("The PDF was signed:\r\n" + output, SignWithPanel(input, useStatic));
                     var signature = SignedPdf.Verify(output);
                     Assert.True(signature.SignatureIsValid);
                     Assert.Equal(setup.Certificate.Thumbprint, signature.SignatureCertificate.Thumbprint);
@@ -38,11 +56,8 @@ namespace Tests
                 {
                     SignConfig.CertSerial = "0BADC0FFEE0BADC0FFEE";
                     string input = setup.Pdf("invoice.pdf");
-                    string output = Path.Combine(setup.Folder, "invoice_signed.pdf");
-                    string error = "", level = "";
-                    Assert.False(SignConfig.SignFileUI(input, output, "", "I have seen this document", false, ref error, ref level));
-                    Assert.Equal("Certificate not defined", error);
-                    Assert.False(File.Exists(output));
+                    Assert.Equal("Signing failed: Certificate not defined", SignWithPanel(input, false));
+                    Assert.False(File.Exists(Path.Combine(setup.Folder, "invoice_signed.pdf")));
                 }
             });
         }
@@ -53,7 +68,7 @@ namespace Tests
             UiThread.Run(() =>
             {
                 using (SigningGuiSetup setup = new SigningGuiSetup())
-                using (ModalAnswers answers = new ModalAnswers())
+                using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
                 {
                     AlviNia.ZUGFeRDCache.SomethingIsLicensed = false;
                     SignConfig.CertSerial = setup.Certificate.SerialNumber;
@@ -62,7 +77,7 @@ namespace Tests
                     string error = "", level = "";
                     Assert.False(SignConfig.SignFileUI(input, output, "NOT-A-KEY", "", false, ref error, ref level));
                     Assert.Equal("No valid licence installed.", error);
-                    Assert.StartsWith("Digital signatures need a valid licence.", Assert.Single(answers.Texts));
+                    Assert.StartsWith("Digital signatures need a valid licence.", Assert.Single(answers.Messages));
                     Assert.False(File.Exists(output));
                 }
             });

@@ -95,15 +95,15 @@ namespace Tests
             UiThread.Run(() =>
             {
                 using (new SigningGuiSetup())
-                using (ModalAnswers answers = new ModalAnswers())
+                using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
                 using (SignSettingsForm f = new SignSettingsForm())
                 {
                     f.Show();
                     Get<RadioButton>(f, "rbRemote").Checked = true;
                     Get<TextBox>(f, "txtURL").Text = "http://127.0.0.1:9443";
                     Get<Button>(f, "btnOK").PerformClick();
-                    Assert.True(SigningGuiSetup.WaitFor(() => answers.Texts.Count > 0, 10));
-                    Assert.Equal("Please enter the server URL of your CodeB server (starting with https://).", answers.Texts.Single());
+                    Assert.True(SigningGuiSetup.WaitFor(() => answers.Messages.Count > 0, 10));
+                    Assert.Equal("Please enter the server URL of your CodeB server (starting with https://).", answers.Messages.Single());
                     Assert.NotEqual(DialogResult.OK, f.DialogResult);
                     Assert.False(File.Exists(SignConfig.ConfigPath()));
                 }
@@ -112,17 +112,18 @@ namespace Tests
 
         private static string ConnectionTest(string url, string user, string password)
         {
-            using (ModalAnswers answers = new ModalAnswers())
+            using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
             using (SignSettingsForm f = new SignSettingsForm())
             {
                 f.Show();
+                Get<RadioButton>(f, "rbRemote").Checked = true;
                 Get<TextBox>(f, "txtURL").Text = url;
                 Get<TextBox>(f, "txtUser").Text = user;
                 Get<TextBox>(f, "txtPassword").Text = password;
                 Get<ComboBox>(f, "cboLevel").SelectedItem = "B-T";
                 Get<Button>(f, "btnTest").PerformClick();
-                Assert.True(SigningGuiSetup.WaitFor(() => answers.Texts.Count > 0, 10));
-                return answers.Texts.Single();
+                Assert.True(SigningGuiSetup.WaitFor(() => answers.Messages.Count > 0, 10));
+                return answers.Messages.Single();
             }
         }
 

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -13,8 +11,8 @@ namespace Tests
     /// <summary>
     /// What the signing window tests share: the run behind the licence check (LicKey refuses every
     /// key, so the process-wide licence cache of AlviNia is set as a successful check would set it),
-    /// the test certificate in CurrentUser\My, signing.xml kept aside, and the answering of modal
-    /// windows (message boxes, dialogs) that the code opens.
+    /// the test certificate in CurrentUser\My, signing.xml kept aside, (modal windows are answered
+    /// by tests/Editor's ModalDriver).
     /// </summary>
     internal sealed class SigningGuiSetup : IDisposable
     {
@@ -94,51 +92,6 @@ namespace Tests
                 System.Threading.Thread.Sleep(50);
             }
             return condition();
-        }
-    }
-
-    /// <summary>
-    /// Answers the modal windows opened on this UI thread: a message box is read (Texts) and
-    /// closed; any other modal form goes to the handler given (which closes it when done).
-    /// </summary>
-    internal sealed class ModalAnswers : IDisposable
-    {
-        private readonly Timer timer = new Timer { Interval = 150 };
-        private readonly HashSet<Form> handled = new HashSet<Form>();
-        private readonly Func<Form, bool> handler;
-        public readonly List<string> Texts = new List<string>();
-
-        public ModalAnswers(Func<Form, bool> handler = null)
-        {
-            this.handler = handler;
-            timer.Tick += Tick;
-            timer.Start();
-        }
-
-        private void Tick(object sender, EventArgs e)
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                if (!f.Visible || !f.Modal || handled.Contains(f))
-                    continue;
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    handled.Add(f);
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.Close();
-                }
-                else if (handler != null && handler(f))
-                {
-                    handled.Add(f);
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            timer.Stop();
-            timer.Dispose();
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Tests
             {
                 using (SigningGuiSetup setup = new SigningGuiSetup())
                 using (Stubs.WalletServer wallet = Stubs.WalletServer.Start(0))
-                using (ModalAnswers answers = new ModalAnswers())
+                using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
                 {
                     UseWallet(wallet);
                     string input = setup.Pdf("invoice.pdf");
@@ -44,7 +44,7 @@ namespace Tests
                     Assert.True(signature.SignatureIsValid);
                     Assert.Equal(wallet.UserCertificate.Thumbprint, signature.SignatureCertificate.Thumbprint);
                     // The pages the dialog opens are on the server of the setting (no browser here: the code's own fallback message names them).
-                    Assert.Contains(answers.Texts, t => t.Contains(wallet.ServerURL + "/agent-approvals.html"));
+                    Assert.Contains(answers.Messages, t => t.Contains(wallet.ServerURL + "/agent-approvals.html"));
                 }
             });
         }
@@ -55,7 +55,7 @@ namespace Tests
             UiThread.Run(() =>
             {
                 using (SigningGuiSetup setup = new SigningGuiSetup())
-                using (ModalAnswers answers = new ModalAnswers())
+                using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
                 {
                     using (Stubs.WalletServer wallet = Stubs.WalletServer.Start(0))
                         UseWallet(wallet);
@@ -77,7 +77,7 @@ namespace Tests
             {
                 using (SigningGuiSetup setup = new SigningGuiSetup())
                 using (Stubs.WalletServer wallet = Stubs.WalletServer.Start(0))
-                using (ModalAnswers answers = new ModalAnswers())
+                using (ModalDriver answers = new ModalDriver { OnWindow = f => true })
                 using (Form1 main = new Form1())
                 {
                     UseWallet(wallet);
@@ -97,12 +97,13 @@ namespace Tests
                     main.SignInBoxItem.PerformClick();
 
                     string output = Path.Combine(setup.Folder, "invoice_signed.pdf");
+                    Assert.True(File.Exists(output), string.Join("\n", answers.Messages));
                     Assert.True(SignedPdf.Verify(output).SignatureIsValid);
                     Assert.Equal(output, main.Viewer.CurrentFile);
                     // The signature field sits on the box: 50, 60 .. 150, 140 pixels from the top left, in points from the bottom left.
                     string text = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(output));
-                    Match rect = Regex.Matches(text, @"/FT\s*/Sig[^>]*?/Rect\s*\[\s*([\d.]+)\s+([\d.]+)\s+([\d.]+)\s+([\d.]+)|/Rect\s*\[\s*([\d.]+)\s+([\d.]+)\s+([\d.]+)\s+([\d.]+)\s*\][^>]*?/FT\s*/Sig").Cast<Match>().Last();
-                    double[] r = rect.Groups.Cast<Group>().Skip(1).Where(g => g.Success).Select(g => double.Parse(g.Value, CultureInfo.InvariantCulture)).ToArray();
+                    Match rect = Regex.Matches(text, @"/FT\s*/Sig\b[^\]]*?/Rect\s*\[\s*([\d.]+)\s+([\d.]+)\s+([\d.]+)\s+([\d.]+)").Cast<Match>().Last();
+                    double[] r = Enumerable.Range(1, 4).Select(i => double.Parse(rect.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
                     Assert.Equal(50 * scale, r[0], 0);
                     Assert.Equal(842 - 140 * scale, r[1], 0);
                     Assert.Equal(150 * scale, r[2], 0);

@@ -138,8 +138,9 @@ namespace Tests
   </cac:InvoiceLine>
 </ubl:Invoice>";
 
-        /// <summary>The invoice of a scenario family, with one field broken ("" = none).</summary>
-        public static byte[] Make(string family, string broken)
+        /// <summary>The invoice of a scenario family, with one field broken ("" = none), or with "codes":
+        /// more coded fields (identifier schemes, tax number, payment means, allowance/charge reasons).</summary>
+        public static byte[] Make(string family, string change)
         {
             string xml;
             switch (family)
@@ -154,7 +155,7 @@ namespace Tests
                 default: xml = Ubl.Replace("{GUIDELINE}", XRechnung); break;
             }
             bool ubl = family.StartsWith("ubl");
-            switch (broken)
+            switch (change)
             {
                 case "number":
                     xml = xml.Replace(ubl ? "<cbc:ID>RE-2026-001</cbc:ID>" : "<ram:ID>RE-2026-001</ram:ID>", "");
@@ -167,6 +168,15 @@ namespace Tests
                     xml = ubl ? xml.Replace("<cbc:DocumentCurrencyCode>EUR", "<cbc:DocumentCurrencyCode>EUX")
                               : xml.Replace("<ram:InvoiceCurrencyCode>EUR", "<ram:InvoiceCurrencyCode>EUX");
                     break;
+                case "codes":
+                    xml = xml.Replace("<ram:SpecifiedTradeProduct><ram:Name>", "<ram:SpecifiedTradeProduct><ram:GlobalID schemeID=\"0160\">4012345000009</ram:GlobalID><ram:Name>")
+                        .Replace("<ram:Name>Muster GmbH</ram:Name>", "<ram:GlobalID schemeID=\"0088\">4000001123452</ram:GlobalID><ram:Name>Muster GmbH</ram:Name><ram:SpecifiedLegalOrganization><ram:ID schemeID=\"0002\">HRB1234</ram:ID></ram:SpecifiedLegalOrganization>")
+                        .Replace("DE123456789</ram:ID></ram:SpecifiedTaxRegistration>", "DE123456789</ram:ID></ram:SpecifiedTaxRegistration><ram:SpecifiedTaxRegistration><ram:ID schemeID=\"FC\">201/113/40209</ram:ID></ram:SpecifiedTaxRegistration>")
+                        .Replace("<ram:URIID schemeID=\"EM\">rechnung@kunde.example</ram:URIID>", "<ram:URIID schemeID=\"9930\">DE987654321</ram:URIID>")
+                        .Replace("<ram:TypeCode>58</ram:TypeCode>", "<ram:TypeCode>30</ram:TypeCode>")
+                        .Replace("<ram:SpecifiedTradePaymentTerms>", AllowanceCharge("false", "95", "Rabatt") + AllowanceCharge("true", "FC", "Fracht") + "<ram:SpecifiedTradePaymentTerms>")
+                        .Replace("<ram:TaxBasisTotalAmount>", "<ram:ChargeTotalAmount>10.00</ram:ChargeTotalAmount><ram:AllowanceTotalAmount>10.00</ram:AllowanceTotalAmount><ram:TaxBasisTotalAmount>");
+                    break;
                 case "buyerref":
                     xml = xml.Replace(ubl ? "<cbc:BuyerReference>04011000-12345-03</cbc:BuyerReference>" : "<ram:BuyerReference>04011000-12345-03</ram:BuyerReference>", "");
                     break;
@@ -176,6 +186,14 @@ namespace Tests
                     break;
             }
             return Encoding.UTF8.GetBytes(xml);
+        }
+
+        // a document level allowance (false) or charge (true) of 10.00 at 19 % VAT
+        private static string AllowanceCharge(string charge, string reasonCode, string reason)
+        {
+            return "<ram:SpecifiedTradeAllowanceCharge><ram:ChargeIndicator><udt:Indicator>" + charge + "</udt:Indicator></ram:ChargeIndicator><ram:ActualAmount>10.00</ram:ActualAmount>" +
+                "<ram:ReasonCode>" + reasonCode + "</ram:ReasonCode><ram:Reason>" + reason + "</ram:Reason><ram:CategoryTradeTax><ram:TypeCode>VAT</ram:TypeCode><ram:CategoryCode>S</ram:CategoryCode>" +
+                "<ram:RateApplicablePercent>19</ram:RateApplicablePercent></ram:CategoryTradeTax></ram:SpecifiedTradeAllowanceCharge>";
         }
     }
 }

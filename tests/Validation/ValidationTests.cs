@@ -42,6 +42,20 @@ namespace Tests
             Assert.True(v.Accepted, Errors(v));
         }
 
+        // The code lists (FACTUR-X_*_codedb.xml) hold the real codes: scheme ids 0160/0088/0002/9930,
+        // tax number FC, payment means 30, allowance reason 95, charge reason FC pass.
+        [Theory]
+        [InlineData("en16931")]
+        [InlineData("basicwl")]
+        [InlineData("basic")]
+        [InlineData("extended")]
+        [InlineData("xrechnung")]
+        public void InvoiceWithMoreCodedFieldsIsAccepted(string family)
+        {
+            InvoiceValidation v = Run(ValidationInvoices.Make(family, "codes"));
+            Assert.True(v.Accepted, Errors(v));
+        }
+
         [Theory]
         [InlineData("en16931", "number", "BR-02", "[BR-02]-An Invoice shall have an Invoice number (BT-1).")]
         [InlineData("en16931", "total", "BR-CO-16", "[BR-CO-16]-Amount due for payment (BT-115)")]

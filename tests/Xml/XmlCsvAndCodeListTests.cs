@@ -72,6 +72,7 @@ namespace Tests
             var x = XmlInvoiceTests.Licensed();
             XmlInvoiceTests.BuildSample(x);
             string dir = Path.Combine(Path.GetTempPath(), "xmlcsv_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
             string s = dir + "\\s.csv", b = dir + "\\b.csv", i = dir + "\\i.csv", t = dir + "\\t.csv", a = dir + "\\a.csv";
             Assert.True(x.CreateCSV(ref s, ref b, ref i, ref t, ref a, true, ";"), x.LastError);
             var y = XmlInvoiceTests.Licensed();
@@ -82,6 +83,7 @@ namespace Tests
             Assert.Equal("357.00", y.GetMonetarySummation(iXML.SummationType.DuePayableAmount));
             Assert.Equal("Kunde AG", y.BuyerName);
             Assert.Equal("München", y.BuyerCity);
+            Assert.Equal("Vielen Dank", y.ZUGFeRDData.HeaderExchangedDocument.Document_Note[0].Content);
         }
 
         [Theory]

@@ -54,7 +54,8 @@ namespace Tests
         internal static string Plain(string path)
         {
             string plain = path.Replace('\\', '/');
-            File.Copy(path, plain, true);
+            // With MONO_IOMAP=all both names are the same file already.
+            if (!File.Exists(plain)) File.Copy(path, plain);
             return plain;
         }
 

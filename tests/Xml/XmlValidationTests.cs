@@ -11,8 +11,11 @@ namespace Tests
     public class XmlValidationTests
     {
         [Theory]
+        [InlineData(iXML.ZUGFeRDProfile.minimum)]
         [InlineData(iXML.ZUGFeRDProfile.basic)]
+        [InlineData(iXML.ZUGFeRDProfile.comfort)]
         [InlineData(iXML.ZUGFeRDProfile.extended)]
+        [InlineData(iXML.ZUGFeRDProfile.xrechnung)]
         public void SavedInvoice_PassesValidation(iXML.ZUGFeRDProfile profile)
         {
             var x = XmlInvoiceTests.Licensed();

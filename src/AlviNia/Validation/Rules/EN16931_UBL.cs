@@ -2,7 +2,7 @@ namespace AlviNia.Validation.Rules
 {
     /// <summary>
     /// EN 16931 rules on UBL 2.1 invoices and credit notes: the core rules of the CEN UBL artefacts
-    /// (mandatory fields BR-01..BR-65, totals BR-CO-*, decimals BR-DEC-*, code lists BR-CL-* and the
+    /// (mandatory fields BR-01..BR-61, totals BR-CO-*, decimals BR-DEC-*, code lists BR-CL-* and the
     /// VAT category rules BR-S/Z/E/AE) with the same ids and texts as the CII sets. Contexts and
     /// tests are XPath texts, compiled by the run's own engine.
     /// </summary>

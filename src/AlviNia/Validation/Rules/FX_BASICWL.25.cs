@@ -36,7 +36,7 @@ namespace AlviNia.Validation.Rules
                 List<object>[] array = new List<object>[2];
                 // The filter delegate is created on first use and cached in idg; later calls reuse
                 // it. The same caching pattern holds for every XFunc field below.
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c693), c693, "child", "name", "CrossIndustryInvoice", "rsm", null), c693, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c693, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c693, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (idg != null) ? idg : (idg = new XFunc(FX_BASICWL.fp.hcn.jjs))), c693, "child", "name", "CategoryTradeTax", "ram", null), c693, "child", "name", "ExemptionReasonCode", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c693), c693, "child", "name", "CrossIndustryInvoice", "rsm", null), c693, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c693, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c693, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (idg != null) ? idg : (idg = new XFunc(FX_BASICWL.fp.hcn.jjs))), c693, "child", "name", "CategoryTradeTax", "ram", null), c693, "child", "name", "ExemptionReasonCode", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -57,7 +57,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jju(EvalContext c696)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c696), c696, "child", "name", "CrossIndustryInvoice", "rsm", null), c696, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c696, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c696, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (idj != null) ? idj : (idj = new XFunc(FX_BASICWL.fp.hcn.jjv))), c696, "child", "name", "CategoryTradeTax", "ram", null), c696, "child", "name", "TypeCode", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c696), c696, "child", "name", "CrossIndustryInvoice", "rsm", null), c696, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c696, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c696, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (idj != null) ? idj : (idj = new XFunc(FX_BASICWL.fp.hcn.jjv))), c696, "child", "name", "CategoryTradeTax", "ram", null), c696, "child", "name", "TypeCode", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -98,7 +98,7 @@ namespace AlviNia.Validation.Rules
                     obj = RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c699, "document", new List<object>[]
                     {
                         RT.S("FACTUR-X_BASIC-WL_codedb.xml")
-                    }), c699, null), c699, "child", "name", "codedb", "", null), c699, "child", "name", "cl", "", null, (idm != null) ? idm : (idm = new XFunc(FX_BASICWL.fp.hcn.jjy))), c699, "child", "name", "enumeration", "", null, (idn != null) ? idn : (idn = new XFunc(FX_BASICWL.fp.hcn.jjz))));
+                    }), c699, null), c699, "child", "name", "codedb", "", null), c699, "child", "name", "cl", "", (idm != null) ? idm : (idm = new XFunc(FX_BASICWL.fp.hcn.jjy))), c699, "child", "name", "enumeration", "", (idn != null) ? idn : (idn = new XFunc(FX_BASICWL.fp.hcn.jjz))));
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jka(EvalContext c702)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c702), c702, "child", "name", "CrossIndustryInvoice", "rsm", null), c702, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c702, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c702, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (idp != null) ? idp : (idp = new XFunc(FX_BASICWL.fp.hcn.jkb))), c702, "child", "name", "ReasonCode", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c702), c702, "child", "name", "CrossIndustryInvoice", "rsm", null), c702, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c702, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c702, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (idp != null) ? idp : (idp = new XFunc(FX_BASICWL.fp.hcn.jkb))), c702, "child", "name", "ReasonCode", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -156,7 +156,7 @@ namespace AlviNia.Validation.Rules
                     obj = RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c705, "document", new List<object>[]
                     {
                         RT.S("FACTUR-X_BASIC-WL_codedb.xml")
-                    }), c705, null), c705, "child", "name", "codedb", "", null), c705, "child", "name", "cl", "", null, (idt != null) ? idt : (idt = new XFunc(FX_BASICWL.fp.hcn.jke))), c705, "child", "name", "enumeration", "", null, (idu != null) ? idu : (idu = new XFunc(FX_BASICWL.fp.hcn.jkf))));
+                    }), c705, null), c705, "child", "name", "codedb", "", null), c705, "child", "name", "cl", "", (idt != null) ? idt : (idt = new XFunc(FX_BASICWL.fp.hcn.jke))), c705, "child", "name", "enumeration", "", (idu != null) ? idu : (idu = new XFunc(FX_BASICWL.fp.hcn.jkf))));
                 }
                 else
                 {
@@ -182,7 +182,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jkg(EvalContext c708)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c708), c708, "child", "name", "CrossIndustryInvoice", "rsm", null), c708, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c708, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c708, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (idw != null) ? idw : (idw = new XFunc(FX_BASICWL.fp.hcn.jkh)));
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c708), c708, "child", "name", "CrossIndustryInvoice", "rsm", null), c708, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c708, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c708, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (idw != null) ? idw : (idw = new XFunc(FX_BASICWL.fp.hcn.jkh)));
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -232,7 +232,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jkl(EvalContext c713)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c713), c713, "child", "name", "CrossIndustryInvoice", "rsm", null), c713, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c713, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c713, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (iec != null) ? iec : (iec = new XFunc(FX_BASICWL.fp.hcn.jkm))), c713, "child", "name", "ActualAmount", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c713), c713, "child", "name", "CrossIndustryInvoice", "rsm", null), c713, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c713, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c713, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (iec != null) ? iec : (iec = new XFunc(FX_BASICWL.fp.hcn.jkm))), c713, "child", "name", "ActualAmount", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -256,7 +256,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jko(EvalContext c716)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c716), c716, "child", "name", "CrossIndustryInvoice", "rsm", null), c716, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c716, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c716, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (ief != null) ? ief : (ief = new XFunc(FX_BASICWL.fp.hcn.jkp))), c716, "child", "name", "BasisAmount", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c716), c716, "child", "name", "CrossIndustryInvoice", "rsm", null), c716, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c716, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c716, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (ief != null) ? ief : (ief = new XFunc(FX_BASICWL.fp.hcn.jkp))), c716, "child", "name", "BasisAmount", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -278,7 +278,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jkr(EvalContext c719)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c719), c719, "child", "name", "CrossIndustryInvoice", "rsm", null), c719, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c719, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c719, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (iei != null) ? iei : (iei = new XFunc(FX_BASICWL.fp.hcn.jks))), c719, "child", "name", "CategoryTradeTax", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c719), c719, "child", "name", "CrossIndustryInvoice", "rsm", null), c719, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c719, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c719, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (iei != null) ? iei : (iei = new XFunc(FX_BASICWL.fp.hcn.jks))), c719, "child", "name", "CategoryTradeTax", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -310,7 +310,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jkv(EvalContext c723)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c723), c723, "child", "name", "CrossIndustryInvoice", "rsm", null), c723, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c723, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c723, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (iem != null) ? iem : (iem = new XFunc(FX_BASICWL.fp.hcn.jkw))), c723, "child", "name", "CategoryTradeTax", "ram", null), c723, "child", "name", "BasisAmount", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c723), c723, "child", "name", "CrossIndustryInvoice", "rsm", null), c723, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c723, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c723, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (iem != null) ? iem : (iem = new XFunc(FX_BASICWL.fp.hcn.jkw))), c723, "child", "name", "CategoryTradeTax", "ram", null), c723, "child", "name", "BasisAmount", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -332,7 +332,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jky(EvalContext c726)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c726), c726, "child", "name", "CrossIndustryInvoice", "rsm", null), c726, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c726, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c726, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (iep != null) ? iep : (iep = new XFunc(FX_BASICWL.fp.hcn.jkz))), c726, "child", "name", "CategoryTradeTax", "ram", null), c726, "child", "name", "CalculatedAmount", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c726), c726, "child", "name", "CrossIndustryInvoice", "rsm", null), c726, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c726, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c726, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (iep != null) ? iep : (iep = new XFunc(FX_BASICWL.fp.hcn.jkz))), c726, "child", "name", "CategoryTradeTax", "ram", null), c726, "child", "name", "CalculatedAmount", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -353,7 +353,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jlb(EvalContext c729)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c729), c729, "child", "name", "CrossIndustryInvoice", "rsm", null), c729, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c729, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c729, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (ies != null) ? ies : (ies = new XFunc(FX_BASICWL.fp.hcn.jlc))), c729, "child", "name", "CategoryTradeTax", "ram", null), c729, "child", "name", "CategoryCode", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c729), c729, "child", "name", "CrossIndustryInvoice", "rsm", null), c729, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c729, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c729, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (ies != null) ? ies : (ies = new XFunc(FX_BASICWL.fp.hcn.jlc))), c729, "child", "name", "CategoryTradeTax", "ram", null), c729, "child", "name", "CategoryCode", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -383,7 +383,7 @@ namespace AlviNia.Validation.Rules
                     obj = RT.EBV(RT.Axis(RT.Axis(RT.Axis(RT.Filter(RT.Call(c732, "document", new List<object>[]
                     {
                         RT.S("FACTUR-X_BASIC-WL_codedb.xml")
-                    }), c732, null), c732, "child", "name", "codedb", "", null), c732, "child", "name", "cl", "", null, (iev != null) ? iev : (iev = new XFunc(FX_BASICWL.fp.hcn.jlf))), c732, "child", "name", "enumeration", "", null, (iew != null) ? iew : (iew = new XFunc(FX_BASICWL.fp.hcn.jlg))));
+                    }), c732, null), c732, "child", "name", "codedb", "", null), c732, "child", "name", "cl", "", (iev != null) ? iev : (iev = new XFunc(FX_BASICWL.fp.hcn.jlf))), c732, "child", "name", "enumeration", "", (iew != null) ? iew : (iew = new XFunc(FX_BASICWL.fp.hcn.jlg))));
                 }
                 else
                 {
@@ -408,7 +408,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jlh(EvalContext c735)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c735), c735, "child", "name", "CrossIndustryInvoice", "rsm", null), c735, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c735, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c735, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (iey != null) ? iey : (iey = new XFunc(FX_BASICWL.fp.hcn.jli))), c735, "child", "name", "CategoryTradeTax", "ram", null), c735, "child", "name", "DueDateTypeCode", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c735), c735, "child", "name", "CrossIndustryInvoice", "rsm", null), c735, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c735, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c735, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (iey != null) ? iey : (iey = new XFunc(FX_BASICWL.fp.hcn.jli))), c735, "child", "name", "CategoryTradeTax", "ram", null), c735, "child", "name", "DueDateTypeCode", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }
@@ -429,7 +429,7 @@ namespace AlviNia.Validation.Rules
             internal List<object> jlk(EvalContext c738)
             {
                 List<object>[] array = new List<object>[2];
-                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c738), c738, "child", "name", "CrossIndustryInvoice", "rsm", null), c738, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c738, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c738, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", null, (ifb != null) ? ifb : (ifb = new XFunc(FX_BASICWL.fp.hcn.jll))), c738, "child", "name", "CategoryTradeTax", "ram", null), c738, "child", "name", "ExemptionReason", "ram", null);
+                array[0] = RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Axis(RT.Root(c738), c738, "child", "name", "CrossIndustryInvoice", "rsm", null), c738, "child", "name", "SupplyChainTradeTransaction", "rsm", null), c738, "child", "name", "ApplicableHeaderTradeSettlement", "ram", null), c738, "child", "name", "SpecifiedTradeAllowanceCharge", "ram", (ifb != null) ? ifb : (ifb = new XFunc(FX_BASICWL.fp.hcn.jll))), c738, "child", "name", "CategoryTradeTax", "ram", null), c738, "child", "name", "ExemptionReason", "ram", null);
                 array[1] = RT.Empty();
                 return RT.Union(array);
             }

@@ -156,7 +156,7 @@ namespace AlviNia.Validation.Rules {
                 // lines, allowances or charges, and logistics charges. With 3 lines, 1 allowance
                 // and 1 logistics charge the tolerance is 0.05, so a gap of 0.04 passes and 0.06
                 // fails unless the "ini" reading is within its own tolerance.
-                return RT.B((!(RT.EBV(RT.Cmp("<=", true, RT.Call(c38, "abs", new List<object>[] {
+                return RT.B(((RT.EBV(RT.Cmp("<=", true, RT.Call(c38, "abs", new List<object>[] {
                     RT.Arith("-", RT.Arith("-", RT.Arith("+", RT.Arith("-", RT.Var(c38, "basisAmount"), RT.Var(c38, "calculatedAmountBT131")), RT.Var(c38, "allowancesAmountBT92")), RT.Var(c38, "chargesAmountBT99")), RT.Var(c38, "logisticChargeAmount"))
                 }), RT.Arith("*", RT.D(0.01m), RT.Arith("+", RT.Arith("+", RT.Var(c38, "nbLineItems"), RT.Var(c38, "nbAllowancesOrCharges")), RT.Var(c38, "nblogisticCharge")))))) || RT.EBV(RT.Cmp("<=", true, RT.Call(c38, "abs", new List<object>[] {
                     RT.Arith("-", RT.Arith("-", RT.Arith("+", RT.Arith("-", RT.Var(c38, "basisAmount"), RT.Var(c38, "calculatedAmountBT131ini")), RT.Var(c38, "allowancesAmountBT92ini")), RT.Var(c38, "chargesAmountBT99ini")), RT.Var(c38, "logisticChargeAmountini"))
