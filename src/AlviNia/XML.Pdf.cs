@@ -11,9 +11,9 @@ namespace AlviNia
     /// <summary>
     /// The members of XML that work on PDF files: attachments, the invoice XML inside a PDF,
     /// streams, conversion and signing. Reading the invoice XML out of a PDF is done here with
-    /// PdfPig; SignPDF hands on to the PDF class; embedding, conversion and XML signing are the
-    /// PDF library's and the signing part's work, and report "not available" through Last_Error
-    /// while those are not here.
+    /// PdfPig; SignPDF hands on to the PDF class (the invoice PDF itself: XML.InvoicePdf.cs);
+    /// SignXML writes an XML signature; PDF/A conversion is the PDF library's renderer work and
+    /// reports "not available" through Last_Error.
     /// </summary>
     public partial class XML : XML._XML, iXML, ISerializable, IDisposable
     {
@@ -67,12 +67,6 @@ namespace AlviNia
             }
             LastGetZUGFeRD_XMLfromPDFLength = found.Length;
             return found;
-        }
-
-        /// <summary>Embedding the XML as a PDF/A-3 attachment is the PDF library's work (issue: invoice PDF).</summary>
-        private bool MergeXMLIntoPDF_old(string XMLPath, string PDFInputPath, string PDFOutputPath, bool DoOverWrite, string AdditionalFile, string LicenseKey, string Author, string Title, string Subject, string Keywords, string a, string b)
-        {
-            return PdfNotAvailable("MergeXMLIntoPDF");
         }
 
         public virtual bool ExportZUGFeRDXML2Disk(string InputPDFPath, string OutputXMLPath, string Licensekey = "", bool DoOverwrite = false)
@@ -295,11 +289,6 @@ namespace AlviNia
         }
 
         public virtual bool ConvertPDF2PDFA(string InputPDF, string OutputPDF, string Licensekey, bool ConverDecimalDot2Comma = false) { return PdfNotAvailable("ConvertPDF2PDFA"); }
-        public virtual bool AddAttachments2PDF(string InputPDF, string[] AttachmentFileList, string OutPutPDF, bool DoOverWrite, string Licensekey) { return PdfNotAvailable("AddAttachments2PDF"); }
-        public virtual bool Ascii2PDF(string AsciiText, string OutputFile = "", string Font_name = "", double Font_Size = 0.0, double Line_Distance = 0.0, string LetterHeadPath = "", bool LetterheadOnFirstPageOnly = false) { return PdfNotAvailable("Ascii2PDF"); }
-        public virtual bool CreateDocFromXML(string XMLPath, string OutputDocPath, [Optional, DefaultParameterValue("")] ref string DocxTemplatePath, string Licensekey = "", bool DoOverWrite = true, string AdditionalAttachment = "", bool ConverDecimalDot2Comma = false) { return PdfNotAvailable("CreateDocFromXML"); }
-        public virtual bool ConvertDOCX2PDF(string Input_DOCX_Path, [Optional, DefaultParameterValue("")] ref string Output_PDF_Path, bool DoOverWrite = true, string Licensekey = "", bool ConverDecimalDot2Comma = false) { return PdfNotAvailable("ConvertDOCX2PDF"); }
-        public virtual byte[] ChangePDF_hashFingerPrint(byte[] InputBytes, string PDFPassword = "", string Licensekey = "") { PdfNotAvailable("ChangePDF_hashFingerPrint"); return new byte[0]; }
 
         public virtual bool SignPDF(string InputPDFPath, string Licensekey, [Optional, DefaultParameterValue("")] string CertificateSerialNumber, [Optional, DefaultParameterValue(2)] int SignatureHashtype, [Optional, DefaultParameterValue("I have seen this document")] string SignReason, [Optional, DefaultParameterValue("")] string SignContact, [Optional, DefaultParameterValue("")] string SignLocation, [Optional, DefaultParameterValue("")] string OutputPDFPath, [Optional, DefaultParameterValue("")] string SignatureImagePath, [Optional, DefaultParameterValue(0.0)] double SignatureLeft, [Optional, DefaultParameterValue(0.0)] double SignatureTop, [Optional, DefaultParameterValue(0.0)] double SignatureWidth, [Optional, DefaultParameterValue(0.0)] double SignatureHeight, [Optional, DefaultParameterValue(1)] int SignPage, [Optional, DefaultParameterValue("")] string InputPDFPassword, [Optional, DefaultParameterValue(true)] bool DoOverWrite, [Optional, DefaultParameterValue("")] string TSAURL, [Optional, DefaultParameterValue(30000)] int signatureLength, [Optional, DefaultParameterValue(false)] bool SizeIsPercent, [Optional, DefaultParameterValue(false)] bool ForceSettingsGUI, [Optional, DefaultParameterValue(false)] bool StopIfCertNotFound, [Optional, DefaultParameterValue("")] ref string LastErrorSTR, [Optional, DefaultParameterValue(false)] bool DoCAdES, [Optional, DefaultParameterValue(false)] bool IncludeCRL, [Optional, DefaultParameterValue("")] string PIN, [Optional, DefaultParameterValue("")] ref string CertificateEmailAddress, [Optional, DefaultParameterValue("")] string RenderText, [Optional, DefaultParameterValue(false)] bool RenderOnImage, [Optional, DefaultParameterValue(true)] bool StichOnTopOfEachOther, [Optional, DefaultParameterValue(null)] ref X509Certificate2 Usedx509)
         {
@@ -310,7 +299,63 @@ namespace AlviNia
             return r;
         }
 
-        public virtual byte[] SignXML(string XMLPath, string CertHash, [Optional, DefaultParameterValue(null)] ref XmlElement XMLData, string Licensekey = "") { PdfNotAvailable("SignXML"); return new byte[0]; }
-        public virtual bool Sign_XML(string XMLInputPath, string XMLOutPutPath, string CertHash, bool DoOverWrite = false, string LicenseKey = "") { return PdfNotAvailable("Sign_XML"); }
+        /// <summary>
+        /// Signs an XML file (or XMLData when no path is given) with an enveloped XML signature
+        /// (RSA-SHA256, the certificate in KeyInfo). CertHash is the thumbprint of a certificate with
+        /// its private key in the user's or the machine's store, found as EldeRia's SelravioCrypto
+        /// finds it. Returns the signed document's bytes and hands the signed root back in XMLData.
+        /// </summary>
+        public virtual byte[] SignXML(string XMLPath, string CertHash, [Optional, DefaultParameterValue(null)] ref XmlElement XMLData, string Licensekey = "")
+        {
+            try
+            {
+                if (!PdfWorkLicensed(Licensekey)) return new byte[0];
+                var cert = new EldeRia.SelravioCrypto().get_CertObj("", CertHash ?? "");
+                if (cert == null || !cert.HasPrivateKey) { Last_Error = "SignXML: no certificate with a private key for " + CertHash; return new byte[0]; }
+                var doc = new XmlDocument { PreserveWhitespace = true };
+                if ((XMLPath ?? "").Trim() != "") doc.Load(new StringReader(File.ReadAllText(XMLPath)));
+                else if (XMLData != null) doc.AppendChild(doc.ImportNode(XMLData, true));
+                else { Last_Error = "SignXML: no XML given"; return new byte[0]; }
+                var signed = new System.Security.Cryptography.Xml.SignedXml(doc) { SigningKey = cert.GetRSAPrivateKey() };
+                signed.SignedInfo.SignatureMethod = System.Security.Cryptography.Xml.SignedXml.XmlDsigRSASHA256Url;
+                var reference = new System.Security.Cryptography.Xml.Reference("") { DigestMethod = System.Security.Cryptography.Xml.SignedXml.XmlDsigSHA256Url };
+                reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigEnvelopedSignatureTransform());
+                signed.AddReference(reference);
+                var keyInfo = new System.Security.Cryptography.Xml.KeyInfo();
+                keyInfo.AddClause(new System.Security.Cryptography.Xml.KeyInfoX509Data(cert));
+                signed.KeyInfo = keyInfo;
+                signed.ComputeSignature();
+                doc.DocumentElement.AppendChild(doc.ImportNode(signed.GetXml(), true));
+                XMLData = doc.DocumentElement;
+                using (var ms = new MemoryStream())
+                {
+                    doc.Save(ms);
+                    return ms.ToArray();
+                }
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "SignXML: " + ex.Message;
+                return new byte[0];
+            }
+        }
+
+        public virtual bool Sign_XML(string XMLInputPath, string XMLOutPutPath, string CertHash, bool DoOverWrite = false, string LicenseKey = "")
+        {
+            try
+            {
+                if (File.Exists(XMLOutPutPath) && !DoOverWrite) { Last_Error = "Sign_XML: " + XMLOutPutPath + " exists"; return false; }
+                XmlElement signedRoot = null;
+                byte[] signed = SignXML(XMLInputPath, CertHash, ref signedRoot, LicenseKey);
+                if (signed.Length == 0) return false;
+                File.WriteAllBytes(XMLOutPutPath, signed);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Last_Error = "Sign_XML: " + ex.Message;
+                return false;
+            }
+        }
     }
 }

@@ -24,21 +24,34 @@ namespace CyleNix
 
         partial void AddSigningItems()
         {
-            SignMenu = new ToolStripMenuItem(SignConfig.T("&Sign", "&Signieren"));
+            SignMenu = new ToolStripMenuItem();
             SignMenu.Name = "SignMenu";
-            SignSettingsItem = new ToolStripMenuItem(SignConfig.T("Signature settings…", "Signatur-Einstellungen…"));
+            SignSettingsItem = new ToolStripMenuItem();
             SignSettingsItem.Name = "SignSettingsItem";
             SignSettingsItem.Click += SignSettingsItem_Click;
-            BatchSignerItem = new ToolStripMenuItem(SignConfig.T("Batch signer (watched folder)…", "Stapelsignatur (überwachter Ordner)…"));
+            BatchSignerItem = new ToolStripMenuItem();
             BatchSignerItem.Name = "BatchSignerItem";
             BatchSignerItem.Click += BatchSignerItem_Click;
-            SignInBoxItem = new ToolStripMenuItem(SignConfig.T("Sign into the drawn box (CodeB Wallet)…", "Im gezeichneten Feld signieren (CodeB Wallet)…"));
+            SignInBoxItem = new ToolStripMenuItem();
             SignInBoxItem.Name = "SignInBoxItem";
             SignInBoxItem.Enabled = false;
             SignInBoxItem.Click += SignInBoxItem_Click;
             SignMenu.DropDownItems.AddRange(new ToolStripItem[] { SignSettingsItem, BatchSignerItem, SignInBoxItem });
             MainMenu.Items.Insert(MainMenu.Items.IndexOf(LanguageMenu), SignMenu);
             Viewer.MouseInBox += Viewer_MouseInBox;
+            SigningTexts(this, EventArgs.Empty);
+            // After SetLanguage (Load, the language menu) the texts follow the new language.
+            Load += SigningTexts;
+            EnglishItem.Click += SigningTexts;
+            GermanItem.Click += SigningTexts;
+        }
+
+        private void SigningTexts(object sender, EventArgs e)
+        {
+            SignMenu.Text = SignConfig.T("&Sign", "&Signieren");
+            SignSettingsItem.Text = SignConfig.T("Signature settings…", "Signatur-Einstellungen…");
+            BatchSignerItem.Text = SignConfig.T("Batch signer (watched folder)…", "Stapelsignatur (überwachter Ordner)…");
+            SignInBoxItem.Text = SignConfig.T("Sign into the drawn box (CodeB Wallet)…", "Im gezeichneten Feld signieren (CodeB Wallet)…");
         }
 
         private void SignSettingsItem_Click(object sender, EventArgs e)

@@ -1453,8 +1453,8 @@ namespace CyleNix
 		}
 
 		/// <summary>
-		/// Loads the own data: the seller from the s_* settings, the buyer from the serialized
-		/// buyer kept in the Buyer setting.
+		/// Loads the own data: the seller from the s_* settings, the buyer from its fields kept
+		/// serialized in the Buyer setting.
 		/// </summary>
 		private void pload_Click(object sender, EventArgs e)
 		{
@@ -1465,7 +1465,23 @@ namespace CyleNix
 				{
 					if (Strings.Trim(s.Buyer) == "")
 						return;
-					ShowBuyer((AlviNia.iXML.Buyer)helper.DeSerialize(s.Buyer, typeof(AlviNia.iXML.Buyer)));
+					string[] f = (string[])helper.DeSerialize(s.Buyer, typeof(string[]));
+					AlviNia.iXML.Buyer b = Buyer;
+					b.ID = f[0];
+					b.Name = f[1];
+					b.PersonName = f[2];
+					b.Department = f[3];
+					b.Telephone = f[4];
+					b.FAX = f[5];
+					b.email = f[6];
+					b.AddressLine1 = f[7];
+					b.AddressLine2 = f[8];
+					b.City = f[9];
+					b.PostCode = f[10];
+					b.Country = f[11];
+					b.BuyerReference = f[12];
+					b.TAX = WithVat(b.TAX, f[13] ?? "");
+					ShowBuyer(b);
 					return;
 				}
 				AlviNia.iXML.Seller own = Seller;
@@ -1500,8 +1516,9 @@ namespace CyleNix
 				My.MySettings s = My.MySettingsProperty.Settings;
 				if (isBuyer)
 				{
-					object b = Buyer;
-					s.Buyer = helper.Serialize(ref b, typeof(AlviNia.iXML.Buyer));
+					// the model's types nest in the iXML interface, which XmlSerializer refuses: the fields are kept as a list
+					object b = new string[] { IDBox.Text, cname.Text, personname.Text, department.Text, telephone.Text, fax.Text, email.Text, street1.Text, street2.Text, city.Text, postcode.Text, country.Text, breference.Text, vat.Text };
+					s.Buyer = helper.Serialize(ref b, typeof(string[]));
 				}
 				else
 				{

@@ -2143,6 +2143,7 @@ namespace CyleNix
         private void SetLanguage(string lang)
         {
             Current_Culture = lang;
+            SignConfig.LangOverride = lang;
             Form me = this;
             ResourceTranslator.ApplyLocale(lang, ref me);
             foreach (Control panel in new Control[] { Postal1, Postal2, Account1, Account2 })

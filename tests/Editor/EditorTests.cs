@@ -284,6 +284,54 @@ namespace Tests
             });
         }
 
+        [Fact]
+        public void LanguageMenuSwitchesTheEditorBetweenEnglishAndGerman()
+        {
+            UiThread.Run(() =>
+            {
+                using (ZUGFeRD_Form f = OpenEditor())
+                {
+                    Call(f, "GLang_Click", f.GLang, EventArgs.Empty);
+                    Assert.Equal("Positionen", f.TabPage7.Text);
+                    Assert.Equal("Firma:", f.Postal1.PLabel3.Text);
+                    Assert.Equal("Käufer", f.Postal2.PLabel234.Text);
+                    Assert.Equal("Positionssumme:", f.Label13.Text);
+                    Assert.Equal("de", CyleNix.My.MySettingsProperty.Settings.GUILanguageID);
+                    Call(f, "ELang_Click", f.ELang, EventArgs.Empty);
+                    Assert.Equal("Items", f.TabPage7.Text);
+                    Assert.Equal("Company:", f.Postal1.PLabel3.Text);
+                    Assert.Equal("Line total:", f.Label13.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnSellerAndBuyerAreKeptInTheSettingsAndLoadedAgain()
+        {
+            UiThread.Run(() =>
+            {
+                using (ZUGFeRD_Form f = OpenEditor())
+                using (ModalDriver d = new ModalDriver(f))
+                {
+                    FillInvoice(f);
+                    Call(f.Postal1, "save_Click", f.Postal1.psave, EventArgs.Empty);
+                    Call(f.Postal2, "save_Click", f.Postal2.psave, EventArgs.Empty);
+                    Assert.Empty(d.Messages);
+                    Assert.Equal("Muster Software GmbH", CyleNix.My.MySettingsProperty.Settings.s_cname);
+                }
+                using (ZUGFeRD_Form g = OpenEditor())
+                {
+                    Assert.Equal("", g.Postal1.cname.Text);
+                    Call(g.Postal1, "pload_Click", g.Postal1.pload, EventArgs.Empty);
+                    Call(g.Postal2, "pload_Click", g.Postal2.pload, EventArgs.Empty);
+                    Assert.Equal("Muster Software GmbH", g.Postal1.GetSeller().Name);
+                    Assert.Equal("DE123456789", g.Postal1.vat.Text);
+                    Assert.Equal("Kunde AG", g.Postal2.cname.Text);
+                    Assert.Equal("04011000-12345-03", g.Postal2.GetBuyer().BuyerReference);
+                }
+            });
+        }
+
         /// <summary>A one-page PDF showing the invoice's values, with the XML attached as factur-x.xml.</summary>
         internal static void MakeInvoicePdf(string pdf, string xml, string[] lines)
         {

@@ -66,7 +66,12 @@ namespace Tests
             UiThread.Run(() =>
             {
                 EditorTests.SaveInvoice(xml);
-                EditorTests.MakeInvoicePdf(pdf, xml, EditorTests.InvoiceLines);
+                string plain = Path.Combine(dir, "letter.pdf");
+                EditorTests.MakeInvoicePdf(plain, null, EditorTests.InvoiceLines);
+                var version = AlviNia.iXML.ZUGFeRDVersion.xInvoice;
+                AlviNia.XML merger = new AlviNia.XML("", ref version);
+                merger.GetType().GetField("_licensed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(merger, true);
+                Assert.True(merger.MergeXMLIntoPDF(xml, plain, pdf, true), merger.Last_Error);
                 bool ok;
                 AlviNia.XML x = ValidatedBehindTheGate(xml, false, out ok);
                 Assert.True(ok, x.ValidationReport);
@@ -87,8 +92,8 @@ namespace Tests
                     f.Show();
                     Application.DoEvents();
                     Assert.Contains(Path.GetFileName(pdf), f.Text);
-                    Assert.Equal(ok ? "Valid" : "Rejected", Verdict(f).Text.Split(new[] { " - " }, StringSplitOptions.None)[0].Replace(" with warnings", ""));
-                    Assert.True(x.ValidationMessageCount >= 0);
+                    Assert.StartsWith(ok ? "Valid" : "Rejected", Verdict(f).Text);
+                    Assert.Contains("errors: " + x.ValidationErrorCount, Verdict(f).Text);
                 }
             });
         }

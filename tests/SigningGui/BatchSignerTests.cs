@@ -60,6 +60,31 @@ namespace Tests
         }
 
         [Fact]
+        public void AutoStartWatchesTheKeptFolderWhenTheWindowOpens()
+        {
+            UiThread.Run(() =>
+            {
+                using (SigningGuiSetup setup = new SigningGuiSetup())
+                {
+                    CyleNix.My.MySettingsProperty.Settings.AutoStart = true;
+                    CyleNix.My.MySettingsProperty.Settings.LastFolder = setup.Folder;
+                    using (SelravioBatchSigner batch = new SelravioBatchSigner())
+                    {
+                        batch.Show();
+                        Application.DoEvents();
+                        Assert.True(batch.CheckBox1.Checked);
+                        Assert.Equal(setup.Folder, batch.SignFolder.Text);
+                        Assert.True(batch.StopButton.Enabled);
+                        batch.CheckBox1.Checked = false;
+                        Assert.False(CyleNix.My.MySettingsProperty.Settings.AutoStart);
+                        batch.StopButton.PerformClick();
+                        Assert.True(SigningGuiSetup.WaitFor(() => batch.StartButton.Enabled, 10));
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void WithoutLicenceTheWatchDoesNotStart()
         {
             UiThread.Run(() =>

@@ -63,8 +63,7 @@ namespace Tests
                     string output = Path.Combine(setup.Folder, "invoice_signed.pdf");
                     string error = "";
                     Assert.False(WalletSignForm.RunSign(null, input, output, "", ref error));
-                    Assert.NotEqual("", error);
-                    Assert.NotEqual("Cancelled.", error);
+                    Assert.StartsWith("WalletSignRequest: approval request failed: ", error);
                     Assert.False(File.Exists(output));
                 }
             });

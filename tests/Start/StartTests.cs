@@ -79,7 +79,7 @@ namespace Tests
                 formsLeft = Application.OpenForms.Count;
             });
             Assert.False(splashOpen);
-            Assert.Equal(new[] { "&File", "&Language", "&Help" }, menus);
+            Assert.Equal(new[] { "&File", "&Sign", "&Language", "&Help" }, menus);
             Assert.True(statusBar);
             Assert.Equal(0, formsLeft);
         }
