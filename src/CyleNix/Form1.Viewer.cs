@@ -29,6 +29,8 @@ namespace CyleNix
             BookMarks.Visible = My.MySettingsProperty.Settings.ShowBookmarks;
             Controls.Add(Viewer);
             Controls.Add(BookMarks);
+            // Docked after the menu and status strips: the bookmarks take the left side, the viewer the rest.
+            BookMarks.BringToFront();
             Viewer.BringToFront();
 
             Viewer.TriggerEvents += () => BookMarks.PDFObject = Viewer.WorkingObject;
