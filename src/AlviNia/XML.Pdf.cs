@@ -196,7 +196,7 @@ namespace AlviNia
             var list = new System.Collections.Generic.List<iXML.PDFAttachment>();
             try
             {
-                using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(InputPDFPath)))
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(File.ReadAllBytes(InputPDFPath), new UglyToad.PdfPig.ParsingOptions { Password = OwnwerPass ?? "" }))
                 {
                     System.Collections.Generic.IReadOnlyList<UglyToad.PdfPig.Content.EmbeddedFile> files;
                     if (doc.Advanced.TryGetEmbeddedFiles(out files) && files != null)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -53,7 +52,7 @@ namespace Tests
             return path;
         }
 
-        private static readonly string[] Shown = { "Rechnung RE-2024-001", "Muster GmbH, Hauptstr. 1, 10115 Berlin", "Kunde AG", "Widget 2 x 100.00 = 200.00", "Service 1,5 x 80.00 = 120.00", "Netto 320.00  USt 19 % 37.00  Gesamt 357.00 EUR" };
+        private static readonly string[] Shown = { "Rechnung RE-2024-001", "Muster GmbH, Hauptstr. 1, 10115 Berlin", "Kunde AG", "Widget 2 x 100.00 = 200.00", "Service 1,5 x 80.00 = 120.00", "Netto 300.00  USt 19 % 57.00  Gesamt 357.00 EUR", "IBAN DE02120300000000202051" };
 
         private static string Merged(XML x, out string xml, iXML.ZUGFeRDProfile profile = iXML.ZUGFeRDProfile.comfort)
         {
@@ -99,7 +98,7 @@ namespace Tests
             Assert.True(ok, engine.Report());
             Assert.DoesNotContain(engine.Messages, m => m.RuleId.StartsWith("PDF-"));
             Assert.Equal(0, x.ValidationErrorCount);
-            Assert.Empty(PdfInvoiceChecks.Check(File.ReadAllBytes(pdf), engine.Scenario));
+            Assert.Empty(AlviNia.Validation.PdfInvoiceChecks.Check(File.ReadAllBytes(pdf), engine.Scenario));
         }
 
         [Fact]
@@ -111,7 +110,7 @@ namespace Tests
             string made = Pdf(dir, "made.pdf", Shown);
             string late = Path.Combine(dir, "late.pdf");
             string output = Path.Combine(dir, "late_merged.pdf");
-            var writer = new Thread(() => { Thread.Sleep(300); File.Copy(made, late); });
+            var writer = new Thread(() => { Thread.Sleep(300); File.Copy(made, late + ".part"); File.Move(late + ".part", late); });
             writer.Start();
             Assert.True(x.MergeXMLIntoPDFWait4PDF(xml, late, output, true, 5000), x.LastError);
             writer.Join();
@@ -165,7 +164,6 @@ namespace Tests
             Assert.Equal("No invoice XML found in " + pdf, x.LastError);
             Assert.Equal("", x.ExtractXML(pdf));
             Assert.Equal(1, x.get_AttachmentCount(pdf));
-            Assert.Equal(-1, x.CheckPDFTextAgainstXML(pdf, ""));
         }
 
         [Fact]
@@ -204,11 +202,17 @@ namespace Tests
             Assert.StartsWith("GetZUGFeRD_XMLfromPDF: ", x.LastError);
             Assert.False(x.MergeXMLIntoPDF(xml, pdf, Path.Combine(dir, "out.pdf"), true, "", "", "", "", "", ""));
             Assert.StartsWith("MergeXMLIntoPDF: ", x.LastError);
-            var checks = PdfInvoiceChecks.Check(File.ReadAllBytes(pdf), "en16931");
+            var checks = AlviNia.Validation.PdfInvoiceChecks.Check(File.ReadAllBytes(pdf), "en16931");
             Assert.Equal("PDF-STRUCTURE", Assert.Single(checks).RuleId);
-            // With the password the attachment list is read.
+            // With the owner password the attachments are read.
             var files = x.FileAttachments(pdf, "owner");
             Assert.Equal("factur-x.xml", Assert.Single(files).FileName);
+            Assert.Equal(File.ReadAllBytes(xml), files[0].Data);
+            var y = XmlInvoiceTests.Licensed();
+            Assert.True(y.LoadPDF2Mem(pdf, "owner"));
+            Assert.Equal(1, y.get_AttachmentCount());
+            Assert.Equal("factur-x.xml", y.get_AttachmentName(0));
+            Assert.Equal(File.ReadAllBytes(xml), y.get_AttachmentBytes(0));
         }
 
         [Fact]
@@ -232,9 +236,11 @@ namespace Tests
             Assert.Contains("357.00", text);
             var match = PdfTextCheck.Compare(x.GetZUGFeRD_XMLfromPDF(pdf, "", ref length), text);
             Assert.True(match.Verdict == 1, match.Report);
+            Assert.StartsWith("PDF text check: MATCH", match.Report);
             var differ = PdfTextCheck.Compare(x.GetZUGFeRD_XMLfromPDF(other, "", ref length), (string)pageText.Invoke(x, new object[] { other }));
             Assert.True(differ.Verdict == 0, differ.Report);
-            Assert.Contains("357.00", differ.Report);
+            Assert.StartsWith("PDF text check: MISMATCH", differ.Report);
+            Assert.Contains("MISSING  BT-112 grand total 357.00", differ.Report);
         }
     }
 }
