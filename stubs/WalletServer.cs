@@ -360,6 +360,9 @@ namespace Stubs
                     double x2 = Convert.ToDouble(box[2], CultureInfo.InvariantCulture), y2 = Convert.ToDouble(box[3], CultureInfo.InvariantCulture);
                     rect = new XRect(x1, y1, x2 - x1, y2 - y1);
                 }
+                // The visible box is drawn with a font: PDFsharp's failsafe resolver where none is set.
+                if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null && PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+                    PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
                 DigitalSignatureOptions options = new DigitalSignatureOptions { Reason = "Signed in the wallet", AppName = "Wallet stand-in", PageIndex = pageIndex, Rectangle = rect };
                 DigitalSignatureHandler.ForDocument(document, new Signer(this), options);
                 using (MemoryStream output = new MemoryStream())
