@@ -1,6 +1,7 @@
 // Stands in for the remote seal service (a Cloud Signature Consortium API v2 server) that
 // AlviNia's CscRemoteCore calls for RemoteSigner and XML.SignPDFRemote. It can't be had here.
-// HTTP on 127.0.0.1, the endpoints the client calls, each doing the real work: info, auth/login
+// HTTPS on 127.0.0.1 (TLS certificate made for the run and trusted by this process, as for
+// WalletServer), the endpoints the client calls, each doing the real work: info, auth/login
 // (Basic user:password gives a bearer token), credentials/list and credentials/info (one seal
 // credential with a test certificate made for the run), credentials/authorize (a SAD bound to
 // the hashes), signatures/signHash (RSA PKCS#1 v1.5 with the credential's key) and
@@ -10,11 +11,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using System.Threading;
 using System.Web.Script.Serialization;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -31,7 +30,7 @@ namespace Stubs
 {
     public sealed class CscServer : IDisposable
     {
-        private readonly HttpListener listener = new HttpListener();
+        private readonly TlsServer tls;
         private readonly Dictionary<string, DateTime> tokens = new Dictionary<string, DateTime>();
         private readonly Dictionary<string, string> sads = new Dictionary<string, string>();
         private readonly AsymmetricCipherKeyPair tsaKey;
@@ -61,10 +60,8 @@ namespace Stubs
             Certificate = ToX509Certificate2(MakeCertificate("CN=CSC Stand-in Seal, O=Test", false, out sealPair), sealPair);
             sealKey = DotNetUtilities.ToRSA((Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters)sealPair.Private);
             tsaCert = MakeCertificate("CN=CSC Stand-in TSA, O=Test", true, out tsaKey);
-            BaseURL = "http://127.0.0.1:" + port + "/";
-            listener.Prefixes.Add(BaseURL);
-            listener.Start();
-            new Thread(Serve) { IsBackground = true, Name = "CscServer" }.Start();
+            tls = new TlsServer(port, "CscServer", Answer);
+            BaseURL = tls.URL + "/";
         }
 
         /// <summary>A self-signed RSA 2048 certificate for the run; timeStamping gives the critical TSA key purpose.</summary>
@@ -99,49 +96,23 @@ namespace Stubs
             }
         }
 
-        private void Serve()
+        private byte[] Answer(string verb, string target, Dictionary<string, string> headers, byte[] body, ref int code, ref string type)
         {
-            while (listener.IsListening)
+            Dictionary<string, object> reply;
+            try
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                int code = 200;
-                Dictionary<string, object> reply;
-                try
-                {
-                    string body;
-                    using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                        body = reader.ReadToEnd();
-                    Dictionary<string, object> request = (body.Trim() == "" ? null : new JavaScriptSerializer().DeserializeObject(body) as Dictionary<string, object>) ?? new Dictionary<string, object>();
-                    string path = context.Request.Url.AbsolutePath.TrimEnd('/');
-                    string method = path.StartsWith("/csc/v2/") ? path.Substring(8) : path;
-                    reply = Handle(method, context.Request.Headers["Authorization"] ?? "", request, ref code);
-                }
-                catch (Exception ex)
-                {
-                    code = 400;
-                    reply = Error("invalid_request", ex.Message);
-                }
-                byte[] data = Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(reply));
-                try
-                {
-                    context.Response.StatusCode = code;
-                    context.Response.ContentType = "application/json";
-                    context.Response.ContentLength64 = data.Length;
-                    context.Response.OutputStream.Write(data, 0, data.Length);
-                    context.Response.Close();
-                }
-                catch (Exception)
-                {
-                }
+                string text = Encoding.UTF8.GetString(body);
+                Dictionary<string, object> request = (text.Trim() == "" ? null : new JavaScriptSerializer().DeserializeObject(text) as Dictionary<string, object>) ?? new Dictionary<string, object>();
+                string path = target.Split('?')[0].TrimEnd('/');
+                string method = path.StartsWith("/csc/v2/") ? path.Substring(8) : path;
+                reply = Handle(method, headers.ContainsKey("Authorization") ? headers["Authorization"] : "", request, ref code);
             }
+            catch (Exception ex)
+            {
+                code = 400;
+                reply = Error("invalid_request", ex.Message);
+            }
+            return Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(reply));
         }
 
         private static Dictionary<string, object> Error(string error, string description)
@@ -268,7 +239,7 @@ namespace Stubs
 
         public void Dispose()
         {
-            listener.Close();
+            tls.Stop();
         }
     }
 }

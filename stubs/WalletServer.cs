@@ -11,13 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Net;
-using System.Net.Security;
-using System.Net.Sockets;
-using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Script.Serialization;
 using Org.BouncyCastle.Cms;
@@ -31,14 +26,12 @@ namespace Stubs
 {
     public sealed class WalletServer : IDisposable
     {
-        private readonly TcpListener listener;
-        private readonly X509Certificate2 tlsCertificate;
+        private readonly TlsServer tls;
         private readonly AsymmetricCipherKeyPair userKey;
         private readonly Org.BouncyCastle.X509.X509Certificate userCert;
         private readonly Dictionary<string, string> pendingSignIns = new Dictionary<string, string>();
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
         private readonly Dictionary<string, Request> requests = new Dictionary<string, Request>();
-        private volatile bool running = true;
 
         public string ServerURL { get; private set; }
         public string AgentID { get; set; }
@@ -68,92 +61,10 @@ namespace Stubs
         {
             AgentID = agentID;
             AgentSecret = agentSecret;
-            AsymmetricCipherKeyPair tlsPair;
-            tlsCertificate = CscServer.ToX509Certificate2(CscServer.MakeCertificate("CN=127.0.0.1", false, out tlsPair), tlsPair);
             userCert = CscServer.MakeCertificate("CN=Wallet Stand-in User, O=Test", false, out userKey);
             UserCertificate = CscServer.ToX509Certificate2(userCert, userKey);
-            string thumbprint = tlsCertificate.Thumbprint;
-            RemoteCertificateValidationCallback previous = ServicePointManager.ServerCertificateValidationCallback;
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-            {
-                if (certificate != null && new X509Certificate2(certificate).Thumbprint == thumbprint)
-                    return true;
-                return previous != null ? previous(sender, certificate, chain, errors) : errors == SslPolicyErrors.None;
-            };
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            ServerURL = "https://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(Serve) { IsBackground = true, Name = "WalletServer" }.Start();
-        }
-
-        private void Serve()
-        {
-            while (running)
-            {
-                TcpClient client;
-                try
-                {
-                    client = listener.AcceptTcpClient();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                ThreadPool.QueueUserWorkItem(delegate { Answer(client); });
-            }
-        }
-
-        /// <summary>One HTTP/1.1 exchange over TLS: request line, headers, Content-Length body; the answer closes the connection.</summary>
-        private void Answer(TcpClient client)
-        {
-            try
-            {
-                using (client)
-                using (SslStream ssl = new SslStream(client.GetStream(), false))
-                {
-                    ssl.AuthenticateAsServer(tlsCertificate, false, SslProtocols.Tls12, false);
-                    MemoryStream head = new MemoryStream();
-                    int b;
-                    while ((b = ssl.ReadByte()) >= 0)
-                    {
-                        head.WriteByte((byte)b);
-                        long n = head.Length;
-                        byte[] h = head.GetBuffer();
-                        if (n >= 4 && h[n - 4] == 13 && h[n - 3] == 10 && h[n - 2] == 13 && h[n - 1] == 10)
-                            break;
-                    }
-                    string[] lines = Encoding.ASCII.GetString(head.ToArray()).Split(new[] { "\r\n" }, StringSplitOptions.None);
-                    string[] first = lines[0].Split(' ');
-                    Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    for (int i = 1; i < lines.Length; i++)
-                    {
-                        int colon = lines[i].IndexOf(':');
-                        if (colon > 0)
-                            headers[lines[i].Substring(0, colon).Trim()] = lines[i].Substring(colon + 1).Trim();
-                    }
-                    int length = headers.ContainsKey("Content-Length") ? int.Parse(headers["Content-Length"], CultureInfo.InvariantCulture) : 0;
-                    byte[] body = new byte[length];
-                    int read = 0;
-                    while (read < length)
-                    {
-                        int r = ssl.Read(body, read, length - read);
-                        if (r <= 0)
-                            break;
-                        read += r;
-                    }
-                    int code = 200;
-                    string type = "application/json";
-                    byte[] answer = Handle(first[0], first[1], headers, body, ref code, ref type);
-                    string status = "HTTP/1.1 " + code + " " + (code == 200 ? "OK" : "Error") + "\r\nContent-Type: " + type + "\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n";
-                    byte[] statusBytes = Encoding.ASCII.GetBytes(status);
-                    ssl.Write(statusBytes, 0, statusBytes.Length);
-                    ssl.Write(answer, 0, answer.Length);
-                    ssl.Flush();
-                }
-            }
-            catch (Exception)
-            {
-            }
+            tls = new TlsServer(port, "WalletServer", Handle);
+            ServerURL = tls.URL;
         }
 
         private static byte[] Json(object o)
@@ -409,8 +320,7 @@ namespace Stubs
 
         public void Dispose()
         {
-            running = false;
-            listener.Stop();
+            tls.Stop();
         }
     }
 }

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 5: the signature settings dialog (saved to and read from signing.xml), its remote connection test and the remote seal, both through the CSC stand-in.</summary>
+    /// <summary>Job 5: the signature settings dialog (saved to and read from signing.xml), its remote connection test and the remote seal, both through the CSC stand-in (https).</summary>
     [Collection("SigningGui")]
     public class SignSettingsFormTests
     {
@@ -164,12 +164,19 @@ namespace Tests
                 using (SigningGuiSetup setup = new SigningGuiSetup())
                 using (Stubs.CscServer csc = Stubs.CscServer.Start(FreePort()))
                 {
-                    SignConfig.Method = "remote";
-                    SignConfig.RemoteURL = csc.BaseURL.TrimEnd('/');
-                    SignConfig.RemoteUser = csc.User;
-                    SignConfig.SetPassword(csc.Password, false);
-                    SignConfig.RemoteLevel = "B-T";
-                    SignConfig.RemoteMinLevel = "B-B";
+                    // The stand-in's https URL saved through the dialog's OK path, as the user would.
+                    using (SignSettingsForm f = new SignSettingsForm())
+                    {
+                        f.Show();
+                        Get<RadioButton>(f, "rbRemote").Checked = true;
+                        Get<TextBox>(f, "txtURL").Text = csc.BaseURL;
+                        Get<TextBox>(f, "txtUser").Text = csc.User;
+                        Get<TextBox>(f, "txtPassword").Text = csc.Password;
+                        Get<ComboBox>(f, "cboLevel").SelectedItem = "B-T";
+                        Get<ComboBox>(f, "cboMinLevel").SelectedItem = "B-B";
+                        Get<Button>(f, "btnOK").PerformClick();
+                        Assert.Equal(DialogResult.OK, f.DialogResult);
+                    }
                     string input = setup.Pdf("invoice.pdf");
                     string output = Path.Combine(setup.Folder, "invoice_signed.pdf");
                     string error = "", level = "";
