@@ -1934,13 +1934,9 @@ namespace CyleNix
         {
             try
             {
-                SaveFileDialog1.Filter = SignConfig.T("PDF (*.pdf)|*.pdf", "PDF (*.pdf)|*.pdf");
-                SaveFileDialog1.FileName = Path.GetFileNameWithoutExtension(mpdf.Text) + "_zugferd.pdf";
-                string folder = My.MySettingsProperty.Settings.LastPDFSaveFolder;
-                if (Operators.CompareString(folder ?? "", "", false) != 0 && Directory.Exists(folder))
-                    SaveFileDialog1.InitialDirectory = folder;
-                if (SaveFileDialog1.ShowDialog(this) == DialogResult.OK)
-                    MergeIntoPDF(SaveFileDialog1.FileName);
+                string target = AskPdfTarget(Path.GetFileNameWithoutExtension(mpdf.Text) + "_zugferd.pdf");
+                if (target != null)
+                    MergeIntoPDF(target);
             }
             catch (Exception ex)
             {
@@ -1948,6 +1944,17 @@ namespace CyleNix
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, Text);
                 ProjectData.ClearProjectError();
             }
+        }
+
+        /// <summary>Asks where to write a PDF, proposing the name in the last PDF folder; null when cancelled.</summary>
+        private string AskPdfTarget(string proposedName)
+        {
+            SaveFileDialog1.Filter = SignConfig.T("PDF (*.pdf)|*.pdf", "PDF (*.pdf)|*.pdf");
+            SaveFileDialog1.FileName = proposedName;
+            string folder = My.MySettingsProperty.Settings.LastPDFSaveFolder;
+            if (Operators.CompareString(folder ?? "", "", false) != 0 && Directory.Exists(folder))
+                SaveFileDialog1.InitialDirectory = folder;
+            return SaveFileDialog1.ShowDialog(this) == DialogResult.OK ? SaveFileDialog1.FileName : null;
         }
 
         /// <summary>Embeds the XML (and the optional file) into the PDF/A, then compares the PDF text with the XML.</summary>
@@ -2036,13 +2043,9 @@ namespace CyleNix
         {
             try
             {
-                SaveFileDialog1.Filter = SignConfig.T("PDF (*.pdf)|*.pdf", "PDF (*.pdf)|*.pdf");
-                SaveFileDialog1.FileName = Path.GetFileNameWithoutExtension(xml2pdf_xml.Text) + ".pdf";
-                string folder = My.MySettingsProperty.Settings.LastPDFSaveFolder;
-                if (Operators.CompareString(folder ?? "", "", false) != 0 && Directory.Exists(folder))
-                    SaveFileDialog1.InitialDirectory = folder;
-                if (SaveFileDialog1.ShowDialog(this) == DialogResult.OK)
-                    CreatePDFFromTemplate(SaveFileDialog1.FileName);
+                string target = AskPdfTarget(Path.GetFileNameWithoutExtension(xml2pdf_xml.Text) + ".pdf");
+                if (target != null)
+                    CreatePDFFromTemplate(target);
             }
             catch (Exception ex)
             {
