@@ -5,8 +5,8 @@
 // (Basic user:password gives a bearer token), credentials/list and credentials/info (one seal
 // credential with a test certificate made for the run), credentials/authorize (a SAD bound to
 // the hashes), signatures/signHash (RSA PKCS#1 v1.5 with the credential's key) and
-// signatures/timestamp (an RFC 3161 token from a test TSA key made for the run). Approval is
-// implicit, as for a seal. Start(port) from a test or from the program for a try.
+// signatures/timestamp (an RFC 3161 token from a test TSA key made for the run, see TsaServer).
+// Approval is implicit, as for a seal. Start(port) from a test, or TryServers for a try.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,7 +24,6 @@ using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Tsp;
 using Org.BouncyCastle.X509;
-using Org.BouncyCastle.X509.Store;
 
 namespace Stubs
 {
@@ -33,8 +32,7 @@ namespace Stubs
         private readonly TlsServer tls;
         private readonly Dictionary<string, DateTime> tokens = new Dictionary<string, DateTime>();
         private readonly Dictionary<string, string> sads = new Dictionary<string, string>();
-        private readonly AsymmetricCipherKeyPair tsaKey;
-        private readonly Org.BouncyCastle.X509.X509Certificate tsaCert;
+        private readonly TsaServer tsa = new TsaServer("CN=CSC Stand-in TSA, O=Test");
         private readonly RSA sealKey;
 
         public const string CredentialID = "seal-1";
@@ -59,13 +57,13 @@ namespace Stubs
             AsymmetricCipherKeyPair sealPair;
             Certificate = ToX509Certificate2(MakeCertificate("CN=CSC Stand-in Seal, O=Test", false, out sealPair), sealPair);
             sealKey = DotNetUtilities.ToRSA((Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters)sealPair.Private);
-            tsaCert = MakeCertificate("CN=CSC Stand-in TSA, O=Test", true, out tsaKey);
             tls = new TlsServer(port, "CscServer", Answer);
             BaseURL = tls.URL + "/";
         }
 
-        /// <summary>A self-signed RSA 2048 certificate for the run; timeStamping gives the critical TSA key purpose.</summary>
-        internal static Org.BouncyCastle.X509.X509Certificate MakeCertificate(string subject, bool timeStamping, out AsymmetricCipherKeyPair pair)
+        /// <summary>A self-signed RSA 2048 certificate for the run; timeStamping gives the critical TSA key purpose, tls a
+        /// certificate for 127.0.0.1 (named by IP address) that is its own trust anchor and lasts to be kept in a file.</summary>
+        internal static Org.BouncyCastle.X509.X509Certificate MakeCertificate(string subject, bool timeStamping, out AsymmetricCipherKeyPair pair, bool tls = false)
         {
             SecureRandom random = new SecureRandom();
             RsaKeyPairGenerator keys = new RsaKeyPairGenerator();
@@ -76,23 +74,36 @@ namespace Stubs
             generator.SetIssuerDN(new X509Name(subject));
             generator.SetSubjectDN(new X509Name(subject));
             generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-            generator.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            generator.SetNotAfter(DateTime.UtcNow.AddDays(tls ? 3650 : 30));
             generator.SetPublicKey(pair.Public);
             if (timeStamping)
                 generator.AddExtension(X509Extensions.ExtendedKeyUsage, true, new ExtendedKeyUsage(KeyPurposeID.IdKPTimeStamping));
+            else if (tls)
+            {
+                generator.AddExtension(X509Extensions.BasicConstraints, true, new BasicConstraints(true));
+                generator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.KeyEncipherment | KeyUsage.KeyCertSign));
+                generator.AddExtension(X509Extensions.SubjectAlternativeName, false, new GeneralNames(new GeneralName(GeneralName.IPAddress, "127.0.0.1")));
+            }
             else
                 generator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation | KeyUsage.KeyEncipherment));
             return generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private, random));
         }
 
+        internal const string PfxPassword = "run";
+
         internal static X509Certificate2 ToX509Certificate2(Org.BouncyCastle.X509.X509Certificate cert, AsymmetricCipherKeyPair pair)
+        {
+            return new X509Certificate2(Pfx(cert, pair), PfxPassword, X509KeyStorageFlags.Exportable);
+        }
+
+        internal static byte[] Pfx(Org.BouncyCastle.X509.X509Certificate cert, AsymmetricCipherKeyPair pair)
         {
             Pkcs12Store store = new Pkcs12StoreBuilder().Build();
             store.SetKeyEntry("key", new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(cert) });
             using (MemoryStream ms = new MemoryStream())
             {
-                store.Save(ms, "run".ToCharArray(), new SecureRandom());
-                return new X509Certificate2(ms.ToArray(), "run", X509KeyStorageFlags.Exportable);
+                store.Save(ms, PfxPassword.ToCharArray(), new SecureRandom());
+                return ms.ToArray();
             }
         }
 
@@ -202,9 +213,7 @@ namespace Stubs
                         byte[] hash = Convert.FromBase64String(Text(request, "hash"));
                         string hashOid = Text(request, "hashAlgo");
                         TimeStampRequest tsq = new TimeStampRequestGenerator().Generate(hashOid, hash);
-                        TimeStampTokenGenerator generator = new TimeStampTokenGenerator(tsaKey.Private, tsaCert, "2.16.840.1.101.3.4.2.1", "1.3.6.1.4.1.5309.1.2.3");
-                        generator.SetCertificates(X509StoreFactory.Create("Certificate/Collection", new X509CollectionStoreParameters(new ArrayList { tsaCert })));
-                        TimeStampToken token = generator.Generate(tsq, new BigInteger(64, new SecureRandom()), DateTime.UtcNow);
+                        TimeStampToken token = tsa.Generator().Generate(tsq, new BigInteger(64, new SecureRandom()), DateTime.UtcNow);
                         return new Dictionary<string, object> { { "timestamp", Convert.ToBase64String(token.GetEncoded()) } };
                     }
             }

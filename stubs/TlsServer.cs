@@ -1,6 +1,8 @@
 // The TLS part shared by the HTTPS stand-ins (WalletServer, CscServer); it stands in for nothing on
-// its own. A TLS certificate for 127.0.0.1 made for the run, which this process is made to trust
-// (exactly that certificate), and a listener on 127.0.0.1 that answers one HTTP/1.1 exchange per
+// its own. A TLS certificate for 127.0.0.1 (its IP address in the subject alternative names, and its
+// own trust anchor), made for the run or, where CertificateFile names one, made once and kept there
+// (a .pfx, with the certificate beside it as .crt for the user's trust); this process is made to
+// trust exactly that certificate. A listener on 127.0.0.1 answers one HTTP/1.1 exchange per
 // connection over TLS through the owner's handler.
 using System;
 using System.Collections.Generic;
@@ -14,6 +16,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.OpenSsl;
 
 namespace Stubs
 {
@@ -26,6 +29,10 @@ namespace Stubs
         private readonly X509Certificate2 tlsCertificate;
         private readonly Handler handle;
         private volatile bool running = true;
+        private static X509Certificate2 shared;
+
+        /// <summary>Where the certificate is kept (.pfx; null: made for the run). Set before the first server starts.</summary>
+        internal static string CertificateFile;
 
         /// <summary>https://127.0.0.1:port (no slash at the end).</summary>
         public string URL { get; private set; }
@@ -33,8 +40,7 @@ namespace Stubs
         public TlsServer(int port, string name, Handler Handle)
         {
             handle = Handle;
-            AsymmetricCipherKeyPair tlsPair;
-            tlsCertificate = CscServer.ToX509Certificate2(CscServer.MakeCertificate("CN=127.0.0.1", false, out tlsPair), tlsPair);
+            tlsCertificate = Certificate();
             string thumbprint = tlsCertificate.Thumbprint;
             RemoteCertificateValidationCallback previous = ServicePointManager.ServerCertificateValidationCallback;
             ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
@@ -47,6 +53,33 @@ namespace Stubs
             listener.Start();
             URL = "https://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(Serve) { IsBackground = true, Name = name }.Start();
+        }
+
+        /// <summary>The one certificate of this process: read from CertificateFile, else made (and kept there).</summary>
+        private static X509Certificate2 Certificate()
+        {
+            lock (typeof(TlsServer))
+            {
+                if (shared != null)
+                    return shared;
+                byte[] pfx;
+                if (CertificateFile != null && File.Exists(CertificateFile))
+                    pfx = File.ReadAllBytes(CertificateFile);
+                else
+                {
+                    AsymmetricCipherKeyPair pair;
+                    Org.BouncyCastle.X509.X509Certificate cert = CscServer.MakeCertificate("CN=127.0.0.1", false, out pair, true);
+                    pfx = CscServer.Pfx(cert, pair);
+                    if (CertificateFile != null)
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(CertificateFile)));
+                        File.WriteAllBytes(CertificateFile, pfx);
+                        using (StreamWriter crt = new StreamWriter(Path.ChangeExtension(CertificateFile, ".crt")))
+                            new PemWriter(crt).WriteObject(cert);
+                    }
+                }
+                return shared = new X509Certificate2(pfx, CscServer.PfxPassword, X509KeyStorageFlags.Exportable);
+            }
         }
 
         private void Serve()

@@ -6,7 +6,7 @@
 // (multipart upload; the PDF is signed PAdES with the wallet user's test certificate made for the
 // run, in the requested signature boxes), api=status, api=download and api=withdraw. The user's
 // approval in the wallet app and the signing there are plain stand-ins: approved and signed at
-// once. Start(port) from a test or from the program for a try.
+// once. Start(port) from a test, or TryServers for a try.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
