@@ -3,6 +3,7 @@
 // the page to a PNG that is drawn onto the caller's device context: a renderer is not rebuilt.
 // Text is written with PDFsharp, its fonts from PDFsharp's own failsafe font resolver.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
@@ -17,6 +18,10 @@ namespace Stubs
     public partial class PdfEngine
     {
         private double textSize = 12;
+        // The standard fonts by StandardFontID, and the IDs added (font ID n is the n-th added).
+        private static readonly string[] StandardFonts = { "Courier", "Courier-Bold", "Courier-BoldOblique", "Courier-Oblique", "Helvetica", "Helvetica-Bold", "Helvetica-BoldOblique", "Helvetica-Oblique", "Times-Roman", "Times-Bold", "Times-Italic", "Times-BoldItalic", "Symbol", "ZapfDingbats" };
+        private readonly List<int> addedFonts = new List<int>();
+        private string selectedFont = "Helvetica";
 
         // Renders the page at DPI and draws it at the DC's top-left corner. 1 on success, 0 when
         // there is no such page or pdftoppm fails.
@@ -81,6 +86,27 @@ namespace Stubs
             }
         }
 
+        // The new font's ID, 0 for an unknown StandardFontID.
+        public int AddStandardFont(int StandardFontID)
+        {
+            if (StandardFontID < 0 || StandardFontID >= StandardFonts.Length)
+            {
+                return 0;
+            }
+            addedFonts.Add(StandardFontID);
+            return addedFonts.Count;
+        }
+
+        public int SelectFont(int FontID)
+        {
+            if (FontID < 1 || FontID > addedFonts.Count)
+            {
+                return 0;
+            }
+            selectedFont = StandardFonts[addedFonts[FontID - 1]];
+            return 1;
+        }
+
         public int SetTextSize(double TextSize)
         {
             textSize = TextSize;
@@ -102,7 +128,11 @@ namespace Stubs
             PdfPage page = EditOf(d).Pages[d.SelectedPage - 1];
             using (XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append))
             {
-                gfx.DrawString(Text, new XFont("Arial", textSize), XBrushes.Black, XPos, page.Height.Point - YPos);
+                // The selected standard font, drawn in the TrueType family and style that match it.
+                string family = selectedFont.StartsWith("Courier") ? "Courier New" : selectedFont.StartsWith("Times") ? "Times New Roman" : "Arial";
+                XFontStyleEx style = (selectedFont.Contains("Bold") ? XFontStyleEx.Bold : XFontStyleEx.Regular)
+                    | (selectedFont.Contains("Italic") || selectedFont.Contains("Oblique") ? XFontStyleEx.Italic : XFontStyleEx.Regular);
+                gfx.DrawString(Text, new XFont(family, textSize, style), XBrushes.Black, XPos, page.Height.Point - YPos);
             }
             return 1;
         }

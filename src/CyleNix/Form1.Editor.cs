@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 
@@ -7,8 +8,7 @@ namespace CyleNix
     /// <summary>
     /// Form1's entries for the invoice editor, the e-invoice check and mail: File menu items that
     /// open ZUGFeRD_Form, InvoiceCheck.ChooseAndValidate and an Outlook mail with the current PDF,
-    /// and the PDF/XML badge on the status strip for the PDF in the viewer (each PDF it opens; at the
-    /// start My.Settings.LastPDFPath).
+    /// and the PDF/XML badge on the status strip for the PDF in the viewer (each PDF it opens).
     /// </summary>
     public partial class Form1
     {
@@ -19,22 +19,27 @@ namespace CyleNix
 
         partial void AddEditorItems()
         {
-            EditorItem = new ToolStripMenuItem(SignConfig.T("Invoice editor...", "Rechnungseditor..."));
+            EditorItem = new ToolStripMenuItem();
             EditorItem.Name = "EditorItem";
             EditorItem.Click += EditorItem_Click;
-            ValidateItem = new ToolStripMenuItem(SignConfig.T("Validate e-invoice...", "E-Rechnung prüfen..."));
+            ValidateItem = new ToolStripMenuItem();
             ValidateItem.Name = "ValidateItem";
             ValidateItem.Click += ValidateItem_Click;
-            MailItem = new ToolStripMenuItem(SignConfig.T("Send by e-mail...", "Per E-Mail senden..."));
+            MailItem = new ToolStripMenuItem();
             MailItem.Name = "MailItem";
             MailItem.Click += MailItem_Click;
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
+            foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { EditorItem, ValidateItem, MailItem })
+            {
+                resources.ApplyResources(item, item.Name);
+            }
             int at = FileMenu.DropDownItems.IndexOf(ExitItem);
             FileMenu.DropDownItems.Insert(at, new ToolStripSeparator());
             FileMenu.DropDownItems.Insert(at, MailItem);
             FileMenu.DropDownItems.Insert(at, ValidateItem);
             FileMenu.DropDownItems.Insert(at, EditorItem);
             PdfBadge = new PdfTextCheckBadge(this, StatusBar, StatusLabel);
-            Shown += (s, e) => CheckPdfInViewer(My.MySettingsProperty.Settings.LastPDFPath);
+            // Each PDF the viewer opens, the one reopened at the start among them.
             if (Viewer != null)
                 Viewer.GotNewFileName += name => CheckPdfInViewer(name);
         }
@@ -60,7 +65,7 @@ namespace CyleNix
         // an Outlook mail with the viewer's PDF attached
         private void MailItem_Click(object sender, EventArgs e)
         {
-            string pdf = My.MySettingsProperty.Settings.LastPDFPath ?? "";
+            string pdf = Viewer.CurrentFile ?? "";
             mail m = new mail();
             m.SendOutlookMail("", File.Exists(pdf) ? Path.GetFileName(pdf) : "", "", pdf);
         }

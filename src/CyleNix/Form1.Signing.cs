@@ -39,6 +39,12 @@ namespace CyleNix
             SignMenu.DropDownItems.AddRange(new ToolStripItem[] { SignSettingsItem, BatchSignerItem, SignInBoxItem });
             MainMenu.Items.Insert(MainMenu.Items.IndexOf(LanguageMenu), SignMenu);
             Viewer.MouseInBox += Viewer_MouseInBox;
+            // A PDF opened or dropped drops the viewer's box, and with it the marked one.
+            Viewer.TriggerEvents += () =>
+            {
+                SignBox = RectangleF.Empty;
+                SignInBoxItem.Enabled = false;
+            };
             SigningTexts(this, EventArgs.Empty);
             // After SetLanguage (Load, the language menu) the texts follow the new language.
             Load += SigningTexts;

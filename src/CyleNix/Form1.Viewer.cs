@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DorvoNo;
 
@@ -9,13 +11,16 @@ namespace CyleNix
     /// <summary>
     /// The PDF viewer of the main window: DorvoNo's PDFControl with its PDFBookMarks panel.
     /// File > Open PDF and a dropped file open a PDF; the last one is kept in My.Settings.LastPDFPath,
-    /// the bookmarks panel follows My.Settings.ShowBookmarks.
+    /// and reopened at its page (LastPDFPage) at the next start; the bookmarks panel follows
+    /// My.Settings.ShowBookmarks. The shown page can be read aloud (regi.Speak).
     /// </summary>
     public partial class Form1
     {
         internal PDFControl Viewer;
         internal PDFBookMarks BookMarks;
         internal ToolStripMenuItem OpenItem;
+        internal ToolStripMenuItem ReadAloudItem;
+        internal ToolStripMenuItem StopReadingItem;
 
         partial void AddViewer()
         {
@@ -35,6 +40,8 @@ namespace CyleNix
 
             Viewer.TriggerEvents += () => BookMarks.PDFObject = Viewer.WorkingObject;
             Viewer.GotNewFileName += name => My.MySettingsProperty.Settings.LastPDFPath = name;
+            Viewer.PageRendered += (page, all) => My.MySettingsProperty.Settings.LastPDFPage = page;
+            Load += (s, e) => ReopenLastPDF();
             BookMarks.AfterSelect += (s, e, node) =>
             {
                 if (node != null)
@@ -45,9 +52,48 @@ namespace CyleNix
 
             OpenItem = new ToolStripMenuItem();
             OpenItem.Name = "OpenItem";
-            new ComponentResourceManager(typeof(Form1)).ApplyResources(OpenItem, OpenItem.Name);
             OpenItem.Click += OpenItem_Click;
-            FileMenu.DropDownItems.Insert(0, OpenItem);
+            ReadAloudItem = new ToolStripMenuItem();
+            ReadAloudItem.Name = "ReadAloudItem";
+            ReadAloudItem.Click += ReadAloudItem_Click;
+            StopReadingItem = new ToolStripMenuItem();
+            StopReadingItem.Name = "StopReadingItem";
+            StopReadingItem.Click += (s, e) => regi.AbortSpeak = true;
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
+            foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { StopReadingItem, ReadAloudItem, OpenItem })
+            {
+                resources.ApplyResources(item, item.Name);
+                FileMenu.DropDownItems.Insert(0, item);
+            }
+        }
+
+        /// <summary>
+        /// At the start, the last PDF at its last page; a file that is gone or no longer opens
+        /// leaves the viewer empty.
+        /// </summary>
+        private void ReopenLastPDF()
+        {
+            string last = My.MySettingsProperty.Settings.LastPDFPath;
+            int page = My.MySettingsProperty.Settings.LastPDFPage;
+            if (!string.IsNullOrEmpty(last) && File.Exists(last) && Viewer.OpenPDF(last))
+            {
+                Viewer.NewPage(page, Viewer.Pages);
+            }
+        }
+
+        // The shown page's text, read aloud by regi.Speak on a worker thread until Stop reading (regi.AbortSpeak).
+        private void ReadAloudItem_Click(object sender, EventArgs e)
+        {
+            string path = Viewer.CurrentFile, password = "";
+            int page = My.MySettingsProperty.Settings.LastPDFPage;
+            // No PDF in the viewer: no pages, nothing to read.
+            EldeRia.EldeRia.SelravioPDFNewLib.PDFDocument content = new EldeRia.EldeRia.SelravioPDFNewLib("", "", "", false, false).GetDocumentContent(ref path, ref password);
+            if (content.PDFPages == null || page < 1 || page > content.PDFPages.Length)
+            {
+                return;
+            }
+            regi.PageToSpeak = string.Join("\n", content.PDFPages[page - 1].TextBlocks.Select(b => b.TextContent));
+            new Thread(() => regi.Speak(regi.PageToSpeak)) { IsBackground = true }.Start();
         }
 
         private void OpenItem_Click(object sender, EventArgs e)

@@ -173,10 +173,11 @@ namespace CyleNix
 
         /// <summary>
         /// Applies the texts of the given culture ("en", "de") through ResourceTranslator and
-        /// ticks its menu entry.
+        /// ticks its menu entry; SignConfig.T follows it program-wide, as in the invoice editor.
         /// </summary>
         internal void SetLanguage(string lang)
         {
+            SignConfig.LangOverride = lang;
             Form me = this;
             ResourceTranslator.ApplyLocale(lang, ref me);
             EnglishItem.Checked = Operators.CompareString(lang, "en", false) == 0;

@@ -35,6 +35,9 @@ namespace DorvoNo
 			
 			rtb.Width = WidthPoints;
 			rtb.Height = HeightPoints;
+			// The box gets its window before the text: Mono's box drops bold and italic from RTF
+			// that was set before.
+			IntPtr hwnd = rtb.Handle;
 			try
 			{
 				// Input that is not valid RTF is caught and loaded as plain text in the 12 pt

@@ -85,7 +85,7 @@ namespace DorvoNo
 
         /// <summary>
         /// Writes the text of the rich text box into a new PDF, line by line where the box lays
-        /// its lines out, one page per box height. DPI converts the box's pixels to points and
+        /// its lines out, each in the style of its font, one page per box height. DPI converts the box's pixels to points and
         /// Zoom scales the result. With SetCreator the creator and producer are set as well.
         /// </summary>
         public bool RenderRTF2PDF(ref RichTextBox rtfBox, ref byte[] PDFOut, int DPI, bool SetCreator, float Zoom)
@@ -99,6 +99,13 @@ namespace DorvoNo
             int selStart = rtfBox.SelectionStart;
             int selLength = rtfBox.SelectionLength;
             string text = rtfBox.Text;
+            // Helvetica, Helvetica-Bold, Helvetica-Oblique and Helvetica-BoldOblique (standard fonts
+            // 4, 5, 7, 6), indexed by the bold and italic bits of a FontStyle.
+            int[] styleFonts = new int[] { 4, 5, 7, 6 };
+            for (int i = 0; i < styleFonts.Length; i++)
+            {
+                styleFonts[i] = Conversions.ToInteger(NewLateBinding.LateGet(engine, null, "AddStandardFont", new object[] { styleFonts[i] }, null, null, null));
+            }
             int pageTop = 0;
             int start = 0;
             while (start < text.Length)
@@ -121,6 +128,7 @@ namespace DorvoNo
                 string lineText = text.Substring(start, end - start).TrimEnd('\r');
                 if (lineText.Trim().Length > 0)
                 {
+                    NewLateBinding.LateCall(engine, null, "SelectFont", new object[] { styleFonts[(int)font.Style & 3] }, null, null, null, true);
                     NewLateBinding.LateCall(engine, null, "SetTextSize", new object[] { font.SizeInPoints * Zoom }, null, null, null, true);
                     double baseline = (pos.Y - pageTop) * scale + font.SizeInPoints * Zoom;
                     NewLateBinding.LateCall(engine, null, "DrawText", new object[] { pos.X * scale, (rtfBox.Height * scale) - baseline, lineText }, null, null, null, true);

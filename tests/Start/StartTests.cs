@@ -93,19 +93,22 @@ namespace Tests
                 using (Form1 main = new Form1())
                 {
                     main.Show();
+                    // as the invoice editor leaves it once opened
+                    SignConfig.LangOverride = "en";
                     main.GermanItem.PerformClick();
-                    german = main.FileMenu.Text + "|" + main.HelpMenu.Text;
+                    german = main.FileMenu.Text + "|" + main.HelpMenu.Text + "|" + main.EditorItem.Text + "|" + main.SignMenu.Text;
                     kept = CyleNix.My.MySettingsProperty.Settings.GUILanguageID;
                     main.EnglishItem.PerformClick();
-                    english = main.FileMenu.Text + "|" + main.HelpMenu.Text;
+                    english = main.FileMenu.Text + "|" + main.HelpMenu.Text + "|" + main.EditorItem.Text + "|" + main.SignMenu.Text;
                     main.Close();
                 }
             });
+            SignConfig.LangOverride = "";
             CyleNix.My.MySettingsProperty.Settings.GUILanguageID = "";
             CyleNix.My.MySettingsProperty.Settings.Save();
-            Assert.Equal("&Datei|&Hilfe", german);
+            Assert.Equal("&Datei|&Hilfe|Rechnungseditor...|&Signieren", german);
             Assert.Equal("de", kept);
-            Assert.Equal("&File|&Help", english);
+            Assert.Equal("&File|&Help|Invoice editor...|&Sign", english);
         }
 
         [Fact]
