@@ -690,7 +690,7 @@ namespace AlviNia
                 try
                 {
                     DateTime dateTime = DateTime.ParseExact(zugferdDate, "yyyyMMdd", CultureInfo.InvariantCulture);
-                    text = dateTime.ToString("dd/MM/yyyy");
+                    text = dateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {

@@ -142,13 +142,15 @@ namespace AlviNia
             if (p.GlobalID != null && !IsMinimum)
                 foreach (var g in p.GlobalID) Add(e, "GlobalID", g.Value, "schemeID", g.schemeID);
             Add(e, "Name", p.Name);
+            // EN 16931, EXTENDED and XRechnung carry the contact (BG-6) and the seller's additional legal information (BT-33)
+            bool contact = !IsMinimum && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic;
+            if (isSeller && contact && !IsZUGFeRD1) Add(e, "Description", ZUGFeRDData.Seller.Description);
             if ((p.LegalID ?? "").Trim() != "" || ((p.TradingBusinessName ?? "").Trim() != "" && !IsMinimum))
             {
                 var lo = Node(e, "SpecifiedLegalOrganization");
                 Add(lo, "ID", p.LegalID, "schemeID", p.LegalIDSchemeID);
                 if (!IsMinimum) Add(lo, "TradingBusinessName", p.TradingBusinessName);
             }
-            bool contact = !IsMinimum && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic;
             if (contact && ((p.PersonName ?? "") + (p.Department ?? "") + (p.Telephone ?? "") + (p.FAX ?? "") + (p.email ?? "")).Trim() != "")
             {
                 var c = Node(e, "DefinedTradeContact");

@@ -413,6 +413,7 @@ namespace AlviNia
             var ag = El(tx, "ApplicableHeaderTradeAgreement");
             ZUGFeRDData.Buyer.BuyerReference = Tx(ag, "BuyerReference");
             CopyParty(CiiParty(El(ag, "SellerTradeParty")), ref ZUGFeRDData.Seller);
+            ZUGFeRDData.Seller.Description = Tx(ag, "SellerTradeParty", "Description");
             CopyParty(CiiParty(El(ag, "BuyerTradeParty")), ref ZUGFeRDData.Buyer);
             ZUGFeRDData.Seller.OrderReferencedDocument = CiiRef(ag, "SellerOrderReferencedDocument");
             ZUGFeRDData.Buyer.OrderReferencedDocument = CiiRef(ag, "BuyerOrderReferencedDocument");

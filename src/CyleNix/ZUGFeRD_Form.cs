@@ -1708,7 +1708,11 @@ namespace CyleNix
             foreach (string c in ItemColumns)
                 table.Columns.Add(c, typeof(string));
             foreach (AlviNia.iXML.TradeItem it in items)
-                table.Rows.Add(it.PositionNumber_LineID, it.TradeDelivery.BilledQuantity.BasisQuantity, it.TradeDelivery.BilledQuantity.UnitCode, it.TradeProduct.Name.Value, it.TradeProduct.Description.Value, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.CurrencyID, it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx, it.TradeProduct.GlobalID.GlobalID);
+            {
+                // CII 2 carries no currency on an item's price: the invoice currency (BT-5) stands for it
+                string c = it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.CurrencyID;
+                table.Rows.Add(it.PositionNumber_LineID, it.TradeDelivery.BilledQuantity.BasisQuantity, it.TradeDelivery.BilledQuantity.UnitCode, it.TradeProduct.Name.Value, it.TradeProduct.Description.Value, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx, string.IsNullOrEmpty(c) ? zData.TradeSettlement.InvoiceCurrencyCode : c, it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx, it.TradeProduct.GlobalID.GlobalID);
+            }
             ItemList = table;
             ItemGrid.DataSource = table;
         }

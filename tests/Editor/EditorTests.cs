@@ -92,6 +92,7 @@ namespace Tests
             s.country.Text = "DE";
             s.vat.Text = "DE123456789";
             s.email.Text = "billing@seller.example";
+            s.breference.Text = "HRB 12345, Amtsgericht Berlin";
             Postal b = f.Postal2;
             b.cname.Text = "Kunde AG";
             b.street1.Text = "Ringweg 5";
@@ -142,11 +143,13 @@ namespace Tests
                     Assert.Equal("EUR", g.curr.Text);
                     Assert.Equal("Muster Software GmbH", g.Postal1.cname.Text);
                     Assert.Equal("DE123456789", g.Postal1.vat.Text);
+                    Assert.Equal("HRB 12345, Amtsgericht Berlin", g.Postal1.breference.Text);
                     Assert.Equal("Kunde AG", g.Postal2.cname.Text);
                     Assert.Equal("04011000-12345-03", g.Postal2.breference.Text);
                     Assert.Equal("DE02120300000000202051", g.Account1.iban.Text);
                     Assert.Equal(2, g.ItemGrid.Rows.Count);
                     Assert.Equal("Consulting", g.ItemGrid.Rows[0].Cells["Name"].Value);
+                    Assert.Equal("EUR", g.ItemGrid.Rows[0].Cells["Currency"].Value);
                     Assert.Equal("Licence", g.ItemGrid.Rows[1].Cells["Name"].Value);
                     Assert.Equal(15.0, double.Parse(Convert.ToString(g.ItemGrid.Rows[1].Cells["Total"].Value), System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal(35.0, double.Parse(g.LineTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using AlviNia;
 using Xunit;
 
@@ -53,12 +55,17 @@ namespace Tests
             var x = XmlInvoiceTests.Licensed();
             XmlInvoiceTests.BuildSample(x);
             string csv = Path.Combine(Path.GetTempPath(), "xero_" + Guid.NewGuid().ToString("N") + ".csv");
-            Assert.True(x.SaveAsXeroCSV(csv, true), x.LastError);
+            // Xero wants dd/MM/yyyy whatever the culture: a German one would give dots
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.True(x.SaveAsXeroCSV(csv, true), x.LastError); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
             string[] lines = File.ReadAllLines(csv);
             Assert.Equal(3, lines.Length);
             Assert.StartsWith("*ContactName", lines[0].TrimStart('\uFEFF'));
             Assert.Contains("Kunde AG", lines[1]);
             Assert.Contains("RE-2024-001", lines[1]);
+            Assert.Contains(",15/03/2024,29/03/2024,", lines[1]);
             Assert.Contains(",ART-1,Ein Widget,2,", lines[1]);
             // A quantity entered as 1,5 is stored as 1.5 and so keeps the columns apart.
             Assert.Contains(",ART-2,,1.5,", lines[2]);
