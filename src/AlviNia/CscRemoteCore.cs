@@ -116,7 +116,7 @@ namespace AlviNia
                     return BuildCms(rangeData, chain, delegate (byte[] hash) { return SignHash(api, credentialID, hash); }, effective == "B-T" ? (Func<byte[], byte[]>)delegate (byte[] hash) { return Timestamp(api, hash); } : null);
                 };
                 string name = chain[0].SubjectDN.ToString();
-                byte[] sealedPdf = PDF.WriteSigned(PDFData, "", makeCms, 30000, name, Reason, Contact, Location, 1, 0, 0, 0, 0, false, null);
+                byte[] sealedPdf = PDF.WriteSigned(PDFData, "", makeCms, 30000, name, Reason, Contact, Location, 1, 0, 0, 0, 0, false, null, "ETSI.CAdES.detached");
                 EffectiveLevel = effective;
                 return sealedPdf;
             }

@@ -16,7 +16,9 @@ using EldeRia;
 using EldeRia.EldeRia;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf.Signatures;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using PdfSharp.Pdf.Annotations;
 
 namespace AlviNia
@@ -844,8 +846,8 @@ namespace AlviNia
 
 		/// <summary>
 		/// The PAdES signature of a PDF in memory: EldeRia's CAdES code signs the byte range
-		/// (detached CMS, optional time stamp and CRL), PDFsharp writes the signature dictionary,
-		/// the byte range and an optional visible appearance. Throws with the reason on failure.
+		/// (detached CMS, optional time stamp and CRL), WriteSigned appends the signature
+		/// dictionary, the byte range and an optional visible appearance. Throws with the reason on failure.
 		/// </summary>
 		internal static byte[] SignPDFBytes(byte[] InputPDF, string InputPDFPassword, X509Certificate2 cert, int SignatureHashtype, string SignReason, string SignContact, string SignLocation, string SignatureImagePath, double SignatureLeft, double SignatureTop, double SignatureWidth, double SignatureHeight, int SignPage, string TSAURL, int signatureLength, bool SizeIsPercent, bool DoCAdES, bool IncludeCRL, string PIN, string RenderText, bool RenderOnImage, bool StichOnTopOfEachOther)
 		{
@@ -875,52 +877,105 @@ namespace AlviNia
 					Stacked = StichOnTopOfEachOther
 				};
 			}
-			return WriteSigned(InputPDF, InputPDFPassword, makeCms, signatureLength, signerName, SignReason, SignContact, SignLocation, SignPage, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SizeIsPercent, appearance);
+			return WriteSigned(InputPDF, InputPDFPassword, makeCms, signatureLength, signerName, SignReason, SignContact, SignLocation, SignPage, SignatureLeft, SignatureTop, SignatureWidth, SignatureHeight, SizeIsPercent, appearance, standard == global::EldeRia.SelravioBurg.SignatureStandard.AdvancedSignature ? "ETSI.CAdES.detached" : "adbe.pkcs7.detached");
 		}
 
+		/// <summary>Bytes as text and back, one character a byte.</summary>
+		private static readonly Encoding Latin = Encoding.GetEncoding("ISO-8859-1");
+
 		/// <summary>
-		/// Opens the PDF, lets PDFsharp place the signature field (visible when an appearance is
-		/// given: left/top/width/height in points from the page's top left corner, or in percent of
-		/// the page) and fills it with the CMS that makeCms returns for the signed byte range.
+		/// Appends the signature to the PDF as an incremental update, so the bytes of the PDF and
+		/// any signature it holds stay as they are: a signature field with a name not yet used
+		/// (visible when an appearance is given: left/top/width/height in points from the page's top
+		/// left corner, or in percent of the page), its page and a new AcroForm with the field, the
+		/// catalog pointing at it, a cross-reference section with /Prev and the trailer. makeCms
+		/// returns the CMS for the signed byte range; SubFilter names its format.
 		/// </summary>
-		internal static byte[] WriteSigned(byte[] InputPDF, string InputPDFPassword, Func<byte[], byte[]> makeCms, int signatureLength, string signerName, string SignReason, string SignContact, string SignLocation, int SignPage, double SignatureLeft, double SignatureTop, double SignatureWidth, double SignatureHeight, bool SizeIsPercent, IAnnotationAppearanceHandler appearance)
+		internal static byte[] WriteSigned(byte[] InputPDF, string InputPDFPassword, Func<byte[], byte[]> makeCms, int signatureLength, string signerName, string SignReason, string SignContact, string SignLocation, int SignPage, double SignatureLeft, double SignatureTop, double SignatureWidth, double SignatureHeight, bool SizeIsPercent, IAnnotationAppearanceHandler appearance, string SubFilter)
 		{
 			EnsureFonts();
+			int size = signatureLength > 0 ? signatureLength : 30000;
+			string original = Latin.GetString(InputPDF);
+			string prev = Regex.Match(original, @"startxref\s+(\d+)", RegexOptions.RightToLeft).Groups[1].Value;
+			// The last trailer (or cross-reference stream dictionary) gives /Size, /Info and /ID.
+			string trailer = original.Substring(int.Parse(prev));
+			trailer = trailer.IndexOf("stream") > 0 ? trailer.Substring(0, trailer.IndexOf("stream")) : trailer;
+			SortedDictionary<int, string> update = new SortedDictionary<int, string>();
+			string root;
+			int next;
 			using (MemoryStream input = new MemoryStream(InputPDF))
-			using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(input, InputPDFPassword ?? "", PdfDocumentOpenMode.Modify))
+			using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(input, InputPDFPassword ?? "", PdfDocumentOpenMode.Import))
 			{
-				int pageIndex = Math.Max(0, Math.Min(document.PageCount - 1, SignPage - 1));
+				PdfSharp.Pdf.PdfDictionary catalog = document.Internals.Catalog;
+				root = catalog.Reference.ToString();
+				next = Math.Max(int.Parse("0" + Regex.Match(trailer, @"/Size\s*(\d+)").Groups[1].Value), document.Internals.GetAllObjects().Max(o => o.Reference == null ? 0 : o.Reference.ObjectNumber) + 1);
+				// The pages as the file's page tree holds them (PDFsharp's Pages would flatten the tree).
+				List<PdfSharp.Pdf.PdfDictionary> pages = new List<PdfSharp.Pdf.PdfDictionary>();
+				CollectPages(catalog.Elements.GetDictionary("/Pages"), pages);
+				PdfSharp.Pdf.PdfDictionary page = pages[Math.Max(0, Math.Min(pages.Count - 1, SignPage - 1))];
+				PdfSharp.Pdf.PdfRectangle box = null;
+				for (PdfSharp.Pdf.PdfDictionary node = page; node != null && box == null; node = node.Elements.GetDictionary("/Parent"))
+					box = node.Elements.ContainsKey("/MediaBox") ? node.Elements.GetRectangle("/MediaBox") : null;
 				XRect rect = new XRect();
 				if (appearance != null)
 				{
-					PdfSharp.Pdf.PdfPage page = document.Pages[pageIndex];
 					if (SizeIsPercent)
 					{
-						SignatureLeft = page.Width.Point * SignatureLeft / 100d;
-						SignatureTop = page.Height.Point * SignatureTop / 100d;
-						SignatureWidth = page.Width.Point * SignatureWidth / 100d;
-						SignatureHeight = page.Height.Point * SignatureHeight / 100d;
+						SignatureLeft = box.Width * SignatureLeft / 100d;
+						SignatureTop = box.Height * SignatureTop / 100d;
+						SignatureWidth = box.Width * SignatureWidth / 100d;
+						SignatureHeight = box.Height * SignatureHeight / 100d;
 					}
-					// PDFsharp places the box in PDF space (origin bottom left).
-					rect = new XRect(SignatureLeft, page.Height.Point - SignatureTop - SignatureHeight, SignatureWidth, SignatureHeight);
+					// The box in PDF space (origin bottom left).
+					rect = new XRect(box.X1 + SignatureLeft, box.Y2 - SignatureTop - SignatureHeight, SignatureWidth, SignatureHeight);
 				}
-				DigitalSignatureOptions options = new DigitalSignatureOptions
+				PdfSharp.Pdf.PdfDictionary form = catalog.Elements.GetDictionary("/AcroForm") ?? new PdfSharp.Pdf.PdfDictionary();
+				PdfSharp.Pdf.PdfArray fields = form.Elements.GetArray("/Fields") ?? new PdfSharp.Pdf.PdfArray();
+				HashSet<string> names = new HashSet<string>(Enumerable.Range(0, fields.Elements.Count).Select(i => fields.Elements.GetDictionary(i)).Where(f => f != null).Select(f => f.Elements.GetString("/T")));
+				int n = 1;
+				while (names.Contains("Signature" + n))
 				{
-					Reason = SignReason ?? "",
-					ContactInfo = SignContact ?? "",
-					Location = SignLocation ?? "",
-					AppName = "AlviNia",
-					PageIndex = pageIndex,
-					Rectangle = rect,
-					AppearanceHandler = appearance
-				};
-				DigitalSignatureHandler.ForDocument(document, new CmsSigner(makeCms, signatureLength, signerName), options);
-				using (MemoryStream output = new MemoryStream())
-				{
-					document.Save(output, false);
-					return output.ToArray();
+					n++;
 				}
+				int sig = next++, widget = next++, acroForm = next++;
+				string normal = "";
+				if (appearance != null)
+				{
+					normal = " /AP << /N " + next + " 0 R >>";
+					next = AddAppearance(update, appearance, rect.Width, rect.Height, next);
+				}
+				update[sig] = "<< /Type /Sig /Filter /Adobe.PPKLite /SubFilter /" + SubFilter + " /Name " + PdfText(signerName) + " /M " + PdfText("D:" + DateTime.UtcNow.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture) + "Z") + " /Reason " + PdfText(SignReason) + " /Location " + PdfText(SignLocation) + " /ContactInfo " + PdfText(SignContact) + " /Prop_Build << /App << /Name /AlviNia >> >> /ByteRange [0 0000000000 0000000000 0000000000] /Contents <" + new string('0', 2 * size) + "> >>";
+				update[widget] = "<< /Type /Annot /Subtype /Widget /FT /Sig /T " + PdfText("Signature" + n) + " /F 132 /Rect [" + Numbers(rect.X, rect.Y, rect.X + rect.Width, rect.Y + rect.Height) + "] /P " + page.Reference + " /V " + sig + " 0 R" + normal + " >>";
+				update[page.Reference.ObjectNumber] = With(page, "/Annots", "[" + PdfText(page.Elements.GetArray("/Annots")).Trim('[', ']') + " " + widget + " 0 R]");
+				update[acroForm] = With(form, "/Fields", "[" + PdfText(fields).Trim('[', ']') + " " + widget + " 0 R]", "/SigFlags", "3");
+				update[catalog.Reference.ObjectNumber] = With(catalog, "/AcroForm", acroForm + " 0 R");
 			}
+			StringBuilder tail = new StringBuilder(original.EndsWith("\n") ? "" : "\n");
+			StringBuilder xref = new StringBuilder("xref\n");
+			foreach (KeyValuePair<int, string> item in update)
+			{
+				xref.Append(item.Key + " 1\n" + (InputPDF.Length + tail.Length).ToString("D10") + " 00000 n \n");
+				tail.Append(item.Key + " 0 obj\n" + item.Value + "\nendobj\n");
+			}
+			string info = Regex.Match(trailer, @"/Info\s*\d+\s+\d+\s+R").Value + Regex.Match(trailer, @"/ID\s*\[[^\]]*\]").Value;
+			tail.Append(xref + "trailer\n<< /Size " + next + " /Root " + root + " /Prev " + prev + " " + info + " >>\nstartxref\n" + (InputPDF.Length + tail.Length) + "\n%%EOF\n");
+			// The byte range leaves out the hex string of /Contents; the CMS over it goes in there.
+			string all = original + tail;
+			int contentsAt = all.IndexOf("/Contents <", InputPDF.Length) + 10, contentsEnd = contentsAt + 2 * size + 2;
+			int rangeAt = all.IndexOf("[0 0000000000 0000000000 0000000000]", InputPDF.Length);
+			string range = ("[0 " + contentsAt + " " + contentsEnd + " " + (all.Length - contentsEnd) + "]").PadRight(36);
+			byte[] data = Latin.GetBytes(all.Substring(0, rangeAt) + range + all.Substring(rangeAt + range.Length));
+			byte[] signedRange = new byte[data.Length - (contentsEnd - contentsAt)];
+			Buffer.BlockCopy(data, 0, signedRange, 0, contentsAt);
+			Buffer.BlockCopy(data, contentsEnd, signedRange, contentsAt, data.Length - contentsEnd);
+			byte[] cms = makeCms(signedRange);
+			if (cms.Length > size)
+			{
+				throw new InvalidOperationException("The signature needs " + cms.Length + " bytes, only " + size + " are reserved (signatureLength)");
+			}
+			byte[] hex = Latin.GetBytes(BitConverter.ToString(cms).Replace("-", ""));
+			Buffer.BlockCopy(hex, 0, data, contentsAt + 1, hex.Length);
+			return data;
 		}
 
 		/// <summary>PDFsharp finds no system fonts outside Windows; its fail-safe resolver serves the appearance text then.</summary>
@@ -932,45 +987,119 @@ namespace AlviNia
 			}
 		}
 
-		/// <summary>PDFsharp's hook for the CMS: it reserves signatureLength bytes and hands over the signed byte range.</summary>
-		internal sealed class CmsSigner : IDigitalSigner
+		private static void CollectPages(PdfSharp.Pdf.PdfDictionary node, List<PdfSharp.Pdf.PdfDictionary> pages)
 		{
-			private readonly Func<byte[], byte[]> makeCms;
-			private readonly int size;
-			private readonly string name;
-
-			public CmsSigner(Func<byte[], byte[]> MakeCms, int SignatureLength, string CertificateName)
+			PdfSharp.Pdf.PdfArray kids = node.Elements.GetArray("/Kids");
+			if (kids == null)
 			{
-				makeCms = MakeCms;
-				size = SignatureLength > 0 ? SignatureLength : 30000;
-				name = CertificateName ?? "";
+				pages.Add(node);
+				return;
 			}
-
-			public string CertificateName
+			for (int i = 0; i < kids.Elements.Count; i++)
 			{
-				get { return name; }
+				CollectPages(kids.Elements.GetDictionary(i), pages);
 			}
+		}
 
-			public Task<int> GetSignatureSizeAsync()
+		/// <summary>The dictionary as PDF text with the given keys set to the given values.</summary>
+		private static string With(PdfSharp.Pdf.PdfDictionary dictionary, params string[] keyValues)
+		{
+			for (int i = 0; i < keyValues.Length; i += 2)
 			{
-				return Task.FromResult(size);
+				dictionary.Elements.Remove(keyValues[i]);
 			}
+			string text = PdfText(dictionary);
+			return text.Substring(0, text.Length - 2) + " " + string.Join(" ", keyValues) + " >>";
+		}
 
-			public Task<byte[]> GetSignatureAsync(Stream stream)
+		/// <summary>A text string as a PDF string (UTF-16 where PDFDocEncoding has no room for it).</summary>
+		private static string PdfText(string text)
+		{
+			text = text ?? "";
+			return new PdfSharp.Pdf.PdfString(text, text.Any(c => c > 255) ? PdfSharp.Pdf.PdfStringEncoding.Unicode : PdfSharp.Pdf.PdfStringEncoding.PDFDocEncoding).ToString();
+		}
+
+		/// <summary>A PDFsharp object as PDF text, a stream with its data; references keep their numbers, or take new ones from map.</summary>
+		private static string PdfText(PdfSharp.Pdf.PdfItem item, Dictionary<int, int> map = null)
+		{
+			PdfSharp.Pdf.Advanced.PdfReference reference = item as PdfSharp.Pdf.Advanced.PdfReference;
+			PdfSharp.Pdf.PdfDictionary dictionary = item as PdfSharp.Pdf.PdfDictionary;
+			PdfSharp.Pdf.PdfArray array = item as PdfSharp.Pdf.PdfArray;
+			if (reference != null)
 			{
-				// Read by hand from the start: PDFsharp's RangedStream takes a Position but no Seek, which Stream.CopyTo may try.
-				stream.Position = 0;
-				using (MemoryStream range = new MemoryStream())
+				return map == null ? reference.ToString() : map[reference.ObjectNumber] + " 0 R";
+			}
+			if (array != null)
+			{
+				return "[" + string.Join(" ", array.Elements.Select(e => PdfText(e, map))) + "]";
+			}
+			if (item is PdfSharp.Pdf.PdfName)
+			{
+				return PdfName(item.ToString());
+			}
+			if (item is PdfSharp.Pdf.PdfBoolean)
+			{
+				return ((PdfSharp.Pdf.PdfBoolean)item).Value ? "true" : "false";
+			}
+			if (dictionary == null)
+			{
+				return item == null ? "" : item.ToString();
+			}
+			string text = "<<" + string.Concat(dictionary.Elements.Keys.Where(k => dictionary.Stream == null || k != "/Length").Select(k => PdfName(k) + " " + PdfText(dictionary.Elements[k], map) + " "));
+			if (dictionary.Stream == null)
+			{
+				return text + ">>";
+			}
+			return text + "/Length " + dictionary.Stream.Value.Length + ">>\nstream\n" + Latin.GetString(dictionary.Stream.Value) + "\nendstream";
+		}
+
+		private static string Numbers(params double[] values)
+		{
+			return string.Join(" ", values.Select(v => v.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture)));
+		}
+
+		/// <summary>A name as PDF text: a space, a delimiter or '#' in it (as in "/ABCDEF+Segoe WP") as #xx.</summary>
+		private static string PdfName(string name)
+		{
+			return "/" + Regex.Replace(name.Substring(1), @"[^!-~]|[#()<>\[\]{}/%]", m => "#" + ((int)m.Value[0]).ToString("X2"));
+		}
+
+		/// <summary>
+		/// The visible signature as a form XObject numbered next: PDFsharp draws the appearance on
+		/// a page of the box's size, from the box's own origin; the page's content and the objects
+		/// its resources use (fonts, images) go into the update under new numbers. Returns the next
+		/// free number.
+		/// </summary>
+		private static int AddAppearance(SortedDictionary<int, string> update, IAnnotationAppearanceHandler appearance, double width, double height, int next)
+		{
+			using (MemoryStream drawn = new MemoryStream())
+			{
+				using (PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument())
 				{
-					byte[] buffer = new byte[65536];
-					int n;
-					while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+					PdfSharp.Pdf.PdfPage page = document.AddPage();
+					page.Width = XUnit.FromPoint(width);
+					page.Height = XUnit.FromPoint(height);
+					using (XGraphics gfx = XGraphics.FromPdfPage(page))
 					{
-						range.Write(buffer, 0, n);
+						appearance.DrawAppearance(gfx, new XRect(0, 0, width, height));
 					}
-					return Task.FromResult(makeCms(range.ToArray()));
+					document.Save(drawn, false);
+				}
+				using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(drawn, PdfDocumentOpenMode.Import))
+				{
+					PdfSharp.Pdf.PdfPage page = document.Pages[0];
+					PdfSharp.Pdf.PdfObject[] used = document.Internals.GetClosure(page.Elements.GetDictionary("/Resources")).Where(o => o.Reference != null).ToArray();
+					int form = next++;
+					Dictionary<int, int> map = used.ToDictionary(o => o.Reference.ObjectNumber, o => next++);
+					foreach (PdfSharp.Pdf.PdfObject o in used)
+					{
+						update[map[o.Reference.ObjectNumber]] = PdfText(o, map);
+					}
+					byte[] content = page.Contents.CreateSingleContent().Stream.UnfilteredValue;
+					update[form] = "<< /Type /XObject /Subtype /Form /BBox [" + Numbers(0, 0, width, height) + "] /Resources " + PdfText(page.Elements["/Resources"], map) + " /Length " + content.Length + " >>\nstream\n" + Latin.GetString(content) + "\nendstream";
 				}
 			}
+			return next;
 		}
 
 		/// <summary>The visible signature: an image, a text, or both (text on the image, or image above text / beside it).</summary>

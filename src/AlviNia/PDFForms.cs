@@ -853,7 +853,8 @@ namespace AlviNia
                 _XMPXML.LoadXml(_XMP.Substring(_XMP.IndexOf('<')));
             }
             var names = new List<string>();
-            if (formDoc.AcroForm != null)
+            // PDFsharp's AcroForm throws where the PDF has no form.
+            if (formDoc.Internals.Catalog.Elements.ContainsKey("/AcroForm"))
                 names.AddRange(formDoc.AcroForm.Fields.DescendantNames);
             _FieldNames = names.ToArray();
         }
@@ -865,7 +866,7 @@ namespace AlviNia
                 _LastErrorString = "No PDF loaded";
                 return null;
             }
-            PdfSharp.Pdf.AcroForms.PdfAcroField field = formDoc.AcroForm == null ? null : formDoc.AcroForm.Fields[FormFieldName];
+            PdfSharp.Pdf.AcroForms.PdfAcroField field = formDoc.Internals.Catalog.Elements.ContainsKey("/AcroForm") ? formDoc.AcroForm.Fields[FormFieldName] : null;
             if (field == null)
                 _LastErrorString = "Form field not found: " + FormFieldName;
             return field;
@@ -1096,7 +1097,7 @@ namespace AlviNia
                     return false;
                 }
                 PDF.EnsureFonts();
-                formDoc.Flatten();
+                FlattenFields();
                 return WriteOutput(OutputPDF, OverWriteTarget, SaveToBytes());
             }
             catch (Exception ex)
@@ -1106,6 +1107,48 @@ namespace AlviNia
                 ProjectData.ClearProjectError();
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Draws the normal appearance of each widget (a check box's in its current state) into its
+        /// page on the widget's box, then removes the widgets and the form.
+        /// </summary>
+        private void FlattenFields()
+        {
+            for (int i = 0; i < formDoc.PageCount; i++)
+            {
+                PdfSharp.Pdf.PdfPage page = formDoc.Pages[i];
+                PdfSharp.Pdf.PdfArray annots = page.Elements.GetArray("/Annots");
+                StringBuilder content = new StringBuilder();
+                for (int k = annots == null ? -1 : annots.Elements.Count - 1; k >= 0; k--)
+                {
+                    PdfSharp.Pdf.PdfDictionary widget = annots.Elements.GetDictionary(k);
+                    if (widget == null || widget.Elements.GetName("/Subtype") != "/Widget")
+                        continue;
+                    annots.Elements.RemoveAt(k);
+                    PdfSharp.Pdf.PdfDictionary normal = widget.Elements.GetDictionary("/AP") == null ? null : widget.Elements.GetDictionary("/AP").Elements.GetDictionary("/N");
+                    if (normal != null && normal.Stream == null)
+                        normal = normal.Elements.GetDictionary(widget.Elements.GetName("/AS"));
+                    // A widget without appearance, or a hidden one, leaves nothing on the page.
+                    if (normal == null || normal.Reference == null || (widget.Elements.GetInteger("/F") & 2) != 0)
+                        continue;
+                    PdfSharp.Pdf.PdfRectangle rect = widget.Elements.GetRectangle("/Rect"), box = normal.Elements.GetRectangle("/BBox");
+                    PdfSharp.Pdf.PdfDictionary xobjects = page.Resources.Elements.GetDictionary("/XObject");
+                    if (xobjects == null)
+                    {
+                        xobjects = new PdfSharp.Pdf.PdfDictionary(formDoc);
+                        page.Resources.Elements["/XObject"] = xobjects;
+                    }
+                    xobjects.Elements["/FlatField" + k] = normal.Reference;
+                    content.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "q 1 0 0 1 {0} {1} cm /FlatField{2} Do Q\n", rect.X1 - box.X1, rect.Y1 - box.Y1, k);
+                }
+                if (content.Length > 0)
+                {
+                    page.Contents.PrependContent().CreateStream(Encoding.ASCII.GetBytes("q\n"));
+                    page.Contents.AppendContent().CreateStream(Encoding.ASCII.GetBytes("Q\n" + content));
+                }
+            }
+            formDoc.Internals.Catalog.Elements.Remove("/AcroForm");
         }
 
         /// <summary>Saves the PDF with its edits and signs it (PAdES, PDF's signature core); the certificate used comes back in Sign_x509 and Usedx509.</summary>

@@ -1,5 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
@@ -44,7 +49,28 @@ namespace Tests
             string text = File.ReadAllText(output, System.Text.Encoding.GetEncoding("ISO-8859-1"));
             Assert.Matches(@"/Reason\s*\(Approved\)", text);
             Assert.Matches(@"/Rect\s*\[300 702 480 762\]", text);
-                    }
+        }
+
+        [Fact]
+        public void SecondSignatureIsAppendedWithItsSubFilterAndTheBoxShowsTheText()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = SignedPdf.Make(Path.Combine(folder, "in.pdf"));
+            string once = Path.Combine(folder, "once.pdf"), twice = Path.Combine(folder, "twice.pdf");
+            string error = "";
+            Assert.True(Sign(LicensedPdf(), input, once, TestCertificates.SignerPfxPath, "", false, 180, ref error), error);
+            Assert.True(Sign(LicensedPdf(), once, twice, TestCertificates.SignerPfxPath, "", true, 0, ref error), error);
+
+            // The first signature still holds over its byte range; each field has a name of its own; DoCAdES names the format.
+            Assert.Equal(2, SignedPdf.VerifyAll(File.ReadAllBytes(twice)).Count(s => s.SignatureIsValid));
+            string text = File.ReadAllText(twice, Encoding.GetEncoding("ISO-8859-1"));
+            Assert.Equal(new[] { "Sig1", "Signature1", "Signature2" }, Regex.Matches(text, @"/FT\s*/Sig\s*/T\s*\((\w+)\)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Equal(new[] { "adbe.pkcs7.detached", "ETSI.CAdES.detached" }, Regex.Matches(text, @"/SubFilter\s*/([\w.]+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            // The box, 300/80 points from the top left and 180 x 60 large, shows the signature's text (at 72 dpi a pixel is a point).
+            Process.Start(new ProcessStartInfo("pdftoppm", "-r 72 -x 300 -y 80 -W 180 -H 60 -png -singlefile \"" + twice + "\" \"" + twice + "\"") { UseShellExecute = false }).WaitForExit();
+            using (Bitmap box = new Bitmap(twice + ".png"))
+                Assert.Contains(Enumerable.Range(0, box.Width * box.Height).Select(i => box.GetPixel(i % box.Width, i / box.Width)), p => p.R < 128);
+        }
 
         [Fact]
         public void PlainPkcs7SignatureAsTheProgramAsksForIt()

@@ -46,7 +46,7 @@ namespace Tests
         }
 
         [Fact]
-        public void XmpFieldSurvivesSave()
+        public void XmpFieldSurvivesSaveAndSigning()
         {
             string folder = SignedPdf.NewFolder();
             string input = SignedPdf.Make(Path.Combine(folder, "form.pdf"));
@@ -55,10 +55,16 @@ namespace Tests
             Assert.Equal("4711", forms.WriteData2XMPField("InvoiceNumber", "4711"));
             Assert.True(forms.Save(output, true), forms.get_LastErrorString());
             Assert.Equal("4711", LicensedForms(output).get_DataFromXMPField("InvoiceNumber"));
+
+            string signed = Path.Combine(folder, "signed.pdf");
+            X509Certificate2 cert = TestCertificates.Signer(), used = null;
+            string error = "", mail = "";
+            Assert.True(forms.SignAndSave("", signed, true, 1, "", "", "", SelravioPDFNewLib.HashTypes.SHA256, "", 0, 0, 0, 0, "", "", 30000, false, false, true, ref cert, ref error, true, false, "", ref mail, "", false, true, ref used), error);
+            Assert.Equal("4711", LicensedForms(signed).get_DataFromXMPField("InvoiceNumber"));
         }
 
         [Fact]
-        public void SealAndFlattenMakesFieldsReadOnlyAndNeedsLicence()
+        public void SealAndFlattenDrawsTheFieldsIntoThePageAndNeedsLicence()
         {
             string folder = SignedPdf.NewFolder();
             string input = SignedPdf.Make(Path.Combine(folder, "form.pdf"));
@@ -72,7 +78,9 @@ namespace Tests
             forms.WriteData2FormField("Name", "Jane Doe", false, ref size, ref fonts);
             Assert.True(forms.SealAndFlatten(output, true), forms.get_LastErrorString());
             using (var flat = PdfSharp.Pdf.IO.PdfReader.Open(output, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
-                Assert.True(flat.AcroForm.Fields["Name"].ReadOnly);
+                Assert.False(flat.Internals.Catalog.Elements.ContainsKey("/AcroForm"));
+            using (var flat = UglyToad.PdfPig.PdfDocument.Open(output))
+                Assert.Contains("Jane Doe", flat.GetPage(1).Text);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Tests
                 "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [5 0 R 7 0 R] /DA (/Helv 0 Tf 0 g) /DR << /Font << /Helv 6 0 R >> >> >> >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Annots [5 0 R 7 0 R] /Resources << /Font << /Helv 6 0 R >> >> >>",
-                "<< /Length 44 >>\nstream\nBT /Helv 12 Tf 72 760 Td (Invoice 1) Tj ET\nendstream",
+                "<< /Length 42 >>\nstream\nBT /Helv 12 Tf 72 760 Td (Invoice 1) Tj ET\nendstream",
                 "<< /Type /Annot /Subtype /Widget /FT /Tx /T (Name) /Rect [72 700 300 720] /P 3 0 R /DA (/Helv 10 Tf 0 g) /F 4 >>",
                 "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>",
                 "<< /Type /Annot /Subtype /Widget /FT /Sig /T (Sig1) /Rect [350 50 550 110] /P 3 0 R /F 4 >>"
@@ -52,7 +52,7 @@ namespace Tests
             return path;
         }
 
-        /// <summary>CadesVerify's reading of the (last) signature of a signed PDF, verified over its byte range.</summary>
+        /// <summary>CadesVerify's reading of the last signature of a signed PDF, verified over its byte range.</summary>
         public static CadesSignatureInfo Verify(string path)
         {
             return Verify(File.ReadAllBytes(path));
@@ -60,8 +60,18 @@ namespace Tests
 
         public static CadesSignatureInfo Verify(byte[] data)
         {
+            return VerifyAll(data).Last();
+        }
+
+        /// <summary>Each signature of the PDF, verified over its own byte range.</summary>
+        public static CadesSignatureInfo[] VerifyAll(byte[] data)
+        {
             string text = Encoding.GetEncoding("ISO-8859-1").GetString(data);
-            Match range = Regex.Matches(text, @"/ByteRange\s*\[\s*(\d+)\s+(\d+)\s+(\d+)\s+(\d+)\s*\]").Cast<Match>().Last();
+            return Regex.Matches(text, @"/ByteRange\s*\[\s*(\d+)\s+(\d+)\s+(\d+)\s+(\d+)\s*\]").Cast<Match>().Select(range => Verify(data, text, range)).ToArray();
+        }
+
+        private static CadesSignatureInfo Verify(byte[] data, string text, Match range)
+        {
             int[] r = Enumerable.Range(1, 4).Select(i => int.Parse(range.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
             byte[] content = data.Skip(r[0]).Take(r[1]).Concat(data.Skip(r[2]).Take(r[3])).ToArray();
             string hex = text.Substring(r[0] + r[1], r[2] - r[0] - r[1]).Trim('<', '>', ' ');
