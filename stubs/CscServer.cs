@@ -212,7 +212,10 @@ namespace Stubs
                         }
                         byte[] hash = Convert.FromBase64String(Text(request, "hash"));
                         string hashOid = Text(request, "hashAlgo");
-                        TimeStampRequest tsq = new TimeStampRequestGenerator().Generate(hashOid, hash);
+                        // A CSC service's tokens carry the TSA certificate: it is asked for.
+                        TimeStampRequestGenerator query = new TimeStampRequestGenerator();
+                        query.SetCertReq(true);
+                        TimeStampRequest tsq = query.Generate(hashOid, hash);
                         TimeStampToken token = tsa.Generator().Generate(tsq, new BigInteger(64, new SecureRandom()), DateTime.UtcNow);
                         return new Dictionary<string, object> { { "timestamp", Convert.ToBase64String(token.GetEncoded()) } };
                     }

@@ -2,7 +2,7 @@
 // calls at the time-stamp URL of its settings (a local signature's TSAURL, TimeStamping.ServerUrl).
 // It can't be had here. HTTP on 127.0.0.1 (Start(port)): each POSTed time-stamp query is answered
 // with a granted response whose token is signed with a test TSA key made for the run, or with a
-// rejection where the query can't be read or its hash algorithm is not one a TSA takes. The same
+// rejection where the query can't be read or its hash algorithm is not one a TSA takes (MD5). The same
 // key makes CscServer's signatures/timestamp tokens.
 using System;
 using System.Collections;
@@ -67,7 +67,9 @@ namespace Stubs
                 {
                     MemoryStream query = new MemoryStream();
                     context.Request.InputStream.CopyTo(query);
-                    TimeStampResponseGenerator responder = new TimeStampResponseGenerator(Generator(), TspAlgorithms.Allowed);
+                    ArrayList taken = new ArrayList(TspAlgorithms.Allowed);
+                    taken.Remove(TspAlgorithms.MD5);
+                    TimeStampResponseGenerator responder = new TimeStampResponseGenerator(Generator(), taken);
                     TimeStampResponse response;
                     try
                     {

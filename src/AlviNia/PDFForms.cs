@@ -926,6 +926,22 @@ namespace AlviNia
                 else
                 {
                     field.Elements.SetString("/V", FormFieldData);
+                    // A choice field gets the written value drawn as its appearance, as PDFsharp does for a text field.
+                    PdfSharp.Pdf.PdfRectangle rect = field.Elements.GetRectangle("/Rect");
+                    if (field is PdfSharp.Pdf.AcroForms.PdfChoiceField && !rect.IsEmpty)
+                    {
+                        // Drawn on a page of the box's size that is never added; its content and resources become the appearance.
+                        PdfSharp.Pdf.PdfPage box = new PdfSharp.Pdf.PdfPage(formDoc) { Width = PdfSharp.Drawing.XUnit.FromPoint(rect.Width), Height = PdfSharp.Drawing.XUnit.FromPoint(rect.Height) };
+                        using (PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(box))
+                            gfx.DrawString(FormFieldData, new PdfSharp.Drawing.XFont("Arial", FontSize > 0 ? FontSize : 10), PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(2, 0, rect.Width - 2, rect.Height), PdfSharp.Drawing.XStringFormats.CenterLeft);
+                        PdfSharp.Pdf.PdfDictionary normal = box.Contents.CreateSingleContent(), appearance = new PdfSharp.Pdf.PdfDictionary(formDoc);
+                        formDoc.Internals.AddObject(normal);
+                        normal.Elements.SetName("/Subtype", "/Form");
+                        normal.Elements["/BBox"] = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(0, 0, rect.Width, rect.Height));
+                        normal.Elements["/Resources"] = box.Resources;
+                        appearance.Elements["/N"] = normal.Reference;
+                        field.Elements["/AP"] = appearance;
+                    }
                 }
                 if (SetFormFieldAsReadOnly)
                     field.ReadOnly = true;
@@ -1139,8 +1155,9 @@ namespace AlviNia
                         xobjects = new PdfSharp.Pdf.PdfDictionary(formDoc);
                         page.Resources.Elements["/XObject"] = xobjects;
                     }
-                    xobjects.Elements["/FlatField" + k] = normal.Reference;
-                    content.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "q 1 0 0 1 {0} {1} cm /FlatField{2} Do Q\n", rect.X1 - box.X1, rect.Y1 - box.Y1, k);
+                    // Named by its object number: pages may share one /Resources, so a name must be unique in the document.
+                    xobjects.Elements["/FlatField" + normal.Reference.ObjectNumber] = normal.Reference;
+                    content.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "q 1 0 0 1 {0} {1} cm /FlatField{2} Do Q\n", rect.X1 - box.X1, rect.Y1 - box.Y1, normal.Reference.ObjectNumber);
                 }
                 if (content.Length > 0)
                 {

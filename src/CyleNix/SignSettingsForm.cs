@@ -241,12 +241,13 @@ namespace CyleNix {
     }
 
     /// <summary>
-    /// The group grows to fit its grid, and the grid fills the group.
+    /// The group grows to fit its grid, and the grid sits at its top (a filling grid lets Mono's
+    /// layout stretch each group far beyond its rows).
     /// </summary>
     private void FitGroup(GroupBox grp, TableLayoutPanel g) {
       grp.AutoSize = true; grp.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       grp.Dock = DockStyle.Fill; grp.Padding = new Padding(8, 4, 8, 8);
-      g.Dock = DockStyle.Fill;
+      g.Dock = DockStyle.Top;
     }
 
     /// <summary>

@@ -25,11 +25,11 @@ namespace Tests
             return pdf;
         }
 
-        private static bool Sign(PDF pdf, string input, string output, string certificate, string tsa, bool cades, double width, ref string error)
+        private static bool Sign(PDF pdf, string input, string output, string certificate, string tsa, bool cades, double width, ref string error, string password = "")
         {
             string mail = "";
             X509Certificate2 used = null;
-            return pdf.SignPDF(input, "", certificate, 2, "Approved", "test@example.org", "Test City", output, "", 300, 80, width, width / 3, 1, "", true, tsa, 30000, false, false, true, ref error, cades, false, TestCertificates.Password, ref mail, "", false, true, ref used);
+            return pdf.SignPDF(input, "", certificate, 2, "Approved", "test@example.org", "Test City", output, "", 300, 80, width, width / 3, 1, password, true, tsa, 30000, false, false, true, ref error, cades, false, TestCertificates.Password, ref mail, "", false, true, ref used);
         }
 
         [Fact]
@@ -83,6 +83,36 @@ namespace Tests
             var signature = SignedPdf.Verify(input);
             Assert.True(signature.SignatureIsValid);
             Assert.False(signature.SignatureIsTimestamped);
+        }
+
+        [Fact]
+        public void EncryptedPdfIsRefusedWithTheReason()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = Path.Combine(folder, "encrypted.pdf"), output = Path.Combine(folder, "out.pdf");
+            using (PdfSharp.Pdf.PdfDocument document = PdfSharp.Pdf.IO.PdfReader.Open(SignedPdf.Make(Path.Combine(folder, "in.pdf")), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+            {
+                document.SecuritySettings.UserPassword = "user";
+                document.SecuritySettings.OwnerPassword = "owner";
+                ((PdfSharp.Pdf.Security.PdfStandardSecurityHandler)document.SecurityHandler).SetEncryptionToV5();
+                document.Save(input);
+            }
+            string error = "";
+            // The update would go in unencrypted and the pages would no longer decode: no damaged file as success.
+            Assert.False(Sign(LicensedPdf(), input, output, TestCertificates.SignerPfxPath, "", false, 0, ref error, "user"));
+            Assert.Equal("The PDF is encrypted and can't be signed: save it without password protection first.", error);
+            Assert.False(File.Exists(output));
+        }
+
+        [Fact]
+        public void TextFileNamedPdfIsNotAValidPdfDocument()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = Path.Combine(folder, "x.pdf");
+            File.WriteAllText(input, "just some text");
+            string error = "";
+            Assert.False(Sign(LicensedPdf(), input, Path.Combine(folder, "out.pdf"), TestCertificates.SignerPfxPath, "", false, 0, ref error));
+            Assert.Equal("The file is not a valid PDF document.", error);
         }
 
         [Fact]

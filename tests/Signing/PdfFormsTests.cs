@@ -82,5 +82,64 @@ namespace Tests
             using (var flat = UglyToad.PdfPig.PdfDocument.Open(output))
                 Assert.Contains("Jane Doe", flat.GetPage(1).Text);
         }
+
+        /// <summary>SignedPdf's form on two pages that share one /Resources: "Name" on page 1, its copy "Name2" on page 2, and on page 1 a combo box "Colour" whose appearance shows "Rot".</summary>
+        private static string MakeSharedResourcesForm(string path)
+        {
+            SignedPdf.Make(path);
+            using (var doc = PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+            {
+                PdfSharp.Pdf.PdfPage first = doc.Pages[0], second = doc.AddPage();
+                PdfSharp.Pdf.PdfDictionary resources = first.Elements.GetDictionary("/Resources");
+                doc.Internals.AddObject(resources);
+                first.Elements["/Resources"] = second.Elements["/Resources"] = resources;
+                PdfSharp.Pdf.PdfDictionary name2 = first.Elements.GetArray("/Annots").Elements.GetDictionary(0).Clone(), colour = name2.Clone(), rot = new PdfSharp.Pdf.PdfDictionary(doc), appearance = new PdfSharp.Pdf.PdfDictionary(doc);
+                name2.Elements.SetString("/T", "Name2");
+                name2.Elements["/P"] = second;
+                colour.Elements.SetString("/T", "Colour");
+                colour.Elements.SetName("/FT", "/Ch");
+                colour.Elements.SetInteger("/Ff", 1 << 17);
+                colour.Elements["/Opt"] = new PdfSharp.Pdf.PdfArray(doc, new PdfSharp.Pdf.PdfString("Rot"), new PdfSharp.Pdf.PdfString("Gruen"));
+                colour.Elements.SetString("/V", "Rot");
+                colour.Elements["/Rect"] = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(72, 600, 228, 20));
+                rot.CreateStream(System.Text.Encoding.ASCII.GetBytes("BT /Helv 10 Tf 2 6 Td (Rot) Tj ET"));
+                rot.Elements.SetName("/Subtype", "/Form");
+                rot.Elements["/BBox"] = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(0, 0, 228, 20));
+                rot.Elements["/Resources"] = resources;
+                foreach (PdfSharp.Pdf.PdfDictionary added in new[] { name2, colour, rot })
+                    doc.Internals.AddObject(added);
+                appearance.Elements["/N"] = rot.Reference;
+                colour.Elements["/AP"] = appearance;
+                second.Elements["/Annots"] = new PdfSharp.Pdf.PdfArray(doc, name2.Reference);
+                first.Elements.GetArray("/Annots").Elements.Add(colour.Reference);
+                doc.AcroForm.Elements.GetArray("/Fields").Elements.Add(name2.Reference);
+                doc.AcroForm.Elements.GetArray("/Fields").Elements.Add(colour.Reference);
+                doc.Save(path);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void SealAndFlattenShowsEachPagesFieldsAndTheWrittenChoice()
+        {
+            string folder = SignedPdf.NewFolder();
+            string input = MakeSharedResourcesForm(Path.Combine(folder, "form.pdf"));
+            string output = Path.Combine(folder, "flat.pdf");
+            PDFForms forms = LicensedForms(input);
+            double size = -1;
+            bool fonts = true;
+            forms.WriteData2FormField("Name", "Jane Doe", false, ref size, ref fonts);
+            forms.WriteData2FormField("Name2", "John Roe", false, ref size, ref fonts);
+            Assert.Equal("Gruen", forms.WriteData2FormField("Colour", "Gruen", false, ref size, ref fonts));
+            Assert.True(forms.SealAndFlatten(output, true), forms.get_LastErrorString());
+            using (var flat = UglyToad.PdfPig.PdfDocument.Open(output))
+            {
+                string first = flat.GetPage(1).Text;
+                Assert.Contains("Jane Doe", first);
+                Assert.Contains("Gruen", first);
+                Assert.DoesNotContain("Rot", first);
+                Assert.Equal("John Roe", flat.GetPage(2).Text);
+            }
+        }
     }
 }

@@ -90,6 +90,26 @@ namespace Tests
         }
 
         [Fact]
+        public void EachGroupIsAsTallAsItsFields()
+        {
+            UiThread.Run(() =>
+            {
+                using (new SigningGuiSetup())
+                using (SignSettingsForm f = new SignSettingsForm())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    foreach (string name in new[] { "grpLocal", "grpRemote", "grpWallet", "grpDetails" })
+                    {
+                        GroupBox group = Get<GroupBox>(f, name);
+                        int rows = group.Controls.OfType<TableLayoutPanel>().Single().PreferredSize.Height;
+                        Assert.InRange(group.Height, rows, rows + 60);
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void RemoteUrlWithoutHttpsIsRefusedAndNothingSaved()
         {
             UiThread.Run(() =>
