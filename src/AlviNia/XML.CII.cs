@@ -390,10 +390,10 @@ namespace AlviNia
                     {
                         var ae = Node(pe, "PayeePartyCreditorFinancialAccount");
                         Add(ae, "IBANID", ca.IBANID);
-                        Add(ae, "AccountName", ca.AccountName);
+                        if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(ae, "AccountName", ca.AccountName);
                         Add(ae, "ProprietaryID", ca.ProprietaryID);
                     }
-                    if ((ca.FinancialInstitution.BICID ?? "").Trim() != "") Add(Node(pe, "PayeeSpecifiedCreditorFinancialInstitution"), "BICID", ca.FinancialInstitution.BICID);
+                    if ((ca.FinancialInstitution.BICID ?? "").Trim() != "" && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(Node(pe, "PayeeSpecifiedCreditorFinancialInstitution"), "BICID", ca.FinancialInstitution.BICID);
                 }
             if (s.TradeTAX != null)
                 foreach (var t in s.TradeTAX) TaxNode(e, t, cur);
@@ -530,8 +530,8 @@ namespace AlviNia
             var p = TradeItem.TradeProduct;
             var e = Ram(xmlDoc, "SpecifiedTradeProduct");
             Add(e, "GlobalID", p.GlobalID.GlobalID, "schemeID", p.GlobalID.GlobalID_schemeID);
-            Add(e, "SellerAssignedID", p.SellerAssignedID);
-            Add(e, "BuyerAssignedID", p.BuyerAssignedID);
+            if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(e, "SellerAssignedID", p.SellerAssignedID);
+            if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(e, "BuyerAssignedID", p.BuyerAssignedID);
             Add(e, "Name", p.Name.Value);
             if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(e, "Description", p.Description.Value);
             if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic)

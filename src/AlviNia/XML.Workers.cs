@@ -667,6 +667,7 @@ namespace AlviNia
             }
             var sellerRef = ZUGFeRDData.Seller.OrderReferencedDocument;
             CopyParty(UblParty(El(root, "AccountingSupplierParty", "Party")), ref ZUGFeRDData.Seller);
+            ZUGFeRDData.Seller.Description = Tx(root, "AccountingSupplierParty", "Party", "PartyLegalEntity", "CompanyLegalForm");
             ZUGFeRDData.Seller.OrderReferencedDocument = sellerRef;
             var buyerRef = ZUGFeRDData.Buyer.OrderReferencedDocument;
             var buyerDocs = ZUGFeRDData.Buyer.AdditionalReferencedDocument;

@@ -140,6 +140,11 @@ namespace Tests
             // XRechnung names the Peppol business process (BT-23).
             var bp = d.SelectSingleNode("//ram:BusinessProcessSpecifiedDocumentContextParameter/ram:ID", ns);
             Assert.Equal(profile == iXML.ZUGFeRDProfile.xrechnung, bp != null && bp.InnerText == "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0");
+            // The bank's account name, its BIC and the article numbers come from EN 16931 on (BASIC WL and BASIC have none).
+            bool en16931 = profile >= iXML.ZUGFeRDProfile.comfort;
+            Assert.Equal(en16931, d.SelectSingleNode("//ram:PayeePartyCreditorFinancialAccount/ram:AccountName", ns) != null);
+            Assert.Equal(en16931, d.SelectSingleNode("//ram:PayeeSpecifiedCreditorFinancialInstitution/ram:BICID", ns) != null);
+            Assert.Equal(en16931, d.SelectSingleNode("//ram:SpecifiedTradeProduct/ram:SellerAssignedID", ns) != null);
         }
 
         [Fact]
@@ -267,7 +272,7 @@ namespace Tests
     <cbc:EndpointID schemeID=""EM"">info@lieferant.example</cbc:EndpointID>
     <cac:PostalAddress><cbc:StreetName>Weg 3</cbc:StreetName><cbc:CityName>Hamburg</cbc:CityName><cbc:PostalZone>20095</cbc:PostalZone><cac:Country><cbc:IdentificationCode>DE</cbc:IdentificationCode></cac:Country></cac:PostalAddress>
     <cac:PartyTaxScheme><cbc:CompanyID>DE111222333</cbc:CompanyID><cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:PartyTaxScheme>
-    <cac:PartyLegalEntity><cbc:RegistrationName>Lieferant KG</cbc:RegistrationName></cac:PartyLegalEntity>
+    <cac:PartyLegalEntity><cbc:RegistrationName>Lieferant KG</cbc:RegistrationName><cbc:CompanyLegalForm>HRA 1234 Hamburg</cbc:CompanyLegalForm></cac:PartyLegalEntity>
   </cac:Party></cac:AccountingSupplierParty>
   <cac:AccountingCustomerParty><cac:Party>
     <cac:PostalAddress><cbc:CityName>Köln</cbc:CityName><cbc:PostalZone>50667</cbc:PostalZone><cac:Country><cbc:IdentificationCode>DE</cbc:IdentificationCode></cac:Country></cac:PostalAddress>
@@ -314,6 +319,7 @@ namespace Tests
             Assert.False(y.is_UBL);
             Assert.Equal("urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0", y.ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameterSTR);
             Assert.Equal("Buch", y.ZUGFeRDData.TradeItems[0].TradeProduct.Name.Value);
+            Assert.Equal("HRA 1234 Hamburg", y.ZUGFeRDData.Seller.Description);
             Assert.Equal("107.00", y.GetMonetarySummation(iXML.SummationType.GrandTotalAmount));
         }
 
