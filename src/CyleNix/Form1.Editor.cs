@@ -54,6 +54,8 @@ namespace CyleNix
         {
             ZUGFeRD_Form editor = new ZUGFeRD_Form();
             editor.Icon = Icon;
+            // The editor's language menu sets the language program-wide: Form1 takes it when the editor closes.
+            editor.FormClosed += (s, a) => (SignConfig.Lang() == "de" ? GermanItem : EnglishItem).PerformClick();
             editor.Show(this);
         }
 

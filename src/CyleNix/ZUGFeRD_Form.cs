@@ -1238,7 +1238,7 @@ namespace CyleNix
             SetupUxTooltips();
             SetupSigningUI();
             SetupValidationUI();
-            ApplySigningLanguage(Current_Culture);
+            SetLanguage(Current_Culture);
             GuiTheme.Apply(this);
             if (s.wSize.Width > 0 && s.wSize.Height > 0)
             {

@@ -309,6 +309,30 @@ namespace Tests
         }
 
         [Fact]
+        public void UnderDeutschTheEditorOpensAllGerman()
+        {
+            UiThread.Run(() =>
+            {
+                CyleNix.My.MySettingsProperty.Settings.GUILanguageID = "de";
+                try
+                {
+                    using (ZUGFeRD_Form f = new ZUGFeRD_Form())
+                    {
+                        f.Show();
+                        Application.DoEvents();
+                        Assert.Equal("Rechnungsdaten|Vorauszahlung:|Befreiungsgrund (BT-120):|Zahlbarer Betrag:", f.TabPage2.Text + "|" + f.Label19.Text + "|" + f.Label25.Text + "|" + f.Label20.Text);
+                        Assert.True(f.GLang.Checked);
+                        Assert.False(f.ELang.Checked);
+                    }
+                }
+                finally
+                {
+                    SignConfig.LangOverride = "";
+                }
+            });
+        }
+
+        [Fact]
         public void OwnSellerAndBuyerAreKeptInTheSettingsAndLoadedAgain()
         {
             UiThread.Run(() =>

@@ -38,5 +38,38 @@ namespace Tests
                 }
             });
         }
+
+        [Fact]
+        public void EnglishChosenInTheEditorIsTakenByTheMainWindowWhenTheEditorCloses()
+        {
+            UiThread.Run(() =>
+            {
+                try
+                {
+                    using (Form1 main = new Form1())
+                    using (ModalDriver answers = new ModalDriver(main) { OnWindow = f => f is ZUGFeRD_Form })
+                    {
+                        main.Show();
+                        main.GermanItem.PerformClick();
+                        main.EditorItem.PerformClick();
+                        ZUGFeRD_Form editor = Application.OpenForms.OfType<ZUGFeRD_Form>().Single();
+                        editor.ELang.PerformClick();
+                        editor.Close();
+                        Assert.Equal("&File|&Help|Invoice editor...|&Sign|Signature settings…", main.FileMenu.Text + "|" + main.HelpMenu.Text + "|" + main.EditorItem.Text + "|" + main.SignMenu.Text + "|" + main.SignSettingsItem.Text);
+                        Assert.True(main.EnglishItem.Checked);
+                        Assert.False(main.GermanItem.Checked);
+                        main.AboutItem.PerformClick();
+                        Assert.Equal("About Selravio PDF Viewer", answers.Windows.Last());
+                        main.Close();
+                    }
+                }
+                finally
+                {
+                    SignConfig.LangOverride = "";
+                    CyleNix.My.MySettingsProperty.Settings.GUILanguageID = "";
+                    CyleNix.My.MySettingsProperty.Settings.Save();
+                }
+            });
+        }
     }
 }
