@@ -327,7 +327,10 @@ namespace Tests
                 }
                 finally
                 {
+                    // The editor saved the language: the next windows open in English again.
                     SignConfig.LangOverride = "";
+                    CyleNix.My.MySettingsProperty.Settings.GUILanguageID = "";
+                    CyleNix.My.MySettingsProperty.Settings.Save();
                 }
             });
         }
