@@ -38,6 +38,7 @@ namespace AlviNia
 
         private bool IsMinimum { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.minimum; } }
         private bool HasNoLines { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.minimum || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basicwl; } }
+        private bool IsBasicOrBasicWL { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basicwl || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basic; } }
         private bool IsExtended { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.extended; } }
 
         /// <summary>
@@ -143,7 +144,7 @@ namespace AlviNia
                 foreach (var g in p.GlobalID) Add(e, "GlobalID", g.Value, "schemeID", g.schemeID);
             Add(e, "Name", p.Name);
             // EN 16931, EXTENDED and XRechnung carry the contact (BG-6) and the seller's additional legal information (BT-33)
-            bool contact = !IsMinimum && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic;
+            bool contact = !IsMinimum && !IsBasicOrBasicWL;
             if (isSeller && contact && !IsZUGFeRD1) Add(e, "Description", ZUGFeRDData.Seller.Description);
             if ((p.LegalID ?? "").Trim() != "" || ((p.TradingBusinessName ?? "").Trim() != "" && !IsMinimum))
             {
@@ -377,7 +378,7 @@ namespace AlviNia
                 {
                     var pe = Node(e, "SpecifiedTradeSettlementPaymentMeans");
                     Add(pe, "TypeCode", ((int)(pm.TypeCode == 0 ? iXML.Payment_Means.NotDefined : pm.TypeCode)).ToString(CultureInfo.InvariantCulture));
-                    if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(pe, "Information", pm.Information);
+                    if (!IsBasicOrBasicWL) Add(pe, "Information", pm.Information);
                     if ((pm.CardID ?? "").Trim() != "")
                     {
                         var ce = Node(pe, "ApplicableTradeSettlementFinancialCard");
@@ -390,10 +391,10 @@ namespace AlviNia
                     {
                         var ae = Node(pe, "PayeePartyCreditorFinancialAccount");
                         Add(ae, "IBANID", ca.IBANID);
-                        if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(ae, "AccountName", ca.AccountName);
+                        if (!IsBasicOrBasicWL) Add(ae, "AccountName", ca.AccountName);
                         Add(ae, "ProprietaryID", ca.ProprietaryID);
                     }
-                    if ((ca.FinancialInstitution.BICID ?? "").Trim() != "" && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) Add(Node(pe, "PayeeSpecifiedCreditorFinancialInstitution"), "BICID", ca.FinancialInstitution.BICID);
+                    if ((ca.FinancialInstitution.BICID ?? "").Trim() != "" && !IsBasicOrBasicWL) Add(Node(pe, "PayeeSpecifiedCreditorFinancialInstitution"), "BICID", ca.FinancialInstitution.BICID);
                 }
             if (s.TradeTAX != null)
                 foreach (var t in s.TradeTAX) TaxNode(e, t, cur);
@@ -456,7 +457,7 @@ namespace AlviNia
             AddAmount(me, "AllowanceTotalAmount", m.AllowanceTotalAmount.wx);
             AddAmount(me, "TaxBasisTotalAmount", m.TaxBasisTotalAmount.wx);
             AddAmount(me, "TaxTotalAmount", m.TaxTotalAmount.wx, cur);
-            if (ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basicwl && ZUGFeRD_Profile != iXML.ZUGFeRDProfile.basic) AddAmount(me, "RoundingAmount", m.RoundingAmount.wx);
+            if (!IsBasicOrBasicWL) AddAmount(me, "RoundingAmount", m.RoundingAmount.wx);
             AddAmount(me, "GrandTotalAmount", m.GrandTotalAmount.wx);
             AddAmount(me, "TotalPrepaidAmount", m.TotalPrepaidAmount.wx);
             AddAmount(me, "DuePayableAmount", m.DuePayableAmount.wx);
