@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Xml;
 using EldeRia.EldeRia;
 using Microsoft.Win32;
@@ -1020,43 +1019,9 @@ namespace AlviNia
             }
             // PDFsharp writes metadata of its own on every save: the document's XMP, with the edits, goes back in.
             if (_XMPXML != null)
-                data = AppendMetadata(data, Encoding.UTF8.GetBytes("<?xpacket begin=\"\uFEFF\" id=\"W5M0MpCehiHzreSzNTczkc9d\"?>" + _XMPXML.DocumentElement.OuterXml + "<?xpacket end=\"w\"?>"));
+                data = XML.AppendMetadata(data, Encoding.UTF8.GetBytes("<?xpacket begin=\"\uFEFF\" id=\"W5M0MpCehiHzreSzNTczkc9d\"?>" + _XMPXML.DocumentElement.OuterXml + "<?xpacket end=\"w\"?>"));
             OpenFromBytes(data);
             return data;
-        }
-
-        /// <summary>
-        /// An incremental update that gives the catalog's metadata object this XMP: the object
-        /// again under its number, a one-entry cross-reference section and the trailer with /Prev.
-        /// </summary>
-        private static byte[] AppendMetadata(byte[] pdf, byte[] xmp)
-        {
-            Encoding latin = Encoding.GetEncoding("ISO-8859-1");
-            string text = latin.GetString(pdf);
-            int trailerAt = text.LastIndexOf("trailer");
-            int startAt = text.LastIndexOf("startxref");
-            string trailer = text.Substring(trailerAt, startAt - trailerAt);
-            string inner = trailer.Substring(trailer.IndexOf("<<") + 2, trailer.LastIndexOf(">>") - trailer.IndexOf("<<") - 2);
-            string prev = Regex.Match(text.Substring(startAt), @"startxref\s+(\d+)").Groups[1].Value;
-            string root = Regex.Match(inner, @"/Root\s*(\d+)\s+\d+\s+R").Groups[1].Value;
-            string catalog = "";
-            foreach (Match m in Regex.Matches(text, @"(?<![0-9])" + root + @"\s+0\s+obj(.*?)endobj", RegexOptions.Singleline))
-                catalog = m.Groups[1].Value;
-            string meta = Regex.Match(catalog, @"/Metadata\s*(\d+)\s+0\s+R").Groups[1].Value;
-            using (MemoryStream ms = new MemoryStream())
-            {
-                ms.Write(pdf, 0, pdf.Length);
-                byte[] head = latin.GetBytes("\n" + meta + " 0 obj\n<</Type/Metadata/Subtype/XML/Length " + xmp.Length + ">>\nstream\n");
-                long objAt = ms.Position + 1;
-                ms.Write(head, 0, head.Length);
-                ms.Write(xmp, 0, xmp.Length);
-                byte[] end = latin.GetBytes("\nendstream\nendobj\n");
-                ms.Write(end, 0, end.Length);
-                long xrefAt = ms.Position;
-                byte[] tail = latin.GetBytes("xref\n0 1\n0000000000 65535 f \n" + meta + " 1\n" + objAt.ToString("D10") + " 00000 n \ntrailer\n<<" + Regex.Replace(inner, @"/Prev\s*\d+", "") + "/Prev " + prev + ">>\nstartxref\n" + xrefAt + "\n%%EOF\n");
-                ms.Write(tail, 0, tail.Length);
-                return ms.ToArray();
-            }
         }
 
         private bool WriteOutput(string OutputPDF, bool DoOverWrite, byte[] Data)

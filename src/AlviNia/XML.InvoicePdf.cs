@@ -287,7 +287,7 @@ namespace AlviNia
                     pdf.Save(PDFOutputPath);
                     // PDFsharp writes its own XMP on every save; the Factur-X packet replaces it in an
                     // incremental update.
-                    AppendMetadata(PDFOutputPath, Encoding.UTF8.GetBytes(xmp));
+                    File.WriteAllBytes(PDFOutputPath, AppendMetadata(File.ReadAllBytes(PDFOutputPath), Encoding.UTF8.GetBytes(xmp)));
                 }
                 return File.Exists(PDFOutputPath);
             }
@@ -469,11 +469,10 @@ namespace AlviNia
 
         /// <summary>
         /// Appends an incremental update to a PDF with a classic cross-reference table: a new
-        /// metadata stream and a new revision of the catalog that points to it.
+        /// metadata stream and a new revision of the catalog that points to it (also PDFForms' XMP).
         /// </summary>
-        private static void AppendMetadata(string path, byte[] xmp)
+        internal static byte[] AppendMetadata(byte[] pdf, byte[] xmp)
         {
-            byte[] pdf = File.ReadAllBytes(path);
             var latin = Encoding.GetEncoding(28591);
             string text = latin.GetString(pdf);
             var trailers = System.Text.RegularExpressions.Regex.Matches(text, @"trailer\s*<<(.*?)>>[^\n]*\n\s*startxref\s*(\d+)", System.Text.RegularExpressions.RegexOptions.Singleline);
@@ -510,7 +509,7 @@ namespace AlviNia
                 string newDict = System.Text.RegularExpressions.Regex.Replace(dict, @"/Prev\s*\d+", "");
                 newDict = System.Text.RegularExpressions.Regex.Replace(newDict, @"/Size\s*\d+", "/Size " + (size + 1).ToString(CultureInfo.InvariantCulture)) + "/Prev " + prev;
                 w("trailer\n<<" + newDict + ">>\nstartxref\n" + xrefAt.ToString(CultureInfo.InvariantCulture) + "\n%%EOF\n");
-                File.WriteAllBytes(path, o.ToArray());
+                return o.ToArray();
             }
         }
 
