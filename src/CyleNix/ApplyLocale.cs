@@ -335,7 +335,8 @@ namespace CyleNix
 					// they stay changed after the method returns. Later lookups and number or date
 					// formatting on this thread follow locale_name.
 					Thread.CurrentThread.CurrentUICulture = cultureInfo;
-					Thread.CurrentThread.CurrentCulture = cultureInfo;
+					// Formatting takes the specific culture ("de" as de-DE): Mono has no region for a neutral one, which PDFsharp asks for.
+					Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cultureInfo.Name);
 					TheForm.SuspendLayout();
 					try
 					{
@@ -362,7 +363,7 @@ namespace CyleNix
 				{
 					SingleAssemblyComponentResourceManager component_resource_manager = new SingleAssemblyComponentResourceManager(TheControl.GetType());
 					Thread.CurrentThread.CurrentUICulture = cultureInfo;
-					Thread.CurrentThread.CurrentCulture = cultureInfo;
+					Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cultureInfo.Name);
 					TheControl.SuspendLayout();
 					try
 					{

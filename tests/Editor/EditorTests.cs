@@ -323,6 +323,8 @@ namespace Tests
                         Assert.Equal("Rechnungsdaten|Vorauszahlung:|Befreiungsgrund (BT-120):|Zahlbarer Betrag:", f.TabPage2.Text + "|" + f.Label19.Text + "|" + f.Label25.Text + "|" + f.Label20.Text);
                         Assert.True(f.GLang.Checked);
                         Assert.False(f.ELang.Checked);
+                        // Formatting in a specific culture: under Mono PDFsharp's pages need its region.
+                        Assert.False(System.Threading.Thread.CurrentThread.CurrentCulture.IsNeutralCulture);
                     }
                 }
                 finally
