@@ -900,17 +900,17 @@ namespace AlviNia
 			// The last trailer (or cross-reference stream dictionary) gives /Size, /Info and /ID.
 			string trailer = original.Substring(int.Parse("0" + prev));
 			trailer = trailer.IndexOf("stream") > 0 ? trailer.Substring(0, trailer.IndexOf("stream")) : trailer;
+			// The update would be written unencrypted, and the pages of an encrypted PDF would no longer decode.
+			if (Regex.IsMatch(trailer, @"/Encrypt\b"))
+			{
+				throw new NotSupportedException("The PDF is encrypted and can't be signed: save it without password protection first.");
+			}
 			SortedDictionary<int, string> update = new SortedDictionary<int, string>();
 			string root;
 			int next;
 			using (MemoryStream input = new MemoryStream(InputPDF))
 			using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(input, InputPDFPassword ?? "", PdfDocumentOpenMode.Import))
 			{
-				// The update would be written unencrypted, and the pages of an encrypted PDF would no longer decode.
-				if (Regex.IsMatch(trailer, @"/Encrypt\b"))
-				{
-					throw new NotSupportedException("The PDF is encrypted and can't be signed: save it without password protection first.");
-				}
 				PdfSharp.Pdf.PdfDictionary catalog = document.Internals.Catalog;
 				root = catalog.Reference.ToString();
 				next = Math.Max(int.Parse("0" + Regex.Match(trailer, @"/Size\s*(\d+)").Groups[1].Value), document.Internals.GetAllObjects().Max(o => o.Reference == null ? 0 : o.Reference.ObjectNumber) + 1);

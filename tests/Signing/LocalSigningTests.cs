@@ -97,11 +97,15 @@ namespace Tests
                 ((PdfSharp.Pdf.Security.PdfStandardSecurityHandler)document.SecurityHandler).SetEncryptionToV5();
                 document.Save(input);
             }
-            string error = "";
             // The update would go in unencrypted and the pages would no longer decode: no damaged file as success.
-            Assert.False(Sign(LicensedPdf(), input, output, TestCertificates.SignerPfxPath, "", false, 0, ref error, "user"));
-            Assert.Equal("The PDF is encrypted and can't be signed: save it without password protection first.", error);
-            Assert.False(File.Exists(output));
+            // Without the password, as the windows sign, the reason is the same.
+            foreach (string password in new[] { "user", "" })
+            {
+                string error = "";
+                Assert.False(Sign(LicensedPdf(), input, output, TestCertificates.SignerPfxPath, "", false, 0, ref error, password));
+                Assert.Equal("The PDF is encrypted and can't be signed: save it without password protection first.", error);
+                Assert.False(File.Exists(output));
+            }
         }
 
         [Fact]
