@@ -96,12 +96,12 @@ namespace AlviNia
             return e;
         }
 
-        /// <summary>ram:name/udt:DateTimeString format="102"; nothing for a blank date.</summary>
-        private void AddDate(XmlElement parent, string name, string date, string format)
+        /// <summary>ram:name/udt:DateTimeString (or udt:DateString) format="102"; nothing for a blank date.</summary>
+        private void AddDate(XmlElement parent, string name, string date, string format, string type = "DateTimeString")
         {
             if (date == null || date.Trim() == "") return;
             var e = Node(parent, name);
-            var s = parent.OwnerDocument.CreateElement(PrefixUDT, "DateTimeString", PrefixUDTURI);
+            var s = parent.OwnerDocument.CreateElement(PrefixUDT, type, PrefixUDTURI);
             if (format == null || format.Trim() == "") format = "102";
             s.SetAttribute("format", format.Trim());
             s.InnerText = get_DateFormat(date, format.Trim());
@@ -121,8 +121,8 @@ namespace AlviNia
             if ((d.IssuerAssignedID ?? "").Trim() == "" && (d.LineID ?? "").Trim() == "") return;
             var e = Node(parent, name);
             Add(e, "IssuerAssignedID", d.IssuerAssignedID);
-            Add(e, "LineID", d.LineID);
-            if (withDate) AddDate(e, "FormattedIssueDateTime", d.Document_Date, d.Document_DateFormat);
+            if (!IsMinimum && !IsBasicOrBasicWL) Add(e, "LineID", d.LineID);
+            if (withDate) FormattedDate(e, d.Document_Date, d.Document_DateFormat);
         }
 
         private void FormattedDate(XmlElement e, string date, string format)
@@ -204,7 +204,7 @@ namespace AlviNia
         private XmlElement get_SpecifiedExchangedDocumentContext(XmlDocument xmlDoc)
         {
             var e = Rsm(xmlDoc, "ExchangedDocumentContext");
-            if (ZUGFeRDData.SpecifiedExchangedDocumentContext.TestIndicator) AddIndicator(e, "TestIndicator", true);
+            if (ZUGFeRDData.SpecifiedExchangedDocumentContext.TestIndicator && !IsMinimum && !IsBasicOrBasicWL) AddIndicator(e, "TestIndicator", true);
             string bp = ZUGFeRDData.SpecifiedExchangedDocumentContext.BusinessProcessSpecifiedDocumentContextParameter;
             if ((bp ?? "").Trim() == "" && (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.xrechnung || GuidelineID().Contains("xrechnung"))) bp = "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0";
             if ((bp ?? "").Trim() != "") Add(Node(e, "BusinessProcessSpecifiedDocumentContextParameter"), "ID", bp);
@@ -274,11 +274,11 @@ namespace AlviNia
             Add(e, "BuyerReference", ZUGFeRDData.Buyer.BuyerReference);
             e.AppendChild(PartyNode(d, "SellerTradeParty", AsParty(ZUGFeRDData.Seller), true));
             e.AppendChild(PartyNode(d, "BuyerTradeParty", AsParty(ZUGFeRDData.Buyer), false));
-            if (!IsMinimum) AddReferenced(e, "SellerOrderReferencedDocument", ZUGFeRDData.Seller.OrderReferencedDocument, IsExtended);
+            if (!IsMinimum && !IsBasicOrBasicWL) AddReferenced(e, "SellerOrderReferencedDocument", ZUGFeRDData.Seller.OrderReferencedDocument, IsExtended);
             AddReferenced(e, "BuyerOrderReferencedDocument", ZUGFeRDData.Buyer.OrderReferencedDocument, IsExtended);
             if (IsExtended) AddReferenced(e, "QuotationReferencedDocument", ZUGFeRDData.TradeSettlement.QuotationReferencedDocument);
             if (!IsMinimum) AddReferenced(e, "ContractReferencedDocument", ZUGFeRDData.TradeSettlement.ContractReferencedDocument, IsExtended);
-            if (!IsMinimum && ZUGFeRDData.Buyer.AdditionalReferencedDocument != null)
+            if (!IsMinimum && !IsBasicOrBasicWL && ZUGFeRDData.Buyer.AdditionalReferencedDocument != null)
                 foreach (var a in ZUGFeRDData.Buyer.AdditionalReferencedDocument)
                 {
                     var ae = Node(e, "AdditionalReferencedDocument");
@@ -295,7 +295,7 @@ namespace AlviNia
                     Add(ae, "ReferenceTypeCode", a.ReferenceTypeCode);
                     FormattedDate(ae, a.Document_Date, a.Document_DateFormat);
                 }
-            if (!IsMinimum && (ZUGFeRDData.TradeSettlement.SpecifiedProcuringProject.ID ?? "").Trim() != "")
+            if (!IsMinimum && !IsBasicOrBasicWL && (ZUGFeRDData.TradeSettlement.SpecifiedProcuringProject.ID ?? "").Trim() != "")
             {
                 var pe = Node(e, "SpecifiedProcuringProject");
                 Add(pe, "ID", ZUGFeRDData.TradeSettlement.SpecifiedProcuringProject.ID);
@@ -330,7 +330,7 @@ namespace AlviNia
             if (IsExtended) AddAmount(e, "AllowanceChargeBasisAmount", t.AllowanceChargeBasisAmount.wx);
             Add(e, "CategoryCode", t.CategoryCode);
             Add(e, "ExemptionReasonCode", t.ExemptionReasonCode);
-            if ((t.TaxPointDate ?? "").Trim() != "") AddDate(e, "TaxPointDate", t.TaxPointDate, t.TaxPointDateFormat);
+            if ((t.TaxPointDate ?? "").Trim() != "" && !IsBasicOrBasicWL) AddDate(e, "TaxPointDate", t.TaxPointDate, t.TaxPointDateFormat, "DateString");
             Add(e, "DueDateTypeCode", t.DueDateTypeCode);
             string rate = (t.RateApplicablePercent ?? "").Trim() != "" ? t.RateApplicablePercent : t.ApplicablePercent;
             AddAmount(e, "RateApplicablePercent", rate);
@@ -379,7 +379,7 @@ namespace AlviNia
                     var pe = Node(e, "SpecifiedTradeSettlementPaymentMeans");
                     Add(pe, "TypeCode", ((int)(pm.TypeCode == 0 ? iXML.Payment_Means.NotDefined : pm.TypeCode)).ToString(CultureInfo.InvariantCulture));
                     if (!IsBasicOrBasicWL) Add(pe, "Information", pm.Information);
-                    if ((pm.CardID ?? "").Trim() != "")
+                    if ((pm.CardID ?? "").Trim() != "" && !IsBasicOrBasicWL)
                     {
                         var ce = Node(pe, "ApplicableTradeSettlementFinancialCard");
                         Add(ce, "ID", pm.CardID);
@@ -522,6 +522,7 @@ namespace AlviNia
                     if (IsExtended) Add(ne, "ContentCode", n.ContentCode);
                     Add(ne, "Content", text);
                     if (IsExtended) Add(ne, "SubjectCode", n.SubjectCode);
+                    if (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basic) break; // BASIC carries one line note
                 }
             return e;
         }
@@ -618,6 +619,8 @@ namespace AlviNia
             Add(e, "BilledQuantity", q == "" ? "0" : q, "unitCode", (TradeItem.TradeDelivery.BilledQuantity.UnitCode ?? "").Trim() == "" ? "H87" : TradeItem.TradeDelivery.BilledQuantity.UnitCode);
             if (IsExtended)
             {
+                if ((TradeItem.TradeDelivery.ActualDeliveryDate.Document_Date ?? "").Trim() != "")
+                    AddDate(Node(e, "ActualDeliverySupplyChainEvent"), "OccurrenceDateTime", TradeItem.TradeDelivery.ActualDeliveryDate.Document_Date, TradeItem.TradeDelivery.ActualDeliveryDate.Document_DateFormat);
                 var dd = TradeItem.DeliveryDocument;
                 if ((dd.IssuerAssignedID ?? "").Trim() != "")
                 {
@@ -626,8 +629,6 @@ namespace AlviNia
                     Add(de, "LineID", dd.LineID);
                     FormattedDate(de, dd.Document_Date, dd.Document_DateFormat);
                 }
-                if ((TradeItem.TradeDelivery.ActualDeliveryDate.Document_Date ?? "").Trim() != "")
-                    AddDate(Node(e, "ActualDeliverySupplyChainEvent"), "OccurrenceDateTime", TradeItem.TradeDelivery.ActualDeliveryDate.Document_Date, TradeItem.TradeDelivery.ActualDeliveryDate.Document_DateFormat);
             }
             return e;
         }

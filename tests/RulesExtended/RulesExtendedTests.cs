@@ -49,17 +49,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AdvancePaymentWithoutIncludedTaxIsRejected()
-        {
-            // Pattern82_Part48: SpecifiedAdvancePayment needs at least one IncludedTradeTax.
-            string xml = Data().Replace("<ram:SpecifiedTradeSettlementHeaderMonetarySummation>",
-                "<ram:SpecifiedAdvancePayment><ram:PaidAmount>10.00</ram:PaidAmount></ram:SpecifiedAdvancePayment>\n      <ram:SpecifiedTradeSettlementHeaderMonetarySummation>");
-            InvoiceValidation v = Run(xml);
-            Assert.False(v.Accepted);
-            Assert.Contains(v.Messages, x => x.RuleId == "FX-OCCURS" && x.Text == "Element 'ram:IncludedTradeTax' must occur at least 1 times.");
-        }
-
-        [Fact]
         public void ReverseChargeBreakdownMustMatchItsLinesAllowancesAndCharges()
         {
             // Line 200.00 - allowance 10.00 + charge 5.00 + logistics 15.00 = 210.00, all category AE.

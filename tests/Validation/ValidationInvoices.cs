@@ -1,9 +1,11 @@
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Tests
 {
     /// <summary>Small invoices made for the validation tests: one CII invoice (EN 16931 content that
-    /// also meets XRechnung) whose guideline id picks the scenario, a MINIMUM one and a UBL one.</summary>
+    /// also meets XRechnung) whose guideline id picks the scenario, a MINIMUM one and a UBL one. BASIC and
+    /// BASIC WL leave out what their schemas lack: the seller contact, and in BASIC WL the lines.</summary>
     internal static class ValidationInvoices
     {
         public const string EN16931 = "urn:cen.eu:en16931:2017";
@@ -148,8 +150,8 @@ namespace Tests
                 case "en16931": xml = Cii.Replace("{GUIDELINE}", EN16931); break;
                 case "xrechnung": xml = Cii.Replace("{GUIDELINE}", XRechnung); break;
                 case "minimum": xml = CiiMinimum.Replace("{GUIDELINE}", Minimum); break;
-                case "basicwl": xml = Cii.Replace("{GUIDELINE}", BasicWl); break;
-                case "basic": xml = Cii.Replace("{GUIDELINE}", Basic); break;
+                case "basicwl": xml = Regex.Replace(Cii, "<ram:(DefinedTradeContact|IncludedSupplyChainTradeLineItem)>.*?</ram:\\1>\\s*", "", RegexOptions.Singleline).Replace("{GUIDELINE}", BasicWl); break;
+                case "basic": xml = Regex.Replace(Cii, "<ram:DefinedTradeContact>.*?</ram:DefinedTradeContact>", "").Replace("{GUIDELINE}", Basic); break;
                 case "extended": xml = Cii.Replace("{GUIDELINE}", Extended); break;
                 case "ubl-en16931": xml = Ubl.Replace("{GUIDELINE}", EN16931); break;
                 default: xml = Ubl.Replace("{GUIDELINE}", XRechnung); break;
@@ -157,8 +159,8 @@ namespace Tests
             bool ubl = family.StartsWith("ubl");
             switch (change)
             {
-                case "number":
-                    xml = xml.Replace(ubl ? "<cbc:ID>RE-2026-001</cbc:ID>" : "<ram:ID>RE-2026-001</ram:ID>", "");
+                case "number": // an empty number: the CII schemas require the element
+                    xml = xml.Replace(">RE-2026-001<", "><");
                     break;
                 case "total":
                     xml = ubl ? xml.Replace("<cbc:PayableAmount currencyID=\"EUR\">238.00", "<cbc:PayableAmount currencyID=\"EUR\">283.00")

@@ -90,6 +90,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ElementTheProfileSchemaLacksIsRejectedByTheSchema()
+        {
+            // BASIC's payee account has no AccountName (EN 16931's and EXTENDED's have)
+            InvoiceValidation v = Run(Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(ValidationInvoices.Make("basic", ""))
+                .Replace("</ram:IBANID>", "</ram:IBANID><ram:AccountName>Muster GmbH</ram:AccountName>")));
+            Assert.False(v.Accepted);
+            Assert.False(v.SchemaValid);
+            ValidationMessage m = v.Messages.Find(x => x.RuleId == "XSD" && x.Source == "xsd:basic" && x.VerdictLevel == "error");
+            Assert.True(m != null, Errors(v));
+            Assert.Contains("AccountName", m.Text);
+        }
+
+        [Fact]
         public void ReadableMessagesExplainARuleInGermanAndEnglish()
         {
             InvoiceValidation v = Run(ValidationInvoices.Make("ubl-en16931", "total"));

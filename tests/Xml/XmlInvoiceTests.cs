@@ -127,10 +127,24 @@ namespace Tests
         {
             var x = Licensed();
             BuildSample(x);
+            x.AddPaymentMeansCard(iXML.Payment_Means.BankCard, "Karte", "4111", "Max Muster");
+            // Fields that only some profiles' schemas carry, or carry in their own order and types.
+            x.set_ZUGFeRD_TestIndikator(true);
+            x.AddBuyerOrderReferencedDocument("PO-4711", "20240301", "102", "", "3");
+            x.AddSellerAssignedID("AB-0815", "20240302", "102");
+            x.AddAdditionalReferencedDocument("ANG-77", "130");
+            x.AddSpecifiedProcuringProject("PRJ-1", "Umbau");
+            x.ZUGFeRDData.TradeSettlement.TradeTAX[0].TaxPointDate = "20240310";
+            x.Add_Trade_ItemTradeNote(0, "Farbe nach Muster");
+            x.setActualDeliveryDateItem(0, "20240309");
+            x.AddDeliveryNoteItem(0, "LS-1", "20240309", "102");
             x.ZUGFeRD_Profile = profile;
             string path = XmlPath(profile.ToString());
             var v = iXML.ZUGFeRDVersion.xInvoice;
             Assert.True(x.SaveXML(path, "", ref v), x.LastError);
+            var validation = new AlviNia.Validation.InvoiceValidation { Language = "en" };
+            validation.Run(File.ReadAllBytes(path));
+            Assert.True(validation.SchemaValid, validation.Report());
             var d = Load(path);
             var ns = Ns(d);
             Assert.Equal(guideline, d.SelectSingleNode("//ram:GuidelineSpecifiedDocumentContextParameter/ram:ID", ns).InnerText);
@@ -140,8 +154,9 @@ namespace Tests
             // XRechnung names the Peppol business process (BT-23).
             var bp = d.SelectSingleNode("//ram:BusinessProcessSpecifiedDocumentContextParameter/ram:ID", ns);
             Assert.Equal(profile == iXML.ZUGFeRDProfile.xrechnung, bp != null && bp.InnerText == "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0");
-            // The bank's account name, its BIC and the article numbers come from EN 16931 on (BASIC WL and BASIC have none).
+            // The bank's account name, its BIC, the card and the article numbers come from EN 16931 on (BASIC WL and BASIC have none).
             bool en16931 = profile >= iXML.ZUGFeRDProfile.comfort;
+            Assert.Equal(en16931, d.SelectSingleNode("//ram:ApplicableTradeSettlementFinancialCard/ram:ID", ns) != null);
             Assert.Equal(en16931, d.SelectSingleNode("//ram:PayeePartyCreditorFinancialAccount/ram:AccountName", ns) != null);
             Assert.Equal(en16931, d.SelectSingleNode("//ram:PayeeSpecifiedCreditorFinancialInstitution/ram:BICID", ns) != null);
             Assert.Equal(en16931, d.SelectSingleNode("//ram:SpecifiedTradeProduct/ram:SellerAssignedID", ns) != null);
