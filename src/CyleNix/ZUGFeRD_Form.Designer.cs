@@ -2195,6 +2195,7 @@ namespace CyleNix
                 DataGridViewCellEventHandler DataGridViewCellEventHandler = ItemGrid_CellEndEdit;
                 EventHandler EventHandler = ItemGrid_CurrentCellChanged;
                 EventHandler EventHandler1 = ItemGrid_DataSourceChanged;
+                DataGridViewBindingCompleteEventHandler DataGridViewBindingCompleteEventHandler = ItemGrid_DataSourceChanged;
                 DataGridViewCellMouseEventHandler DataGridViewCellMouseEventHandler = ItemGrid_CellMouseClick;
                 DataGridViewRowCancelEventHandler DataGridViewRowCancelEventHandler = ItemGrid_UserDeletingRow;
                 DataGridViewCellEventHandler DataGridViewCellEventHandler1 = ItemGrid_CellEnter;
@@ -2204,6 +2205,7 @@ namespace CyleNix
                     _ItemGrid.CellEndEdit -= DataGridViewCellEventHandler;
                     _ItemGrid.CurrentCellChanged -= EventHandler;
                     _ItemGrid.DataSourceChanged -= EventHandler1;
+                    _ItemGrid.DataBindingComplete -= DataGridViewBindingCompleteEventHandler;
                     _ItemGrid.CellMouseClick -= DataGridViewCellMouseEventHandler;
                     _ItemGrid.UserDeletingRow -= DataGridViewRowCancelEventHandler;
                     _ItemGrid.CellEnter -= DataGridViewCellEventHandler1;
@@ -2216,6 +2218,7 @@ namespace CyleNix
                     _ItemGrid.CellEndEdit += DataGridViewCellEventHandler;
                     _ItemGrid.CurrentCellChanged += EventHandler;
                     _ItemGrid.DataSourceChanged += EventHandler1;
+                    _ItemGrid.DataBindingComplete += DataGridViewBindingCompleteEventHandler;
                     _ItemGrid.CellMouseClick += DataGridViewCellMouseEventHandler;
                     _ItemGrid.UserDeletingRow += DataGridViewRowCancelEventHandler;
                     _ItemGrid.CellEnter += DataGridViewCellEventHandler1;

@@ -1717,6 +1717,7 @@ namespace CyleNix
             ItemGrid.DataSource = table;
         }
 
+        // also on DataBindingComplete: a grid on a tab page not shown yet builds its columns again when the tab is shown
         private void ItemGrid_DataSourceChanged(object sender, EventArgs e)
         {
             ApplyItemGridColumns();

@@ -325,6 +325,11 @@ namespace Tests
                         Assert.False(f.ELang.Checked);
                         // Formatting in a specific culture: under Mono PDFsharp's pages need its region.
                         Assert.False(System.Threading.Thread.CurrentThread.CurrentCulture.IsNeutralCulture);
+                        // The item grid builds its columns again when its tab is first shown.
+                        f.xmltab.SelectedTab = f.TabPage7;
+                        Application.DoEvents();
+                        Assert.Equal("Pos.|Menge|Einheit|Bezeichnung|Beschreibung|Preis|Währung|Summe|GTIN", string.Join("|", f.ItemGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
+                        Assert.True(f.ItemGrid.Columns["Total"].ReadOnly);
                     }
                 }
                 finally
