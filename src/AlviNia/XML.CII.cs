@@ -204,7 +204,7 @@ namespace AlviNia
         private XmlElement get_SpecifiedExchangedDocumentContext(XmlDocument xmlDoc)
         {
             var e = Rsm(xmlDoc, "ExchangedDocumentContext");
-            if (ZUGFeRDData.SpecifiedExchangedDocumentContext.TestIndicator && !IsMinimum && !IsBasicOrBasicWL) AddIndicator(e, "TestIndicator", true);
+            if (ZUGFeRDData.SpecifiedExchangedDocumentContext.TestIndicator && (IsZUGFeRD1 || !IsMinimum && !IsBasicOrBasicWL)) AddIndicator(e, "TestIndicator", true);
             string bp = ZUGFeRDData.SpecifiedExchangedDocumentContext.BusinessProcessSpecifiedDocumentContextParameter;
             if ((bp ?? "").Trim() == "" && (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.xrechnung || GuidelineID().Contains("xrechnung"))) bp = "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0";
             if ((bp ?? "").Trim() != "") Add(Node(e, "BusinessProcessSpecifiedDocumentContextParameter"), "ID", bp);
