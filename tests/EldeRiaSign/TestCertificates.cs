@@ -5,6 +5,7 @@ using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
@@ -102,7 +103,11 @@ namespace Tests
             var random = new SecureRandom();
             var keys = new RsaKeyPairGenerator();
             keys.Init(new KeyGenerationParameters(random, 2048));
-            AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
+            AsymmetricCipherKeyPair pair;
+            RsaPrivateCrtKeyParameters key;
+            // Mono's certificate store finds no private key for a key with a part one byte short (a leading zero): such a key is made again.
+            do key = (RsaPrivateCrtKeyParameters)(pair = keys.GenerateKeyPair()).Private;
+            while (key.Exponent.BitLength <= 2040 || key.DP.BitLength <= 1016 || key.DQ.BitLength <= 1016 || key.QInv.BitLength <= 1016);
             var generator = new X509V3CertificateGenerator();
             generator.SetSerialNumber(BigInteger.ProbablePrime(64, random));
             generator.SetIssuerDN(new X509Name(subject));
