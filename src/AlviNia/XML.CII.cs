@@ -39,6 +39,8 @@ namespace AlviNia
         private bool IsMinimum { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.minimum; } }
         private bool HasNoLines { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.minimum || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basicwl; } }
         private bool IsBasicOrBasicWL { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basicwl || ZUGFeRD_Profile == iXML.ZUGFeRDProfile.basic; } }
+        /// <summary>EN 16931, EXTENDED and XRechnung: the profiles above MINIMUM, BASIC WL and BASIC.</summary>
+        private bool IsEN16931OrAbove { get { return !IsMinimum && !IsBasicOrBasicWL; } }
         private bool IsExtended { get { return ZUGFeRD_Profile == iXML.ZUGFeRDProfile.extended; } }
 
         /// <summary>
@@ -121,7 +123,7 @@ namespace AlviNia
             if ((d.IssuerAssignedID ?? "").Trim() == "" && (d.LineID ?? "").Trim() == "") return;
             var e = Node(parent, name);
             Add(e, "IssuerAssignedID", d.IssuerAssignedID);
-            if (!IsMinimum && !IsBasicOrBasicWL) Add(e, "LineID", d.LineID);
+            if (IsEN16931OrAbove) Add(e, "LineID", d.LineID);
             if (withDate) FormattedDate(e, d.Document_Date, d.Document_DateFormat);
         }
 
@@ -144,7 +146,7 @@ namespace AlviNia
                 foreach (var g in p.GlobalID) Add(e, "GlobalID", g.Value, "schemeID", g.schemeID);
             Add(e, "Name", p.Name);
             // EN 16931, EXTENDED and XRechnung carry the contact (BG-6) and the seller's additional legal information (BT-33)
-            bool contact = !IsMinimum && !IsBasicOrBasicWL;
+            bool contact = IsEN16931OrAbove;
             if (isSeller && contact && !IsZUGFeRD1) Add(e, "Description", ZUGFeRDData.Seller.Description);
             if ((p.LegalID ?? "").Trim() != "" || ((p.TradingBusinessName ?? "").Trim() != "" && !IsMinimum))
             {
@@ -204,7 +206,7 @@ namespace AlviNia
         private XmlElement get_SpecifiedExchangedDocumentContext(XmlDocument xmlDoc)
         {
             var e = Rsm(xmlDoc, "ExchangedDocumentContext");
-            if (ZUGFeRDData.SpecifiedExchangedDocumentContext.TestIndicator && (IsZUGFeRD1 || !IsMinimum && !IsBasicOrBasicWL)) AddIndicator(e, "TestIndicator", true);
+            if (ZUGFeRDData.SpecifiedExchangedDocumentContext.TestIndicator && (IsZUGFeRD1 || IsEN16931OrAbove)) AddIndicator(e, "TestIndicator", true);
             string bp = ZUGFeRDData.SpecifiedExchangedDocumentContext.BusinessProcessSpecifiedDocumentContextParameter;
             if ((bp ?? "").Trim() == "" && (ZUGFeRD_Profile == iXML.ZUGFeRDProfile.xrechnung || GuidelineID().Contains("xrechnung"))) bp = "urn:fdc:peppol.eu:2017:poacc:billing:01:1.0";
             if ((bp ?? "").Trim() != "") Add(Node(e, "BusinessProcessSpecifiedDocumentContextParameter"), "ID", bp);
@@ -274,11 +276,11 @@ namespace AlviNia
             Add(e, "BuyerReference", ZUGFeRDData.Buyer.BuyerReference);
             e.AppendChild(PartyNode(d, "SellerTradeParty", AsParty(ZUGFeRDData.Seller), true));
             e.AppendChild(PartyNode(d, "BuyerTradeParty", AsParty(ZUGFeRDData.Buyer), false));
-            if (!IsMinimum && !IsBasicOrBasicWL) AddReferenced(e, "SellerOrderReferencedDocument", ZUGFeRDData.Seller.OrderReferencedDocument, IsExtended);
+            if (IsEN16931OrAbove) AddReferenced(e, "SellerOrderReferencedDocument", ZUGFeRDData.Seller.OrderReferencedDocument, IsExtended);
             AddReferenced(e, "BuyerOrderReferencedDocument", ZUGFeRDData.Buyer.OrderReferencedDocument, IsExtended);
             if (IsExtended) AddReferenced(e, "QuotationReferencedDocument", ZUGFeRDData.TradeSettlement.QuotationReferencedDocument);
             if (!IsMinimum) AddReferenced(e, "ContractReferencedDocument", ZUGFeRDData.TradeSettlement.ContractReferencedDocument, IsExtended);
-            if (!IsMinimum && !IsBasicOrBasicWL && ZUGFeRDData.Buyer.AdditionalReferencedDocument != null)
+            if (IsEN16931OrAbove && ZUGFeRDData.Buyer.AdditionalReferencedDocument != null)
                 foreach (var a in ZUGFeRDData.Buyer.AdditionalReferencedDocument)
                 {
                     var ae = Node(e, "AdditionalReferencedDocument");
@@ -295,7 +297,7 @@ namespace AlviNia
                     Add(ae, "ReferenceTypeCode", a.ReferenceTypeCode);
                     FormattedDate(ae, a.Document_Date, a.Document_DateFormat);
                 }
-            if (!IsMinimum && !IsBasicOrBasicWL && (ZUGFeRDData.TradeSettlement.SpecifiedProcuringProject.ID ?? "").Trim() != "")
+            if (IsEN16931OrAbove && (ZUGFeRDData.TradeSettlement.SpecifiedProcuringProject.ID ?? "").Trim() != "")
             {
                 var pe = Node(e, "SpecifiedProcuringProject");
                 Add(pe, "ID", ZUGFeRDData.TradeSettlement.SpecifiedProcuringProject.ID);
