@@ -1559,11 +1559,14 @@ namespace CyleNix
 
         private void inote_TextChanged(object sender, EventArgs e)
         {
-            zData.HeaderExchangedDocument.Document_Note = Operators.CompareString(inote.Text.Trim(), "", false) != 0 ? new AlviNia.iXML.DocumentNote[] { new AlviNia.iXML.DocumentNote { Content = inote.Text } } : null;
+            if (!IsLoading)
+                zData.HeaderExchangedDocument.Document_Note = Operators.CompareString(inote.Text.Trim(), "", false) != 0 ? new AlviNia.iXML.DocumentNote[] { new AlviNia.iXML.DocumentNote { Content = inote.Text } } : null;
         }
 
         private void pref_TextChanged(object sender, EventArgs e)
         {
+            if (IsLoading)
+                return;
             zData.TradeSettlement.PaymentReference = pref.Text;
             if (zData.TradeSettlement.PaymentMeans is not null && zData.TradeSettlement.PaymentMeans.Length > 0)
                 zData.TradeSettlement.PaymentMeans[0].Information = pref.Text;

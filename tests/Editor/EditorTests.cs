@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using CyleNix;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -120,6 +121,12 @@ namespace Tests
                 using (ModalDriver d = new ModalDriver(f))
                 {
                     FillInvoice(f);
+                    // two header notes, one with a subject code, and a payment means text apart from the reference
+                    FieldInfo data = typeof(ZUGFeRD_Form).GetField("zData", Any);
+                    var z = (AlviNia.iXML.ZUGFeRD)data.GetValue(f);
+                    z.HeaderExchangedDocument.Document_Note = new[] { new AlviNia.iXML.DocumentNote { Content = "Danke für Ihren Auftrag." }, new AlviNia.iXML.DocumentNote { Content = "Lieferung frei Haus", SubjectCode = "AAI" } };
+                    z.TradeSettlement.PaymentMeans[0].Information = "Überweisung";
+                    data.SetValue(f, z);
                     Assert.Equal(2, f.ItemGrid.Rows.Count);
                     Assert.Equal("35.00", f.LineTotalAmount.Text);
                     Assert.Equal("6.65", f.TaxTotalAmount.Text);
@@ -154,8 +161,25 @@ namespace Tests
                     Assert.Equal(15.0, double.Parse(Convert.ToString(g.ItemGrid.Rows[1].Cells["Total"].Value), System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal(35.0, double.Parse(g.LineTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal(41.65, double.Parse(g.GrandTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));
+                    // saved again without an edit it keeps its notes and payment means text; a typed note replaces them
+                    Assert.Equal(":Danke für Ihren Auftrag.|AAI:Lieferung frei Haus|Überweisung", SaveNotes(g, d, Path.ChangeExtension(xml, ".again.xml")));
+                    g.inote.Text = "Bitte pünktlich zahlen.";
+                    // the save dialog opens the same window again: d knows it, a new driver answers it
+                    using (ModalDriver e = new ModalDriver(g))
+                        Assert.Equal(":Bitte pünktlich zahlen.|Überweisung", SaveNotes(g, e, Path.ChangeExtension(xml, ".typed.xml")));
                 }
             });
+        }
+
+        // saves the editor's invoice and answers its header notes (subject code:text) and its payment means text
+        private static string SaveNotes(ZUGFeRD_Form f, ModalDriver d, string xml)
+        {
+            XNamespace ram = "urn:un:unece:uncefact:data:standard:ReusableAggregateBusinessInformationEntity:100";
+            d.Paths.Enqueue(xml);
+            Call(f, "save1_Click", f.save1, EventArgs.Empty);
+            Assert.Empty(d.Messages);
+            XDocument x = XDocument.Load(xml);
+            return string.Join("|", x.Descendants(ram + "IncludedNote").Select(n => (string)n.Element(ram + "SubjectCode") + ":" + (string)n.Element(ram + "Content")).Concat(x.Descendants(ram + "Information").Select(i => i.Value)));
         }
 
         [Fact]
