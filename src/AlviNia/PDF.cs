@@ -1227,7 +1227,7 @@ namespace AlviNia
 				try
 				{
 					Directory.CreateDirectory(TempSignFolder);
-					// A file still being written can't be moved; it is taken on a later pass.
+					// A file the system won't move yet (on Windows, one still being written) is taken on a later pass.
 					File.Move(file, work);
 				}
 				catch (IOException)
@@ -1250,9 +1250,9 @@ namespace AlviNia
 				{
 					string errorFolder = Path.Combine(folder, "error");
 					Directory.CreateDirectory(errorFolder);
-					File.Copy(work, Path.Combine(errorFolder, name), true);
+					File.Delete(Path.Combine(errorFolder, name));
+					File.Move(work, Path.Combine(errorFolder, name));
 					File.WriteAllText(Path.Combine(errorFolder, name + ".txt"), error);
-					File.Delete(work);
 				}
 			}
 		}

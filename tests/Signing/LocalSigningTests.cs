@@ -164,6 +164,14 @@ namespace Tests
             string error = "";
             pdf.StartSigning(ref error);
             Assert.Equal("", error);
+            // A PDF still being written (8 parts over 4 s) is taken half-written under Mono: it ends whole in error/.
+            byte[] whole = File.ReadAllBytes(SignedPdf.Make(Path.Combine(folder, "..", Path.GetFileName(folder) + ".pdf")));
+            using (FileStream slow = new FileStream(Path.Combine(folder, "c.pdf"), FileMode.Create, FileAccess.Write, FileShare.Read))
+                for (int i = 0; i < 8; i++, Thread.Sleep(500))
+                {
+                    slow.Write(whole, i * whole.Length / 8, (i + 1) * whole.Length / 8 - i * whole.Length / 8);
+                    slow.Flush();
+                }
             SignedPdf.Make(Path.Combine(folder, "a.pdf"));
             SignedPdf.Make(Path.Combine(folder, "b.pdf"));
             string a = Path.Combine(folder, "signed", "a.pdf"), b = Path.Combine(folder, "signed", "b.pdf");
@@ -173,6 +181,7 @@ namespace Tests
             Assert.True(stopped.Wait(10000));
             Assert.True(SignedPdf.Verify(a).SignatureIsValid);
             Assert.True(SignedPdf.Verify(b).SignatureIsValid);
+            Assert.Equal(whole, File.ReadAllBytes(Path.Combine(folder, "error", "c.pdf")));
             Assert.Empty(Directory.GetFiles(folder, "*.pdf"));
         }
     }
