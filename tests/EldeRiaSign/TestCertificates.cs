@@ -98,9 +98,9 @@ namespace Tests
             }
         }
 
-        private static string MakePfx(string name, string subject, bool timeStamping)
+        /// <summary>A 2048-bit RSA key pair that Mono's certificate store can find the private key of.</summary>
+        public static AsymmetricCipherKeyPair KeyPair(SecureRandom random)
         {
-            var random = new SecureRandom();
             var keys = new RsaKeyPairGenerator();
             keys.Init(new KeyGenerationParameters(random, 2048));
             AsymmetricCipherKeyPair pair;
@@ -108,6 +108,13 @@ namespace Tests
             // Mono's certificate store finds no private key for a key with a part one byte short (a leading zero): such a key is made again.
             do key = (RsaPrivateCrtKeyParameters)(pair = keys.GenerateKeyPair()).Private;
             while (key.Exponent.BitLength <= 2040 || key.DP.BitLength <= 1016 || key.DQ.BitLength <= 1016 || key.QInv.BitLength <= 1016);
+            return pair;
+        }
+
+        private static string MakePfx(string name, string subject, bool timeStamping)
+        {
+            var random = new SecureRandom();
+            AsymmetricCipherKeyPair pair = KeyPair(random);
             var generator = new X509V3CertificateGenerator();
             generator.SetSerialNumber(BigInteger.ProbablePrime(64, random));
             generator.SetIssuerDN(new X509Name(subject));

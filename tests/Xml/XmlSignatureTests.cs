@@ -4,8 +4,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using AlviNia;
 using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
@@ -25,9 +23,7 @@ namespace Tests
         private static X509Certificate2 TestCertificate()
         {
             var random = new SecureRandom();
-            var keys = new RsaKeyPairGenerator();
-            keys.Init(new KeyGenerationParameters(random, 2048));
-            var pair = keys.GenerateKeyPair();
+            var pair = TestCertificates.KeyPair(random);
             var gen = new X509V3CertificateGenerator();
             var name = new X509Name("CN=XML signature test " + Guid.NewGuid().ToString("N"));
             gen.SetSerialNumber(BigInteger.ProbablePrime(64, random));
