@@ -1568,8 +1568,6 @@ namespace CyleNix
             if (IsLoading)
                 return;
             zData.TradeSettlement.PaymentReference = pref.Text;
-            if (zData.TradeSettlement.PaymentMeans is not null && zData.TradeSettlement.PaymentMeans.Length > 0)
-                zData.TradeSettlement.PaymentMeans[0].Information = pref.Text;
         }
 
         private void curr_TextChanged(object sender, EventArgs e)

@@ -161,17 +161,18 @@ namespace Tests
                     Assert.Equal(15.0, double.Parse(Convert.ToString(g.ItemGrid.Rows[1].Cells["Total"].Value), System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal(35.0, double.Parse(g.LineTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal(41.65, double.Parse(g.GrandTotalAmount.Text, System.Globalization.CultureInfo.InvariantCulture));
-                    // saved again without an edit it keeps its notes and payment means text; a typed note replaces them
-                    Assert.Equal(":Danke für Ihren Auftrag.|AAI:Lieferung frei Haus|Überweisung", SaveNotes(g, d, Path.ChangeExtension(xml, ".again.xml")));
+                    // saved again without an edit it keeps its notes, payment means text and reference; a typed note replaces the notes, a typed reference only the reference
+                    Assert.Equal(":Danke für Ihren Auftrag.|AAI:Lieferung frei Haus|Überweisung|RE-2024-001", SaveNotes(g, d, Path.ChangeExtension(xml, ".again.xml")));
                     g.inote.Text = "Bitte pünktlich zahlen.";
+                    g.pref.Text = "RF47 0815 2026 NEU";
                     // the save dialog opens the same window again: d knows it, a new driver answers it
                     using (ModalDriver e = new ModalDriver(g))
-                        Assert.Equal(":Bitte pünktlich zahlen.|Überweisung", SaveNotes(g, e, Path.ChangeExtension(xml, ".typed.xml")));
+                        Assert.Equal(":Bitte pünktlich zahlen.|Überweisung|RF47 0815 2026 NEU", SaveNotes(g, e, Path.ChangeExtension(xml, ".typed.xml")));
                 }
             });
         }
 
-        // saves the editor's invoice and answers its header notes (subject code:text) and its payment means text
+        // saves the editor's invoice and answers its header notes (subject code:text), its payment means text and its payment reference
         private static string SaveNotes(ZUGFeRD_Form f, ModalDriver d, string xml)
         {
             XNamespace ram = "urn:un:unece:uncefact:data:standard:ReusableAggregateBusinessInformationEntity:100";
@@ -179,7 +180,7 @@ namespace Tests
             Call(f, "save1_Click", f.save1, EventArgs.Empty);
             Assert.Empty(d.Messages);
             XDocument x = XDocument.Load(xml);
-            return string.Join("|", x.Descendants(ram + "IncludedNote").Select(n => (string)n.Element(ram + "SubjectCode") + ":" + (string)n.Element(ram + "Content")).Concat(x.Descendants(ram + "Information").Select(i => i.Value)));
+            return string.Join("|", x.Descendants(ram + "IncludedNote").Select(n => (string)n.Element(ram + "SubjectCode") + ":" + (string)n.Element(ram + "Content")).Concat(x.Descendants(ram + "Information").Select(i => i.Value)).Concat(x.Descendants(ram + "PaymentReference").Select(r => r.Value)));
         }
 
         [Fact]
