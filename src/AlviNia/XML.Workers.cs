@@ -261,6 +261,7 @@ namespace AlviNia
         /// </summary>
         private bool FillZUGFeRD_Structure_old(string XMLPath, string Licensekey)
         {
+            Last_Error = "";
             XmlDocument doc = LoadXML(XMLPath, Licensekey);
             if (doc == null || doc.DocumentElement == null)
             {

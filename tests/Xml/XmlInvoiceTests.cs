@@ -346,6 +346,10 @@ namespace Tests
             var x = Licensed();
             Assert.False(x.FillZUGFeRD_Structure(path, ""));
             Assert.Contains("Not an invoice", x.LastError);
+            string text = XmlPath("text").Replace('\\', '/');
+            File.WriteAllText(text, "just text");
+            Assert.False(x.FillZUGFeRD_Structure(text, ""));
+            Assert.Equal("XML could not be read: " + text, x.LastError);
         }
 
         [Theory]
