@@ -1565,9 +1565,8 @@ namespace CyleNix
 
         private void pref_TextChanged(object sender, EventArgs e)
         {
-            if (IsLoading)
-                return;
-            zData.TradeSettlement.PaymentReference = pref.Text;
+            if (!IsLoading)
+                zData.TradeSettlement.PaymentReference = pref.Text;
         }
 
         private void curr_TextChanged(object sender, EventArgs e)
