@@ -241,10 +241,10 @@ namespace AlviNia
         }
         public void DoWriteCacheFlush()
         {
+            string sDataPath = "";
+            string sBack = "";
             try
             {
-
-                string sDataPath = "";
 
 
 
@@ -271,8 +271,6 @@ namespace AlviNia
 
                         if (LastStream != null)
                         {
-                            string sBack = "";
-
                             if (System.IO.File.Exists(sDataPath))
                             {
                                 sBack = sDataPath + ".backup";
@@ -309,6 +307,15 @@ namespace AlviNia
             catch (Exception excepx2)
             {
                 string tmpstr = excepx2.Message;
+                LastError = tmpstr;
+                try
+                {
+                    if (sBack != "" && !System.IO.File.Exists(sDataPath) && System.IO.File.Exists(sBack))
+                        System.IO.File.Move(sBack, sDataPath);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
@@ -565,9 +572,14 @@ namespace AlviNia
 
                     WaitForLock(Pfad);
 
-                    System.IO.File.Copy(Pfad, Zielpfad);
-
-                    RemoveLockFile(Pfad);
+                    try
+                    {
+                        System.IO.File.Copy(Pfad, Zielpfad);
+                    }
+                    finally
+                    {
+                        RemoveLockFile(Pfad);
+                    }
 
                 }
 
@@ -1163,7 +1175,7 @@ namespace AlviNia
                                 {
                                     if (Strings.InStr(Strings.LCase(backupstream), Strings.LCase("[Selravio]"), Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                                     {
-                                        if (Strings.InStr(Strings.LCase(backupstream), Strings.LCase("[LastSecond]"), Microsoft.VisualBasic.CompareMethod.Binary) <= 0)
+                                        if (Strings.InStr(Strings.LCase(backupstream), Strings.LCase("LastSecond="), Microsoft.VisualBasic.CompareMethod.Binary) <= 0)
                                             backupstream = "";
                                     }
                                     else
@@ -1227,7 +1239,16 @@ namespace AlviNia
                                 if (objTextStream != null)
                                     objTextStream = null;
                                 Microsoft.VisualBasic.Information.Err().Clear();
-                                objTextStream = new System.IO.StreamReader(sFileName, System.Text.Encoding.ASCII);
+                                try
+                                {
+                                    objTextStream = new System.IO.StreamReader(sFileName, System.Text.Encoding.Default);
+                                }
+                                catch (System.IO.IOException)
+                                {
+                                    objTextStream = null;
+                                    if (i >= 5)
+                                        throw;
+                                }
                                 if (objTextStream != null && Microsoft.VisualBasic.Information.Err().Number == 0)
                                 {
                                     break;
@@ -1482,7 +1503,7 @@ namespace AlviNia
                                         if (objWriter != null)
                                             objWriter = null;
                                         Microsoft.VisualBasic.Information.Err().Clear();
-                                        objWriter = new System.IO.StreamWriter(sFILENAMESTRO, false, System.Text.Encoding.ASCII);
+                                        objWriter = new System.IO.StreamWriter(sFILENAMESTRO, false, System.Text.Encoding.Default);
                                         if (objWriter != null && Microsoft.VisualBasic.Information.Err().Number == 0)
                                         {
                                             break;
@@ -2002,9 +2023,11 @@ namespace AlviNia
                 sa = new ApiHelper.SECURITY_ATTRIBUTES();
                 sa.nLength = Marshal.SizeOf(sa);
                 sa.bInheritHandle = 0;
-                sa.lpSecurityDescriptor = ApiHelper.VarPtr(sd);
+                GCHandle hSd = GCHandle.Alloc(sd, GCHandleType.Pinned);
+                sa.lpSecurityDescriptor = hSd.AddrOfPinnedObject().ToInt32();
 
                 mMutex = ApiHelper.CreateMutex(ref sa, 0, ref mName);
+                hSd.Free();
 
 
 
@@ -2053,6 +2076,7 @@ namespace AlviNia
                     if (ApiHelper.ReleaseMutex(mMutex) == 0)
                         throw new Exception("ReleaseMutex failed: " + Marshal.GetLastWin32Error());
 
+                    ApiHelper.CloseHandle(new IntPtr(mMutex));
                     mMutex = 0;
 
                 }
@@ -2193,10 +2217,12 @@ namespace AlviNia
                     sa = new ApiHelper.SECURITY_ATTRIBUTES();
                     sa.nLength = Marshal.SizeOf(sa);
                     sa.bInheritHandle = 0;
-                    sa.lpSecurityDescriptor = ApiHelper.VarPtr(sd);
+                    GCHandle hSd = GCHandle.Alloc(sd, GCHandleType.Pinned);
+                    sa.lpSecurityDescriptor = hSd.AddrOfPinnedObject().ToInt32();
 
 
                     liHandle = ApiHelper.CreateFileMapping(new IntPtr(-1), ref sa, ApiHelper.PAGE_READWRITE, 0, (int)(objStream.Length + 4L), ref sName);
+                    hSd.Free();
                     if (liHandle == 0)
                         throw new System.IO.IOException("CreateFileMapping failed: " + ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
 
@@ -2316,7 +2342,7 @@ namespace AlviNia
 
                     try
                     {
-                        lpview = ApiHelper.MapViewOfFile(liHandle, (int)Win32FileMapAccess.FILE_MAP_READ, 0, 0, liSize);
+                        lpview = ApiHelper.MapViewOfFile(liHandle, (int)Win32FileMapAccess.FILE_MAP_READ, 0, 0, liSize + 4);
 
                         if (object.Equals(lpview, IntPtr.Zero))
                         {
