@@ -241,7 +241,10 @@ namespace AlviNia.Validation
 								// true.
 								if (check.IsReport ? ok : !ok)
 								{
-									own.Add(new ValidationMessage { RuleId = check.Id, Level = LevelOf(check.Flag), Location = nloc, Text = check.Text, Source = schema.Title });
+									string text = check.Text;
+									for (int k = 0; k < check.Params.Count; k++)
+										text = text.Replace("\u0001" + k + "\u0001", ParamText(eng, check.Params[k], node, letEnv));
+									own.Add(new ValidationMessage { RuleId = check.Id, Level = LevelOf(check.Flag), Location = nloc, Text = text, Source = schema.Title });
 								}
 							}
 						}
@@ -255,6 +258,20 @@ namespace AlviNia.Validation
 			}
 			messages.AddRange(own);
 			return 0;
+		}
+
+		// A value-of or name result as CompiledText writes it: the atomized values joined with
+		// single spaces, and "" where the expression fails.
+		static string ParamText(XPathEngine eng, string expr, XPathNavigator node, Dictionary<string, object> vars)
+		{
+			try
+			{
+				return string.Join(" ", XV.Atomize(eng.Evaluate(expr, node, vars)).Select(XV.StringOf).ToArray());
+			}
+			catch (XPathError)
+			{
+				return "";
+			}
 		}
 
 		static void AddError(List<ValidationMessage> messages, string what, string loc, string text, string src)
