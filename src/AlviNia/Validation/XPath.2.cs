@@ -304,6 +304,8 @@ namespace AlviNia.Validation
             if (IsName("cast") && (Peek(1).Kind ?? "") == (("name") ?? "") && (Peek(1).Text ?? "") == (("as") ?? ""))
             {
                 P += 2;
+                if ((Cur.Kind ?? "") == (("eof") ?? ""))
+                    throw new XPathError("XPST0003", "type name expected, found " + Cur.ToString());
                 var type = Cur.Text;
                 P += 1;
                 var opt = false;
@@ -317,6 +319,8 @@ namespace AlviNia.Validation
             else if (IsName("castable") && (Peek(1).Kind ?? "") == (("name") ?? "") && (Peek(1).Text ?? "") == (("as") ?? ""))
             {
                 P += 2;
+                if ((Cur.Kind ?? "") == (("eof") ?? ""))
+                    throw new XPathError("XPST0003", "type name expected, found " + Cur.ToString());
                 var type = Cur.Text;
                 P += 1;
                 var opt = false;
@@ -531,12 +535,13 @@ namespace AlviNia.Validation
             else if ((Peek(1).Kind ?? "") == (("sym") ?? "") && (Peek(1).Text ?? "") == (("(") ?? "") && Array.IndexOf(KindTests, t.Text) >= 0)
             {
                 // Kind-test arguments are skipped by counting parentheses, and only the kind name
-                // is kept. Input that ends before the parentheses balance keeps reading the final
-                // token repeatedly, and Peek clamps to that same final token.
+                // is kept. Input that ends before the parentheses balance is a syntax error.
                 P += 2;
                 var depth = 1;
                 while (depth > 0)
                 {
+                    if ((Cur.Kind ?? "") == (("eof") ?? ""))
+                        throw new XPathError("XPST0003", "expected ')' but found " + Cur.ToString());
                     if (IsSym("("))
                         depth += 1;
                     if (IsSym(")"))
