@@ -192,7 +192,13 @@ namespace AlviNia.Validation
                             return r + (Math.Sign(Math.IEEERemainder(x, y)) == Math.Sign(x) || Math.IEEERemainder(x, y) == 0 ? 0.0 : y * Math.Sign(x) * Math.Sign(y));
                         }
                     // Integer division in double truncates toward zero, so -7 idiv 2 gives -3.
-                    case "idiv": return new XInteger(new decimal(Math.Truncate(x / y)));
+                    case "idiv":
+                        {
+                            if (y == 0) { throw new XPathError("FOAR0001", "division by zero"); }
+                            var q = Math.Truncate(x / y);
+                            if (double.IsNaN(q) || double.IsInfinity(q)) { throw new XPathError("FOAR0002", "numeric operation overflow/underflow"); }
+                            return new XInteger(new decimal(q));
+                        }
                 }
             }
             // The result stays an XInteger only when both inputs were XIntegers. div always
