@@ -132,10 +132,12 @@ namespace AlviNia
                 string tmp = ex.Message;
 
                 // Begin Replace Umlauts
-                byte[] rawdata = File.ReadAllBytes(XMLPath);
-                string tmpstr = System.Text.Encoding.UTF8.GetString(rawdata);
+                byte[] rawdata = new byte[0];
+                string tmpstr = "";
                 try
                 {
+                    rawdata = File.ReadAllBytes(XMLPath);
+                    tmpstr = System.Text.Encoding.UTF8.GetString(rawdata);
                     tmpstr = tmpstr.Replace("ä", "ae").Replace("ö", "oe").Replace("ü", "ue");
                     tmpstr = tmpstr.Replace("Ä", "Ae").Replace("Ö", "Oe").Replace("Ü", "Ue");
                     tmpstr = tmpstr.Replace("ß", "ss");

@@ -222,6 +222,20 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadXML_OfALockedFile_ReturnsAnEmptyDocument()
+        {
+            var x = Licensed();
+            BuildSample(x);
+            string path = XmlPath("locked");
+            var v = iXML.ZUGFeRDVersion.xInvoice;
+            Assert.True(x.SaveXML(path, "", ref v), x.LastError);
+            path = Plain(path);
+            Assert.Equal("CrossIndustryInvoice", x.LoadXML(path, "").DocumentElement.LocalName);
+            using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.Null(x.LoadXML(path, "").DocumentElement);
+        }
+
+        [Fact]
         public void ZUGFeRD1_IsWrittenWithItsNames_AndReadBack()
         {
             var x = Licensed();
