@@ -501,6 +501,28 @@ namespace AlviNia
 
                 return false;
             }
+            catch (UnauthorizedAccessException ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+                // Without write permission, probe the lock with read access only.
+                try
+                {
+                    using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.None))
+                    {
+                    }
+
+                    return false;
+                }
+                catch (IOException)
+                {
+                    return true;
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    return true;
+                }
+            }
             catch (IOException ex)
             {
                 ProjectData.SetProjectError(ex);
