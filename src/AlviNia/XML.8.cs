@@ -332,12 +332,10 @@ namespace AlviNia
                 // resets its outputs.
                 if (this.InvoiceReferencedDocuments() > 0 && (Index > -1 & Index < this.InvoiceReferencedDocuments()))
                 {
-                    // Fields are assigned one after another. If a later one throws, the earlier
-                    // ones keep their new values and the rest keep the caller's.
                     TypeCode = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].TypeCode;
-                    InvoiceReferencedDocument = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].ID.Trim();
-                    InvoiceReferencedDocumentDate = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].IssueDateTime.Trim();
-                    InvoiceReferencedDocumentDateFormat = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].IssueDateTimeFormat.Trim();
+                    InvoiceReferencedDocument = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].ID?.Trim();
+                    InvoiceReferencedDocumentDate = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].IssueDateTime?.Trim();
+                    InvoiceReferencedDocumentDateFormat = this.ZUGFeRDData.TradeSettlement.InvoiceReferencedDocument[Index].IssueDateTimeFormat?.Trim();
                     if (InvoiceReferencedDocument == null)
                     {
                         InvoiceReferencedDocument = "";

@@ -222,6 +222,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ReferencedInvoiceWithoutDate_ReadsBackWithEmptyDate()
+        {
+            var x = Licensed();
+            BuildSample(x);
+            x.AddInvoiceReferencedDocument("RE-2023-099", "", "", "");
+            string path = XmlPath("refnodate");
+            var v = iXML.ZUGFeRDVersion.xInvoice;
+            Assert.True(x.SaveXML(path, "", ref v), x.LastError);
+
+            var y = Licensed();
+            Assert.True(y.FillZUGFeRD_Structure(Plain(path), ""), y.LastError);
+            Assert.Equal(1, y.InvoiceReferencedDocuments());
+            string id = "", date = "old", format = "old", type = "old";
+            y.GetInvoiceReferencedDocument(0, ref id, ref date, ref format, ref type);
+            Assert.Equal(new[] { "RE-2023-099", "", "", "" }, new[] { id, date, format, type });
+        }
+
+        [Fact]
         public void LoadXML_OfALockedFile_ReturnsAnEmptyDocument()
         {
             var x = Licensed();
