@@ -226,11 +226,10 @@ namespace CyleNix
         public void DoWriteCacheFlush()         //Erzwingt die Ausführung des gepufferten Schreibvorgangs und leert anschliessend den Puffer
         {
 
+            string sIniFile = "";
+            string backupname = "";
             try
             {
-                string sIniFile = "";
-                string backupname = "";
-
                 if (UseObjectCache)
                 {
                     FlushObject2Disk();
@@ -265,6 +264,15 @@ namespace CyleNix
             catch (Exception exp)
             {
                 ProjectData.SetProjectError(exp);
+                LastError = exp.Message;
+                try
+                {
+                    if (Operators.CompareString(backupname, "", false) != 0 && !File.Exists(sIniFile) && File.Exists(backupname))
+                        File.Move(backupname, sIniFile);
+                }
+                catch (Exception)
+                {
+                }
                 ProjectData.ClearProjectError();
             }
 
@@ -507,8 +515,14 @@ namespace CyleNix
                         return;
                     }
                     WaitForLock(Pfad);
-                    System.IO.File.Copy(Pfad, Zielpfad);
-                    RemoveLockFile(Pfad);
+                    try
+                    {
+                        System.IO.File.Copy(Pfad, Zielpfad);
+                    }
+                    finally
+                    {
+                        RemoveLockFile(Pfad);
+                    }
 
                 }                                        //Ende Pfad ist vorhanden
 
@@ -990,7 +1004,7 @@ namespace CyleNix
                                 {
                                     if (Strings.InStr(Strings.LCase(backofile), Strings.LCase("[Selravio]"), CompareMethod.Binary) > 0)
                                     {
-                                        if (Strings.InStr(Strings.LCase(backofile), Strings.LCase("[LastSecond]"), CompareMethod.Binary) <= 0)
+                                        if (Strings.InStr(Strings.LCase(backofile), Strings.LCase("LastSecond="), CompareMethod.Binary) <= 0)
                                         {
                                             backofile = "";
                                         }
@@ -1037,7 +1051,14 @@ namespace CyleNix
                                 if (objReader != null)
                                     objReader = null;
                                 Information.Err().Clear();              //alte Fehlerbedingungen löschen
-                                objReader = new StreamReader(sFileName, System.Text.Encoding.ASCII);
+                                try
+                                {
+                                    objReader = new StreamReader(sFileName, System.Text.Encoding.Default);
+                                }
+                                catch (IOException)
+                                {
+                                    objReader = null;
+                                }
                                 if (objReader != null & Information.Err().Number == 0)
                                     break;
                                 Thread.Sleep(19);
@@ -1249,7 +1270,7 @@ namespace CyleNix
                                     if (objWriter != null)
                                         objWriter = null;
                                     Information.Err().Clear();              //alte Fehlerbedingungen löschen
-                                    objWriter = new StreamWriter(filenameTMPfn, false, System.Text.Encoding.ASCII);
+                                    objWriter = new StreamWriter(filenameTMPfn, false, System.Text.Encoding.Default);
                                     if (objWriter != null & Information.Err().Number == 0)
                                         break;
                                     Thread.Sleep(199);
