@@ -236,6 +236,13 @@ namespace CyleNix
                             Thread.Sleep(100);
                         }
 
+                        // Speaking a space with the purge flag (2) stops any speech still queued.
+                        NewLateBinding.LateCall(SpVoice, null, "Speak", new object[]
+                        {
+                            " ",
+                            2
+                        }, null, null, null, true);
+
                         SpVoice = null;
                     }
                     catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -97,7 +98,8 @@ namespace Tests
                     main.Close();
                 }
             });
-            Assert.Equal("Second page", SpeechLib.SpVoice.Spoken.Skip(before).Single().Key);
+            Assert.Equal("Second page", SpeechLib.SpVoice.Spoken.Skip(before).First().Key);
+            Assert.Equal(new KeyValuePair<string, int>(" ", 2), SpeechLib.SpVoice.Spoken.Skip(before + 1).Single());
             Assert.True(stopped);
         }
 
