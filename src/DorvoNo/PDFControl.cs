@@ -587,6 +587,7 @@ namespace DorvoNo
                 ProjectData.SetProjectError(ex);
                 Exception e1 = ex;
                 ProjectData.ClearProjectError();
+                Vlock = "";
             }
             // Clear any VB error so a later read of Pages does not report 0 from an error left
             // over from here.
