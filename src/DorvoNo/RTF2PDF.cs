@@ -91,12 +91,11 @@ namespace DorvoNo
 		// Convert RTFBox to PDF
 		public static byte[] get_PDF(RichTextBox RTFObject, int WidthPoints = -1, int HeightPoints = -1)
 		{
-			// The box's own Text is taken as the source, so any formatting in the box is not
+			// The box's own Rtf is taken as the source, so any formatting in the box is
 			// passed on.
 			RichTextBox rtb = RTFObject;
-			var tmp = rtb.Text;
+			var tmp = rtb.Rtf;
 			byte[] RTF = StringHelper.TextStringToByteArray(ref tmp);
-			rtb.Text = tmp;
 			// Unset sizes take the box's current size, and fall back to 595 x 842 only if that is
 			// also below 1.
 			if (WidthPoints < 1)

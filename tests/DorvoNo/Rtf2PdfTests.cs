@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using DorvoNo;
 using UglyToad.PdfPig;
 using Xunit;
@@ -25,6 +26,21 @@ namespace Tests
                 Assert.DoesNotContain("Bold", doc.GetPage(1).Letters.Last().FontName);
                 Assert.Equal("Selravio PDF Reader", doc.Information.Creator);
                 Assert.Contains("Selravio PDF Reader", doc.Information.Producer);
+            }
+        }
+
+        // a box's formatting goes into the PDF and stays in the box
+        [Fact]
+        public void RichTextBoxKeepsItsFormattingInThePdfAndInTheBox()
+        {
+            using (var box = new RichTextBox())
+            {
+                box.Rtf = @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0\fs24\b Invoice 4711\b0\par Thank you for your order.\par}";
+                string rtf = box.Rtf;
+                byte[] pdf = RTF2PDF.get_PDF(box);
+                using (var doc = PdfDocument.Open(pdf))
+                    Assert.Contains("Bold", doc.GetPage(1).Letters.First().FontName);
+                Assert.Equal(rtf, box.Rtf);
             }
         }
 
