@@ -87,7 +87,7 @@ namespace DorvoNo
             fmtrng.hdcTarget = hDc;
             fmtrng.rc = rect;
             fmtrng.rcPage = page;
-            fmtrng.chrg.cpMax = -1;
+            fmtrng.chrg.cpMax = LastChar;
             fmtrng.chrg.cpMin = FirstChar;
             wLParam = new IntPtr(1);
             // The struct is copied into unmanaged memory, which is freed below once the message
