@@ -271,6 +271,27 @@ namespace Tests
             }
         }
 
+        // signing again to a name that exists replaces that file; signing the input in place still works
+        [Fact]
+        public void ApplySignature2PreparedPDF_ReplacesAnOutputThatExists()
+        {
+            long start, end;
+            string input = PreparedPdf(out start, out end);
+            File.WriteAllText(Path.ChangeExtension(input, ".ini"), "[Sigobject]\r\nstart=" + start + "\r\nend=" + end + "\r\n");
+            byte[] prepared = File.ReadAllBytes(input);
+            string output = Path.Combine(dir, "signed.pdf");
+            File.WriteAllText(output, "an older signed file");
+            string signature = Convert.ToBase64String(new byte[] { 0x30, 0x82, 0x01, 0x0A });
+            int hashBytes = 256;
+
+            Assert.True(NewLib().ApplySignature2PreparedPDF(input, signature, output, "", "", "", ref hashBytes));
+            byte[] signedPdf = File.ReadAllBytes(output);
+            Assert.Equal(prepared.Length, signedPdf.Length);
+            Assert.Equal("3082010A", Encoding.ASCII.GetString(signedPdf, (int)start + 1, 8));
+            Assert.True(NewLib().ApplySignature2PreparedPDF(input, signature, input, "", "", "", ref hashBytes));
+            Assert.Equal(signedPdf, File.ReadAllBytes(input));
+        }
+
         [Fact]
         public void ApplySignature2PreparedPDF_WithoutIni_WritesNothing()
         {

@@ -440,14 +440,17 @@ namespace EldeRia.EldeRia
                 {
                     while (index < s.Length)
                     {
-                        // An odd number of digits passes this check, but HexStringToByteArray then
-                        // throws on the dangling last digit, and that exception propagates to the
-                        // caller.
+                        // An odd number of digits passes this check, but is rejected below before
+                        // HexStringToByteArray is called.
                         if (!Uri.IsHexDigit(s[index]))
                         {
                             return false;
                         }
                         index++;
+                    }
+                    if (s.Length % 2 != 0)
+                    {
+                        return false;
                     }
                     DataBytes = HexStringToByteArray(s);
                     return true;
@@ -583,7 +586,9 @@ namespace EldeRia.EldeRia
                 {
                     try
                     {
-                        File.Copy(InputPDFFile, OutputPDFFile);
+                        // An existing output is replaced, but not the input itself: signed in place, the
+                        // copy fails and the signature goes into the input file.
+                        File.Copy(InputPDFFile, OutputPDFFile, Operators.CompareString(Path.GetFullPath(InputPDFFile), Path.GetFullPath(OutputPDFFile), true) != 0);
                     }
                     catch (Exception copyError)
                     {
@@ -671,11 +676,14 @@ namespace EldeRia.EldeRia
                         // Writes one byte past the "start" offset from the INI, so the hex lands
                         // just inside the placeholder and its opening delimiter stays intact. Only
                         // the signature's own length is written; any rest of the prepared
-                        // placeholder keeps its old bytes, and nothing checks the text against the
-                        // "end" offset.
-                        binaryWriter.BaseStream.Seek(signatureStart + 1, SeekOrigin.Begin);
-                        binaryWriter.BaseStream.Write(signatureAscii, 0, signatureAscii.Length);
-                        result = true;
+                        // placeholder keeps its old bytes, and text that would run past the
+                        // "end" offset is not written.
+                        if (signatureStart + 1 + signatureAscii.Length <= signatureEnd)
+                        {
+                            binaryWriter.BaseStream.Seek(signatureStart + 1, SeekOrigin.Begin);
+                            binaryWriter.BaseStream.Write(signatureAscii, 0, signatureAscii.Length);
+                            result = true;
+                        }
                     }
                     finally
                     {
