@@ -181,10 +181,10 @@ namespace EldeRia
 
         public void DoWriteCacheFlush()
         {
+            string filename = "";
+            string backName = "";
             try
             {
-                string filename = "";
-                string backName = "";
                 if (this.UseObjectCache)
                 {
                     this.FlushObject2Disk();
@@ -223,6 +223,17 @@ namespace EldeRia
             {
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
+                LastError = ex2.Message;
+                try
+                {
+                    if ((Operators.CompareString(backName, "", false) != 0) && (!File.Exists(filename) && File.Exists(backName)))
+                    {
+                        File.Move(backName, filename);
+                    }
+                }
+                catch (Exception)
+                {
+                }
                 ProjectData.ClearProjectError();
             }
         }
@@ -425,8 +436,14 @@ namespace EldeRia
                     else
                     {
                         WaitForLock(Pfad);
-                        File.Copy(Pfad, Zielpfad);
-                        RemoveLockFile(Pfad);
+                        try
+                        {
+                            File.Copy(Pfad, Zielpfad);
+                        }
+                        finally
+                        {
+                            RemoveLockFile(Pfad);
+                        }
                     }
                 }
             }
@@ -973,7 +990,7 @@ namespace EldeRia
                                 {
                                     if (Strings.InStr(Strings.LCase(BackupINIContent), Strings.LCase("[Selravio]"), CompareMethod.Binary) > 0)
                                     {
-                                        if (Strings.InStr(Strings.LCase(BackupINIContent), Strings.LCase("[LastSecond]"), CompareMethod.Binary) <= 0)
+                                        if (Strings.InStr(Strings.LCase(BackupINIContent), Strings.LCase("LastSecond="), CompareMethod.Binary) <= 0)
                                         {
                                             BackupINIContent = "";
                                         }
@@ -1026,7 +1043,14 @@ namespace EldeRia
                                 if (sr != null)
                                     sr = null;
                                 Information.Err().Clear();
-                                sr = new StreamReader(sFileName, System.Text.Encoding.ASCII);
+                                try
+                                {
+                                    sr = new StreamReader(sFileName, System.Text.Encoding.Default);
+                                }
+                                catch (IOException)
+                                {
+                                    sr = null;
+                                }
                                 if (((!(sr == null)) & Information.Err().Number == 0))
                                 {
                                     break;
@@ -1221,7 +1245,7 @@ namespace EldeRia
                                     if (sw1 != null)
                                         sw1 = null;
                                     Information.Err().Clear();
-                                    sw1 =new StreamWriter(SaveFilename, false, System.Text.Encoding.ASCII);
+                                    sw1 =new StreamWriter(SaveFilename, false, System.Text.Encoding.Default);
                                     if (((sw1 != null) & Information.Err().Number == 0))
                                     {
                                         break;
@@ -1754,7 +1778,7 @@ namespace EldeRia
                     }
                     try
                     {
-                        ptr = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, 4, 0, 0, dataLength);
+                        ptr = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, 4, 0, 0, checked(dataLength + 4));
                         if (object.Equals(ptr, IntPtr.Zero))
                         {
                             int lastWin32Error = Marshal.GetLastWin32Error();

@@ -54,6 +54,25 @@ namespace Tests
         }
 
         [Fact]
+        public void EmptiedFileIsRestoredFromTheBackupOfItsLastSave()
+        {
+            string path = NewIni("[Sigobject]\r\nstart=1234\r\n");
+            INIDatei.IniFile cache = null;
+            var ini = new INIDatei(path, true, true, ref cache);
+            string unicode = "";
+            ini.WertSchreiben("Sigobject", "end", "5678", ref unicode);
+            Assert.True(File.Exists(path + ".backup"));
+
+            // A backup onto an existing file is refused, and the lock it took is let go.
+            ini.BackupAnlegen(path + ".backup");
+            Assert.NotEqual("", ini.LastError);
+            Assert.False(File.Exists(path + ".lock"));
+
+            File.WriteAllText(path, "");
+            Assert.Equal("5678", Read(path, "Sigobject", "end"));
+        }
+
+        [Fact]
         public void MissingFileReadsDefault()
         {
             string path = NewIni("");
