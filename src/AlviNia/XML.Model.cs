@@ -414,7 +414,7 @@ namespace AlviNia
             if (UseSeller) ZUGFeRDData.Seller.URIUniversalCommunication = u; else ZUGFeRDData.Buyer.URIUniversalCommunication = u;
         }
 
-        // Properties the CSV import writes (XML.10.cs).
+        // Properties the CSV import writes (XML.CsvImportParties.cs).
         public string BuyerID { get { return NZ(ZUGFeRDData.Buyer.ID); } set { ZUGFeRDData.Buyer.ID = value; } }
         public string BuyerName { get { return NZ(ZUGFeRDData.Buyer.Name); } set { ZUGFeRDData.Buyer.Name = value; } }
         public string BuyerPersonalName { get { return NZ(ZUGFeRDData.Buyer.PersonName); } set { ZUGFeRDData.Buyer.PersonName = value; } }
