@@ -39,12 +39,12 @@ namespace AlviNia.Validation.Rules
                         || RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "AssociatedDocumentLineDocument", "ram", null), context, "child", "name", "LineStatusReasonCode", "ram", null), RT.S("DETAIL")));
                 // Later conditions use && on the flag before them, so each test runs only if every
                 // earlier test held.
-                bool isExempt = RT.EBV(RT.B(isDetailOrUnset))
+                bool isOutOfScope = RT.EBV(RT.B(isDetailOrUnset))
                         && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
                 // Reason code and text are compared after normalize-space, so a line matches the
                 // breakdown only when both agree with exempReasonCode and exempReasonText once
                 // whitespace is collapsed.
-                bool sameReasonCode = RT.EBV(RT.B(isExempt))
+                bool sameReasonCode = RT.EBV(RT.B(isOutOfScope))
                         && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new List<object>[] {
                                 RT.Axis(RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "SpecifiedLineTradeSettlement", "ram", null), context, "child", "name", "ApplicableTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)
                             }), RT.Var(context, "exempReasonCode")));

@@ -788,17 +788,17 @@ namespace AlviNia.Validation.Rules {
             /// checked in this predicate.
             /// </summary>
             internal List<object> MatchesAllowanceTaxRate(EvalContext context) {
-                bool isExemptAllowance;
+                bool isZeroRatedAllowance;
                 // The indicator is compared with the boolean false(). A missing indicator
                 // therefore compares as empty, and the entry is not treated as an allowance.
                 if(RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram"), context, "child", "name", "Indicator", "udt"), RT.Call(context, "false")))) {
-                    isExemptAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram"), context, "child", "name", "CategoryCode", "ram"), RT.S("Z")));
+                    isZeroRatedAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram"), context, "child", "name", "CategoryCode", "ram"), RT.S("Z")));
                 }
                 else {
-                    isExemptAllowance = false;
+                    isZeroRatedAllowance = false;
                 }
                 bool rateMatches;
-                if(RT.EBV(RT.B(isExemptAllowance))) {
+                if(RT.EBV(RT.B(isZeroRatedAllowance))) {
                     var comparison = "=";
                     var comparisonFlag = false;
                     var taxes = RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram");

@@ -102,19 +102,19 @@ namespace AlviNia.Validation.Rules
 
             internal List<object> gth(EvalContext context)
             {
-                bool isStandardCharge;
+                bool isExportCharge;
                 // The category is read only after Indicator has compared equal to true(); entries
-                // with no Indicator element are treated as not being a standard-rate charge.
+                // with no Indicator element are treated as not being an export charge.
                 if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[] {}))))
                 {
-                    isStandardCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
+                    isExportCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
                 }
                 else
                 {
-                    isStandardCharge = false;
+                    isExportCharge = false;
                 }
 
-                return RT.B(isStandardCharge);
+                return RT.B(isExportCharge);
             }
 
             internal List<object> gti(EvalContext context)
@@ -132,19 +132,19 @@ namespace AlviNia.Validation.Rules
 
             internal List<object> gtk(EvalContext context)
             {
-                bool isStandardAllowance;
+                bool isExportAllowance;
                 // Mirrors gth with the indicator compared against false(), which selects
                 // allowances instead of charges.
                 if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new List<object>[] {}))))
                 {
-                    isStandardAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
+                    isExportAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
                 }
                 else
                 {
-                    isStandardAllowance = false;
+                    isExportAllowance = false;
                 }
 
-                return RT.B(isStandardAllowance);
+                return RT.B(isExportAllowance);
             }
 
             internal List<object> gtl(EvalContext context)
@@ -170,17 +170,17 @@ namespace AlviNia.Validation.Rules
 
             internal List<object> gtp(EvalContext context)
             {
-                bool isStandardCharge;
+                bool isExportCharge;
                 if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[] {}))))
                 {
-                    isStandardCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
+                    isExportCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
                 }
                 else
                 {
-                    isStandardCharge = false;
+                    isExportCharge = false;
                 }
 
-                return RT.B(isStandardCharge);
+                return RT.B(isExportCharge);
             }
 
             internal List<object> gtq(EvalContext context)
@@ -195,17 +195,17 @@ namespace AlviNia.Validation.Rules
 
             internal List<object> gts(EvalContext context)
             {
-                bool isStandardAllowance;
+                bool isExportAllowance;
                 if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new List<object>[] {}))))
                 {
-                    isStandardAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
+                    isExportAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
                 }
                 else
                 {
-                    isStandardAllowance = false;
+                    isExportAllowance = false;
                 }
 
-                return RT.B(isStandardAllowance);
+                return RT.B(isExportAllowance);
             }
 
             internal List<object> gtt(EvalContext context)
@@ -280,17 +280,17 @@ namespace AlviNia.Validation.Rules
 
             internal List<object> gub(EvalContext context)
             {
-                bool isStandardCharge;
+                bool isExportCharge;
                 if (RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new List<object>[] {}))))
                 {
-                    isStandardCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
+                    isExportCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("G")));
                 }
                 else
                 {
-                    isStandardCharge = false;
+                    isExportCharge = false;
                 }
 
-                return RT.B(isStandardCharge);
+                return RT.B(isExportCharge);
             }
 
             internal List<object> guc(EvalContext context)

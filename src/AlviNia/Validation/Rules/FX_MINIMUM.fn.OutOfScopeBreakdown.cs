@@ -105,9 +105,9 @@ namespace AlviNia.Validation.Rules
                 // A ChargeIndicator of false marks an allowance. Comparing against false()
                 // compares booleans, so the Indicator text has to be readable as a boolean for the
                 // test to hold.
-                bool isExemptAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0])))
+                bool isOutOfScopeAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0])))
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
-                bool hasExemptCode = RT.EBV(RT.B(isExemptAllowance))
+                bool hasExemptCode = RT.EBV(RT.B(isOutOfScopeAllowance))
                     && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
                                         RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
                 // This holds only when the allowance is in category O and its normalized code and
@@ -144,9 +144,9 @@ namespace AlviNia.Validation.Rules
             {
                 // Unlike gii, this test stops after the indicator and
                 // category checks.
-                bool isExemptAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0])))
+                bool isOutOfScopeAllowance = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "false", new System.Collections.Generic.List<object>[0])))
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
-                return RT.B(isExemptAllowance);
+                return RT.B(isOutOfScopeAllowance);
             }
             
             [System.Runtime.CompilerServices.SpecialName()]
@@ -173,9 +173,9 @@ namespace AlviNia.Validation.Rules
             {
                 // A ChargeIndicator of true marks a charge, so this filter selects the complement
                 // of the allowance filters over the same SpecifiedTradeAllowanceCharge elements.
-                bool isExemptCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0])))
+                bool isOutOfScopeCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0])))
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
-                bool hasExemptCode = RT.EBV(RT.B(isExemptCharge))
+                bool hasExemptCode = RT.EBV(RT.B(isOutOfScopeCharge))
                     && RT.EBV(RT.Cmp("=", false, RT.Call(context, "normalize-space", new System.Collections.Generic.List<object>[] {
                                         RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "ExemptionReasonCode", "ram", null)}), RT.Var(context, "exempReasonCode")));
                 bool hasExemptReason = RT.EBV(RT.B(hasExemptCode))
@@ -207,9 +207,9 @@ namespace AlviNia.Validation.Rules
             [System.Runtime.CompilerServices.SpecialName()]
             internal System.Collections.Generic.List<object> gir(EvalContext context)
             {
-                bool isExemptCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0])))
+                bool isOutOfScopeCharge = RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "ChargeIndicator", "ram", null), context, "child", "name", "Indicator", "udt", null), RT.Call(context, "true", new System.Collections.Generic.List<object>[0])))
                     && RT.EBV(RT.Cmp("=", false, RT.Axis(RT.Axis(RT.Dot(context), context, "child", "name", "CategoryTradeTax", "ram", null), context, "child", "name", "CategoryCode", "ram", null), RT.S("O")));
-                return RT.B(isExemptCharge);
+                return RT.B(isOutOfScopeCharge);
             }
             
             [System.Runtime.CompilerServices.SpecialName()]
