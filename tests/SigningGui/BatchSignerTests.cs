@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 6: the batch signer window watches a folder and signs every PDF put into it.</summary>
+    /// <summary>The batch signer window watches a folder and signs every PDF put into it.</summary>
     [Collection("SigningGui")]
     public class BatchSignerTests
     {

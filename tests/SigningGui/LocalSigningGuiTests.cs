@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 5, local certificate: the Sign PDF button of SignPanel (SignConfig.SignFileUI) with the certificate the settings name by serial number.</summary>
+    /// <summary>Signing with a local certificate: the Sign PDF button of SignPanel (SignConfig.SignFileUI) with the certificate the settings name by serial number.</summary>
     [Collection("SigningGui")]
     public class LocalSigningGuiTests
     {

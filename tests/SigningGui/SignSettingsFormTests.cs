@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 5: the signature settings dialog (saved to and read from signing.xml), its remote connection test and the remote seal, both through the CSC stand-in (https).</summary>
+    /// <summary>The signature settings dialog (saved to and read from signing.xml), its remote connection test and the remote seal, both through the CSC stand-in (https).</summary>
     [Collection("SigningGui")]
     public class SignSettingsFormTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Job 5, wallet: from the signing request to the download, through the wallet stand-in that signing.xml's walleturl names.</summary>
+    /// <summary>Wallet signing: from the signing request to the download, through the wallet stand-in that signing.xml's walleturl names.</summary>
     [Collection("SigningGui")]
     public class WalletSigningTests
     {
