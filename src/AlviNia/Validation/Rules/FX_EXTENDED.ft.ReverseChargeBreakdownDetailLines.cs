@@ -284,9 +284,6 @@ namespace AlviNia.Validation.Rules {
                 List<object> amounts = RT.FilterStep(summations, context, nud ?? (nud = new XFunc(nps.usr)), null);
                 List<object> total = RT.Arith("div", RT.Call(context, "round", new List<object>[] {
                             RT.Arith("*", RT.Call(context, "sum", new List<object>[] { amounts }), RT.I(100m))}), RT.I(100m));
-                // The result is bound as "calculatedAmountBT131", but usi reads
-                // "calculatedAmountBT131ini". That name must resolve from an outer scope or the
-                // subtraction has nothing to read.
                 return RT.ForEach(context, "calculatedAmountBT131", RT.Call(context, "xs:decimal", new List<object>[] { total }), nva ?? (nva = new XFunc(nps.uss)));
             }
 
