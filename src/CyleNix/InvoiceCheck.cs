@@ -14,7 +14,7 @@ namespace CyleNix
     {
         public static void ChooseAndValidate(IWin32Window owner, string startFile, string licenseKey)
         {
-            string text = "";
+            string fileName = "";
             OpenFileDialog openFileDialog = new OpenFileDialog();
             try
             {
@@ -36,12 +36,11 @@ namespace CyleNix
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
                 if (openFileDialog.ShowDialog(owner) == DialogResult.OK)
                 {
-                    text = openFileDialog.FileName;
+                    fileName = openFileDialog.FileName;
                 }
                 else
                 {
@@ -56,23 +55,23 @@ namespace CyleNix
                 }
             }
             // Runs only after OK, because cancelling returns from inside the try.
-            ValidateFile(owner, text, licenseKey);
+            ValidateFile(owner, fileName, licenseKey);
         }
 
         public static void ValidateFile(IWin32Window owner, string path, string licenseKey)
         {
-            string text = SignConfig.T("Validate e-invoice", "E-Rechnung prüfen");
+            string caption = SignConfig.T("Validate e-invoice", "E-Rechnung prüfen");
             if (path == null || Operators.CompareString(path, "", TextCompare: false) == 0 || !File.Exists(path))
             {
-                int num = (int)Interaction.MsgBox(SignConfig.T("File not found:", "Datei nicht gefunden:") + "\r\n" + path, MsgBoxStyle.Exclamation, text);
+                Interaction.MsgBox(SignConfig.T("File not found:", "Datei nicht gefunden:") + "\r\n" + path, MsgBoxStyle.Exclamation, caption);
                 return;
             }
             if (licenseKey == null)
             {
                 licenseKey = "";
             }
-            XML xML = null;
-            bool flag = false;
+            XML validated = null;
+            bool valid = false;
             Cursor current = Cursor.Current;
             try
             {
@@ -87,16 +86,16 @@ namespace CyleNix
                 // Every other extension is validated as XML.
                 if (Operators.CompareString(Strings.LCase(Path.GetExtension(path)), ".pdf", TextCompare: false) == 0)
                 {
-                    flag = x.ValidateInvoicePDF(path, licenseKey);
+                    valid = x.ValidateInvoicePDF(path, licenseKey);
                 }
                 else
                 {
-                    flag = x.ValidateInvoiceXML(path, licenseKey);
+                    valid = x.ValidateInvoiceXML(path, licenseKey);
                 }
                 // The validator is kept only after validation returned without throwing. On an
-                // exception the method has already shown the error and returned, so xML is set
+                // exception the method has already shown the error and returned, so validated is set
                 // whenever the code below runs.
-                xML = x;
+                validated = x;
             }
             catch (Exception ex)
             {
@@ -105,7 +104,7 @@ namespace CyleNix
                 // The cursor is restored before the message box so the dialog is not shown with
                 // the wait cursor. The finally block restores it again.
                 Cursor.Current = current;
-                int num2 = (int)Interaction.MsgBox(SignConfig.T("The invoice could not be validated:", "Die Rechnung konnte nicht geprüft werden:") + "\r\n" + ex2.Message, MsgBoxStyle.Exclamation, text);
+                Interaction.MsgBox(SignConfig.T("The invoice could not be validated:", "Die Rechnung konnte nicht geprüft werden:") + "\r\n" + ex2.Message, MsgBoxStyle.Exclamation, caption);
                 ProjectData.ClearProjectError();
                 return;
             }
@@ -113,35 +112,34 @@ namespace CyleNix
             {
                 Cursor.Current = current;
             }
-            string text2 = "";
+            string lastError = "";
             try
             {
-                text2 = xML.LastError;
+                lastError = validated.LastError;
             }
             catch (Exception ex3)
             {
                 ProjectData.SetProjectError(ex3);
-                Exception ex4 = ex3;
-                text2 = "";
+                lastError = "";
                 ProjectData.ClearProjectError();
             }
-            if (text2 == null)
+            if (lastError == null)
             {
-                text2 = "";
+                lastError = "";
             }
             // -2 means no PDF text check ran: the file is XML, the check threw, or validation
             // failed with an error text. PdfCheckLines adds nothing for -2.
-            int num3 = -2;
+            int pdfVerdict = -2;
             string report = "";
             // The text comparison only runs for PDFs whose validation either passed or failed
             // without an error text, so a PDF that could not be read is not checked twice.
-            if (Operators.CompareString(Strings.LCase(Path.GetExtension(path)), ".pdf", TextCompare: false) == 0 && (flag || Operators.CompareString(text2, "", TextCompare: false) == 0))
+            if (Operators.CompareString(Strings.LCase(Path.GetExtension(path)), ".pdf", TextCompare: false) == 0 && (valid || Operators.CompareString(lastError, "", TextCompare: false) == 0))
             {
                 Cursor current2 = Cursor.Current;
                 try
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    num3 = RunPdfTextCheck(path, licenseKey, ref report);
+                    pdfVerdict = RunPdfTextCheck(path, licenseKey, ref report);
                 }
                 finally
                 {
@@ -151,7 +149,7 @@ namespace CyleNix
             // Verdicts 0 and 2 count as a PDF text mismatch. They turn an otherwise valid result
             // into the detailed report and raise the message box icon to a warning.
             bool hadPdfWarning;
-            switch (num3)
+            switch (pdfVerdict)
             {
                 case 0:
                 case 2:
@@ -163,50 +161,50 @@ namespace CyleNix
             }
             // An error text together with a failed validation means the invoice could not be
             // checked at all, so no rule report is shown, only the error.
-            if (!flag && Operators.CompareString(text2, "", TextCompare: false) != 0)
+            if (!valid && Operators.CompareString(lastError, "", TextCompare: false) != 0)
             {
-                string text3 = SignConfig.T("The invoice could not be validated:", "Die Rechnung konnte nicht geprüft werden:") + "\r\n" + text2;
+                string message = SignConfig.T("The invoice could not be validated:", "Die Rechnung konnte nicht geprüft werden:") + "\r\n" + lastError;
                 // The licence hint is matched case-insensitively on "License" inside the error
                 // text. Any other wording of a licence error gets no hint.
-                if (Strings.InStr(text2, "License", CompareMethod.Text) > 0)
+                if (Strings.InStr(lastError, "License", CompareMethod.Text) > 0)
                 {
-                    text3 = text3 + "\r\n\r\n" + SignConfig.T("The validation needs a valid licence of the Selravio ZUGFeRD SDK. Please contact info@invoice-sdk.example.", "Für die Prüfung ist eine gültige Lizenz des Selravio ZUGFeRD SDK erforderlich. Bitte wenden Sie sich an info@invoice-sdk.example.");
+                    message = message + "\r\n\r\n" + SignConfig.T("The validation needs a valid licence of the Selravio ZUGFeRD SDK. Please contact info@invoice-sdk.example.", "Für die Prüfung ist eine gültige Lizenz des Selravio ZUGFeRD SDK erforderlich. Bitte wenden Sie sich an info@invoice-sdk.example.");
                 }
-                int num4 = (int)Interaction.MsgBox(text3, MsgBoxStyle.Exclamation, text);
+                Interaction.MsgBox(message, MsgBoxStyle.Exclamation, caption);
             }
-            else if (!flag && Operators.CompareString(xML.ValidationScenario, "none", TextCompare: false) == 0 && xML.ValidationMessageCount == 1 && Operators.CompareString(xML.ValidationMessageID(0), "NO-SCENARIO", TextCompare: false) == 0)
+            else if (!valid && Operators.CompareString(validated.ValidationScenario, "none", TextCompare: false) == 0 && validated.ValidationMessageCount == 1 && Operators.CompareString(validated.ValidationMessageID(0), "NO-SCENARIO", TextCompare: false) == 0)
             {
-                int num5 = (int)Interaction.MsgBox(xML.ValidationMessageText(0) + "\r\n\r\n" + SignConfig.T("File: ", "Datei: ") + Path.GetFileName(path) + PdfCheckLines(num3, report, hadPdfWarning), (MsgBoxStyle)Conversions.ToInteger(Interaction.IIf(hadPdfWarning, MsgBoxStyle.Exclamation, MsgBoxStyle.Information)), text);
+                Interaction.MsgBox(validated.ValidationMessageText(0) + "\r\n\r\n" + SignConfig.T("File: ", "Datei: ") + Path.GetFileName(path) + PdfCheckLines(pdfVerdict, report, hadPdfWarning), (MsgBoxStyle)Conversions.ToInteger(Interaction.IIf(hadPdfWarning, MsgBoxStyle.Exclamation, MsgBoxStyle.Information)), caption);
             }
-            else if (!flag && Operators.CompareString(xML.ValidationScenario, "none", TextCompare: false) == 0 && xML.ValidationMessageCount == 1 && (Operators.CompareString(xML.ValidationMessageID(0), "INVALID-ZUGFERD-1", TextCompare: false) == 0 || Operators.CompareString(xML.ValidationMessageID(0), "INVALID-XRECHNUNG-VERSION", TextCompare: false) == 0))
+            else if (!valid && Operators.CompareString(validated.ValidationScenario, "none", TextCompare: false) == 0 && validated.ValidationMessageCount == 1 && (Operators.CompareString(validated.ValidationMessageID(0), "INVALID-ZUGFERD-1", TextCompare: false) == 0 || Operators.CompareString(validated.ValidationMessageID(0), "INVALID-XRECHNUNG-VERSION", TextCompare: false) == 0))
             {
-                int num6 = (int)Interaction.MsgBox(SignConfig.T("The invoice is invalid.", "Die Rechnung ist ungültig.") + "\r\n\r\n" + xML.ValidationMessageText(0) + "\r\n\r\n" + SignConfig.T("File: ", "Datei: ") + Path.GetFileName(path) + PdfCheckLines(num3, report, hadPdfWarning), MsgBoxStyle.Critical, text);
+                Interaction.MsgBox(SignConfig.T("The invoice is invalid.", "Die Rechnung ist ungültig.") + "\r\n\r\n" + validated.ValidationMessageText(0) + "\r\n\r\n" + SignConfig.T("File: ", "Datei: ") + Path.GetFileName(path) + PdfCheckLines(pdfVerdict, report, hadPdfWarning), MsgBoxStyle.Critical, caption);
             }
-            else if (flag && xML.ValidationWarningCount == 0 && !hadPdfWarning)
+            else if (valid && validated.ValidationWarningCount == 0 && !hadPdfWarning)
             {
-                int num7 = xML.ValidationMessageCount;
+                int messageCount = validated.ValidationMessageCount;
                 // Here only the first line of the PDF check report is added (full: false), because
                 // the check found no mismatch.
-                string text4 = SignConfig.T("OK - the invoice is valid.", "OK - die Rechnung ist gültig.") + "\r\n\r\n" + SignConfig.T("Validation: ", "Prüfung: ") + ScenarioName(xML.ValidationScenario) + "\r\n" + SignConfig.T("File: ", "Datei: ") + Path.GetFileName(path) + PdfCheckLines(num3, report, full: false) + "\r\n\r\n" + BetaNote();
+                string message = SignConfig.T("OK - the invoice is valid.", "OK - die Rechnung ist gültig.") + "\r\n\r\n" + SignConfig.T("Validation: ", "Prüfung: ") + ScenarioName(validated.ValidationScenario) + "\r\n" + SignConfig.T("File: ", "Datei: ") + Path.GetFileName(path) + PdfCheckLines(pdfVerdict, report, full: false) + "\r\n\r\n" + BetaNote();
                 // Information messages do not block success. The user is asked whether to open the
                 // full report, and answering No ends without it.
-                if (num7 > 0)
+                if (messageCount > 0)
                 {
-                    text4 = text4 + "\r\n\r\n" + SignConfig.T("Information messages: ", "Hinweise: ") + Conversions.ToString(num7) + "\r\n" + SignConfig.T("Show them?", "Anzeigen?");
-                    if (Interaction.MsgBox(text4, MsgBoxStyle.YesNo | MsgBoxStyle.Information, text) != MsgBoxResult.Yes)
+                    message = message + "\r\n\r\n" + SignConfig.T("Information messages: ", "Hinweise: ") + Conversions.ToString(messageCount) + "\r\n" + SignConfig.T("Show them?", "Anzeigen?");
+                    if (Interaction.MsgBox(message, MsgBoxStyle.YesNo | MsgBoxStyle.Information, caption) != MsgBoxResult.Yes)
                     {
                         return;
                     }
-                    ShowResult(owner, xML, path, flag, num3, report);
+                    ShowResult(owner, validated, path, valid, pdfVerdict, report);
                 }
                 else
                 {
-                    int num8 = (int)Interaction.MsgBox(text4, MsgBoxStyle.Information, text);
+                    Interaction.MsgBox(message, MsgBoxStyle.Information, caption);
                 }
             }
             else
             {
-                ShowResult(owner, xML, path, flag, num3, report);
+                ShowResult(owner, validated, path, valid, pdfVerdict, report);
             }
         }
 
@@ -214,9 +212,9 @@ namespace CyleNix
         /// Shows the detailed report modally. The owner's icon is copied when the owner is a Form,
         /// and failing to copy it does not stop the dialog.
         /// </summary>
-        private static void ShowResult(IWin32Window owner, XML alo, string path, bool ok, int pdfVerdict = -2, string pdfReport = "")
+        private static void ShowResult(IWin32Window owner, XML xml, string path, bool ok, int pdfVerdict = -2, string pdfReport = "")
         {
-            ValidationResultForm validationResultForm = new ValidationResultForm(alo, path, ok, pdfVerdict, pdfReport);
+            ValidationResultForm validationResultForm = new ValidationResultForm(xml, path, ok, pdfVerdict, pdfReport);
             try
             {
                 try
@@ -229,10 +227,9 @@ namespace CyleNix
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
-                int num = (int)validationResultForm.ShowDialog(owner);
+                validationResultForm.ShowDialog(owner);
             }
             finally
             {
@@ -269,7 +266,6 @@ namespace CyleNix
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     report = "";
                     ProjectData.ClearProjectError();
                 }
@@ -288,7 +284,6 @@ namespace CyleNix
             catch (Exception ex3)
             {
                 ProjectData.SetProjectError(ex3);
-                Exception ex4 = ex3;
                 report = "";
                 ret = -2;
                 ProjectData.ClearProjectError();
@@ -309,9 +304,9 @@ namespace CyleNix
                     licenseKey = "";
                 }
                 AlviNia.iXML.ZUGFeRDVersion version = AlviNia.iXML.ZUGFeRDVersion.xInvoice;
-                XML xML = new XML(licenseKey, ref version);
+                XML x = new XML(licenseKey, ref version);
                 int size = 0;
-                byte[] invoiceData = xML.GetZUGFeRD_XMLfromPDF(path, licenseKey, ref size);
+                byte[] invoiceData = x.GetZUGFeRD_XMLfromPDF(path, licenseKey, ref size);
                 if (invoiceData == null || invoiceData.Length == 0)
                 {
                     return -2;
@@ -320,7 +315,6 @@ namespace CyleNix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
                 return -2;
             }
@@ -342,13 +336,13 @@ namespace CyleNix
             }
             else
             {
-                string text = report.Replace("\r\n", "\n");
-                int num = text.IndexOf("\n");
-                if (num >= 0)
+                string line = report.Replace("\r\n", "\n");
+                int lineEnd = line.IndexOf("\n");
+                if (lineEnd >= 0)
                 {
-                    text = text.Substring(0, num);
+                    line = line.Substring(0, lineEnd);
                 }
-                result = text.Trim();
+                result = line.Trim();
             }
             return result;
         }
@@ -397,10 +391,9 @@ namespace CyleNix
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
-                    int num = (int)pdfTextCheckForm.ShowDialog(owner);
+                    pdfTextCheckForm.ShowDialog(owner);
                 }
                 finally
                 {
@@ -413,7 +406,6 @@ namespace CyleNix
             catch (Exception ex3)
             {
                 ProjectData.SetProjectError(ex3);
-                Exception ex4 = ex3;
                 ProjectData.ClearProjectError();
             }
         }
@@ -431,21 +423,20 @@ namespace CyleNix
                     return;
                 }
                 string report = "";
-                int num = RunPdfTextCheck(pdfPath, licenseKey, ref report);
-                switch (num)
+                int verdict = RunPdfTextCheck(pdfPath, licenseKey, ref report);
+                switch (verdict)
                 {
                     case 0:
                     case 2:
                         // This intro is always in English and does not go through SignConfig.T,
                         // unlike the other user texts.
-                        ShowPdfTextCheck(owner, pdfPath, num, report, "The PDF was saved. Please check before sending: the values of the embedded XML and the text of the PDF pages differ.");
+                        ShowPdfTextCheck(owner, pdfPath, verdict, report, "The PDF was saved. Please check before sending: the values of the embedded XML and the text of the PDF pages differ.");
                         break;
                 }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }

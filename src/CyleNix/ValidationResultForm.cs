@@ -27,12 +27,12 @@ namespace CyleNix
         private readonly int PdfVerdict = -2;
         private readonly string PdfReport = "";
         // XML verdict, PDF text check and the messages in one window.
-        public ValidationResultForm(AlviNia.XML alo, string path, bool accepted, int pdfCheckVerdict = -2, string pdfCheckReport = "")
+        public ValidationResultForm(AlviNia.XML xml, string path, bool accepted, int pdfCheckVerdict = -2, string pdfCheckReport = "")
         {
             SourcePath = path;
             try
             {
-                ReportText = alo.ValidationReport;
+                ReportText = xml.ValidationReport;
             }
             catch (Exception Ex)
             {
@@ -48,9 +48,9 @@ namespace CyleNix
             if (PdfVerdict != -2 && PdfReport != "")
                 ReportText = PdfReport + "\r\n\r\n" + ReportText;
 
-            int errors = alo.ValidationErrorCount;
-            int warnings = alo.ValidationWarningCount;
-            int total = alo.ValidationMessageCount;
+            int errors = xml.ValidationErrorCount;
+            int warnings = xml.ValidationWarningCount;
+            int total = xml.ValidationMessageCount;
             // Whatever is neither an error nor a warning counts as a note. For example, 10
             // messages with 3 errors and 2 warnings give 5 notes.
             int infos = total - errors - warnings;
@@ -114,7 +114,7 @@ namespace CyleNix
             LblPath.Height = 20;
             LblPath.ForeColor = Muted;
             LblPath.AutoEllipsis = true;
-            LblPath.Text = SignConfig.T("Validation: ", "Prüfung: ") + InvoiceCheck.ScenarioName(alo.ValidationScenario) + "   |   " + path;
+            LblPath.Text = SignConfig.T("Validation: ", "Prüfung: ") + InvoiceCheck.ScenarioName(xml.ValidationScenario) + "   |   " + path;
             // Top-docked controls added later sit nearer the top edge. Adding LblVerdict after
             // LblPath puts the verdict above the path line.
             Top.Controls.Add(LblPath);
@@ -176,7 +176,7 @@ namespace CyleNix
             CancelButton = BtnClose;
 
             // Runs after Box is created and placed, because FillMessages writes into it.
-            FillMessages(alo, total);
+            FillMessages(xml, total);
         }
 
         private Button MakeButton(string text)
@@ -200,7 +200,7 @@ namespace CyleNix
         /// text, and optional location and rule text. If anything throws, the box shows the plain
         /// ReportText instead.
         /// </summary>
-        private void FillMessages(AlviNia.XML alo, int total)
+        private void FillMessages(AlviNia.XML xml, int total)
         {
             var BoldFont = new System.Drawing.Font(Font, FontStyle.Bold);
             // One point smaller than the form font, but never below 7 points.
@@ -226,7 +226,7 @@ namespace CyleNix
                 int loopTo = total - 1;
                 for (i = 0; i <= loopTo; i++)
                 {
-                    string level = alo.ValidationMessageLevel(i);
+                    string level = xml.ValidationMessageLevel(i);
                     string tag;
                     Color c;
                     // A null level is treated as an empty string. Any level other than "error" or
@@ -256,17 +256,17 @@ namespace CyleNix
                     // A blank line separates messages; none goes before the first one.
                     if (i > 0)
                         AddText("\n", Font, Muted);
-                    AddText(tag + "   " + alo.ValidationMessageID(i) + "\n", BoldFont, c);
-                    AddText(alo.ValidationMessageText(i) + "\n", Font, Color.FromArgb(33, 37, 45));
-                    string location = alo.ValidationMessageLocation(i);
+                    AddText(tag + "   " + xml.ValidationMessageID(i) + "\n", BoldFont, c);
+                    AddText(xml.ValidationMessageText(i) + "\n", Font, Color.FromArgb(33, 37, 45));
+                    string location = xml.ValidationMessageLocation(i);
                     // A location of just "/" adds nothing, so it is left out like an empty one.
                     if (!string.IsNullOrEmpty(location) && location != "/")
                     {
                         AddText(SignConfig.T("Location: ", "Stelle: ") + location + "\n", SmallFont, Muted);
                     }
-                    string ruleText = alo.ValidationMessageRuleText(i);
+                    string ruleText = xml.ValidationMessageRuleText(i);
                     // Rule text is left out for the NO-SCENARIO message.
-                    if (!string.IsNullOrEmpty(ruleText) && alo.ValidationMessageID(i) != "NO-SCENARIO")
+                    if (!string.IsNullOrEmpty(ruleText) && xml.ValidationMessageID(i) != "NO-SCENARIO")
                     {
                         AddText(SignConfig.T("Rule text: ", "Regeltext: ") + ruleText + "\n", SmallFont, Muted);
                     }
