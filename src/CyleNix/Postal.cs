@@ -1309,7 +1309,7 @@ namespace CyleNix
 			return "";
 		}
 
-		private void ShowParty(string id, string name, string person, string dept, string phone, string faxNo, string mail, string s1, string s2, string town, string zip, string land, string reference, AlviNia.iXML.TAX[] tax)
+		private void ShowParty(string id, string name, string person, string dept, string phone, string faxNo, string mail, string line1, string line2, string town, string zip, string land, string reference, AlviNia.iXML.TAX[] tax)
 		{
 			// the heading and the reference row follow the role: the buyer reference (BT-10) is buyer data,
 			// the seller's row holds its additional legal information (BT-33)
@@ -1322,22 +1322,22 @@ namespace CyleNix
 			telephone.Text = phone ?? "";
 			fax.Text = faxNo ?? "";
 			email.Text = mail ?? "";
-			street1.Text = s1 ?? "";
-			street2.Text = s2 ?? "";
+			street1.Text = line1 ?? "";
+			street2.Text = line2 ?? "";
 			city.Text = town ?? "";
 			postcode.Text = zip ?? "";
 			country.Text = land ?? "";
 			breference.Text = reference ?? "";
-			string v = "";
+			string vatId = "";
 			if (tax != null)
 			{
 				foreach (AlviNia.iXML.TAX t in tax)
 				{
 					if (t.TAXType == "VA")
-						v = t.TAXNumber;
+						vatId = t.TAXNumber;
 				}
 			}
-			vat.Text = v ?? "";
+			vat.Text = vatId ?? "";
 		}
 
 		// the party's tax numbers with the VAT ID (scheme VA) replaced or removed

@@ -14,7 +14,7 @@ namespace CyleNix
     {
         private AlviNia.XML alo;
 
-        private AlviNia.iXML.ZUGFeRD zData;
+        private AlviNia.iXML.ZUGFeRD invoiceData;
         private string PDFAFileName;
         private string CurrentFolder;
         private string LastDataFile;
@@ -305,15 +305,15 @@ namespace CyleNix
                 // Invariant culture makes the totals always use a dot as decimal separator,
                 // whatever the UI culture is.
                 var ci = System.Globalization.CultureInfo.InvariantCulture;
-                int num = 0;
-                if (zData.TradeItems is not null)
-                    num = zData.TradeItems.Length;
+                int itemCount = 0;
+                if (invoiceData.TradeItems is not null)
+                    itemCount = invoiceData.TradeItems.Length;
                 double tot = 0;
-                for (int i = 0, cI = num - 1; i <= cI; i++)
+                for (int i = 0, cI = itemCount - 1; i <= cI; i++)
                 {
                     // Each item's line total is read as text; a comma is turned into a dot so Val
                     // parses "12,50" as 12.5 rather than stopping at the comma.
-                    string s = zData.TradeItems[i].TradeSettlement.Monetary_Summation.LineTotalAmount.wx;
+                    string s = invoiceData.TradeItems[i].TradeSettlement.Monetary_Summation.LineTotalAmount.wx;
                     if (s is not null)
                         tot = tot + Conversion.Val(s.Replace(",", "."));
                 }
@@ -322,7 +322,7 @@ namespace CyleNix
                 // written as "12.10" or "12.11" depending on double rounding.
                 double tt = Math.Round(tot, 2);
                 string ts = tt.ToString("0.00", ci);
-                if (num > 0)
+                if (itemCount > 0)
                 {                    // item tabs always feed LineTotalAmount, so its change event re-sums the totals
                     // The text is only written when it differs, because each write raises
                     // LineTotalAmount's change event and re-sums the other totals.
@@ -1340,30 +1340,30 @@ namespace CyleNix
             InvoiceIsLoading = true;
             try
             {
-                zData = z;
-                if (zData.TradeItems is null)
-                    zData.TradeItems = new AlviNia.iXML.TradeItem[0];
-                if (zData.TradeSettlement.PaymentMeans is null || zData.TradeSettlement.PaymentMeans.Length == 0)
-                    zData.TradeSettlement.PaymentMeans = new AlviNia.iXML.PaymentMeans[] { new AlviNia.iXML.PaymentMeans { TypeCode = AlviNia.iXML.Payment_Means.SEPACreditTransfer } };
-                if (zData.TradeSettlement.TradeTAX is null || zData.TradeSettlement.TradeTAX.Length == 0)
-                    zData.TradeSettlement.TradeTAX = new AlviNia.iXML.TradeTax[] { new AlviNia.iXML.TradeTax { TypeCode = "VAT", CategoryCode = "S", RateApplicablePercent = "19" } };
+                invoiceData = z;
+                if (invoiceData.TradeItems is null)
+                    invoiceData.TradeItems = new AlviNia.iXML.TradeItem[0];
+                if (invoiceData.TradeSettlement.PaymentMeans is null || invoiceData.TradeSettlement.PaymentMeans.Length == 0)
+                    invoiceData.TradeSettlement.PaymentMeans = new AlviNia.iXML.PaymentMeans[] { new AlviNia.iXML.PaymentMeans { TypeCode = AlviNia.iXML.Payment_Means.SEPACreditTransfer } };
+                if (invoiceData.TradeSettlement.TradeTAX is null || invoiceData.TradeSettlement.TradeTAX.Length == 0)
+                    invoiceData.TradeSettlement.TradeTAX = new AlviNia.iXML.TradeTax[] { new AlviNia.iXML.TradeTax { TypeCode = "VAT", CategoryCode = "S", RateApplicablePercent = "19" } };
 
-                AlviNia.iXML.HeaderExchangedDocument h = zData.HeaderExchangedDocument;
+                AlviNia.iXML.HeaderExchangedDocument h = invoiceData.HeaderExchangedDocument;
                 ID.Text = h.Document_ID ?? "";
                 IsCopy.Checked = h.Document_IsCopy;
                 ShowCode(doctype, ((int)h.Document_Type).ToString());
                 invdate.Text = h.Document_Date ?? "";
                 inote.Text = h.Document_Note is not null && h.Document_Note.Length > 0 ? h.Document_Note[0].Content ?? "" : "";
-                ddate.Text = zData.SupplyChain.ActualDeliveryDate.Document_Date ?? "";
-                curr.Text = zData.TradeSettlement.InvoiceCurrencyCode ?? "";
-                pref.Text = zData.TradeSettlement.PaymentReference ?? "";
-                ShowCode(paytype, ((int)zData.TradeSettlement.PaymentMeans[0].TypeCode).ToString());
-                AlviNia.iXML.TradeTax tax = zData.TradeSettlement.TradeTAX[0];
+                ddate.Text = invoiceData.SupplyChain.ActualDeliveryDate.Document_Date ?? "";
+                curr.Text = invoiceData.TradeSettlement.InvoiceCurrencyCode ?? "";
+                pref.Text = invoiceData.TradeSettlement.PaymentReference ?? "";
+                ShowCode(paytype, ((int)invoiceData.TradeSettlement.PaymentMeans[0].TypeCode).ToString());
+                AlviNia.iXML.TradeTax tax = invoiceData.TradeSettlement.TradeTAX[0];
                 ShowCode(vatcategory, tax.CategoryCode ?? "");
                 vatp.Text = Operators.CompareString(tax.RateApplicablePercent ?? "", "", false) != 0 ? tax.RateApplicablePercent : tax.ApplicablePercent ?? "";
                 exemptionreason.Text = tax.ExemptionReason ?? "";
 
-                AlviNia.iXML.MonetarySummation m = zData.TradeSettlement.MonetarySummation;
+                AlviNia.iXML.MonetarySummation m = invoiceData.TradeSettlement.MonetarySummation;
                 LineTotalAmount.Text = m.LineTotalAmount.wx ?? "";
                 ChargeTotalAmount.Text = m.ChargeTotalAmount.wx ?? "";
                 AllowanceTotalAmount.Text = m.AllowanceTotalAmount.wx ?? "";
@@ -1373,13 +1373,13 @@ namespace CyleNix
                 TotalPrepaidAmount.Text = m.TotalPrepaidAmount.wx ?? "";
                 DuePayableAmount.Text = m.DuePayableAmount.wx ?? "";
 
-                Postal1.ShowSeller(zData.Seller);
-                Postal2.ShowBuyer(zData.Buyer);
-                Postal2.ShipToGLN = FirstGlobalID(zData.SupplyChain.ShipToTradeParty.GlobalID);
+                Postal1.ShowSeller(invoiceData.Seller);
+                Postal2.ShowBuyer(invoiceData.Buyer);
+                Postal2.ShipToGLN = FirstGlobalID(invoiceData.SupplyChain.ShipToTradeParty.GlobalID);
                 Account1.Title = SignConfig.T("Payee account (creditor)", "Konto des Zahlungsempfängers");
                 Account2.Title = SignConfig.T("Debited account (buyer)", "Belastetes Konto (Käufer)");
-                Account1.ShowAccount(zData.TradeSettlement.PaymentMeans[0].CreditorFinancialAccount);
-                Account2.ShowAccount(zData.TradeSettlement.PaymentMeans[0].DebtorFinancialAccount);
+                Account1.ShowAccount(invoiceData.TradeSettlement.PaymentMeans[0].CreditorFinancialAccount);
+                Account2.ShowAccount(invoiceData.TradeSettlement.PaymentMeans[0].DebtorFinancialAccount);
                 FillDataGrid(-1);
             }
             finally
@@ -1397,24 +1397,24 @@ namespace CyleNix
         /// <summary>Takes the panels' parties and accounts and the header's tax into the invoice.</summary>
         private AlviNia.iXML.ZUGFeRD CollectInvoice()
         {
-            zData.Seller = Postal1.GetSeller();
-            zData.Buyer = Postal2.GetBuyer();
+            invoiceData.Seller = Postal1.GetSeller();
+            invoiceData.Buyer = Postal2.GetBuyer();
             string shipTo = Postal2.ShipToGLN;
-            zData.SupplyChain.ShipToTradeParty.GlobalID = Operators.CompareString(shipTo, "", false) != 0 ? new AlviNia.iXML.GlobalID[] { new AlviNia.iXML.GlobalID { Value = shipTo, schemeID = "0088" } } : null;
-            zData.TradeSettlement.PaymentMeans[0].CreditorFinancialAccount = Account1.GetAccount();
-            zData.TradeSettlement.PaymentMeans[0].DebtorFinancialAccount = Account2.GetAccount();
+            invoiceData.SupplyChain.ShipToTradeParty.GlobalID = Operators.CompareString(shipTo, "", false) != 0 ? new AlviNia.iXML.GlobalID[] { new AlviNia.iXML.GlobalID { Value = shipTo, schemeID = "0088" } } : null;
+            invoiceData.TradeSettlement.PaymentMeans[0].CreditorFinancialAccount = Account1.GetAccount();
+            invoiceData.TradeSettlement.PaymentMeans[0].DebtorFinancialAccount = Account2.GetAccount();
             // the header's VAT breakdown (BG-23) follows the totals; every line takes its category and rate
-            zData.TradeSettlement.TradeTAX[0].TypeCode = "VAT";
-            zData.TradeSettlement.TradeTAX[0].BasisAmount = new AlviNia.iXML.Amount { wx = TaxBasisTotalAmount.Text, CurrencyID = curr.Text };
-            zData.TradeSettlement.TradeTAX[0].CalculatedAmount = new AlviNia.iXML.Amount { wx = TaxTotalAmount.Text, CurrencyID = curr.Text };
-            for (int i = 0; i < zData.TradeItems.Length; i++)
+            invoiceData.TradeSettlement.TradeTAX[0].TypeCode = "VAT";
+            invoiceData.TradeSettlement.TradeTAX[0].BasisAmount = new AlviNia.iXML.Amount { wx = TaxBasisTotalAmount.Text, CurrencyID = curr.Text };
+            invoiceData.TradeSettlement.TradeTAX[0].CalculatedAmount = new AlviNia.iXML.Amount { wx = TaxTotalAmount.Text, CurrencyID = curr.Text };
+            for (int i = 0; i < invoiceData.TradeItems.Length; i++)
             {
-                zData.TradeItems[i].TradeSettlement.TradeTax.TypeCode = "VAT";
-                zData.TradeItems[i].TradeSettlement.TradeTax.CategoryCode = zData.TradeSettlement.TradeTAX[0].CategoryCode;
-                zData.TradeItems[i].TradeSettlement.TradeTax.RateApplicablePercent = vatp.Text;
-                zData.TradeItems[i].TradeSettlement.TradeTax.ApplicablePercent = vatp.Text;
+                invoiceData.TradeItems[i].TradeSettlement.TradeTax.TypeCode = "VAT";
+                invoiceData.TradeItems[i].TradeSettlement.TradeTax.CategoryCode = invoiceData.TradeSettlement.TradeTAX[0].CategoryCode;
+                invoiceData.TradeItems[i].TradeSettlement.TradeTax.RateApplicablePercent = vatp.Text;
+                invoiceData.TradeItems[i].TradeSettlement.TradeTax.ApplicablePercent = vatp.Text;
             }
-            return zData;
+            return invoiceData;
         }
 
         // ================= INVOICE XML: SAVE AND LOAD =================
@@ -1520,31 +1520,31 @@ namespace CyleNix
 
         private void ID_TextChanged_1(object sender, EventArgs e)
         {
-            zData.HeaderExchangedDocument.Document_ID = ID.Text;
+            invoiceData.HeaderExchangedDocument.Document_ID = ID.Text;
         }
 
         private void IsCopy_CheckedChanged_1(object sender, EventArgs e)
         {
-            zData.HeaderExchangedDocument.Document_IsCopy = IsCopy.Checked;
+            invoiceData.HeaderExchangedDocument.Document_IsCopy = IsCopy.Checked;
         }
 
         private void doctype_SelectedIndexChanged1(object sender, EventArgs e)
         {
             int code;
             if (int.TryParse(CodeOf(doctype.Text), out code))
-                zData.HeaderExchangedDocument.Document_Type = (AlviNia.iXML.DocumentType)code;
+                invoiceData.HeaderExchangedDocument.Document_Type = (AlviNia.iXML.DocumentType)code;
         }
 
         private void invdate_TextChanged_1(object sender, EventArgs e)
         {
-            zData.HeaderExchangedDocument.Document_Date = Date102(invdate.Text);
-            zData.HeaderExchangedDocument.Document_DateFormat = "102";
+            invoiceData.HeaderExchangedDocument.Document_Date = Date102(invdate.Text);
+            invoiceData.HeaderExchangedDocument.Document_DateFormat = "102";
         }
 
         private void ddate_TextChanged(object sender, EventArgs e)
         {
-            zData.SupplyChain.ActualDeliveryDate.Document_Date = Date102(ddate.Text);
-            zData.SupplyChain.ActualDeliveryDate.Document_DateFormat = Operators.CompareString(ddate.Text.Trim(), "", false) != 0 ? "102" : null;
+            invoiceData.SupplyChain.ActualDeliveryDate.Document_Date = Date102(ddate.Text);
+            invoiceData.SupplyChain.ActualDeliveryDate.Document_DateFormat = Operators.CompareString(ddate.Text.Trim(), "", false) != 0 ? "102" : null;
         }
 
         // a date as typed (yyyyMMdd, dd.MM.yyyy, yyyy-MM-dd) in format 102
@@ -1560,18 +1560,18 @@ namespace CyleNix
         private void inote_TextChanged(object sender, EventArgs e)
         {
             if (!IsLoading)
-                zData.HeaderExchangedDocument.Document_Note = Operators.CompareString(inote.Text.Trim(), "", false) != 0 ? new AlviNia.iXML.DocumentNote[] { new AlviNia.iXML.DocumentNote { Content = inote.Text } } : null;
+                invoiceData.HeaderExchangedDocument.Document_Note = Operators.CompareString(inote.Text.Trim(), "", false) != 0 ? new AlviNia.iXML.DocumentNote[] { new AlviNia.iXML.DocumentNote { Content = inote.Text } } : null;
         }
 
         private void pref_TextChanged(object sender, EventArgs e)
         {
             if (!IsLoading)
-                zData.TradeSettlement.PaymentReference = pref.Text;
+                invoiceData.TradeSettlement.PaymentReference = pref.Text;
         }
 
         private void curr_TextChanged(object sender, EventArgs e)
         {
-            zData.TradeSettlement.InvoiceCurrencyCode = curr.Text.Trim().ToUpper();
+            invoiceData.TradeSettlement.InvoiceCurrencyCode = curr.Text.Trim().ToUpper();
             if (!IsLoading)
                 StoreTotals();
         }
@@ -1579,26 +1579,26 @@ namespace CyleNix
         private void paytype_SelectedIndexChanged(object sender, EventArgs e)
         {
             int code;
-            if (int.TryParse(CodeOf(paytype.Text), out code) && zData.TradeSettlement.PaymentMeans is not null && zData.TradeSettlement.PaymentMeans.Length > 0)
-                zData.TradeSettlement.PaymentMeans[0].TypeCode = (AlviNia.iXML.Payment_Means)code;
+            if (int.TryParse(CodeOf(paytype.Text), out code) && invoiceData.TradeSettlement.PaymentMeans is not null && invoiceData.TradeSettlement.PaymentMeans.Length > 0)
+                invoiceData.TradeSettlement.PaymentMeans[0].TypeCode = (AlviNia.iXML.Payment_Means)code;
         }
 
         private void vatcategory_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (zData.TradeSettlement.TradeTAX is not null && zData.TradeSettlement.TradeTAX.Length > 0)
-                zData.TradeSettlement.TradeTAX[0].CategoryCode = CodeOf(vatcategory.Text);
+            if (invoiceData.TradeSettlement.TradeTAX is not null && invoiceData.TradeSettlement.TradeTAX.Length > 0)
+                invoiceData.TradeSettlement.TradeTAX[0].CategoryCode = CodeOf(vatcategory.Text);
         }
 
         private void exemptionreason_TextChanged(object sender, EventArgs e)
         {
-            if (zData.TradeSettlement.TradeTAX is not null && zData.TradeSettlement.TradeTAX.Length > 0)
-                zData.TradeSettlement.TradeTAX[0].ExemptionReason = Operators.CompareString(exemptionreason.Text.Trim(), "", false) != 0 ? exemptionreason.Text : null;
+            if (invoiceData.TradeSettlement.TradeTAX is not null && invoiceData.TradeSettlement.TradeTAX.Length > 0)
+                invoiceData.TradeSettlement.TradeTAX[0].ExemptionReason = Operators.CompareString(exemptionreason.Text.Trim(), "", false) != 0 ? exemptionreason.Text : null;
         }
 
         private void vatp_TextChanged(object sender, EventArgs e)
         {
-            if (zData.TradeSettlement.TradeTAX is not null && zData.TradeSettlement.TradeTAX.Length > 0)
-                zData.TradeSettlement.TradeTAX[0].RateApplicablePercent = vatp.Text;
+            if (invoiceData.TradeSettlement.TradeTAX is not null && invoiceData.TradeSettlement.TradeTAX.Length > 0)
+                invoiceData.TradeSettlement.TradeTAX[0].RateApplicablePercent = vatp.Text;
             CalcSums();
         }
 
@@ -1640,14 +1640,14 @@ namespace CyleNix
         private void StoreTotals()
         {
             string c = curr.Text.Trim().ToUpper();
-            zData.TradeSettlement.MonetarySummation.LineTotalAmount = new AlviNia.iXML.Amount { wx = LineTotalAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.ChargeTotalAmount = new AlviNia.iXML.Amount { wx = ChargeTotalAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.AllowanceTotalAmount = new AlviNia.iXML.Amount { wx = AllowanceTotalAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.TaxBasisTotalAmount = new AlviNia.iXML.Amount { wx = TaxBasisTotalAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.TaxTotalAmount = new AlviNia.iXML.Amount { wx = TaxTotalAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.GrandTotalAmount = new AlviNia.iXML.Amount { wx = GrandTotalAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.TotalPrepaidAmount = new AlviNia.iXML.Amount { wx = TotalPrepaidAmount.Text, CurrencyID = c };
-            zData.TradeSettlement.MonetarySummation.DuePayableAmount = new AlviNia.iXML.Amount { wx = DuePayableAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.LineTotalAmount = new AlviNia.iXML.Amount { wx = LineTotalAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.ChargeTotalAmount = new AlviNia.iXML.Amount { wx = ChargeTotalAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.AllowanceTotalAmount = new AlviNia.iXML.Amount { wx = AllowanceTotalAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.TaxBasisTotalAmount = new AlviNia.iXML.Amount { wx = TaxBasisTotalAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.TaxTotalAmount = new AlviNia.iXML.Amount { wx = TaxTotalAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.GrandTotalAmount = new AlviNia.iXML.Amount { wx = GrandTotalAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.TotalPrepaidAmount = new AlviNia.iXML.Amount { wx = TotalPrepaidAmount.Text, CurrencyID = c };
+            invoiceData.TradeSettlement.MonetarySummation.DuePayableAmount = new AlviNia.iXML.Amount { wx = DuePayableAmount.Text, CurrencyID = c };
         }
 
         private void LineTotalAmount_TextChanged(object sender, EventArgs e)
@@ -1672,22 +1672,22 @@ namespace CyleNix
 
         private void TaxBasisTotalAmount_TextChanged(object sender, EventArgs e)
         {
-            zData.TradeSettlement.MonetarySummation.TaxBasisTotalAmount.wx = TaxBasisTotalAmount.Text;
+            invoiceData.TradeSettlement.MonetarySummation.TaxBasisTotalAmount.wx = TaxBasisTotalAmount.Text;
         }
 
         private void TaxTotalAmount_TextChanged(object sender, EventArgs e)
         {
-            zData.TradeSettlement.MonetarySummation.TaxTotalAmount.wx = TaxTotalAmount.Text;
+            invoiceData.TradeSettlement.MonetarySummation.TaxTotalAmount.wx = TaxTotalAmount.Text;
         }
 
         private void GrandTotalAmount_TextChanged(object sender, EventArgs e)
         {
-            zData.TradeSettlement.MonetarySummation.GrandTotalAmount.wx = GrandTotalAmount.Text;
+            invoiceData.TradeSettlement.MonetarySummation.GrandTotalAmount.wx = GrandTotalAmount.Text;
         }
 
         private void DuePayableAmount_TextChanged(object sender, EventArgs e)
         {
-            zData.TradeSettlement.MonetarySummation.DuePayableAmount.wx = DuePayableAmount.Text;
+            invoiceData.TradeSettlement.MonetarySummation.DuePayableAmount.wx = DuePayableAmount.Text;
         }
 
         // ================= ITEMS =================
@@ -1700,10 +1700,10 @@ namespace CyleNix
         /// </summary>
         private void FillDataGrid(int DeleteRow)
         {
-            var items = new System.Collections.Generic.List<AlviNia.iXML.TradeItem>(zData.TradeItems ?? new AlviNia.iXML.TradeItem[0]);
+            var items = new System.Collections.Generic.List<AlviNia.iXML.TradeItem>(invoiceData.TradeItems ?? new AlviNia.iXML.TradeItem[0]);
             if (DeleteRow > -1 && DeleteRow < items.Count)
                 items.RemoveAt(DeleteRow);
-            zData.TradeItems = items.ToArray();
+            invoiceData.TradeItems = items.ToArray();
             var table = new System.Data.DataTable("Items");
             foreach (string c in ItemColumns)
                 table.Columns.Add(c, typeof(string));
@@ -1711,7 +1711,7 @@ namespace CyleNix
             {
                 // CII 2 carries no currency on an item's price: the invoice currency (BT-5) stands for it
                 string c = it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.CurrencyID;
-                table.Rows.Add(it.PositionNumber_LineID, it.TradeDelivery.BilledQuantity.BasisQuantity, it.TradeDelivery.BilledQuantity.UnitCode, it.TradeProduct.Name.Value, it.TradeProduct.Description.Value, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx, string.IsNullOrEmpty(c) ? zData.TradeSettlement.InvoiceCurrencyCode : c, it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx, it.TradeProduct.GlobalID.GlobalID);
+                table.Rows.Add(it.PositionNumber_LineID, it.TradeDelivery.BilledQuantity.BasisQuantity, it.TradeDelivery.BilledQuantity.UnitCode, it.TradeProduct.Name.Value, it.TradeProduct.Description.Value, it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx, string.IsNullOrEmpty(c) ? invoiceData.TradeSettlement.InvoiceCurrencyCode : c, it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx, it.TradeProduct.GlobalID.GlobalID);
             }
             ItemList = table;
             ItemGrid.DataSource = table;
@@ -1731,14 +1731,14 @@ namespace CyleNix
             {
                 var it = new AlviNia.iXML.TradeItem();
                 string c = curr.Text.Trim().ToUpper();
-                it.PositionNumber_LineID = (zData.TradeItems.Length + 1).ToString();
+                it.PositionNumber_LineID = (invoiceData.TradeItems.Length + 1).ToString();
                 it.TradeDelivery.BilledQuantity = new AlviNia.iXML.Quantity { BasisQuantity = "1", UnitCode = "C62" };
                 it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = c };
                 it.TradeAgreement.GrossPriceProductTradePrice.ChargeAmount = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = c };
                 it.TradeSettlement.Monetary_Summation.LineTotalAmount = new AlviNia.iXML.Amount { wx = "0.00", CurrencyID = c };
-                var items = new System.Collections.Generic.List<AlviNia.iXML.TradeItem>(zData.TradeItems);
+                var items = new System.Collections.Generic.List<AlviNia.iXML.TradeItem>(invoiceData.TradeItems);
                 items.Add(it);
-                zData.TradeItems = items.ToArray();
+                invoiceData.TradeItems = items.ToArray();
                 FillDataGrid(-1);
                 int last = ItemGrid.Rows.Count - 1;
                 if (last >= 0 && ItemGrid.Columns.Contains("Name"))
@@ -1758,12 +1758,12 @@ namespace CyleNix
         {
             try
             {
-                if (e.RowIndex < 0 || e.RowIndex >= zData.TradeItems.Length)
+                if (e.RowIndex < 0 || e.RowIndex >= invoiceData.TradeItems.Length)
                     return;
                 DataGridViewRow row = ItemGrid.Rows[e.RowIndex];
                 string v = row.Cells[e.ColumnIndex].Value is DBNull ? "" : Conversions.ToString(row.Cells[e.ColumnIndex].Value) ?? "";
                 v = v.Trim();
-                AlviNia.iXML.TradeItem it = zData.TradeItems[e.RowIndex];
+                AlviNia.iXML.TradeItem it = invoiceData.TradeItems[e.RowIndex];
                 switch (ItemGrid.Columns[e.ColumnIndex].Name)
                 {
                     case "Position": it.PositionNumber_LineID = v; break;
@@ -1787,7 +1787,7 @@ namespace CyleNix
                 }
                 double total = Math.Round(Conversion.Val(it.TradeDelivery.BilledQuantity.BasisQuantity ?? "") * Conversion.Val(it.TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx ?? ""), 2);
                 it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx = total.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-                zData.TradeItems[e.RowIndex] = it;
+                invoiceData.TradeItems[e.RowIndex] = it;
                 row.Cells["Total"].Value = it.TradeSettlement.Monetary_Summation.LineTotalAmount.wx;
                 RecalcTotalsAfterDelete();
             }

@@ -122,7 +122,7 @@ namespace Tests
                 {
                     FillInvoice(f);
                     // two header notes, one with a subject code, and a payment means text apart from the reference
-                    FieldInfo data = typeof(ZUGFeRD_Form).GetField("zData", Any);
+                    FieldInfo data = typeof(ZUGFeRD_Form).GetField("invoiceData", Any);
                     var z = (AlviNia.iXML.ZUGFeRD)data.GetValue(f);
                     z.HeaderExchangedDocument.Document_Note = new[] { new AlviNia.iXML.DocumentNote { Content = "Danke für Ihren Auftrag." }, new AlviNia.iXML.DocumentNote { Content = "Lieferung frei Haus", SubjectCode = "AAI" } };
                     z.TradeSettlement.PaymentMeans[0].Information = "Überweisung";
