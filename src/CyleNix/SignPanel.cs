@@ -175,7 +175,6 @@ namespace CyleNix
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			// A new input makes the last result unrelated to the box, so opening it is disabled
@@ -220,7 +219,6 @@ namespace CyleNix
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
-							Exception ex2 = ex;
 							xml = "";
 							ProjectData.ClearProjectError();
 						}
@@ -249,9 +247,9 @@ namespace CyleNix
 						{
 							info.Append("\r\n" + SignConfig.T("The PDF already contains a signature.", "Das PDF enthält bereits eine Signatur."));
 						}
-						// 41943040 bytes is 40 × 1024 × 1024, the 40 MB wallet limit; the file is
+						// MaxPdfBytes (40 × 1024 × 1024) is the 40 MB wallet limit; the file is
 						// only reported, signing is not blocked.
-						if (SignConfig.IsWallet() && data.Length > 41943040L)
+						if (SignConfig.IsWallet() && data.Length > AlviNia.WalletSignRequest.MaxPdfBytes)
 						{
 							info.Append("\r\n" + SignConfig.T("The PDF is larger than 40 MB - the CodeB signing request does not accept it.", "Das PDF ist größer als 40 MB - die CodeB-Signaturanfrage nimmt es nicht an."));
 						}
@@ -289,7 +287,6 @@ namespace CyleNix
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -317,7 +314,6 @@ namespace CyleNix
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -356,7 +352,7 @@ namespace CyleNix
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, (object)null);
+				Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, null);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -385,7 +381,6 @@ namespace CyleNix
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -415,7 +410,7 @@ namespace CyleNix
 			string outPath = Strings.Trim(txtOut.Text);
 			if (Operators.CompareString(inPath, "", false) == 0 || !File.Exists(inPath))
 			{
-				Interaction.MsgBox(SignConfig.T("Please choose the PDF to sign.", "Bitte das zu signierende PDF auswählen."), MsgBoxStyle.Information, (object)null);
+				Interaction.MsgBox(SignConfig.T("Please choose the PDF to sign.", "Bitte das zu signierende PDF auswählen."), MsgBoxStyle.Information, null);
 			}
 			else
 			{
@@ -434,7 +429,7 @@ namespace CyleNix
 				string missing = "";
 				if (!SignConfig.Ready(ref missing))
 				{
-					Interaction.MsgBox(SignConfig.T("The signing method is not configured completely - missing: ", "Das Signaturverfahren ist nicht vollständig eingerichtet - es fehlt: ") + missing, MsgBoxStyle.Information, (object)null);
+					Interaction.MsgBox(SignConfig.T("The signing method is not configured completely - missing: ", "Das Signaturverfahren ist nicht vollständig eingerichtet - es fehlt: ") + missing, MsgBoxStyle.Information, null);
 					btnSettings_Click(RuntimeHelpers.GetObjectValue(sender), e);
 					// The settings dialog may be cancelled or left incomplete, so readiness is
 					// checked again and signing stops without a further message.
@@ -448,12 +443,12 @@ namespace CyleNix
 				// prompt.
 				if (string.Compare(Path.GetFullPath(inPath), Path.GetFullPath(outPath), true) == 0)
 				{
-					if (Interaction.MsgBox(SignConfig.T("The original file will be replaced by the signed file. Continue?", "Die Originaldatei wird durch die signierte Datei ersetzt. Fortfahren?"), MsgBoxStyle.Question | MsgBoxStyle.YesNo, (object)null) != MsgBoxResult.Yes)
+					if (Interaction.MsgBox(SignConfig.T("The original file will be replaced by the signed file. Continue?", "Die Originaldatei wird durch die signierte Datei ersetzt. Fortfahren?"), MsgBoxStyle.Question | MsgBoxStyle.YesNo, null) != MsgBoxResult.Yes)
 					{
 						return;
 					}
 				}
-				else if (File.Exists(outPath) && Interaction.MsgBox(SignConfig.T("The file already exists and will be overwritten:", "Die Datei existiert bereits und wird überschrieben:") + "\r\n" + outPath, MsgBoxStyle.Question | MsgBoxStyle.YesNo, (object)null) != MsgBoxResult.Yes)
+				else if (File.Exists(outPath) && Interaction.MsgBox(SignConfig.T("The file already exists and will be overwritten:", "Die Datei existiert bereits und wird überschrieben:") + "\r\n" + outPath, MsgBoxStyle.Question | MsgBoxStyle.YesNo, null) != MsgBoxResult.Yes)
 				{
 					return;
 				}
@@ -473,7 +468,6 @@ namespace CyleNix
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
-							Exception ex2 = ex;
 							okBefore = false;
 							ProjectData.ClearProjectError();
 						}
@@ -516,7 +510,7 @@ namespace CyleNix
 							show = show + "\r\n\r\n" + SignConfig.TestServerWarning();
 						}
 						lblInfo.Text = show;
-						Interaction.MsgBox(show, MsgBoxStyle.Information, (object)null);
+						Interaction.MsgBox(show, MsgBoxStyle.Information, null);
 					}
 					else
 					{
@@ -525,7 +519,7 @@ namespace CyleNix
 							message = SignConfig.T("Unknown problem", "Unbekannter Fehler");
 						}
 						lblInfo.Text = SignConfig.T("Signing failed: ", "Signieren fehlgeschlagen: ") + message;
-						Interaction.MsgBox(lblInfo.Text, MsgBoxStyle.Critical, (object)null);
+						Interaction.MsgBox(lblInfo.Text, MsgBoxStyle.Critical, null);
 					}
 				}
 			}

@@ -222,17 +222,17 @@ namespace CyleNix
 			base.OnShown(e);
 
 			// People to sign in addition to the inviting person: comma or space separated
-			string[] spl = SignConfig.WalletInvites.Split(new char[] { ',', ';', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			string[] invites = SignConfig.WalletInvites.Split(new char[] { ',', ';', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			// A drawn signature field turns the job into a request that only the current user
 			// signs. Configured invites and the "sign first" setting are ignored then.
 			bool IsRequest = IsBoxSign || (BoxPage > 0);
 			if (IsRequest)
 			{
-				spl = new string[] { }; // nobody else signs.
+				invites = new string[] { }; // nobody else signs.
 			}
 			// The check runs in OnShown rather than in the constructor so the dialog can close
 			// itself. Job stays null on this path, which tmr_Tick and OnFormClosing both handle.
-			if (!IsRequest && !SignConfig.WalletSelf && spl.Length == 0)
+			if (!IsRequest && !SignConfig.WalletSelf && invites.Length == 0)
 			{
 				this._ErrorText = SignConfig.T("Nobody would sign: tick \"I sign first\" or invite somebody in the signature settings.",
 					"Niemand würde unterschreiben: In den Signatur-Einstellungen 'Ich unterschreibe zuerst' wählen oder jemanden einladen.");
@@ -249,7 +249,7 @@ namespace CyleNix
 			// Box signing always requests level "aes", whatever the configured level is.
 			this.Job.Level = (IsRequest ? "aes" : SignConfig.WalletLevel);
 			this.Job.SignSelf = (IsRequest ? true : SignConfig.WalletSelf);
-			this.Job.Invites = spl;
+			this.Job.Invites = invites;
 			this.Job.FieldPage = this.BoxPage;
 			this.Job.FieldX1 = this.BoxX1;
 			this.Job.FieldY1 = this.BoxY1;
@@ -505,10 +505,10 @@ namespace CyleNix
 			public double FieldX2;
 			public double FieldY2;
 			/// <summary>
-			/// Lk guards every underscore field shared with the UI thread. The public fields are
+			/// StateLock guards every underscore field shared with the UI thread. The public fields are
 			/// set before Run starts and are only read afterwards.
 			/// </summary>
-			private readonly object Lk;
+			private readonly object StateLock;
 			private string _Stage;
 			private string _Code;
 			private string _RequestID;
@@ -537,7 +537,7 @@ namespace CyleNix
 				this.FieldY1 = 0.0;
 				this.FieldX2 = 0.0;
 				this.FieldY2 = 0.0;
-				this.Lk = new object();
+				this.StateLock = new object();
 				this._Stage = "";
 				this._Code = "";
 				this._RequestID = "";
@@ -553,7 +553,7 @@ namespace CyleNix
 
 			public string Stage()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Stage;
 				}
@@ -561,7 +561,7 @@ namespace CyleNix
 
 			public string Code()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Code;
 				}
@@ -569,7 +569,7 @@ namespace CyleNix
 
 			public string RequestID()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._RequestID;
 				}
@@ -577,7 +577,7 @@ namespace CyleNix
 
 			public string Info()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Info;
 				}
@@ -585,7 +585,7 @@ namespace CyleNix
 
 			public string NextSigner()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Next;
 				}
@@ -593,7 +593,7 @@ namespace CyleNix
 
 			public string Live()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Live;
 				}
@@ -601,7 +601,7 @@ namespace CyleNix
 
 			public string ErrorText()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._ErrorText;
 				}
@@ -609,7 +609,7 @@ namespace CyleNix
 
 			public bool Result()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Result;
 				}
@@ -617,7 +617,7 @@ namespace CyleNix
 
 			public bool Done()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Done;
 				}
@@ -629,7 +629,7 @@ namespace CyleNix
 			/// </summary>
 			public void RequestCancel(bool WithdrawRequest)
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					this._Cancel = true;
 					if (WithdrawRequest)
@@ -641,7 +641,7 @@ namespace CyleNix
 
 			private bool Cancelled()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._Cancel;
 				}
@@ -649,7 +649,7 @@ namespace CyleNix
 
 			private bool WithdrawWanted()
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					return this._WithdrawOnCancel;
 				}
@@ -657,7 +657,7 @@ namespace CyleNix
 
 			private void SetStage(string v)
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					this._Stage = v;
 				}
@@ -665,7 +665,7 @@ namespace CyleNix
 
 			private void SetError(string v)
 			{
-				lock (this.Lk)
+				lock (this.StateLock)
 				{
 					this._ErrorText = v;
 				}
@@ -706,11 +706,11 @@ namespace CyleNix
 					// after the request exists.
 					w.TimeoutSeconds = 300;
 					// Other people to sign
-					foreach (string spl in this.Invites)
+					foreach (string invite in this.Invites)
 					{
-						if (Operators.CompareString(spl.Trim(), "", false) != 0)
+						if (Operators.CompareString(invite.Trim(), "", false) != 0)
 						{
-							if (!w.AddInvite(spl.Trim()))
+							if (!w.AddInvite(invite.Trim()))
 							{
 								this.SetError(w.LastError);
 								return;
@@ -732,7 +732,7 @@ namespace CyleNix
 						this.SetError(w.LastError);
 						return;
 					}
-					lock (this.Lk)
+					lock (this.StateLock)
 					{
 						this._Code = w.BindingMessage;
 						this._Stage = "approval";
@@ -757,7 +757,7 @@ namespace CyleNix
 						this.SetError(w.LastError);
 						return;
 					}
-					lock (this.Lk)
+					lock (this.StateLock)
 					{
 						this._RequestID = w.RequestID;
 						this._Stage = "created";
@@ -803,7 +803,7 @@ namespace CyleNix
 							return;
 						}
 						string Status = w.RefreshStatus();
-						lock (this.Lk)
+						lock (this.StateLock)
 						{
 							// An empty status means the call failed. The live line then shows the
 							// error and the time of the attempt.
@@ -824,23 +824,23 @@ namespace CyleNix
 						{
 							bool meSigned = false;
 							string nextSigner = "";
-							string[] spl = w.SignersInfo.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-							foreach (string s1 in spl)
+							string[] signerLines = w.SignersInfo.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+							foreach (string signerLine in signerLines)
 							{
-								string Info = s1.Trim();
+								string Info = signerLine.Trim();
 								int sp = Info.IndexOf(' ');
 								int tp = Info.IndexOf(": ");
 								if (sp >= 0 && tp >= sp)
 								{
 									string Name = Info.Substring(sp + 1, tp - sp - 1);
-									string St = Info.Substring(tp + 2);
-									if (Operators.CompareString(Name, "me", false) == 0 && St.StartsWith("signed"))
+									string State = Info.Substring(tp + 2);
+									if (Operators.CompareString(Name, "me", false) == 0 && State.StartsWith("signed"))
 									{
 										meSigned = true;
 									}
 									// Only the first active signer other than "me" is shown as
 									// next.
-									if (Operators.CompareString(Name, "me", false) != 0 && Operators.CompareString(nextSigner, "", false) == 0 && St.StartsWith("active"))
+									if (Operators.CompareString(Name, "me", false) != 0 && Operators.CompareString(nextSigner, "", false) == 0 && State.StartsWith("active"))
 									{
 										nextSigner = Name;
 									}
@@ -848,7 +848,7 @@ namespace CyleNix
 							}
 							if (meSigned)
 							{
-								lock (this.Lk)
+								lock (this.StateLock)
 								{
 									this._Next = nextSigner;
 									// Only "created" moves forward to "waiting-others", so a later
@@ -869,7 +869,7 @@ namespace CyleNix
 								return; // the signed PDF is on the server; nothing to clean up
 							}
 							bool saved = w.DownloadSigned(this.Dst);
-							lock (this.Lk)
+							lock (this.StateLock)
 							{
 								this._Result = saved;
 								this._Info = w.SignersInfo;
@@ -907,7 +907,7 @@ namespace CyleNix
 							// wait after roughly one minute. Any "open" answer resets the count.
 							if (failures >= 6)
 							{
-								lock (this.Lk)
+								lock (this.StateLock)
 								{
 									// Request could exist: keep the status page open
 									this._ErrorText = w.LastError;
@@ -945,7 +945,7 @@ namespace CyleNix
 				}
 				finally
 				{
-					lock (this.Lk)
+					lock (this.StateLock)
 					{
 						this._Done = true;
 					}
