@@ -79,14 +79,14 @@ namespace CyleNix
             {
                family = SystemFonts.MessageBoxFont.FontFamily.Name;
             }
-            string text = "Segoe UI Semibold";
+            string semibold = "Segoe UI Semibold";
             _ui = new Font(family, baseSize, FontStyle.Regular);
-            if (FontInstalled(text))
+            if (FontInstalled(semibold))
             {
                // The Semibold family carries its weight in the family name, so Regular style is
                // used here. Without that family, Bold on the normal family stands in.
-               _uiBold = new Font(text, baseSize, FontStyle.Regular);
-               _uiButton = new Font(text, baseSize, FontStyle.Regular);
+               _uiBold = new Font(semibold, baseSize, FontStyle.Regular);
+               _uiButton = new Font(semibold, baseSize, FontStyle.Regular);
             }
             else
             {
@@ -156,61 +156,60 @@ namespace CyleNix
                {
                   // Controls named in KeepFont keep their own font; their colours are still
                   // themed.
-                  bool flag = Array.IndexOf<string>(KeepFont, c.Name) >= 0;
+                  bool keepFont = Array.IndexOf<string>(KeepFont, c.Name) >= 0;
                   if (c is TabPage)
                   {
-                     TabPage tabPage = (TabPage)(object)c;
+                     TabPage tabPage = (TabPage)c;
                      tabPage.UseVisualStyleBackColor = false;
                      tabPage.BackColor = PageBack;
                   }
                   else if (c is MenuStrip || c is StatusStrip || c is ToolStrip)
                   {
-                     StyleStrip((ToolStrip)(object)c);
+                     StyleStrip((ToolStrip)c);
                   }
                   else if (c is Button)
                   {
-                     StyleButton((Button)(object)c);
+                     StyleButton((Button)c);
                   }
                   else if (c is Label && !(c is LinkLabel))
                   {
-                     Label label = (Label)(object)c;
+                     Label label = (Label)c;
                      // Each label is themed only once. Without this check, a second Apply would
                      // take the already enlarged font as the original, and each pass would raise
                      // the size again.
-                     if (!flag && !ThemedLabels.ContainsKey(label))
+                     if (!keepFont && !ThemedLabels.ContainsKey(label))
                      {
-                        bool flag2 = label.Font.Bold;
+                        bool bold = label.Font.Bold;
                         float sizeInPoints = label.Font.SizeInPoints;
-                        float num = sizeInPoints;
+                        float themedSize = sizeInPoints;
                         if (sizeInPoints < 9.75f)
                         {
                            // Small labels grow by at most 0.75 pt and are capped at 9.75. Example:
                            // 8.25 becomes 9.0, and 9.5 becomes 9.75. Labels at or above 9.75 keep
                            // their size.
-                           num = Math.Min(sizeInPoints + 0.75f, 9.75f);
+                           themedSize = Math.Min(sizeInPoints + 0.75f, 9.75f);
                         }
                         FontStyle fontStyle = label.Font.Style;
-                        if (flag2)
+                        if (bold)
                         {
                            // Italic and underline survive the switch to the bold face. The
                            // boldness itself comes from _uiBold.Style, which is Regular when the
                            // Semibold family is in use.
                            fontStyle = _uiBold.Style | (label.Font.Style & (FontStyle.Italic | FontStyle.Underline));
                         }
-                        Label label2 = label;
-                        Font uiBold;
-                        if (!flag2)
+                        Font face;
+                        if (!bold)
                         {
-                           uiBold = _ui;
+                           face = _ui;
                         }
                         else
                         {
-                           uiBold = _uiBold;
+                           face = _uiBold;
                         }
-                        label2.Font = new Font(uiBold.FontFamily, num, fontStyle);
+                        label.Font = new Font(face.FontFamily, themedSize, fontStyle);
                         // The pair is stored as original size, then themed size. FitIn needs both
                         // to know its floor.
-                        ThemedLabels[label] = new float[2] { sizeInPoints, num };
+                        ThemedLabels[label] = new float[2] { sizeInPoints, themedSize };
                         // Entries leave the dictionary when their label is disposed, so the static
                         // map holds no closed windows' labels.
                         label.Disposed += Label_Disposed;
@@ -222,15 +221,15 @@ namespace CyleNix
                   }
                   else if (c is TextBox)
                   {
-                     TextBox textBox = (TextBox)(object)c;
-                     if (!flag)
+                     TextBox textBox = (TextBox)c;
+                     if (!keepFont)
                         textBox.Font = new Font(_ui.FontFamily, textBox.Font.SizeInPoints, FontStyle.Regular);
                      textBox.BorderStyle = BorderStyle.FixedSingle;
                      textBox.ForeColor = TextColor;
                   }
                   else if (c is ComboBox)
                   {
-                     ComboBox comboBox = (ComboBox)(object)c;
+                     ComboBox comboBox = (ComboBox)c;
                      comboBox.Font = new Font(_ui.FontFamily, comboBox.Font.SizeInPoints, FontStyle.Regular);
                      comboBox.ForeColor = TextColor;
                   }
@@ -241,7 +240,7 @@ namespace CyleNix
                   }
                   else if (c is DataGridView)
                   {
-                     StyleGrid((DataGridView)(object)c);
+                     StyleGrid((DataGridView)c);
                   }
                   else if (c is GroupBox)
                   {
@@ -430,27 +429,27 @@ namespace CyleNix
             while (enumerator.MoveNext())
             {
                Control control = (Control)enumerator.Current;
-               if (control is Label && ThemedLabels.ContainsKey((Label)(object)control))
+               if (control is Label && ThemedLabels.ContainsKey((Label)control))
                {
-                  Label label = (Label)(object)control;
+                  Label label = (Label)control;
                   // Only auto-sized labels change bounds when their font changes, so only they are
                   // refitted.
                   if (label.AutoSize)
                   {
                      // Holds the pair stored at theming time: index 0 is the original size, index
                      // 1 is the themed size.
-                     float[] array = ThemedLabels[label];
-                     float num = Math.Min(array[0], array[1]);
-                     float num2 = array[1];
+                     float[] sizes = ThemedLabels[label];
+                     float floor = Math.Min(sizes[0], sizes[1]);
+                     float themedSize = sizes[1];
                      // Resets the label to its themed size before fitting, so a label shrunk on an
                      // earlier pass can grow back when its neighbours have moved.
-                     if (Math.Abs(label.Font.SizeInPoints - num2) > 0.01f)
-                        label.Font = new Font(label.Font.FontFamily, num2, label.Font.Style);
+                     if (Math.Abs(label.Font.SizeInPoints - themedSize) > 0.01f)
+                        label.Font = new Font(label.Font.FontFamily, themedSize, label.Font.Style);
                      // Shrinks in 0.5 pt steps while the label still runs into a neighbour, but
                      // never below the smaller of its original and themed size. Example: original
                      // 8.25, themed 9.0 gives a floor of 8.25, so the steps are 9.0 then 8.5, and
                      // 8.0 is refused. The 0.01 tolerance absorbs float rounding in SizeInPoints.
-                     while (Overlaps(label) && label.Font.SizeInPoints - 0.5f >= num - 0.01f)
+                     while (Overlaps(label) && label.Font.SizeInPoints - 0.5f >= floor - 0.01f)
                         label.Font = new Font(label.Font.FontFamily, label.Font.SizeInPoints - 0.5f, label.Font.Style);
                   }
                }

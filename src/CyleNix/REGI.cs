@@ -125,9 +125,9 @@ namespace CyleNix
                 }
                 result = Strings.Trim(FilePath);
             }
-            catch (Exception expr_C0)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(expr_C0);
+                ProjectData.SetProjectError(ex);
                 result = Strings.Trim(FilePath);
                 ProjectData.ClearProjectError();
             }
@@ -150,9 +150,9 @@ namespace CyleNix
 
                 get_URLReturn = webC.DownloadData(http_Address);
             }
-            catch (Exception expr_61)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(expr_61);
+                ProjectData.SetProjectError(ex);
                 get_URLReturn = new byte[1];
                 ProjectData.ClearProjectError();
             }
@@ -164,24 +164,22 @@ namespace CyleNix
         /// </summary>
         public static void set_URL(string http_Address, byte[] value)
         {
-            byte[] UploadDataReturn;
             try
             {
                 System.Net.WebClient webC = new System.Net.WebClient();
-                UploadDataReturn = webC.UploadData(http_Address, value);
+                webC.UploadData(http_Address, value);
                 webC.Dispose();
             }
-            catch (Exception expr_5E)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(expr_5E);
-                UploadDataReturn = new byte[1];
+                ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
         }
 
-        public static string Text2Speaklock = "";
+        public static string SpeakLock = "";
         /// <summary>
-        /// Text2Speaklock is a re-entry guard, so a call made while another is speaking returns
+        /// SpeakLock is a re-entry guard, so a call made while another is speaking returns
         /// without speaking. Run this on a worker thread, because it blocks until AbortSpeak is
         /// set.
         /// </summary>
@@ -189,9 +187,9 @@ namespace CyleNix
         {
             object SpVoice = null;
 
-            if(Operators.CompareString(Text2Speaklock, "true", false) != 0)
+            if(Operators.CompareString(SpeakLock, "true", false) != 0)
             {
-                Text2Speaklock = "true";
+                SpeakLock = "true";
                 // Line endings are normalised to "\n". The two "\n\n" passes turn a run of up to
                 // four newlines into one; for example, five become two.
                 Text2Speak = Strings.Replace(Text2Speak, "\r\n", "\n", 1, -1, CompareMethod.Binary);
@@ -211,22 +209,20 @@ namespace CyleNix
                         }, null, null);
                         // Flag 3 is SVSFlagsAsync plus SVSFPurgeBeforeSpeak, so Speak returns at
                         // once and the loop below holds the caller.
-                        object[] array = new object[]
+                        object[] args = new object[]
                         {
                             Text2Speak,
                             3
                         };
-                        object[] array2 = array;
-                        bool[] array3 = new bool[2];
+                        bool[] copyBack = new bool[2];
 
-                        array3[0] = true;
-                        bool[] array4 = array3;
+                        copyBack[0] = true;
 
-                        NewLateBinding.LateCall(SpVoice, null, "Speak", array, null, null, array4, true);
+                        NewLateBinding.LateCall(SpVoice, null, "Speak", args, null, null, copyBack, true);
 
-                        if (array4[0])
+                        if (copyBack[0])
                         {
-                            Text2Speak = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array2[0]), typeof(string));
+                            Text2Speak = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(string));
                         }
 
                         // Polls every 100 ms and exits only when AbortSpeak becomes true, not when
@@ -248,7 +244,6 @@ namespace CyleNix
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
 
                         if (SpVoice != null)
                         {
@@ -267,7 +262,7 @@ namespace CyleNix
                 }
                 // The guard is released only after the abort or an error, so the next call can
                 // speak.
-                Text2Speaklock = "";
+                SpeakLock = "";
             }
 
             Information.Err().Clear();

@@ -63,38 +63,36 @@ namespace CyleNix
         /// </summary>
         public void SendOutlookMail(string MailTo = "", string Subject = "", string Body = "", string FilePath = "")
         {
-            object objOL = null;
-            object objOLNS = null;
+            object mailItem = null;
+            object outlookApp = null;
             try
             {
                 // A running Outlook instance is reused first. GetActiveObject throws when none is
-                // registered, which just leaves objOLNS null.
-                objOLNS = RuntimeHelpers.GetObjectValue(Marshal.GetActiveObject("Outlook.Application"));
+                // registered, which just leaves outlookApp null.
+                outlookApp = RuntimeHelpers.GetObjectValue(Marshal.GetActiveObject("Outlook.Application"));
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exp = ex;
-                string ex2 = exp.Message;
                 ProjectData.ClearProjectError();
             }
             try
             {
-                if (objOLNS == null)
+                if (outlookApp == null)
                 {
                     // A new Outlook instance is started only when no running one was found.
-                    objOLNS = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("Outlook.Application", ""));
+                    outlookApp = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("Outlook.Application", ""));
                 }
-                if (objOLNS != null)
+                if (outlookApp != null)
                 {
                     // Logs on to the MAPI namespace, with no profile arguments, before the item is
                     // created.
-                    NewLateBinding.LateCall(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objOLNS, null, "GetNamespace", new object[]
+                    NewLateBinding.LateCall(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(outlookApp, null, "GetNamespace", new object[]
                     {
                     "MAPI"
                     }, null, null, null)), null, "Logon", new object[0], null, null, null, true);
                     // Item type 0 is olMailItem.
-                    objOL = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objOLNS, null, "CreateItem", new object[]
+                    mailItem = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(outlookApp, null, "CreateItem", new object[]
                     {
                     0
                     }, null, null, null));
@@ -106,7 +104,7 @@ namespace CyleNix
                     // failing.
                     if (Strings.InStr(MailTo, "@", CompareMethod.Binary) > 0)
                     {
-                        NewLateBinding.LateSet(objOL, null, "To", new object[]
+                        NewLateBinding.LateSet(mailItem, null, "To", new object[]
                         {
                         MailTo
                         }, null, null);
@@ -117,7 +115,7 @@ namespace CyleNix
                     }
                     if (Operators.CompareString(Subject, "", false) != 0)
                     {
-                        NewLateBinding.LateSet(objOL, null, "Subject", new object[]
+                        NewLateBinding.LateSet(mailItem, null, "Subject", new object[]
                         {
                         Subject
                         }, null, null);
@@ -128,7 +126,7 @@ namespace CyleNix
                     }
                     if (Operators.CompareString(Body, "", false) != 0)
                     {
-                        NewLateBinding.LateSet(objOL, null, "Body", new object[]
+                        NewLateBinding.LateSet(mailItem, null, "Body", new object[]
                         {
                         Body
                         }, null, null);
@@ -143,26 +141,25 @@ namespace CyleNix
                         // still displayed.
                         if (File.Exists(FilePath))
                         {
-                            object objChkAttachments = NewLateBinding.LateGet(objOL, null, "Attachments", new object[0], null, null, null);
-                            object[] array = new object[]
+                            object attachments = NewLateBinding.LateGet(mailItem, null, "Attachments", new object[0], null, null, null);
+                            object[] args = new object[]
                             {
                             FilePath
                             };
-                            object[] array2 = array;
-                            bool[] array3 = new bool[]
+                            bool[] copyBack = new bool[]
                             {
                             true
                             };
-                            NewLateBinding.LateCall(objChkAttachments, null, "Add", array, null, null, array3, true);
-                            if (array3[0])
+                            NewLateBinding.LateCall(attachments, null, "Add", args, null, null, copyBack, true);
+                            if (copyBack[0])
                             {
-                                FilePath = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array2[0]), typeof(string));
+                                FilePath = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(string));
                             }
                         }
                     }
                     // Display(true) opens the item modally, so this call returns only after the
                     // mail window is closed.
-                    NewLateBinding.LateCall(objOL, null, "Display", new object[]
+                    NewLateBinding.LateCall(mailItem, null, "Display", new object[]
                     {
                     true
                     }, null, null, null, true);
@@ -171,8 +168,6 @@ namespace CyleNix
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exp2 = ex;
-                string ex3 = exp2.Message;
                 ProjectData.ClearProjectError();
             }
         }

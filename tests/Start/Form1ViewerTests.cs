@@ -94,7 +94,7 @@ namespace Tests
                         Thread.Sleep(50);
                     main.StopReadingItem.PerformClick();
                     for (int i = 0; i < 100 && !stopped; i++, Thread.Sleep(50))
-                        stopped = regi.Text2Speaklock == "";
+                        stopped = regi.SpeakLock == "";
                     main.Close();
                 }
             });
