@@ -151,7 +151,6 @@ namespace AlviNia
             catch (Exception readEx)
             {
                 ProjectData.SetProjectError(readEx);
-                Exception ex = readEx;
                 Temp_Check_String = "";
                 ProjectData.ClearProjectError();
             }
@@ -162,13 +161,12 @@ namespace AlviNia
                 try
                 {
 
-                    PlainHelper.set_RegistryRW_STR("HKCU\\SOFTWARE\\Selravio\\ZUGFeRD\\SkipChecks", true, false, Conversions.ToString(0));
+                    PlainHelper.set_RegistryRW_STR("HKCU\\SOFTWARE\\Selravio\\ZUGFeRD\\SkipChecks", true, false, "0");
                     Temp_Check_String = "0";
                 }
                 catch (Exception writeEx)
                 {
                     ProjectData.SetProjectError(writeEx);
-                    Exception ex2 = writeEx;
                     Temp_Check_String = "0";
                     ProjectData.ClearProjectError();
                 }
@@ -176,7 +174,7 @@ namespace AlviNia
             // The reason text is cleared before the header check, which fills it, so line 250
             // reports only this call's header reason.
             IsBasicCompliantResult = "";
-            if (Temp_Check_String == Conversions.ToString(1))
+            if (Temp_Check_String == "1")
             {
                 // The skip setting returns true without touching Last_Error or normalizing any
                 // data.
@@ -432,7 +430,6 @@ namespace AlviNia
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     // A failure in the tests is recorded as a general address problem.
                     Last_Error = "Problem with Address";
                     ProjectData.ClearProjectError();
@@ -521,7 +518,6 @@ namespace AlviNia
                             catch (Exception ex2)
                             {
                                 ProjectData.SetProjectError(ex2);
-                                Exception ex = ex2;
                                 Last_Error = "Problem with Header";
                                 ProjectData.ClearProjectError();
                             }

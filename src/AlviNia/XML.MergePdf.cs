@@ -119,8 +119,7 @@ namespace AlviNia
         public iXML.DocumentDate TodayDate { get
         {
             // Uses the local clock. "102" is the format qualifier paired with the yyyyMMdd text.
-            string text = DateAndTime.Now.ToString("yyyyMMdd");
-            return new iXML.DocumentDate { Document_Date = text, Document_DateFormat = "102" };
+            return new iXML.DocumentDate { Document_Date = DateAndTime.Now.ToString("yyyyMMdd"), Document_DateFormat = "102" };
         } }
 
         public string get_TodayDateSTR()
@@ -130,10 +129,10 @@ namespace AlviNia
 
         public iXML.DocumentDate get_MakeDocumentDate(string DateStr)
         {
-            string text = DateAndTime.Now.ToString("yyyyMMdd");
+            string today = DateAndTime.Now.ToString("yyyyMMdd");
             // Strings.Trim turns null into "", so null and blank input both give today's date.
             if (Strings.Trim(DateStr) == "")
-                DateStr = text;
+                DateStr = today;
 
             return new iXML.DocumentDate { Document_Date = DateStr, Document_DateFormat = get_DateFormat(DateStr, "102") };
         }

@@ -16,19 +16,18 @@ namespace AlviNia
         /// </summary>
         public virtual bool CreateNewInvoice(string InvoiceID, string InvoiceNote = "", string InvoiceDate = "", string InvoiceDateFormat = "", string InvoiceName_FreeText = "", string InvoiceLanguageID_2Letter_ISO = "", string CurrencyID = "")
         {
-            bool flag = false;
+            bool created = false;
             try {
                 if (this.CreateInvoice(InvoiceID, InvoiceNote, InvoiceDate, InvoiceDateFormat, InvoiceName_FreeText, InvoiceLanguageID_2Letter_ISO, CurrencyID).HeaderExchangedDocument.Document_Date != null) {
-                    flag = true;
+                    created = true;
                 }
             } catch (Exception ex) {
                 // SetProjectError and ClearProjectError record and then reset the Visual Basic Err
                 // state, so the exception is dropped without being reported.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
-            return flag;
+            return created;
         }
 
         /// <summary>
@@ -59,23 +58,22 @@ namespace AlviNia
             }
             try {
                 if (Operators.CompareString(Content.Trim(), "", false) != 0) {
-                    int num = 0;
+                    int noteIndex = 0;
                     if (this.ZUGFeRDData.HeaderExchangedDocument.Document_Note == null) {
                         Array.Resize<iXML.DocumentNote>(ref this.ZUGFeRDData.HeaderExchangedDocument.Document_Note, 1);
-                        num = 0;
+                        noteIndex = 0;
                     } else {
                         // The new note goes into the last slot, at old length, so existing notes
                         // keep their indexes.
                         Array.Resize<iXML.DocumentNote>(ref this.ZUGFeRDData.HeaderExchangedDocument.Document_Note, checked(unchecked(this.ZUGFeRDData.HeaderExchangedDocument.Document_Note.Length) + 1));
-                        num = checked(unchecked(this.ZUGFeRDData.HeaderExchangedDocument.Document_Note.Length) - 1);
+                        noteIndex = checked(unchecked(this.ZUGFeRDData.HeaderExchangedDocument.Document_Note.Length) - 1);
                     }
-                    this.ZUGFeRDData.HeaderExchangedDocument.Document_Note[num].Content = Content.Trim();
-                    this.ZUGFeRDData.HeaderExchangedDocument.Document_Note[num].ContentCode = "";
-                    this.ZUGFeRDData.HeaderExchangedDocument.Document_Note[num].SubjectCode = SubjectCode.Trim();
+                    this.ZUGFeRDData.HeaderExchangedDocument.Document_Note[noteIndex].Content = Content.Trim();
+                    this.ZUGFeRDData.HeaderExchangedDocument.Document_Note[noteIndex].ContentCode = "";
+                    this.ZUGFeRDData.HeaderExchangedDocument.Document_Note[noteIndex].SubjectCode = SubjectCode.Trim();
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -93,18 +91,17 @@ namespace AlviNia
         [SpecialName]
         public int get_ApplicableProductCharacteristicsCount(int ProductIndex)
         {
-            int num = 0;
+            int count = 0;
             try {
                 if (this.ZUGFeRDData.TradeItems != null && ProductIndex < this.ZUGFeRDData.TradeItems.Length && this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics != null) {
-                    num = this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length;
+                    count = this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length;
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                num = 0;
+                count = 0;
                 ProjectData.ClearProjectError();
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -141,7 +138,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -164,8 +160,8 @@ namespace AlviNia
         /// </summary>
         public virtual int addApplicableProductCharacteristics(int ProductIndex, string Description, string Value, string TypeCode = "", string ValueMeasure = "", string ValueMeasureUnitCode = "")
         {
-            int num = 0;
-            int num2 = 0;
+            int count = 0;
+            int newIndex = 0;
             try {
                 if (this.ZUGFeRDData.TradeItems != null && ProductIndex < this.ZUGFeRDData.TradeItems.Length) {
                     // Array.Resize on a null array creates a new array of that length, so both
@@ -175,36 +171,35 @@ namespace AlviNia
                     } else {
                         Array.Resize<iXML.TradeProductCharacteristic>(ref this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics, checked(unchecked(this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length) + 1));
                     }
-                    num2 = checked(unchecked(this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length) - 1);
-                    num = this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length;
+                    newIndex = checked(unchecked(this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length) - 1);
+                    count = this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics.Length;
                     // Null arguments are stored as "" so readers never see null in these fields.
                     if (Description == null) {
                         Description = "";
                     }
-                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[num2].Description = Description;
+                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[newIndex].Description = Description;
                     if (Value == null) {
                         Value = "";
                     }
-                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[num2].CharacteristicsValue = Value;
+                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[newIndex].CharacteristicsValue = Value;
                     if (TypeCode == null) {
                         TypeCode = "";
                     }
-                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[num2].TypeCode = TypeCode;
+                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[newIndex].TypeCode = TypeCode;
                     if (ValueMeasure == null) {
                         ValueMeasure = "";
                     }
-                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[num2].ValueMeasure = ValueMeasure;
+                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[newIndex].ValueMeasure = ValueMeasure;
                     if (ValueMeasureUnitCode == null) {
                         ValueMeasureUnitCode = "";
                     }
-                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[num2].ValueMeasureUnitCode = ValueMeasureUnitCode;
+                    this.ZUGFeRDData.TradeItems[ProductIndex].TradeProduct.ApplicableProductCharacteristics[newIndex].ValueMeasureUnitCode = ValueMeasureUnitCode;
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
-            return num;
+            return count;
         }
 
         int iXML.addApplicableProductCharacteristics(int ProductIndex, string Description, string Value, string TypeCode, string ValueMeasure, string ValueMeasureUnitCode)
@@ -246,7 +241,6 @@ namespace AlviNia
                     }
                 } catch (Exception ex) {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     Content = "";
                     ProjectData.ClearProjectError();
                 }
@@ -292,7 +286,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -302,7 +295,7 @@ namespace AlviNia
         /// not stop the later ones. Country nulls are set to "" first because every later step
         /// calls Trim or ToLower on Country and would otherwise throw.
         /// </summary>
-        private void FixUpStuff()
+        private void FillMissingData()
         {
             try {
                 if (this.ZUGFeRDData.Buyer.Country == null) {
@@ -313,7 +306,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -321,26 +313,24 @@ namespace AlviNia
                 // upper-cased. For example, "de123456789" gives "DE". Any two leading characters
                 // are copied, letters or not.
                 if (Operators.CompareString(this.ZUGFeRDData.Buyer.Country.Trim(), "", false) == 0) {
-                    string text = this.get_VATNumber(true);
-                    if (text != null && Operators.CompareString(text.Trim(), "", false) != 0) {
-                        this.ZUGFeRDData.Buyer.Country = Strings.Left(text, 2).ToUpper();
+                    string buyerVatNumber = this.get_VATNumber(true);
+                    if (buyerVatNumber != null && Operators.CompareString(buyerVatNumber.Trim(), "", false) != 0) {
+                        this.ZUGFeRDData.Buyer.Country = Strings.Left(buyerVatNumber, 2).ToUpper();
                     }
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
                 if (Operators.CompareString(this.ZUGFeRDData.Seller.Country.Trim(), "", false) == 0) {
-                    string text2 = this.get_VATNumber(false);
-                    if (text2 != null && Operators.CompareString(text2.Trim(), "", false) != 0) {
-                        this.ZUGFeRDData.Seller.Country = Strings.Left(text2, 2).ToUpper();
+                    string sellerVatNumber = this.get_VATNumber(false);
+                    if (sellerVatNumber != null && Operators.CompareString(sellerVatNumber.Trim(), "", false) != 0) {
+                        this.ZUGFeRDData.Seller.Country = Strings.Left(sellerVatNumber, 2).ToUpper();
                     }
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -359,7 +349,6 @@ namespace AlviNia
                 this.ZUGFeRDData.Buyer.Country = this.ZUGFeRDData.Buyer.Country.ToUpper().Trim();
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -375,7 +364,6 @@ namespace AlviNia
                 this.ZUGFeRDData.Seller.Country = this.ZUGFeRDData.Seller.Country.ToUpper().Trim();
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -399,10 +387,10 @@ namespace AlviNia
                     } else {
                         // get_VATNumber(true) is used for the buyer and get_VATNumber(false) for
                         // the seller, matching the country step above.
-                        string text3 = this.get_VATNumber(true);
-                        if (text3 != null) {
-                            if (text3.ToLower().StartsWith("de")) {
-                                this.ZUGFeRDData.Buyer.URIUniversalCommunication.URIID = text3;
+                        string buyerVatNumber = this.get_VATNumber(true);
+                        if (buyerVatNumber != null) {
+                            if (buyerVatNumber.ToLower().StartsWith("de")) {
+                                this.ZUGFeRDData.Buyer.URIUniversalCommunication.URIID = buyerVatNumber;
                                 this.ZUGFeRDData.Buyer.URIUniversalCommunication.schemeID = this.ElectronicAddressSchemeToString(iXML.ElectronicAddressSchemes.GermanyVatNumber);
                                 // Normally already set by the VAT-prefix step above. This only
                                 // fills the country if it is still blank.
@@ -410,8 +398,8 @@ namespace AlviNia
                                     this.ZUGFeRDData.Buyer.Country = "DE";
                                 }
                             }
-                            if (text3.ToLower().StartsWith("mt")) {
-                                this.ZUGFeRDData.Buyer.URIUniversalCommunication.URIID = text3;
+                            if (buyerVatNumber.ToLower().StartsWith("mt")) {
+                                this.ZUGFeRDData.Buyer.URIUniversalCommunication.URIID = buyerVatNumber;
                                 this.ZUGFeRDData.Buyer.URIUniversalCommunication.schemeID = this.ElectronicAddressSchemeToString(iXML.ElectronicAddressSchemes.MaltaVatNumber);
                                 if (Operators.CompareString(this.ZUGFeRDData.Buyer.Country.Trim(), "", false) == 0) {
                                     this.ZUGFeRDData.Buyer.Country = "MT";
@@ -422,7 +410,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -440,17 +427,17 @@ namespace AlviNia
                         this.ZUGFeRDData.Seller.URIUniversalCommunication.URIID = this.ZUGFeRDData.Seller.email;
                         this.ZUGFeRDData.Seller.URIUniversalCommunication.schemeID = "EM";
                     } else {
-                        string text4 = this.get_VATNumber(false);
-                        if (text4 != null) {
-                            if (text4.ToLower().StartsWith("de")) {
-                                this.ZUGFeRDData.Seller.URIUniversalCommunication.URIID = text4;
+                        string sellerVatNumber = this.get_VATNumber(false);
+                        if (sellerVatNumber != null) {
+                            if (sellerVatNumber.ToLower().StartsWith("de")) {
+                                this.ZUGFeRDData.Seller.URIUniversalCommunication.URIID = sellerVatNumber;
                                 this.ZUGFeRDData.Seller.URIUniversalCommunication.schemeID = this.ElectronicAddressSchemeToString(iXML.ElectronicAddressSchemes.GermanyVatNumber);
                                 if (Operators.CompareString(this.ZUGFeRDData.Seller.Country.Trim(), "", false) == 0) {
                                     this.ZUGFeRDData.Seller.Country = "DE";
                                 }
                             }
-                            if (text4.ToLower().StartsWith("mt")) {
-                                this.ZUGFeRDData.Seller.URIUniversalCommunication.URIID = text4;
+                            if (sellerVatNumber.ToLower().StartsWith("mt")) {
+                                this.ZUGFeRDData.Seller.URIUniversalCommunication.URIID = sellerVatNumber;
                                 this.ZUGFeRDData.Seller.URIUniversalCommunication.schemeID = this.ElectronicAddressSchemeToString(iXML.ElectronicAddressSchemes.MaltaVatNumber);
                                 if (Operators.CompareString(this.ZUGFeRDData.Seller.Country.Trim(), "", false) == 0) {
                                     this.ZUGFeRDData.Seller.Country = "MT";
@@ -461,7 +448,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -482,7 +468,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
@@ -501,7 +486,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             // Runs after the party fixes. Its failure is caught separately so the payment-means
@@ -510,44 +494,41 @@ namespace AlviNia
                 this.FixDuePayable();
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             try {
                 this.FixPaymentMeans();
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             // A blank buyer reference falls back to the first value from
             // GetSpecifiedProcuringProject, else the second, trimmed. If both are blank, the
             // reference stays as it was.
             try {
-                string text5 = "";
-                text5 = this.BuyerReference;
-                if (text5 == null) {
-                    text5 = "";
+                string buyerReference = "";
+                buyerReference = this.BuyerReference;
+                if (buyerReference == null) {
+                    buyerReference = "";
                 }
-                if (Operators.CompareString(text5.Trim(), "", false) == 0) {
-                    string text6 = "";
-                    string text7 = "";
-                    this.GetSpecifiedProcuringProject(ref text6, ref text7);
-                    if (text6 == null) {
-                        text6 = "";
+                if (Operators.CompareString(buyerReference.Trim(), "", false) == 0) {
+                    string projectID = "";
+                    string projectName = "";
+                    this.GetSpecifiedProcuringProject(ref projectID, ref projectName);
+                    if (projectID == null) {
+                        projectID = "";
                     }
-                    if (text7 == null) {
-                        text7 = "";
+                    if (projectName == null) {
+                        projectName = "";
                     }
-                    if (Operators.CompareString(text6.Trim(), "", false) != 0) {
-                        this.BuyerReference = text6.Trim();
-                    } else if (Operators.CompareString(text7.Trim(), "", false) != 0) {
-                        this.BuyerReference = text7.Trim();
+                    if (Operators.CompareString(projectID.Trim(), "", false) != 0) {
+                        this.BuyerReference = projectID.Trim();
+                    } else if (Operators.CompareString(projectName.Trim(), "", false) != 0) {
+                        this.BuyerReference = projectName.Trim();
                     }
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -581,7 +562,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -601,7 +581,6 @@ namespace AlviNia
                 }
             } catch (Exception ex) {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }

@@ -37,7 +37,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -53,11 +52,10 @@ namespace AlviNia
 
             try
             {
-                FixUpStuff();
+                FillMissingData();
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -71,7 +69,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -83,7 +80,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -105,7 +101,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -316,7 +311,6 @@ namespace AlviNia
                 }
                 catch (Exception ex)
                 {
-                    Exception excep = ex;
                     if (string.CompareOrdinal(Last_Error.Trim(), "") == 0)
                     {
                         Last_Error = "XML Path not specified";
@@ -634,7 +628,6 @@ namespace AlviNia
                         }
                         catch (Exception ex)
                         {
-                            Exception excep = ex;
                             try
                             {
                                 if (XMLPath != null && string.CompareOrdinal(XMLPath.Trim(), "") != 0 &&
@@ -718,7 +711,6 @@ namespace AlviNia
                         }
                         catch (Exception ex)
                         {
-                            Exception excep = ex;
                             XmlBytes = new byte[] { };
                             IsXMLSaved = false;
                             if (string.CompareOrdinal(Last_Error.Trim(), "") == 0)
@@ -885,7 +877,6 @@ namespace AlviNia
                                     }
                                     catch (Exception ex)
                                     {
-                                        Exception excep = ex;
                                     }
                                 }
                             }
@@ -913,7 +904,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -925,7 +915,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -937,7 +926,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -949,7 +937,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -961,7 +948,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -975,7 +961,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             try
@@ -984,7 +969,6 @@ namespace AlviNia
             }
             catch (Exception ex)
             {
-                Exception excep = ex;
             }
 
             return IsXMLSaved;

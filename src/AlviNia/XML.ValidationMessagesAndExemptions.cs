@@ -262,14 +262,14 @@ namespace AlviNia
 			bool result;
 			try
 			{
-				bool flag = false;
+				bool useXRechnung = false;
 				// Mode is shifted by one, so case 0 is Mode -1 (follow the KoSIT flags already
 				// set), case 1 is Mode 0, case 2 is Mode 1 and case 3 is Mode 2. Any other Mode
 				// sets Last_Error and returns false without changing anything.
 				switch (Mode - -1)
 				{
 					case 0:
-						flag = (is_KOSIT || ZUGFeRDData.VersionProperties.IsKosit);
+						useXRechnung = (is_KOSIT || ZUGFeRDData.VersionProperties.IsKosit);
 						break;
 					case 1:
 						// Mode 0 only clears the forced value and returns at once. The guideline
@@ -278,17 +278,17 @@ namespace AlviNia
 						result = true;
 						return result;
 					case 2:
-						flag = false;
+						useXRechnung = false;
 						break;
 					case 3:
-						flag = true;
+						useXRechnung = true;
 						break;
 					default:
 						Last_Error = "ForceEN16931Guideline: unknown Mode " + Convert.ToString(Mode) + " (use -1, 0, 1 or 2)";
 						result = false;
 						return result;
 				}
-				if (flag)
+				if (useXRechnung)
 				{
 					forecedGuidelineSpecifiedDocumentContextParameter = "urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0";
 					is_KOSIT = true;
@@ -310,7 +310,7 @@ namespace AlviNia
 				// guideline stays written.
 				if (ZUGFeRDData.SpecifiedExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameter == iXML.ZUGFeRDProfile.extended)
 				{
-					QA_AddWarning("ForceEN16931Guideline: BT-24 is written as " + (flag ? "XRechnung 3.0" : "EN 16931") + " although the invoice contains Factur-X EXTENDED fields. KoSIT-based validators report them as warnings; validators that use the Factur-X EN 16931 schema (e.g. Mustang) reject the file.");
+					QA_AddWarning("ForceEN16931Guideline: BT-24 is written as " + (useXRechnung ? "XRechnung 3.0" : "EN 16931") + " although the invoice contains Factur-X EXTENDED fields. KoSIT-based validators report them as warnings; validators that use the Factur-X EN 16931 schema (e.g. Mustang) reject the file.");
 				}
 				result = true;
 			}
@@ -461,24 +461,24 @@ namespace AlviNia
 							EldeRia.EldeRia.SelravioPDFNewLib.PDFTextBlock[] textBlocks = pDFPage.TextBlocks;
 							foreach (EldeRia.EldeRia.SelravioPDFNewLib.PDFTextBlock pDFTextBlock in textBlocks)
 							{
-								string text = pDFTextBlock.TextContent;
-								if (text != null)
+								string blockText = pDFTextBlock.TextContent;
+								if (blockText != null)
 								{
-									text = text.Trim();
+									blockText = blockText.Trim();
 									// Blocks wrapped in quotes lose the outer pair, and doubled
 									// quotes become single ones. For example, "Total ""net"""
 									// becomes Total "net". The length check keeps a lone quote
 									// character from reaching Substring with a negative length.
-									if (text.Length > 1 && text.StartsWith("\"") && text.EndsWith("\""))
+									if (blockText.Length > 1 && blockText.StartsWith("\"") && blockText.EndsWith("\""))
 									{
-										text = text.Substring(1, text.Length - 2);
+										blockText = blockText.Substring(1, blockText.Length - 2);
 									}
-									text = text.Replace("\"\"", "\"");
-									if (text != "")
+									blockText = blockText.Replace("\"\"", "\"");
+									if (blockText != "")
 									{
 										// Each non-empty block is followed by a space, so words
 										// from adjacent blocks do not run together.
-										stringBuilder.Append(text);
+										stringBuilder.Append(blockText);
 										stringBuilder.Append(" ");
 									}
 								}
@@ -492,7 +492,6 @@ namespace AlviNia
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			return stringBuilder.ToString();
@@ -613,7 +612,6 @@ namespace AlviNia
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				result = "";
 				ProjectData.ClearProjectError();
 			}

@@ -44,7 +44,6 @@ namespace AlviNia
                 // Errors are swallowed. The VB Err state is set and cleared, and any outputs
                 // already assigned stand.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             if (ApplicablePercent == null)
@@ -101,7 +100,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             return empty;
@@ -122,7 +120,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             return empty;
@@ -144,7 +141,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -160,7 +156,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -183,7 +178,7 @@ namespace AlviNia
         public virtual bool SaveAsXeroCSV(string OutputCSV, bool DoOverwrite = false)
         {
             var result = false;
-            var array = new string[0];
+            var rows = new string[0];
             if (OutputCSV is null)
             {
                 OutputCSV = "";
@@ -195,379 +190,364 @@ namespace AlviNia
                 if (OutputCSV.EndsWith(".csv") | OutputCSV.EndsWith(".txt"))
                 {
                     GetMonetarySummation(iXML.SummationType.DuePayableAmount);
-                    long num = ZUGFeRDData.TradeItems.LongLength;
+                    long itemCount = ZUGFeRDData.TradeItems.LongLength;
                     // A missing or empty item list writes no file and returns false.
-                    if (num > 0L)
+                    if (itemCount > 0L)
                     {
-                        // Resizing gives num null rows, which AddToArray treats as empty.
-                        Array.Resize(ref array, (int)num);
+                        // Resizing gives itemCount null rows, which AddToArray treats as empty.
+                        Array.Resize(ref rows, (int)itemCount);
                         // The contact name falls back from Name to TradingBusinessName to
                         // PersonName, each tried only when the previous one is blank.
-                        string text = ZUGFeRDData.Buyer.Name;
-                        if (text is null)
+                        string contactName = ZUGFeRDData.Buyer.Name;
+                        if (contactName is null)
                         {
-                            text = "";
+                            contactName = "";
                         }
-                        if (Operators.CompareString(text.Trim(), "", false) == 0)
+                        if (Operators.CompareString(contactName.Trim(), "", false) == 0)
                         {
-                            text = ZUGFeRDData.Buyer.TradingBusinessName;
+                            contactName = ZUGFeRDData.Buyer.TradingBusinessName;
                         }
-                        if (text is null)
+                        if (contactName is null)
                         {
-                            text = "";
+                            contactName = "";
                         }
-                        if (Operators.CompareString(text.Trim(), "", false) == 0)
+                        if (Operators.CompareString(contactName.Trim(), "", false) == 0)
                         {
-                            text = ZUGFeRDData.Buyer.PersonName;
+                            contactName = ZUGFeRDData.Buyer.PersonName;
                         }
-                        if (text is null)
+                        if (contactName is null)
                         {
-                            text = "";
+                            contactName = "";
                         }
                         // The contact name is required. Without one nothing is written and the
                         // method returns false.
-                        if (Operators.CompareString(text.Trim(), "", false) != 0)
+                        if (Operators.CompareString(contactName.Trim(), "", false) != 0)
                         {
-                            AddToArray(ref array, text);
+                            AddToArray(ref rows, contactName);
                             // An email address must contain "@". Otherwise the buyer URI ID is
                             // tried under the same rule, and if both fail the column is left
                             // empty.
-                            string text2 = ZUGFeRDData.Buyer.email;
-                            if (text2 is null)
+                            string email = ZUGFeRDData.Buyer.email;
+                            if (email is null)
                             {
-                                text2 = "";
+                                email = "";
                             }
-                            if (!text2.Contains("@"))
+                            if (!email.Contains("@"))
                             {
-                                text2 = "";
+                                email = "";
                             }
-                            if (Operators.CompareString(text2.Trim(), "", false) == 0)
+                            if (Operators.CompareString(email.Trim(), "", false) == 0)
                             {
-                                text2 = ZUGFeRDData.Buyer.URIUniversalCommunication.URIID;
+                                email = ZUGFeRDData.Buyer.URIUniversalCommunication.URIID;
                             }
-                            if (text2 is null)
+                            if (email is null)
                             {
-                                text2 = "";
+                                email = "";
                             }
-                            if (!text2.Contains("@"))
+                            if (!email.Contains("@"))
                             {
-                                text2 = "";
+                                email = "";
                             }
-                            AddToArray(ref array, text2);
-                            string text3 = ZUGFeRDData.Buyer.AddressLine1;
-                            if (text3 is null)
+                            AddToArray(ref rows, email);
+                            string addressLine1 = ZUGFeRDData.Buyer.AddressLine1;
+                            if (addressLine1 is null)
                             {
-                                text3 = "";
+                                addressLine1 = "";
                             }
-                            AddToArray(ref array, text3);
-                            string text4 = ZUGFeRDData.Buyer.AddressLine2;
-                            if (text4 is null)
+                            AddToArray(ref rows, addressLine1);
+                            string addressLine2 = ZUGFeRDData.Buyer.AddressLine2;
+                            if (addressLine2 is null)
                             {
-                                text4 = "";
+                                addressLine2 = "";
                             }
-                            AddToArray(ref array, text4);
-                            string text5 = ZUGFeRDData.Buyer.AddressLine3;
-                            if (text5 is null)
+                            AddToArray(ref rows, addressLine2);
+                            string addressLine3 = ZUGFeRDData.Buyer.AddressLine3;
+                            if (addressLine3 is null)
                             {
-                                text5 = "";
+                                addressLine3 = "";
                             }
-                            AddToArray(ref array, text5);
+                            AddToArray(ref rows, addressLine3);
                             // POAddressLine4 is always empty.
-                            string text6 = "";
-                            if (text6 is null)
+                            AddToArray(ref rows, "");
+                            string city = ZUGFeRDData.Buyer.City;
+                            if (city is null)
                             {
-                                text6 = "";
+                                city = "";
                             }
-                            AddToArray(ref array, text6);
-                            string text7 = ZUGFeRDData.Buyer.City;
-                            if (text7 is null)
+                            AddToArray(ref rows, city);
+                            string region = ZUGFeRDData.Buyer.CountrySubDivisionName;
+                            if (region is null)
                             {
-                                text7 = "";
+                                region = "";
                             }
-                            AddToArray(ref array, text7);
-                            string text8 = ZUGFeRDData.Buyer.CountrySubDivisionName;
-                            if (text8 is null)
+                            AddToArray(ref rows, region);
+                            string postalCode = ZUGFeRDData.Buyer.PostCode;
+                            if (postalCode is null)
                             {
-                                text8 = "";
+                                postalCode = "";
                             }
-                            AddToArray(ref array, text8);
-                            string text9 = ZUGFeRDData.Buyer.PostCode;
-                            if (text9 is null)
+                            AddToArray(ref rows, postalCode);
+                            string country = ZUGFeRDData.Buyer.Country;
+                            if (country is null)
                             {
-                                text9 = "";
+                                country = "";
                             }
-                            AddToArray(ref array, text9);
-                            string text10 = ZUGFeRDData.Buyer.Country;
-                            if (text10 is null)
+                            AddToArray(ref rows, country);
+                            string invoiceNumber = ZUGFeRDData.HeaderExchangedDocument.Document_ID;
+                            if (invoiceNumber is null)
                             {
-                                text10 = "";
+                                invoiceNumber = "";
                             }
-                            AddToArray(ref array, text10);
-                            string text11 = ZUGFeRDData.HeaderExchangedDocument.Document_ID;
-                            if (text11 is null)
+                            AddToArray(ref rows, invoiceNumber);
+                            string reference = ZUGFeRDData.Buyer.OrderReferencedDocument.IssuerAssignedID;
+                            if (reference is null)
                             {
-                                text11 = "";
-                            }
-                            AddToArray(ref array, text11);
-                            string text12 = ZUGFeRDData.Buyer.OrderReferencedDocument.IssuerAssignedID;
-                            if (text12 is null)
-                            {
-                                text12 = "";
+                                reference = "";
                             }
                             // Falls back to BuyerReference only for an exactly empty ID. A
                             // whitespace-only ID is kept.
-                            if (Operators.CompareString(text12, "", false) == 0)
+                            if (Operators.CompareString(reference, "", false) == 0)
                             {
-                                text12 = BuyerReference;
+                                reference = BuyerReference;
                             }
-                            if (text12 is null)
+                            if (reference is null)
                             {
-                                text12 = "";
+                                reference = "";
                             }
-                            AddToArray(ref array, text12);
-                            string text13 = ZUGFeRDData.HeaderExchangedDocument.Document_Date;
-                            if (text13 is null)
+                            AddToArray(ref rows, reference);
+                            string invoiceDate = ZUGFeRDData.HeaderExchangedDocument.Document_Date;
+                            if (invoiceDate is null)
                             {
-                                text13 = "";
+                                invoiceDate = "";
                             }
-                            AddToArray(ref array, ZUGFeRDData2XeroDate(text13));
+                            AddToArray(ref rows, ZUGFeRDData2XeroDate(invoiceDate));
                             try
                             {
-                                string text14 = ZUGFeRDData.TradeSettlement.TradePaymentTerms[0].DueDate.Document_Date;
-                                if (text14 is null)
+                                string dueDate = ZUGFeRDData.TradeSettlement.TradePaymentTerms[0].DueDate.Document_Date;
+                                if (dueDate is null)
                                 {
-                                    text14 = "";
+                                    dueDate = "";
                                 }
-                                AddToArray(ref array, ZUGFeRDData2XeroDate(text14));
+                                AddToArray(ref rows, ZUGFeRDData2XeroDate(dueDate));
                             }
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception ex2 = ex;
                                 // Indexing TradePaymentTerms throws when there is no first entry.
                                 // Appending "," keeps the DueDate column empty so the later
                                 // columns stay aligned.
-                                AddToArray(ref array, ",");
+                                AddToArray(ref rows, ",");
                                 ProjectData.ClearProjectError();
                             }
 
-                            string text15 = GetMonetarySummation(iXML.SummationType.GrandTotalAmount);
-                            if (text15 is null)
+                            string total = GetMonetarySummation(iXML.SummationType.GrandTotalAmount);
+                            if (total is null)
                             {
-                                text15 = "";
+                                total = "";
                             }
-                            AddToArray(ref array, text15);
-                            long num2 = num - 1L;
-                            long num3 = 0L;
-                            while (num3 <= num2)
+                            AddToArray(ref rows, total);
+                            long lastItem = itemCount - 1L;
+                            long itemIndex = 0L;
+                            while (itemIndex <= lastItem)
                             {
                                 // The item code is the first non-blank of SellerAssignedID,
                                 // GlobalID, product name and BuyerAssignedID.
-                                string text16 = ZUGFeRDData.TradeItems[(int)num3].TradeProduct.SellerAssignedID;
-                                if (text16 is null)
+                                string itemCode = ZUGFeRDData.TradeItems[(int)itemIndex].TradeProduct.SellerAssignedID;
+                                if (itemCode is null)
                                 {
-                                    text16 = "";
+                                    itemCode = "";
                                 }
-                                if (Operators.CompareString(text16.Trim(), "", false) == 0)
+                                if (Operators.CompareString(itemCode.Trim(), "", false) == 0)
                                 {
-                                    text16 = ZUGFeRDData.TradeItems[(int)num3].TradeProduct.GlobalID.GlobalID;
+                                    itemCode = ZUGFeRDData.TradeItems[(int)itemIndex].TradeProduct.GlobalID.GlobalID;
                                 }
-                                if (text16 is null)
+                                if (itemCode is null)
                                 {
-                                    text16 = "";
+                                    itemCode = "";
                                 }
-                                if (Operators.CompareString(text16.Trim(), "", false) == 0)
+                                if (Operators.CompareString(itemCode.Trim(), "", false) == 0)
                                 {
-                                    text16 = ZUGFeRDData.TradeItems[(int)num3].TradeProduct.Name.Value;
+                                    itemCode = ZUGFeRDData.TradeItems[(int)itemIndex].TradeProduct.Name.Value;
                                 }
-                                if (text16 is null)
+                                if (itemCode is null)
                                 {
-                                    text16 = "";
+                                    itemCode = "";
                                 }
-                                if (Operators.CompareString(text16.Trim(), "", false) == 0)
+                                if (Operators.CompareString(itemCode.Trim(), "", false) == 0)
                                 {
-                                    text16 = ZUGFeRDData.TradeItems[(int)num3].TradeProduct.BuyerAssignedID;
+                                    itemCode = ZUGFeRDData.TradeItems[(int)itemIndex].TradeProduct.BuyerAssignedID;
                                 }
-                                if (text16 is null)
+                                if (itemCode is null)
                                 {
-                                    text16 = "";
+                                    itemCode = "";
                                 }
                                 // Per-line fields are appended directly rather than through
                                 // AddToArray, because each row gets its own value. A value
                                 // containing a comma is quoted here by hand.
-                                if (text16.Contains(","))
+                                if (itemCode.Contains(","))
                                 {
-                                    text16 = "\"" + text16 + "\"";
+                                    itemCode = "\"" + itemCode + "\"";
                                 }
                                 // Overflow in the int casts and arithmetic throws here, and the
                                 // outer catch turns it into false.
                                 checked
                                 {
-                                    array[(int)num3] = array[(int)num3] + "," + text16;
-                                    string text17 = ZUGFeRDData.TradeItems[(int)num3].TradeProduct.Description.Value;
-                                    if (text17 is null)
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + itemCode;
+                                    string description = ZUGFeRDData.TradeItems[(int)itemIndex].TradeProduct.Description.Value;
+                                    if (description is null)
                                     {
-                                        text17 = "";
+                                        description = "";
                                     }
-                                    if (text17.Contains(","))
+                                    if (description.Contains(","))
                                     {
-                                        text17 = "\"" + text17 + "\"";
+                                        description = "\"" + description + "\"";
                                     }
-                                    array[(int)num3] = array[(int)num3] + "," + text17;
-                                    string text18 = ZUGFeRDData.TradeItems[(int)num3].TradeDelivery.BilledQuantity.BasisQuantity;
-                                    string text19 = text18;
-                                    bool flag = false;
-                                    // num4 is used only for the derived tax amount below. The
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + description;
+                                    string quantity = ZUGFeRDData.TradeItems[(int)itemIndex].TradeDelivery.BilledQuantity.BasisQuantity;
+                                    bool ok = false;
+                                    // quantityValue is used only for the derived tax amount below. The
                                     // Quantity column gets the raw text.
-                                    double num4 = PlainHelper.Str2Double(text19, ref flag);
-                                    if (text18 is null)
+                                    double quantityValue = PlainHelper.Str2Double(quantity, ref ok);
+                                    if (quantity is null)
                                     {
-                                        text18 = "";
+                                        quantity = "";
                                     }
-                                    array[(int)num3] = array[(int)num3] + "," + text18;
-                                    string text20 = ZUGFeRDData.TradeItems[(int)num3].TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx;
-                                    double num5 = 0.0;
-                                    if (text20 is null)
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + quantity;
+                                    string unitAmount = ZUGFeRDData.TradeItems[(int)itemIndex].TradeAgreement.NetPriceProductTradePrice.ChargeAmount.wx;
+                                    double unitAmountValue = 0.0;
+                                    if (unitAmount is null)
                                     {
-                                        text20 = "";
+                                        unitAmount = "";
                                     }
-                                    if (Operators.CompareString(text20.Trim(), "", false) != 0)
+                                    if (Operators.CompareString(unitAmount.Trim(), "", false) != 0)
                                     {
-                                        string strString = text20;
-                                        flag = false;
-                                        num5 = PlainHelper.Str2Double(strString, ref flag);
+                                        ok = false;
+                                        unitAmountValue = PlainHelper.Str2Double(unitAmount, ref ok);
                                     }
-                                    string text21 = ZUGFeRDData.TradeItems[(int)num3].TradeAgreement.NetPriceProductTradePrice.BasisQuantity.BasisQuantity;
-                                    double num6 = 0.0;
-                                    if (text21 is null)
+                                    string basisQuantity = ZUGFeRDData.TradeItems[(int)itemIndex].TradeAgreement.NetPriceProductTradePrice.BasisQuantity.BasisQuantity;
+                                    double basisQuantityValue = 0.0;
+                                    if (basisQuantity is null)
                                     {
-                                        text21 = "";
+                                        basisQuantity = "";
                                     }
-                                    if (Operators.CompareString(text21.Trim(), "", false) != 0)
+                                    if (Operators.CompareString(basisQuantity.Trim(), "", false) != 0)
                                     {
-                                        string strString2 = text21;
-                                        flag = false;
-                                        num6 = PlainHelper.Str2Double(strString2, ref flag);
+                                        ok = false;
+                                        basisQuantityValue = PlainHelper.Str2Double(basisQuantity, ref ok);
                                     }
                                     // Both values must be nonzero. The charge divided by its basis
                                     // quantity gives the price of a single unit, e.g. 12 for a
                                     // basis of 3 gives 4. Otherwise the stored charge text goes
                                     // out unchanged.
-                                    if (!(num5 == 0.0) & !(num6 == 0.0))
+                                    if (!(unitAmountValue == 0.0) & !(basisQuantityValue == 0.0))
                                     {
-                                        num5 /= num6;
-                                        text20 = PlainHelper.Double2Str(num5, 4);
+                                        unitAmountValue /= basisQuantityValue;
+                                        unitAmount = PlainHelper.Double2Str(unitAmountValue, 4);
                                     }
                                     // A decimal comma is turned into a point so the amount does
                                     // not split into two columns.
-                                    array[(int)num3] = array[(int)num3] + "," + text20.Replace(",", ".");
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + unitAmount.Replace(",", ".");
                                     // Discount is always 0 and AccountCode always 200, on every
                                     // line.
-                                    string text22 = "0";
-                                    array[(int)num3] = array[(int)num3] + "," + text22.Replace(",", ".");
-                                    string text23 = "200";
-                                    array[(int)num3] = array[(int)num3] + "," + text23.Replace(",", ".");
-                                    string text24 = "";
-                                    string text25 = "";
-                                    string text26 = "";
+                                    string discount = "0";
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + discount.Replace(",", ".");
+                                    string accountCode = "200";
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + accountCode.Replace(",", ".");
+                                    string taxRate = "";
+                                    string taxAmount = "";
+                                    string categoryCode = "";
                                     try
                                     {
                                         // A blank rate, or any failure reading it, yields "0".
                                         // That keeps the category-based TaxType and allows no
                                         // derived tax amount.
-                                        text24 = ZUGFeRDData.TradeItems[(int)num3].TradeSettlement.TradeTax.RateApplicablePercent;
-                                        if (text24 is null)
+                                        taxRate = ZUGFeRDData.TradeItems[(int)itemIndex].TradeSettlement.TradeTax.RateApplicablePercent;
+                                        if (taxRate is null)
                                         {
-                                            text24 = "0";
+                                            taxRate = "0";
                                         }
-                                        if (Operators.CompareString(text24.Trim(), "", false) == 0)
+                                        if (Operators.CompareString(taxRate.Trim(), "", false) == 0)
                                         {
-                                            text24 = "0";
-                                        }
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        ProjectData.SetProjectError(ex);
-                                        Exception ex3 = ex;
-                                        text24 = "0";
-                                        ProjectData.ClearProjectError();
-                                    }
-
-                                    try
-                                    {
-                                        text25 = ZUGFeRDData.TradeItems[(int)num3].TradeSettlement.TradeTax.CalculatedAmount;
-                                        if (text25 is null)
-                                        {
-                                            text25 = "0";
-                                        }
-                                        if (Operators.CompareString(text25.Trim(), "", false) == 0)
-                                        {
-                                            text25 = "0";
+                                            taxRate = "0";
                                         }
                                     }
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception ex4 = ex;
-                                        text25 = "0";
+                                        taxRate = "0";
                                         ProjectData.ClearProjectError();
                                     }
 
                                     try
                                     {
-                                        if (Conversions.ToDouble(text25) == 0.0)
+                                        taxAmount = ZUGFeRDData.TradeItems[(int)itemIndex].TradeSettlement.TradeTax.CalculatedAmount;
+                                        if (taxAmount is null)
                                         {
-                                            string strString3 = text24;
-                                            flag = false;
-                                            double num7 = PlainHelper.Str2Double(strString3, ref flag);
-                                            if (num7 != 0.0)
+                                            taxAmount = "0";
+                                        }
+                                        if (Operators.CompareString(taxAmount.Trim(), "", false) == 0)
+                                        {
+                                            taxAmount = "0";
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        ProjectData.SetProjectError(ex);
+                                        taxAmount = "0";
+                                        ProjectData.ClearProjectError();
+                                    }
+
+                                    try
+                                    {
+                                        if (Conversions.ToDouble(taxAmount) == 0.0)
+                                        {
+                                            ok = false;
+                                            double taxRateValue = PlainHelper.Str2Double(taxRate, ref ok);
+                                            if (taxRateValue != 0.0)
                                             {
-                                                text25 = PlainHelper.Double2Str(num4 * num5 / 100.0 * num7, 4);
+                                                taxAmount = PlainHelper.Double2Str(quantityValue * unitAmountValue / 100.0 * taxRateValue, 4);
                                             }
                                         }
                                     }
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception ex5 = ex;
                                         ProjectData.ClearProjectError();
                                     }
 
-                                    string text27 = "OUTPUT";
+                                    string taxType = "OUTPUT";
                                     try
                                     {
-                                        text26 = ZUGFeRDData.TradeItems[(int)num3].TradeSettlement.TradeTax.CategoryCode;
-                                        if (text26 is null)
+                                        categoryCode = ZUGFeRDData.TradeItems[(int)itemIndex].TradeSettlement.TradeTax.CategoryCode;
+                                        if (categoryCode is null)
                                         {
-                                            text26 = "";
+                                            categoryCode = "";
                                         }
                                     }
                                     catch (Exception ex)
                                     {
                                         ProjectData.SetProjectError(ex);
-                                        Exception ex6 = ex;
-                                        text26 = "";
+                                        categoryCode = "";
                                         ProjectData.ClearProjectError();
                                     }
 
                                     // Category codes are matched case-insensitively. Any code not
                                     // listed, including a blank one, keeps the OUTPUT default.
-                                    string text28 = text26.ToLower();
-                                    switch (text28)
+                                    switch (categoryCode.ToLower())
                                     {
                                         case "s":
-                                            text27 = "OUTPUT";
+                                            taxType = "OUTPUT";
                                             break;
                                         case "e":
                                         case "o":
                                         case "k":
-                                            text27 = "EXEMPTEXPENSES";
+                                            taxType = "EXEMPTEXPENSES";
                                             break;
                                         case "z":
-                                            text27 = "ZERORATED";
+                                            taxType = "ZERORATED";
                                             break;
                                         case "ae":
-                                            text27 = "EC-SERVICES";
+                                            taxType = "EC-SERVICES";
                                             break;
                                     }
 
@@ -575,16 +555,16 @@ namespace AlviNia
                                     // plus the whole-number part of the rate, e.g. "19.00" becomes
                                     // "VAT19" and "7.5" becomes "VAT7". The category-based type
                                     // only survives when the rate is zero or cannot be converted.
-                                    if (text24 != null && !string.Equals(text24.Trim(), "", StringComparison.OrdinalIgnoreCase))
+                                    if (taxRate != null && !string.Equals(taxRate.Trim(), "", StringComparison.OrdinalIgnoreCase))
                                     {
                                         try
                                         {
-                                            if (Conversions.ToDouble(text24) != 0.0)
+                                            if (Conversions.ToDouble(taxRate) != 0.0)
                                             {
-                                                text27 = "VAT" + text24.Trim();
-                                                if (text27.Contains("."))
+                                                taxType = "VAT" + taxRate.Trim();
+                                                if (taxType.Contains("."))
                                                 {
-                                                    text27 = text27.Split(new char[]
+                                                    taxType = taxType.Split(new char[]
                                                     {
                                                         '.'
                                                     })[0];
@@ -594,16 +574,15 @@ namespace AlviNia
                                         catch (Exception ex)
                                         {
                                             ProjectData.SetProjectError(ex);
-                                            Exception ex7 = ex;
                                             ProjectData.ClearProjectError();
                                         }
                                     }
 
-                                    array[(int)num3] = array[(int)num3] + "," + text27;
-                                    array[(int)num3] = array[(int)num3] + "," + text25;
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + taxType;
+                                    rows[(int)itemIndex] = rows[(int)itemIndex] + "," + taxAmount;
                                 }
 
-                                num3 += 1L;
+                                itemIndex += 1L;
                             }
 
                             // Failures while deleting are ignored.
@@ -616,36 +595,31 @@ namespace AlviNia
                                 catch (Exception ex)
                                 {
                                     ProjectData.SetProjectError(ex);
-                                    Exception ex8 = ex;
                                     ProjectData.ClearProjectError();
                                 }
                             }
 
                             // These four empty fields fill TrackingName1 through TrackingOption2,
                             // so Currency lands in the last column.
-                            string r = "";
-                            string text29 = "";
-                            string text30 = "";
-                            AddToArray(ref array, r);
-                            AddToArray(ref array, r);
-                            AddToArray(ref array, text29);
-                            AddToArray(ref array, text30);
-                            AddToArray(ref array, InvoiceCurrencyCode);
+                            AddToArray(ref rows, "");
+                            AddToArray(ref rows, "");
+                            AddToArray(ref rows, "");
+                            AddToArray(ref rows, "");
+                            AddToArray(ref rows, InvoiceCurrencyCode);
                             // The header must match the append order exactly. That order is ten
                             // contact and address fields, invoice number, reference, two dates and
                             // total, then eight per-line fields, four tracking columns and
                             // currency, 28 columns in all.
-                            string text31 = "*ContactName,EmailAddress,POAddressLine1,POAddressLine2,POAddressLine3,POAddressLine4,POCity,PORegion,POPostalCode,POCountry,*InvoiceNumber,Reference,*InvoiceDate,*DueDate,Total,InventoryItemCode,*Description,*Quantity,*UnitAmount,Discount,*AccountCode,*TaxType,TaxAmount,TrackingName1,TrackingOption1,TrackingName2,TrackingOption2,Currency";
+                            string header = "*ContactName,EmailAddress,POAddressLine1,POAddressLine2,POAddressLine3,POAddressLine4,POCity,PORegion,POPostalCode,POCountry,*InvoiceNumber,Reference,*InvoiceDate,*DueDate,Total,InventoryItemCode,*Description,*Quantity,*UnitAmount,Discount,*AccountCode,*TaxType,TaxAmount,TrackingName1,TrackingOption1,TrackingName2,TrackingOption2,Currency";
                             // Rows follow the header joined with CRLF, with no line break after
                             // the last row.
-                            string text32 = Strings.Join(array, "\r\n");
+                            string body = Strings.Join(rows, "\r\n");
                             // With Encoding.UTF8, StreamWriter writes a byte-order mark at the
                             // start of the file.
-                            var encoding = Encoding.UTF8;
-                            var streamWriter = new StreamWriter(OutputCSV, false, encoding);
+                            var streamWriter = new StreamWriter(OutputCSV, false, Encoding.UTF8);
                             try
                             {
-                                streamWriter.Write(text31 + "\r\n" + text32);
+                                streamWriter.Write(header + "\r\n" + body);
                                 streamWriter.Flush();
                             }
                             finally
@@ -665,7 +639,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex9 = ex;
                 ProjectData.ClearProjectError();
             }
             return result;
@@ -682,29 +655,28 @@ namespace AlviNia
                 zugferdDate = "";
             }
             zugferdDate = zugferdDate.Trim();
-            bool flag = false;
-            zugferdDate = NormalizeDate102(zugferdDate, ref flag);
-            string text;
+            bool changed = false;
+            zugferdDate = NormalizeDate102(zugferdDate, ref changed);
+            string xeroDate;
             if (zugferdDate.Length == 8)
             {
                 try
                 {
                     DateTime dateTime = DateTime.ParseExact(zugferdDate, "yyyyMMdd", CultureInfo.InvariantCulture);
-                    text = dateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                    xeroDate = dateTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    text = "";
+                    xeroDate = "";
                     ProjectData.ClearProjectError();
                 }
             }
             else
             {
-                text = "";
+                xeroDate = "";
             }
-            return text;
+            return xeroDate;
         }
 
         bool iXML.SaveAsXeroCSV(string OutputCSV, bool DoOverwrite)
@@ -743,34 +715,33 @@ namespace AlviNia
                     {
                         data = "\"" + data + "\"";
                     }
-                    int num = checked(datarr.Length - 1);
-                    int num2 = 0;
-                    while (num2 <= num)
+                    int lastRow = checked(datarr.Length - 1);
+                    int row = 0;
+                    while (row <= lastRow)
                     {
-                        if (datarr[num2] is null)
+                        if (datarr[row] is null)
                         {
-                            datarr[num2] = "";
+                            datarr[row] = "";
                         }
-                        if (Operators.CompareString(datarr[num2].Trim(), "", false) == 0)
+                        if (Operators.CompareString(datarr[row].Trim(), "", false) == 0)
                         {
-                            datarr[num2] = datarr[num2] + data;
+                            datarr[row] = datarr[row] + data;
                         }
                         else if (data.Trim().StartsWith(","))
                         {
-                            datarr[num2] = datarr[num2] + data;
+                            datarr[row] = datarr[row] + data;
                         }
                         else
                         {
-                            datarr[num2] = datarr[num2] + "," + data;
+                            datarr[row] = datarr[row] + "," + data;
                         }
-                        num2++;
+                        row++;
                     }
                 }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -792,7 +763,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -851,7 +821,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -924,7 +893,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             if (IssuerAssignedID is null)

@@ -170,7 +170,7 @@ namespace AlviNia
         {
             try
             {
-                int num = default;
+                int termCount = default;
                 Description = "";
                 ActualDiscountAmount = "";
                 CalculationPercent = "";
@@ -181,8 +181,8 @@ namespace AlviNia
                 DiscountBasisAmount = "";
                 if (!(ZUGFeRDData.TradeSettlement.TradePaymentTerms == null))
                 {
-                    num = ZUGFeRDData.TradeSettlement.TradePaymentTerms.Length;
-                    if (num > 0 && Index < num)
+                    termCount = ZUGFeRDData.TradeSettlement.TradePaymentTerms.Length;
+                    if (termCount > 0 && Index < termCount)
                     {
                         // Null fields are replaced with "" in the stored term itself, not only in
                         // the output. Reading therefore normalizes the data as a side effect, and
@@ -506,7 +506,7 @@ namespace AlviNia
             {
                 if (ZUGFeRDData.TradeItems != null && Index < ZUGFeRDData.TradeItems.Length)
                 {
-                    int num = 0;
+                    int count = 0;
                     if (ClassCode == null)
                     {
                         ClassCode = "";
@@ -534,15 +534,15 @@ namespace AlviNia
                         Array.Resize<iXML.ProductClassification>(ref ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification, 0);
                     }
 
-                    num = ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification.Length;
-                    Array.Resize<iXML.ProductClassification>(ref ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification, checked(num + 1));
-                    // The length is read again after the resize, so num is the new length and num
+                    count = ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification.Length;
+                    Array.Resize<iXML.ProductClassification>(ref ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification, checked(count + 1));
+                    // The length is read again after the resize, so count is the new length and count
                     // - 1 is the slot just added.
-                    num = ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification.Length;
-                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(num - 1)].ClassCode = ClassCode;
-                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(num - 1)].listID = listID;
-                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(num - 1)].listVersionID = listVersionID;
-                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(num - 1)].ClassName = ClassName;
+                    count = ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification.Length;
+                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(count - 1)].ClassCode = ClassCode;
+                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(count - 1)].listID = listID;
+                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(count - 1)].listVersionID = listVersionID;
+                    ZUGFeRDData.TradeItems[Index].TradeProduct.DesignatedProductClassification[checked(count - 1)].ClassName = ClassName;
                     // A class name that is not blank switches ZUGFeRD_Profile to extended. The
                     // comparison is binary and runs after Trim, so a name made only of spaces is
                     // stored as given but leaves the profile alone.
