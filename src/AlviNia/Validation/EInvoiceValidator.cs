@@ -26,8 +26,8 @@ namespace AlviNia.Validation
 
         private SchematronSchema EN;
         private SchematronSchema XR;
-        private CompiledRuleSet ENc;
-        private CompiledRuleSet XRc;
+        private CompiledRuleSet ENCompiled;
+        private CompiledRuleSet XRCompiled;
         private XmlSchemaSet Schemas;
 
         // (GuidelineSpecifiedDocumentContextParameter/ID, profile name) – the
@@ -54,8 +54,8 @@ namespace AlviNia.Validation
 
         public EInvoiceValidator(CompiledRuleSet enRules, CompiledRuleSet xrRules, string ciiXsd)
         {
-            this.ENc = enRules;
-            this.XRc = xrRules;
+            this.ENCompiled = enRules;
+            this.XRCompiled = xrRules;
             this.Schemas = new XmlSchemaSet();
             this.Schemas.XmlResolver = new XmlUrlResolver();
             // Adding the XSD by path lets its imports resolve relative to that file through the
@@ -76,8 +76,8 @@ namespace AlviNia.Validation
 
         public EInvoiceValidator(CompiledRuleSet enRules, CompiledRuleSet xrRules)
         {
-            this.ENc = enRules;
-            this.XRc = xrRules;
+            this.ENCompiled = enRules;
+            this.XRCompiled = xrRules;
             // Without an XSD path, the embedded CII D16B schema is used and cached.
             this.Schemas = ResourceXsd.Load();
         }
@@ -184,12 +184,12 @@ namespace AlviNia.Validation
             {
                 FxRules(scenario).Run(nav, msgs);
             }
-            else if (this.ENc != null)
+            else if (this.ENCompiled != null)
             {
-                this.ENc.Run(nav, msgs);
+                this.ENCompiled.Run(nav, msgs);
                 // XRechnung rules are added on top of EN16931 for all three xrechnung scenarios;
                 // the compiled rule sets are preferred whenever they were supplied.
-                if (scenario.StartsWith("xrechnung")) this.XRc.Run(nav, msgs);
+                if (scenario.StartsWith("xrechnung")) this.XRCompiled.Run(nav, msgs);
             }
             else
             {

@@ -37,12 +37,12 @@ namespace AlviNia.Validation
             }
             catch { }
 
-            if (Trailer == null || Get2(Trailer, "Root") == null ||
+            if (Trailer == null || Entry(Trailer, "Root") == null ||
                 Offsets.Count + InStream.Count == 0)
                 ScanAll();
 
             if (Trailer != null)
-                Encrypted = Get2(Trailer, "Encrypt") != null;
+                Encrypted = Entry(Trailer, "Encrypt") != null;
             if (!Encrypted)
                 Encrypted = Regex.IsMatch(Txt, @"/Encrypt\s+(\d+\s+\d+\s+R|<<)") && Trailer == null;
 
@@ -95,7 +95,7 @@ namespace AlviNia.Validation
                 int tpv = tp + 7;
                 tr = ParseValue(Txt, ref tpv) as Dictionary<string, object>;
                 if (tr == null) return;
-                object xs = Get2(tr, "XRefStm");
+                object xs = Entry(tr, "XRefStm");
                 if (xs is string)
                     ReadXref(int.Parse((string)xs), depth + 1);
             }
@@ -104,18 +104,18 @@ namespace AlviNia.Validation
                 var o = ParseObjectAt(off);
                 if (o == null) return;
                 tr = o.Value as Dictionary<string, object>;
-                if (tr == null || NameOf2(tr, "Type") != "XRef") return;
+                if (tr == null || NameEntry(tr, "Type") != "XRef") return;
                 var data = Decode(tr, o.StreamRaw);
                 if (data == null) return;
                 data = Unpredict(tr, data);
-                var W = Get2(tr, "W") as List<object>;
+                var W = Entry(tr, "W") as List<object>;
                 if (W == null || W.Count < 3) return;
                 int w0 = ToInt(W[0]), w1 = ToInt(W[1]), w2 = ToInt(W[2]);
                 int rec = w0 + w1 + w2;
                 var ranges = new List<int>();
-                var ix = Get2(tr, "Index") as List<object>;
+                var ix = Entry(tr, "Index") as List<object>;
                 if (ix != null) foreach (var e in ix) ranges.Add(ToInt(e));
-                else { ranges.Add(0); ranges.Add(ToInt(Get2(tr, "Size"))); }
+                else { ranges.Add(0); ranges.Add(ToInt(Entry(tr, "Size"))); }
 
                 int rec_i = 0;
                 for (int r = 0; r + 1 < ranges.Count; r += 2)
@@ -139,7 +139,7 @@ namespace AlviNia.Validation
                 }
             }
             if (Trailer == null) Trailer = tr;
-            object prev = Get2(tr, "Prev");
+            object prev = Entry(tr, "Prev");
             if (prev is string)
                 ReadXref(int.Parse((string)prev), depth + 1);
         }
@@ -159,17 +159,17 @@ namespace AlviNia.Validation
 
         private static byte[] Unpredict(Dictionary<string, object> d, byte[] data)
         {
-            var dp = Get2(d, "DecodeParms") as Dictionary<string, object>;
+            var dp = Entry(d, "DecodeParms") as Dictionary<string, object>;
             if (dp == null)
             {
-                var dpa = Get2(d, "DecodeParms") as List<object>;
+                var dpa = Entry(d, "DecodeParms") as List<object>;
                 if (dpa != null && dpa.Count > 0)
                     dp = dpa[0] as Dictionary<string, object>;
             }
             if (dp == null) return data;
             int pred = 1, col = 1;
-            int.TryParse(Str2(Get2(dp, "Predictor")), out pred);
-            int.TryParse(Str2(Get2(dp, "Columns")), out col);
+            int.TryParse(TextOf(Entry(dp, "Predictor")), out pred);
+            int.TryParse(TextOf(Entry(dp, "Columns")), out col);
             if (pred < 10) return data;
             // a row wider than the data yields no rows
             if (col > data.Length) return new byte[0];
@@ -227,7 +227,7 @@ namespace AlviNia.Validation
                 if (p < Txt.Length && Txt[p] == '\r') p++;
                 if (p < Txt.Length && Txt[p] == '\n') p++;
                 int len = -1;
-                var L = Get2(dict, "Length");
+                var L = Entry(dict, "Length");
                 if (L is PdfRef)
                 {
                     object lv = Resolve(L);
@@ -296,8 +296,8 @@ namespace AlviNia.Validation
             if (data == null) return null;
             var map = new Dictionary<int, string>();
             int n = 0, first = 0;
-            int.TryParse(Str2(Resolve(Get2(d, "N"))), out n);
-            int.TryParse(Str2(Resolve(Get2(d, "First"))), out first);
+            int.TryParse(TextOf(Resolve(Entry(d, "N"))), out n);
+            int.TryParse(TextOf(Resolve(Entry(d, "First"))), out first);
             if (n <= 0 || first <= 0 || first > data.Length) return map;
             string s = Latin1.GetString(data);
             var hdr = Regex.Split(s.Substring(0, first).Trim(), @"\s+");
@@ -342,12 +342,12 @@ namespace AlviNia.Validation
             foreach (var kv in new List<KeyValuePair<int, PdfObj>>(Objs))
             {
                 var d = kv.Value.Value as Dictionary<string, object>;
-                if (d == null || NameOf2(d, "Type") != "ObjStm" || kv.Value.StreamRaw == null) continue;
+                if (d == null || NameEntry(d, "Type") != "ObjStm" || kv.Value.StreamRaw == null) continue;
                 var data = Decode(d, kv.Value.StreamRaw);
                 if (data == null) continue;
                 int n = 0, first = 0;
-                int.TryParse(Str2(Get2(d, "N")), out n);
-                int.TryParse(Str2(Get2(d, "First")), out first);
+                int.TryParse(TextOf(Entry(d, "N")), out n);
+                int.TryParse(TextOf(Entry(d, "First")), out first);
                 if (n <= 0 || first <= 0 || first > data.Length) continue;
                 string s = Latin1.GetString(data);
                 var hdr = Regex.Split(s.Substring(0, first).Trim(), @"\s+");
@@ -383,7 +383,7 @@ namespace AlviNia.Validation
         public static byte[] Decode(Dictionary<string, object> d, byte[] data)
         {
             if (data == null) return null;
-            var fv = Get2(d, "Filter");
+            var fv = Entry(d, "Filter");
             var filts = new List<string>();
             if (fv is PdfName) filts.Add(((PdfName)fv).Value);
             else if (fv is List<object>)
@@ -608,24 +608,24 @@ namespace AlviNia.Validation
             if (o == null) return null;
             dict = o.Value as Dictionary<string, object>;
             if (o.StreamRaw == null || dict == null) return null;
-            if (Get2(dict, "Filter") == null) return o.StreamRaw;
+            if (Entry(dict, "Filter") == null) return o.StreamRaw;
             return Decode(dict, o.StreamRaw);
         }
 
-        public static object Get2(Dictionary<string, object> d, string key)
+        public static object Entry(Dictionary<string, object> d, string key)
         {
             if (d == null) return null;
             object v;
             return d.TryGetValue(key, out v) ? v : null;
         }
 
-        public static string NameOf2(Dictionary<string, object> d, string key)
+        public static string NameEntry(Dictionary<string, object> d, string key)
         {
-            var v = Get2(d, key) as PdfName;
+            var v = Entry(d, key) as PdfName;
             return v == null ? "" : v.Value;
         }
 
-        public static string Str2(object v)
+        public static string TextOf(object v)
         {
             if (v == null) return "";
             if (v is string) return (string)v;
@@ -644,14 +644,14 @@ namespace AlviNia.Validation
 
         public Dictionary<string, object> Catalog()
         {
-            var cat = Resolve(Get2(Trailer, "Root")) as Dictionary<string, object>;
-            if (cat != null && NameOf2(cat, "Type") == "Catalog") return cat;
+            var cat = Resolve(Entry(Trailer, "Root")) as Dictionary<string, object>;
+            if (cat != null && NameEntry(cat, "Type") == "Catalog") return cat;
             ScanAll();
             PdfObj best = null;
             foreach (var o in Objs.Values)
             {
                 var d = o.Value as Dictionary<string, object>;
-                if (d != null && NameOf2(d, "Type") == "Catalog")
+                if (d != null && NameEntry(d, "Type") == "Catalog")
                     if (best == null || o.Pos > best.Pos) best = o;
             }
             return best == null ? cat : (Dictionary<string, object>)best.Value;
@@ -664,13 +664,13 @@ namespace AlviNia.Validation
         public List<FileSpec> EmbeddedFiles(Dictionary<string, object> cat)
         {
             var res = new List<FileSpec>();
-            var af = Resolve(Get2(cat, "AF")) as List<object>;
+            var af = Resolve(Entry(cat, "AF")) as List<object>;
             if (af != null)
                 foreach (var x in af)
                     AddSpec(res, x, true);
 
-            var names = Resolve(Get2(cat, "Names")) as Dictionary<string, object>;
-            var efTree = Resolve(Get2(names, "EmbeddedFiles")) as Dictionary<string, object>;
+            var names = Resolve(Entry(cat, "Names")) as Dictionary<string, object>;
+            var efTree = Resolve(Entry(names, "EmbeddedFiles")) as Dictionary<string, object>;
             if (efTree != null) WalkNameTree(efTree, res, 0);
             return res;
         }
@@ -678,11 +678,11 @@ namespace AlviNia.Validation
         private void WalkNameTree(Dictionary<string, object> node, List<FileSpec> res, int depth)
         {
             if (node == null || depth > 20) return;
-            var leaf = Resolve(Get2(node, "Names")) as List<object>;
+            var leaf = Resolve(Entry(node, "Names")) as List<object>;
             if (leaf != null)
                 for (int i = 1; i < leaf.Count; i += 2)
                     AddSpec(res, leaf[i], false);
-            var kids = Resolve(Get2(node, "Kids")) as List<object>;
+            var kids = Resolve(Entry(node, "Kids")) as List<object>;
             if (kids != null)
                 foreach (var k in kids)
                     WalkNameTree(Resolve(k) as Dictionary<string, object>, res, depth + 1);
@@ -693,8 +693,8 @@ namespace AlviNia.Validation
             var fs = Resolve(x) as Dictionary<string, object>;
             if (fs == null) return;
             int num = (x is PdfRef) ? ((PdfRef)x).Num : -1;
-            var nm = Str2(Resolve(Get2(fs, "UF")));
-            if (nm == "") nm = Str2(Resolve(Get2(fs, "F")));
+            var nm = TextOf(Resolve(Entry(fs, "UF")));
+            if (nm == "") nm = TextOf(Resolve(Entry(fs, "F")));
             foreach (var r in res)
                 if ((num >= 0 && r.RefNum == num) || (num < 0 && r.Dict == fs))
                 {
@@ -708,15 +708,15 @@ namespace AlviNia.Validation
 
         public string MimeOf(FileSpec fs)
         {
-            var ef = Resolve(Get2(fs.Dict, "EF")) as Dictionary<string, object>;
-            var s = Get2(ef, "UF");
-            if (s == null) s = Get2(ef, "F");
-            return NameOf2(Resolve(s) as Dictionary<string, object>, "Subtype");
+            var ef = Resolve(Entry(fs.Dict, "EF")) as Dictionary<string, object>;
+            var s = Entry(ef, "UF");
+            if (s == null) s = Entry(ef, "F");
+            return NameEntry(Resolve(s) as Dictionary<string, object>, "Subtype");
         }
 
         public string XmpText(Dictionary<string, object> cat)
         {
-            var md = Get2(cat, "Metadata");
+            var md = Entry(cat, "Metadata");
             if (md == null) return null;
             Dictionary<string, object> mdd = null;
             var data = StreamOf(md, ref mdd);

@@ -45,8 +45,7 @@ namespace AlviNia.Validation
 		// Conformance level that the Factur-X extension labels within the XMP metadata must state for a given scenario.
 		public static string ExpectedLevel(string scenario)
 		{
-			string obj = scenario;
-			switch (obj)
+			switch (scenario)
 			{
 				case "minimum":
 					return "MINIMUM";
@@ -85,24 +84,23 @@ namespace AlviNia.Validation
 		{
 			List<ValidationMessage> list = new List<ValidationMessage>();
 			PdfInspector pdfInspector = new PdfInspector();
-			Dictionary<string, object> dictionary = null;
+			Dictionary<string, object> catalog = null;
 			try
 			{
 				if (pdfInspector.Load(pdf))
 				{
-					dictionary = pdfInspector.Catalog();
+					catalog = pdfInspector.Catalog();
 				}
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				dictionary = null;
+				catalog = null;
 				ProjectData.ClearProjectError();
 			}
 			// A load failure, a false Load result and a thrown exception all end here as a single
 			// warning, and no further checks run.
-			if (dictionary == null)
+			if (catalog == null)
 			{
 				Add(list, "PDF-STRUCTURE", "warning", "The PDF structure could not be read; XMP metadata and attachments were not checked.", "", "PDF");
 				return list;
@@ -113,15 +111,15 @@ namespace AlviNia.Validation
 				Add(list, "PDF-STRUCTURE", "warning", "The PDF is encrypted; XMP metadata and attachments were not checked. PDF/A does not allow encryption.", "", "PDF");
 				return list;
 			}
-			List<PdfInspector.FileSpec> list2 = pdfInspector.EmbeddedFiles(dictionary);
+			List<PdfInspector.FileSpec> embeddedFiles = pdfInspector.EmbeddedFiles(catalog);
 			PdfInspector.FileSpec fileSpec = null;
-			foreach (PdfInspector.FileSpec fileSpec2 in list2)
+			foreach (PdfInspector.FileSpec spec in embeddedFiles)
 			{
 				// Attachment names are matched case-insensitively against the standard names; the
 				// first match wins.
-				if (Array.IndexOf(StandardNames, fileSpec2.Name.ToLowerInvariant()) >= 0)
+				if (Array.IndexOf(StandardNames, spec.Name.ToLowerInvariant()) >= 0)
 				{
-					fileSpec = fileSpec2;
+					fileSpec = spec;
 					break;
 				}
 			}
@@ -129,11 +127,11 @@ namespace AlviNia.Validation
 			// remaining checks still run and PDF-AF-04 can report the wrong name.
 			if (fileSpec == null)
 			{
-				foreach (PdfInspector.FileSpec fileSpec3 in list2)
+				foreach (PdfInspector.FileSpec spec in embeddedFiles)
 				{
-					if (fileSpec3.Name.ToLowerInvariant().EndsWith(".xml"))
+					if (spec.Name.ToLowerInvariant().EndsWith(".xml"))
 					{
-						fileSpec = fileSpec3;
+						fileSpec = spec;
 						break;
 					}
 				}
@@ -142,7 +140,7 @@ namespace AlviNia.Validation
 			// DocumentFileName that names a missing file.
 			if (fileSpec != null)
 			{
-				string text = "PDF: " + fileSpec.Name;
+				string location = "PDF: " + fileSpec.Name;
 				// The three XRechnung scenarios accept only xrechnung.xml; all others accept any
 				// standard name.
 				bool adaptedXRechnung = Operators.CompareString(scenario, "xrechnung", false) == 0 || Operators.CompareString(scenario, "xrechnung-cvd", false) == 0 || Operators.CompareString(scenario, "xrechnung-extension", false) == 0;
@@ -159,33 +157,33 @@ namespace AlviNia.Validation
 				{
 					if (adaptedXRechnung)
 					{
-						Add(list, "PDF-AF-04", "error", "The embedded XRechnung invoice file must be named xrechnung.xml (PEPPOL XRechnung PDF/A-3 specifies this file name).", fileSpec.Name, text);
+						Add(list, "PDF-AF-04", "error", "The embedded XRechnung invoice file must be named xrechnung.xml (PEPPOL XRechnung PDF/A-3 specifies this file name).", fileSpec.Name, location);
 					}
 					else
 					{
-						Add(list, "PDF-AF-04", "error", "The embedded invoice file must be named factur-x.xml (Factur-X / ZUGFeRD 2.1 and later), zugferd-invoice.xml (ZUGFeRD 2.0) or xrechnung.xml (XRechnung).", fileSpec.Name, text);
+						Add(list, "PDF-AF-04", "error", "The embedded invoice file must be named factur-x.xml (Factur-X / ZUGFeRD 2.1 and later), zugferd-invoice.xml (ZUGFeRD 2.0) or xrechnung.xml (XRechnung).", fileSpec.Name, location);
 					}
 				}
-				string text2 = PdfInspector.NameOf2(fileSpec.Dict, "AFRelationship");
+				string afRelationship = PdfInspector.NameEntry(fileSpec.Dict, "AFRelationship");
 				// A missing /AFRelationship fails too, since only these three names pass.
-				if (Operators.CompareString(text2, "Data", false) != 0 && Operators.CompareString(text2, "Source", false) != 0 && Operators.CompareString(text2, "Alternative", false) != 0)
+				if (Operators.CompareString(afRelationship, "Data", false) != 0 && Operators.CompareString(afRelationship, "Source", false) != 0 && Operators.CompareString(afRelationship, "Alternative", false) != 0)
 				{
-					Add(list, "PDF-AF-01", "error", "The file specification of the embedded invoice must have /AFRelationship /Data, /Source or /Alternative.", text2, text);
+					Add(list, "PDF-AF-01", "error", "The file specification of the embedded invoice must have /AFRelationship /Data, /Source or /Alternative.", afRelationship, location);
 				}
 				if (!fileSpec.InAF)
 				{
-					Add(list, "PDF-AF-02", "error", "The embedded invoice file must be listed in the /AF array of the PDF catalog (associated file, PDF/A-3).", "", text);
+					Add(list, "PDF-AF-02", "error", "The embedded invoice file must be listed in the /AF array of the PDF catalog (associated file, PDF/A-3).", "", location);
 				}
-				string text3 = pdfInspector.MimeOf(fileSpec);
-				if (Operators.CompareString(text3, "text/xml", false) != 0)
+				string mimeType = pdfInspector.MimeOf(fileSpec);
+				if (Operators.CompareString(mimeType, "text/xml", false) != 0)
 				{
-					Add(list, "PDF-AF-03", "error", "The embedded invoice file stream must have the MIME type text/xml (/Subtype /text#2Fxml).", text3, text);
+					Add(list, "PDF-AF-03", "error", "The embedded invoice file stream must have the MIME type text/xml (/Subtype /text#2Fxml).", mimeType, location);
 				}
 			}
-			string text4 = pdfInspector.XmpText(dictionary);
+			string xmpText = pdfInspector.XmpText(catalog);
 			// The remaining checks all depend on the XMP, so they are skipped when it is absent or
 			// blank.
-			if (text4 == null || Operators.CompareString(text4.Trim(), "", false) == 0)
+			if (xmpText == null || Operators.CompareString(xmpText.Trim(), "", false) == 0)
 			{
 				Add(list, "PDF-XMP-01", "error", "The PDF has no XMP metadata stream (/Metadata in the catalog). PDF/A-3 and Factur-X / ZUGFeRD require XMP metadata.", "", "PDF: XMP");
 				return list;
@@ -195,40 +193,37 @@ namespace AlviNia.Validation
 			{
 				// The XMP packet may carry a processing-instruction wrapper and padding around the
 				// XML; slicing out the xmpmeta or RDF element gives the parser a single root.
-				int num = text4.IndexOf("<x:xmpmeta", StringComparison.Ordinal);
-				if (num < 0)
+				int start = xmpText.IndexOf("<x:xmpmeta", StringComparison.Ordinal);
+				if (start < 0)
 				{
-					num = text4.IndexOf("<rdf:RDF", StringComparison.Ordinal);
+					start = xmpText.IndexOf("<rdf:RDF", StringComparison.Ordinal);
 				}
-				int num2 = text4.LastIndexOf("</x:xmpmeta>", StringComparison.Ordinal);
+				int end = xmpText.LastIndexOf("</x:xmpmeta>", StringComparison.Ordinal);
 				string xml;
-				if (num >= 0 && num2 > num)
+				if (start >= 0 && end > start)
 				{
 					// The 12 added characters are the length of the closing tag "</x:xmpmeta>", so
 					// the slice keeps the whole element and drops any packet trailer after it.
-					xml = text4.Substring(num, num2 - num + 12);
+					xml = xmpText.Substring(start, end - start + 12);
 				}
-				else if (num >= 0)
+				else if (start >= 0)
 				{
-					int num4 = text4.LastIndexOf("</rdf:RDF>", StringComparison.Ordinal);
-					int startIndex = num;
-					string text5;
-					if (num4 <= num)
+					int rdfEnd = xmpText.LastIndexOf("</rdf:RDF>", StringComparison.Ordinal);
+					if (rdfEnd <= start)
 					{
-						text5 = text4.Substring(startIndex);
+						xml = xmpText.Substring(start);
 					}
 					else
 					{
 						// Adding 10, the length of "</rdf:RDF>", keeps the closing tag; when no
 						// closing tag follows the start, the rest of the text is taken and left
 						// for the parser to judge.
-						text5 = text4.Substring(startIndex, num4 - num + 10);
+						xml = xmpText.Substring(start, rdfEnd - start + 10);
 					}
-					xml = text5;
 				}
 				else
 				{
-					xml = text4;
+					xml = xmpText;
 				}
 				// DTDs are refused and no resolver is set, so the metadata taken from the PDF
 				// cannot pull in external entities.
@@ -250,93 +245,92 @@ namespace AlviNia.Validation
 				ProjectData.ClearProjectError();
 				return list;
 			}
-			string text6 = XmpValue(xmlDocument, "http://www.aiim.org/pdfa/ns/id/", "part");
-			if (Operators.CompareString(text6, "3", false) != 0)
+			string pdfaPart = XmpValue(xmlDocument, PdfaIdNs, "part");
+			if (Operators.CompareString(pdfaPart, "3", false) != 0)
 			{
-				Add(list, "PDF-XMP-02", "error", "The XMP metadata must declare PDF/A-3 (pdfaid:part = 3). ZUGFeRD 2.x, Factur-X and XRechnung PDFs are PDF/A-3 files.", text6, "PDF: XMP pdfaid:part");
+				Add(list, "PDF-XMP-02", "error", "The XMP metadata must declare PDF/A-3 (pdfaid:part = 3). ZUGFeRD 2.x, Factur-X and XRechnung PDFs are PDF/A-3 files.", pdfaPart, "PDF: XMP pdfaid:part");
 			}
-			string text7 = "";
-			string[] array = FxNamespaces;
-			int num2_1 = 0;
-			while (num2_1 < array.Length)
+			string fxNamespace = "";
+			int nsIndex = 0;
+			while (nsIndex < FxNamespaces.Length)
 			{
-				string text8 = array[num2_1];
+				string candidate = FxNamespaces[nsIndex];
 				// The first namespace that carries any of these three properties is taken as the
 				// extension namespace; later namespaces are not looked at.
-				if (Operators.CompareString(XmpValue(xmlDocument, text8, "DocumentType"), "", false) != 0 || Operators.CompareString(XmpValue(xmlDocument, text8, "ConformanceLevel"), "", false) != 0 || Operators.CompareString(XmpValue(xmlDocument, text8, "DocumentFileName"), "", false) != 0)
+				if (Operators.CompareString(XmpValue(xmlDocument, candidate, "DocumentType"), "", false) != 0 || Operators.CompareString(XmpValue(xmlDocument, candidate, "ConformanceLevel"), "", false) != 0 || Operators.CompareString(XmpValue(xmlDocument, candidate, "DocumentFileName"), "", false) != 0)
 				{
-					text7 = text8;
+					fxNamespace = candidate;
 					break;
 				}
-				num2_1 = checked(num2_1 + 1);
+				nsIndex = checked(nsIndex + 1);
 			}
-			if (Operators.CompareString(text7, "", false) == 0)
+			if (Operators.CompareString(fxNamespace, "", false) == 0)
 			{
 				Add(list, "PDF-XMP-03", "error", "The XMP metadata has no Factur-X / ZUGFeRD extension properties (fx:DocumentType, fx:DocumentFileName, fx:Version, fx:ConformanceLevel in namespace urn:factur-x:pdfa:CrossIndustryDocument:invoice:1p0#).", "", "PDF: XMP");
 				return list;
 			}
-			string[] array2 = new string[]
+			string[] requiredProperties = new string[]
 			{
 				"DocumentType",
 				"DocumentFileName",
 				"Version",
 				"ConformanceLevel"
 			};
-			int num3 = 0;
-			while (num3 < array2.Length)
+			int propertyIndex = 0;
+			while (propertyIndex < requiredProperties.Length)
 			{
-				string text9 = array2[num3];
-				if (Operators.CompareString(XmpValue(xmlDocument, text7, text9), "", false) == 0)
+				string property = requiredProperties[propertyIndex];
+				if (Operators.CompareString(XmpValue(xmlDocument, fxNamespace, property), "", false) == 0)
 				{
-					Add(list, "PDF-XMP-04", "error", "The XMP property fx:" + text9 + " is missing or empty.", text9, "PDF: XMP fx:" + text9);
+					Add(list, "PDF-XMP-04", "error", "The XMP property fx:" + property + " is missing or empty.", property, "PDF: XMP fx:" + property);
 				}
-				num3 = checked(num3 + 1);
+				propertyIndex = checked(propertyIndex + 1);
 			}
-			string text10 = XmpValue(xmlDocument, text7, "DocumentType");
-			if (Operators.CompareString(text10, "", false) != 0 && Operators.CompareString(text10.ToUpperInvariant(), "INVOICE", false) != 0)
+			string documentType = XmpValue(xmlDocument, fxNamespace, "DocumentType");
+			if (Operators.CompareString(documentType, "", false) != 0 && Operators.CompareString(documentType.ToUpperInvariant(), "INVOICE", false) != 0)
 			{
-				Add(list, "PDF-XMP-05", "error", "fx:DocumentType must be INVOICE.", text10, "PDF: XMP fx:DocumentType");
+				Add(list, "PDF-XMP-05", "error", "fx:DocumentType must be INVOICE.", documentType, "PDF: XMP fx:DocumentType");
 			}
-			string text11 = XmpValue(xmlDocument, text7, "ConformanceLevel");
-			string text12 = ExpectedLevel(scenario);
+			string conformanceLevel = XmpValue(xmlDocument, fxNamespace, "ConformanceLevel");
+			string expectedLevel = ExpectedLevel(scenario);
 			// The check runs only when both the XMP value and the expected level are non-empty; an
 			// unknown scenario yields "" and skips it, and a missing value is already reported as
 			// PDF-XMP-04.
-			if (Operators.CompareString(text11, "", false) != 0 && Operators.CompareString(text12, "", false) != 0 && Operators.CompareString(NormLevel(text11), text12, false) != 0)
+			if (Operators.CompareString(conformanceLevel, "", false) != 0 && Operators.CompareString(expectedLevel, "", false) != 0 && Operators.CompareString(NormLevel(conformanceLevel), expectedLevel, false) != 0)
 			{
 				string level = "error";
 				// An XRechnung scenario whose XMP states EN 16931 is reported only as a warning;
 				// every other level mismatch is an error.
-				if (Operators.CompareString(text12, "XRECHNUNG", false) == 0 && Operators.CompareString(NormLevel(text11), "EN 16931", false) == 0)
+				if (Operators.CompareString(expectedLevel, "XRECHNUNG", false) == 0 && Operators.CompareString(NormLevel(conformanceLevel), "EN 16931", false) == 0)
 				{
 					level = "warning";
 				}
-				Add(list, "PDF-XMP-06", level, "fx:ConformanceLevel in the XMP metadata (" + text11 + ") does not match the profile of the embedded XML (" + text12 + ").", text11 + " / " + text12, "PDF: XMP fx:ConformanceLevel");
+				Add(list, "PDF-XMP-06", level, "fx:ConformanceLevel in the XMP metadata (" + conformanceLevel + ") does not match the profile of the embedded XML (" + expectedLevel + ").", conformanceLevel + " / " + expectedLevel, "PDF: XMP fx:ConformanceLevel");
 			}
-			string text13 = XmpValue(xmlDocument, text7, "DocumentFileName");
-			if (Operators.CompareString(text13, "", false) != 0)
+			string documentFileName = XmpValue(xmlDocument, fxNamespace, "DocumentFileName");
+			if (Operators.CompareString(documentFileName, "", false) != 0)
 			{
 				if (fileSpec == null)
 				{
-					Add(list, "PDF-XMP-07", "error", "fx:DocumentFileName names " + text13 + ", but the PDF has no embedded invoice file with that name.", text13, "PDF: XMP fx:DocumentFileName");
+					Add(list, "PDF-XMP-07", "error", "fx:DocumentFileName names " + documentFileName + ", but the PDF has no embedded invoice file with that name.", documentFileName, "PDF: XMP fx:DocumentFileName");
 				}
-				else if (!string.Equals(text13.Trim(), fileSpec.Name, StringComparison.Ordinal))
+				else if (!string.Equals(documentFileName.Trim(), fileSpec.Name, StringComparison.Ordinal))
 				{
-					Add(list, "PDF-XMP-07", "error", "fx:DocumentFileName (" + text13 + ") does not match the name of the embedded invoice file (" + fileSpec.Name + ").", text13 + " / " + fileSpec.Name, "PDF: XMP fx:DocumentFileName");
+					Add(list, "PDF-XMP-07", "error", "fx:DocumentFileName (" + documentFileName + ") does not match the name of the embedded invoice file (" + fileSpec.Name + ").", documentFileName + " / " + fileSpec.Name, "PDF: XMP fx:DocumentFileName");
 				}
 			}
-			bool flag = false;
-			IEnumerator enumerator = xmlDocument.GetElementsByTagName("namespaceURI", "http://www.aiim.org/pdfa/ns/schema#").GetEnumerator();
+			bool schemaDescribed = false;
+			IEnumerator enumerator = xmlDocument.GetElementsByTagName("namespaceURI", PdfaSchemaNs).GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				if (Operators.CompareString(((XmlNode)enumerator.Current).InnerText.Trim(), text7, false) == 0)
+				if (Operators.CompareString(((XmlNode)enumerator.Current).InnerText.Trim(), fxNamespace, false) == 0)
 				{
-					flag = true;
+					schemaDescribed = true;
 				}
 			}
 			// Schema descriptions may give namespaceURI as an attribute instead of a child
 			// element, so the attribute form is searched only when no element matched.
-			if (!flag)
+			if (!schemaDescribed)
 			{
 				IEnumerator enumerator2 = xmlDocument.GetElementsByTagName("*").GetEnumerator();
 				while (enumerator2.MoveNext())
@@ -346,16 +340,16 @@ namespace AlviNia.Validation
 					while (enumerator3.MoveNext())
 					{
 						XmlAttribute xmlAttribute = (XmlAttribute)enumerator3.Current;
-						if (Operators.CompareString(xmlAttribute.NamespaceURI, "http://www.aiim.org/pdfa/ns/schema#", false) == 0 && Operators.CompareString(xmlAttribute.LocalName, "namespaceURI", false) == 0 && Operators.CompareString(xmlAttribute.Value.Trim(), text7, false) == 0)
+						if (Operators.CompareString(xmlAttribute.NamespaceURI, PdfaSchemaNs, false) == 0 && Operators.CompareString(xmlAttribute.LocalName, "namespaceURI", false) == 0 && Operators.CompareString(xmlAttribute.Value.Trim(), fxNamespace, false) == 0)
 						{
-							flag = true;
+							schemaDescribed = true;
 						}
 					}
 				}
 			}
-			if (!flag)
+			if (!schemaDescribed)
 			{
-				Add(list, "PDF-XMP-08", "error", "The XMP metadata has no PDF/A extension schema description (pdfaExtension:schemas) for the namespace " + text7 + ".", text7, "PDF: XMP pdfaExtension:schemas");
+				Add(list, "PDF-XMP-08", "error", "The XMP metadata has no PDF/A extension schema description (pdfaExtension:schemas) for the namespace " + fxNamespace + ".", fxNamespace, "PDF: XMP pdfaExtension:schemas");
 			}
 			return list;
 		}
@@ -366,20 +360,20 @@ namespace AlviNia.Validation
 		/// </summary>
 		private static string XmpValue(XmlDocument doc, string ns, string local)
 		{
-			foreach (object obj in doc.GetElementsByTagName("Description", "http://www.w3.org/1999/02/22-rdf-syntax-ns#"))
+			foreach (object description in doc.GetElementsByTagName("Description", RdfNs))
 			{
-				XmlAttribute xmlAttribute = ((XmlElement)obj).Attributes[local, ns];
+				XmlAttribute xmlAttribute = ((XmlElement)description).Attributes[local, ns];
 				if (xmlAttribute != null && Operators.CompareString(xmlAttribute.Value.Trim(), "", false) != 0)
 				{
 					return xmlAttribute.Value.Trim();
 				}
 			}
-			foreach (object obj2 in doc.GetElementsByTagName(local, ns))
+			foreach (object node in doc.GetElementsByTagName(local, ns))
 			{
-				string text = ((XmlNode)obj2).InnerText.Trim();
-				if (Operators.CompareString(text, "", false) != 0)
+				string value = ((XmlNode)node).InnerText.Trim();
+				if (Operators.CompareString(value, "", false) != 0)
 				{
-					return text;
+					return value;
 				}
 			}
 			return "";
