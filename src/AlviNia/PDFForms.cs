@@ -100,15 +100,13 @@ public const string EventsId = "b3c1c495-17db-4227-97e0-2aca8743c3da";
             // Resets the VB Err object so callers that inspect Err after a property access see no
             // stale error.
             Information.Err().Clear();
-            object xObject = uX509;
-            return xObject;
+            return uX509;
         }
 
         public string get_InputPDF()
         {
             Information.Err().Clear();
-            string xString = _InputPDF;
-            return xString;
+            return _InputPDF;
         }
 
         /// <summary>
@@ -126,8 +124,7 @@ public const string EventsId = "b3c1c495-17db-4227-97e0-2aca8743c3da";
         public string get_OutputPDF()
         {
             Information.Err().Clear();
-            string xString = _OutPutPDF;
-            return xString;
+            return _OutPutPDF;
         }
 
         public void set_OutputPDF(string value)
@@ -140,8 +137,7 @@ public const string EventsId = "b3c1c495-17db-4227-97e0-2aca8743c3da";
         public bool get_CheckBoxAsBox()
         {
             Information.Err().Clear();
-            int xBoolean = _CheckBoxAsBox ? 1 : 0;
-            return Conversions.ToBoolean(xBoolean);
+            return _CheckBoxAsBox;
         }
 
         public void set_CheckBoxAsBox(bool value)
@@ -153,8 +149,7 @@ public const string EventsId = "b3c1c495-17db-4227-97e0-2aca8743c3da";
         public string get_LastErrorString()
         {
             Information.Err().Clear();
-            string xString = _LastErrorString;
-            return xString;
+            return _LastErrorString;
         }
 
         public virtual int info()
@@ -186,8 +181,7 @@ public const string EventsId = "b3c1c495-17db-4227-97e0-2aca8743c3da";
         {
             get
             {
-                string cReturn = PDFLoaded("") ? _XMP : "";
-                return cReturn;
+                return PDFLoaded("") ? _XMP : "";
             }
         }
 
@@ -196,8 +190,7 @@ public const string EventsId = "b3c1c495-17db-4227-97e0-2aca8743c3da";
         /// </summary>
         public XmlDocument get_XMPXML()
         {
-            XmlDocument xReturn = PDFLoaded("") ? _XMPXML : null;
-            return xReturn;
+            return PDFLoaded("") ? _XMPXML : null;
         }
     }
 
