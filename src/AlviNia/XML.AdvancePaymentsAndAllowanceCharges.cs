@@ -69,7 +69,6 @@ namespace AlviNia
             {
                 // Failures are not reported. The caller sees only the ref values as they were when
                 // the exception occurred.
-                Exception ex = e;
             }
         }
 
@@ -150,7 +149,6 @@ namespace AlviNia
             }
             catch (Exception e)
             {
-                Exception ex = e;
             }
         }
         /// <summary>
@@ -367,7 +365,6 @@ namespace AlviNia
             {
                 // The exception is swallowed. If it occurs after the resize, the new element stays
                 // in the array with whatever was set so far.
-                Exception ex = e;
             }
         }
         /// <summary>
@@ -389,7 +386,6 @@ namespace AlviNia
                 }
                 catch (Exception e)
                 {
-                    Exception ex = e;
                 }
 
                 return iRetValue;
@@ -477,14 +473,12 @@ namespace AlviNia
                     }
                     catch (Exception e)
                     {
-                        Exception ex = e;
                         TaxCount = 0;
                     }
                 }
             }
             catch (Exception e)
             {
-                Exception ex = e;
             }
         }
 
@@ -526,13 +520,11 @@ namespace AlviNia
                     }
                     catch (Exception e)
                     {
-                        Exception ex = e;
                     }
                 }
             }
             catch (Exception e)
             {
-                Exception ex = e;
             }
         }
 
@@ -596,7 +588,6 @@ namespace AlviNia
             }
             catch (Exception e)
             {
-                Exception ex = e;
             }
             return _TradeAllowanceChargeData;
         }
@@ -618,7 +609,6 @@ namespace AlviNia
             }
             catch (Exception e)
             {
-                Exception ex = e;
             }
         }
 
@@ -641,7 +631,6 @@ namespace AlviNia
                 }
                 catch (Exception e)
                 {
-                    Exception ex = e;
                 }
 
                 return iRetValue;

@@ -409,7 +409,6 @@ namespace AlviNia
                 // Any exception ends the loop silently. Items added before the failure stay in the
                 // invoice.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -424,7 +423,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                     result = "";
                 
                 ProjectData.ClearProjectError();
@@ -481,7 +479,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                     fileVersion = "";
                 
                 ProjectData.ClearProjectError();
@@ -536,7 +533,6 @@ namespace AlviNia
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                         inputnumber = temp.Trim();
                     
                     ProjectData.ClearProjectError();
@@ -571,7 +567,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -722,7 +717,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                             Document_Type = iXML.DocumentType.Invoice;
                         
                         ProjectData.ClearProjectError();
@@ -769,7 +763,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                             Document_Type = iXML.DocumentType.Invoice;
                         
                         ProjectData.ClearProjectError();
@@ -870,7 +863,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -895,7 +887,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -920,7 +911,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -944,7 +934,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -968,7 +957,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -993,7 +981,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1018,7 +1005,6 @@ namespace AlviNia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1040,7 +1026,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 
             }
@@ -1066,7 +1051,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -1280,7 +1264,6 @@ namespace AlviNia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                     result = null;
                 
                 ProjectData.ClearProjectError();

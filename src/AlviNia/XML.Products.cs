@@ -125,7 +125,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -199,7 +198,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 TradeProductBuyerAssignedID = "";
                 ProjectData.ClearProjectError();
             }
@@ -223,7 +221,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -247,7 +244,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 TradeProductSellerAssignedID = "";
                 ProjectData.ClearProjectError();
             }
@@ -270,7 +266,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -296,7 +291,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -330,7 +324,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 ProjectData.ClearProjectError();
             }
         }
@@ -352,7 +345,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -379,7 +371,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -500,7 +491,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }
@@ -513,7 +503,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 AddProduct_Comfort = -1;
                 ProjectData.ClearProjectError();
             }
@@ -782,7 +771,6 @@ namespace AlviNia
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
 
                 ProjectData.ClearProjectError();
             }

@@ -41,7 +41,6 @@ namespace AlviNia
                 // The exception is recorded in and then cleared from the VB Err state and
                 // swallowed, so callers learn of failure only from the return values.
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             if (ProjectID == null)
@@ -207,7 +206,6 @@ namespace AlviNia
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             return flag;
@@ -238,7 +236,6 @@ namespace AlviNia
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 buffer = new byte[0];
                 ProjectData.ClearProjectError();
             }
@@ -275,7 +272,6 @@ namespace AlviNia
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 str = "";
                 ProjectData.ClearProjectError();
             }
@@ -306,7 +302,6 @@ namespace AlviNia
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 num = 0;
                 ProjectData.ClearProjectError();
             }
@@ -357,7 +352,6 @@ namespace AlviNia
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }

@@ -322,7 +322,6 @@ namespace AlviNia
                 // This keeps the VB runtime's error state in step with the caught exception and
                 // then clears it, so no error remains pending for VB-style callers.
                 ProjectData.SetProjectError(exception1);
-                Exception ex = exception1;
                 // On any failure the caller gets an empty string, not an exception.
                 str = "";
                 ProjectData.ClearProjectError();
@@ -656,7 +655,6 @@ namespace AlviNia
             {
                 // The error state is cleared so a failed lookup leaves no pending error behind.
                 ProjectData.SetProjectError(exception1);
-                Exception ex = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -689,7 +687,6 @@ namespace AlviNia
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception ex = exception1;
                 Results = 0;
                 ProjectData.ClearProjectError();
             }

@@ -127,7 +127,6 @@ namespace AlviNia
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
 						ProjectData.ClearProjectError();
 					}
 					try
@@ -137,7 +136,6 @@ namespace AlviNia
 					catch (Exception ex3)
 					{
 						ProjectData.SetProjectError(ex3);
-						Exception ex4 = ex3;
 						ProjectData.ClearProjectError();
 					}
 					try
@@ -160,7 +158,6 @@ namespace AlviNia
 					catch (Exception ex6)
 					{
 						ProjectData.SetProjectError(ex6);
-						Exception ex7 = ex6;
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -220,7 +217,6 @@ namespace AlviNia
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				result = false;
 				ProjectData.ClearProjectError();
 			}
@@ -455,7 +451,6 @@ namespace AlviNia
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
 						ProjectData.ClearProjectError();
 					}
 					// Unparsable input comes back untrimmed and with Changed false, so callers can
@@ -493,7 +488,6 @@ namespace AlviNia
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
 					ProjectData.ClearProjectError();
 				}
 				result = Value.Trim();
@@ -542,7 +536,6 @@ namespace AlviNia
 			{
 				// An exception stops the loop but keeps nodes already rewritten.
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -567,7 +560,6 @@ namespace AlviNia
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -592,7 +584,6 @@ namespace AlviNia
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				result = "";
 				ProjectData.ClearProjectError();
 			}
