@@ -171,8 +171,8 @@ namespace AlviNia
                     ProjectData.ClearProjectError();
                 }
             }
-            // The reason text is cleared before the header check, which fills it, so line 250
-            // reports only this call's header reason.
+            // The reason text is cleared before the header check, which fills it, so the "NOT BASIC compliant"
+            // message reports only this call's header reason.
             IsBasicCompliantResult = "";
             if (Temp_Check_String == "1")
             {

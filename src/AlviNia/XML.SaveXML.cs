@@ -276,7 +276,7 @@ namespace AlviNia
             {
                 try
                 {
-                    // Non-compliance is only recorded here. It is the check at 332 that actually
+                    // Non-compliance is only recorded here. It is the check before building that actually
                     // skips building.
                     if (!IsBasicCompliant)
                         if (string.CompareOrdinal(Strings.Trim(Last_Error), "") == 0)
