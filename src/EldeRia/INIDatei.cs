@@ -509,7 +509,6 @@ namespace EldeRia
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             dc = false;
                             ProjectData.ClearProjectError();
                         }
@@ -523,7 +522,6 @@ namespace EldeRia
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception ex2 = ex;
                                 Thread.Sleep(99);
                                 ProjectData.ClearProjectError();
                             }
@@ -536,7 +534,6 @@ namespace EldeRia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 result = null;
                 ProjectData.ClearProjectError();
             }
@@ -554,7 +551,6 @@ namespace EldeRia
                 {
                     if (Operators.CompareString(this.Pfad, "", false) != 0)
                     {
-                        string text = this.Pfad;
                         IsOk = true;
                     }
                 }
@@ -575,7 +571,6 @@ namespace EldeRia
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             DidIt = false;
                             ProjectData.ClearProjectError();
                         }
@@ -591,7 +586,6 @@ namespace EldeRia
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -648,7 +642,6 @@ namespace EldeRia
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             result = false;
                             ProjectData.ClearProjectError();
                         }
@@ -761,7 +754,6 @@ namespace EldeRia
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception e = ex;
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -799,7 +791,6 @@ namespace EldeRia
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -911,7 +902,7 @@ namespace EldeRia
                                                         }
                                                     }
 
-                                                    else if (KeyRegEx.Match(currentLine).Success && pSection != (IniSection)null)
+                                                    else if (KeyRegEx.Match(currentLine).Success && pSection != null)
                                                     {
                                                         string sKey;
                                                         string sValue;
@@ -1104,7 +1095,7 @@ namespace EldeRia
 
                                         }
 
-                                        else if (KeyRegEx.Match(currentLine).Success && (pSection != (IniSection)null))
+                                        else if (KeyRegEx.Match(currentLine).Success && (pSection != null))
                                         {
                                             string sKey;
                                             string sValue;
@@ -1188,7 +1179,6 @@ namespace EldeRia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1378,7 +1368,6 @@ namespace EldeRia
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -1474,7 +1463,7 @@ namespace EldeRia
             internal static string GetWin32ErrorMessage(int lcError)
             {
                 StringBuilder stringBuilder = new StringBuilder(1024);
-                int length = FormatMessage(4096, IntPtr.Zero, lcError, 0, stringBuilder, 1024, IntPtr.Zero);
+                int length = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM, IntPtr.Zero, lcError, 0, stringBuilder, 1024, IntPtr.Zero);
                 return stringBuilder.ToString(0, length);
             }
             internal struct ACE_HEADER
@@ -1537,7 +1526,6 @@ namespace EldeRia
             }
             private void Create()
             {
-                IntPtr intptr = IntPtr.Zero;
                 INIDatei.ApiHelper.SECURITY_ATTRIBUTES securityAttributes = default(INIDatei.ApiHelper.SECURITY_ATTRIBUTES);
                 securityAttributes.nLength = Marshal.SizeOf<INIDatei.ApiHelper.SECURITY_ATTRIBUTES>(securityAttributes);
                 securityAttributes.bInheritHandle = 0;
@@ -1551,15 +1539,15 @@ namespace EldeRia
             public void Wait()
             {
                 this.Create();
-                int waitResult = INIDatei.ApiHelper.WaitForSingleObject(this.mMutex, -1);
+                int waitResult = INIDatei.ApiHelper.WaitForSingleObject(this.mMutex, INIDatei.ApiHelper.INFINITE);
                 switch (waitResult)
                 {
-                case 0:
+                case INIDatei.ApiHelper.WAIT_OBJECT_0:
                     return;
-                case 128:
+                case INIDatei.ApiHelper.WAIT_ABANDONED:
                     throw new Exception("WAIT_ABANDONED returned by WaitForSingleObject");
                 }
-                if (waitResult == 258)
+                if (waitResult == INIDatei.ApiHelper.WAIT_TIMEOUT)
                 {
                     throw new Exception("Timed out waiting for mutex-ownership.");
                 }
@@ -1665,13 +1653,13 @@ namespace EldeRia
                     securityAttributes.nLength = Marshal.SizeOf<INIDatei.ApiHelper.SECURITY_ATTRIBUTES>(securityAttributes);
                     securityAttributes.bInheritHandle = 0;
                     securityAttributes.lpSecurityDescriptor = 0;
-                    mappingHandle = INIDatei.ApiHelper.CreateFileMapping(new IntPtr(-1), ref securityAttributes, 4, 0, checked((int)(unchecked(memoryStream.Length + 4L))), ref lcName);
+                    mappingHandle = INIDatei.ApiHelper.CreateFileMapping(new IntPtr(-1), ref securityAttributes, INIDatei.ApiHelper.PAGE_READWRITE, 0, checked((int)(unchecked(memoryStream.Length + 4L))), ref lcName);
                     if (mappingHandle == 0)
                     {
                         throw new IOException("CreateFileMapping failed: " + INIDatei.ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
                     }
                     this.m_objCache[lcName] = mappingHandle;
-                    viewPointer = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, 983071, 0, 0, checked((int)memoryStream.Length + 4));
+                    viewPointer = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, (int)INIDatei.Win32FileMapAccess.FILE_MAP_ALL_ACCESS, 0, 0, checked((int)memoryStream.Length + 4));
                     if (object.Equals(viewPointer, IntPtr.Zero))
                     {
                         throw new IOException("MapViewOfFile failed: " + INIDatei.ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
@@ -1694,7 +1682,6 @@ namespace EldeRia
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
                 finally
@@ -1726,10 +1713,8 @@ namespace EldeRia
                 try
                 {
                     win32Mutex.Wait();
-                    int lcDesiredAccess = 4;
-                    int lcInheritHandle = 0;
                     string lcName = this.GetFileMappingName(lcKey);
-                    mappingHandle = INIDatei.ApiHelper.OpenFileMapping(lcDesiredAccess, lcInheritHandle, ref lcName);
+                    mappingHandle = INIDatei.ApiHelper.OpenFileMapping((int)INIDatei.Win32FileMapAccess.FILE_MAP_READ, 0, ref lcName);
                     if (mappingHandle <= 0)
                     {
                         throw new IOException(string.Concat(new string[]
@@ -1744,7 +1729,7 @@ namespace EldeRia
                     int dataLength = 0;
                     try
                     {
-                        ptr = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, 4, 0, 0, 4);
+                        ptr = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, (int)INIDatei.Win32FileMapAccess.FILE_MAP_READ, 0, 0, 4);
                         if (object.Equals(ptr, IntPtr.Zero))
                         {
                             throw new IOException("MapViewOfFailed failed: " + INIDatei.ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
@@ -1768,25 +1753,23 @@ namespace EldeRia
                         result = null;
                         return result;
                     }
-                    int lcDesiredAccess2 = 4;
-                    int lcInheritHandle2 = 0;
                     lcName = this.GetFileMappingName(lcKey);
-                    mappingHandle = INIDatei.ApiHelper.OpenFileMapping(lcDesiredAccess2, lcInheritHandle2, ref lcName);
+                    mappingHandle = INIDatei.ApiHelper.OpenFileMapping((int)INIDatei.Win32FileMapAccess.FILE_MAP_READ, 0, ref lcName);
                     if (mappingHandle <= 0)
                     {
                         throw new IOException("OpenFileMapping failed: " + INIDatei.ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
                     }
                     try
                     {
-                        ptr = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, 4, 0, 0, checked(dataLength + 4));
+                        ptr = INIDatei.ApiHelper.MapViewOfFile(mappingHandle, (int)INIDatei.Win32FileMapAccess.FILE_MAP_READ, 0, 0, checked(dataLength + 4));
                         if (object.Equals(ptr, IntPtr.Zero))
                         {
                             int lastWin32Error = Marshal.GetLastWin32Error();
                             throw new IOException(lastWin32Error.ToString());
                         }
-                        byte[] array = new byte[checked(dataLength + 1)];
-                        Marshal.Copy(new IntPtr(checked(ptr.ToInt32() + 4)), array, 0, dataLength);
-                        MemoryStream memoryStream = new MemoryStream(array);
+                        byte[] cacheBytes = new byte[checked(dataLength + 1)];
+                        Marshal.Copy(new IntPtr(checked(ptr.ToInt32() + 4)), cacheBytes, 0, dataLength);
+                        MemoryStream memoryStream = new MemoryStream(cacheBytes);
                         memoryStream.Seek(0L, SeekOrigin.Begin);
                         BinaryFormatter formatter = new BinaryFormatter();
                         formatter.Binder = new PrimitiveTypesBinder();
@@ -1842,12 +1825,12 @@ namespace EldeRia
                 {
                     if (lcDisposing && this.m_objCache.Count > 0)
                     {
-                        string[] array = new string[checked(this.m_objCache.Count - 1 + 1)];
-                        this.m_objCache.Keys.CopyTo(array, 0);
-                        int upperBound = Information.UBound(array, 1);
+                        string[] cacheKeys = new string[checked(this.m_objCache.Count - 1 + 1)];
+                        this.m_objCache.Keys.CopyTo(cacheKeys, 0);
+                        int upperBound = Information.UBound(cacheKeys, 1);
                         for (int index = 0; index <= upperBound; index = checked(index + 1))
                         {
-                            this.Remove(array[index]);
+                            this.Remove(cacheKeys[index]);
                         }
                     }
                 }
