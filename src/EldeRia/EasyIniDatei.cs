@@ -27,12 +27,12 @@ namespace EldeRia
             string result;
             try
             {
-                var obj = new INIDatei();
+                var ini = new INIDatei();
                 result = "";
-                if (obj != null)
+                if (ini != null)
                 {
-                    result = obj.GetFromMemCache(sSection, sKey, "");
-                    obj = null;
+                    result = ini.GetFromMemCache(sSection, sKey, "");
+                    ini = null;
                 }
             }
             catch (Exception)
@@ -54,11 +54,11 @@ namespace EldeRia
         {
             try
             {
-                var obj = new INIDatei();
-                if (obj != null)
+                var ini = new INIDatei();
+                if (ini != null)
                 {
-                    obj.Add2Memcache(sSection, sKey, value, "");
-                    obj = null;
+                    ini.Add2Memcache(sSection, sKey, value, "");
+                    ini = null;
                 }
             }
             catch (Exception)

@@ -108,13 +108,13 @@ namespace EldeRia
 
             // Hashes of 10 bytes or fewer are rejected outright and the method returns false
             // without touching any key.
-            int num = Hash.Length;
-            if (num > 10)
+            int hashLength = Hash.Length;
+            if (hashLength > 10)
             {
                 // The algorithm OID is inferred from the digest length alone, e.g. 32 bytes gives
                 // SHA256 and 20 bytes gives SHA1; any other length leaves an empty OID for
                 // VerifyHash.
-                switch (num)
+                switch (hashLength)
                 {
                     case 16:
                         hashAlgorithm = CryptoConfig.MapNameToOID("MD5");
@@ -150,8 +150,8 @@ namespace EldeRia
                         }
                         catch (Exception ex)
                         {
-                            string text = ex.Message;
-                            string text2 = "";
+                            string firstError = ex.Message;
+                            string secondError = "";
                             try
                             {
                                 // Retry with a provider opened directly on the same key container
@@ -167,11 +167,11 @@ namespace EldeRia
                                 rSACryptoServiceProvider.Clear();
                                 rSACryptoServiceProvider = null;
                             }
-                            catch (Exception ex4)
+                            catch (Exception retryEx)
                             {
-                                text2 = ex4.Message;
-                                PlainHelper.Logge("Verify Error 1: " + text, false, "");
-                                PlainHelper.Logge("Verify Error 2: " + text2, false, "");
+                                secondError = retryEx.Message;
+                                PlainHelper.Logge("Verify Error 1: " + firstError, false, "");
+                                PlainHelper.Logge("Verify Error 2: " + secondError, false, "");
                             }
                         }
                     }
@@ -222,10 +222,10 @@ namespace EldeRia
 
             // Starts from an empty array so each failure path below returns empty instead of null.
             result = new byte[0];
-            var num = Hash.Length;
-            if (num > 10)
+            var hashLength = Hash.Length;
+            if (hashLength > 10)
             {
-                switch (num)
+                switch (hashLength)
                 {
                     case 16:
                         hashAlgorithm = CryptoConfig.MapNameToOID("MD5");
@@ -284,8 +284,8 @@ namespace EldeRia
                         }
                         catch (Exception ex)
                         {
-                            string text = ex.Message;
-                            string text2 = "";
+                            string firstError = ex.Message;
+                            string secondError = "";
                             try
                             {
                                 // Retry against the same key container by name and key number
@@ -301,11 +301,11 @@ namespace EldeRia
                                 rSACryptoServiceProvider.Clear();
                                 rSACryptoServiceProvider = null;
                             }
-                            catch (Exception ex4)
+                            catch (Exception retryEx)
                             {
-                                text2 = ex4.Message;
-                                PlainHelper.Logge("Signature Error 1: " + text, false, "");
-                                PlainHelper.Logge("Signature Error 2: " + text2, false, "");
+                                secondError = retryEx.Message;
+                                PlainHelper.Logge("Signature Error 1: " + firstError, false, "");
+                                PlainHelper.Logge("Signature Error 2: " + secondError, false, "");
                             }
                         }
 

@@ -133,7 +133,6 @@ namespace EldeRia.EldeRia
 							}
 							catch (Exception exc2)
 							{
-								Exception e1 = exc2;
 								Array.Resize(ref p7Sign, 0);
 								if (PIN != null)
 								{
@@ -162,7 +161,6 @@ namespace EldeRia.EldeRia
 												}
 												catch (Exception exc3)
 												{
-													Exception e4 = exc3;
 													Array.Resize(ref p7Sign, 0);
 												}
 											}
@@ -201,7 +199,6 @@ namespace EldeRia.EldeRia
 							}
 							catch (Exception exc4)
 							{
-								Exception e4 = exc4;
 								Array.Resize(ref p7Sign, 0);
 								if (PIN != null)
 								{
@@ -230,7 +227,6 @@ namespace EldeRia.EldeRia
 												}
 												catch (Exception exc5)
 												{
-													Exception e5 = exc5;
 													Array.Resize(ref p7Sign, 0);
 												}
 											}
@@ -342,10 +338,10 @@ namespace EldeRia.EldeRia
 
 						if (signData.Length > 0 && Information.Err().Number == 0)
 						{
-							var Tsa2 = new TSA();
-							if (Tsa2.SendTsaWebRequest(TSAURL, signData))
+							var tsa = new TSA();
+							if (tsa.SendTsaWebRequest(TSAURL, signData))
 							{
-								tstToken = Tsa2.rawTsaResponse;
+								tstToken = tsa.rawTsaResponse;
 
 								// Drops the outer response SEQUENCE and keeps its last element,
 								// which is then wrapped as SET, prefixed with the timestamp-token
@@ -363,7 +359,7 @@ namespace EldeRia.EldeRia
 								}
 							}
 
-							Tsa2 = null;
+							tsa = null;
 
 						}
 
@@ -390,8 +386,6 @@ namespace EldeRia.EldeRia
 			}
 			catch (Exception exc6)
 			{
-				Exception ex = exc6;
-				var xcv = ex.Message;
 				resSignedata = new byte[0];
 			}
 
@@ -476,7 +470,6 @@ namespace EldeRia.EldeRia
 			}
 			catch (Exception exc1)
 			{
-				Exception exc = exc1;
 				result = false;
 			}
 			return result;
@@ -593,7 +586,6 @@ namespace EldeRia.EldeRia
 			}
 			catch (Exception exc7)
 			{
-				Exception ex = exc7;
 			}
 
 			try
@@ -605,7 +597,6 @@ namespace EldeRia.EldeRia
 			}
 			catch (Exception exc8)
 			{
-				Exception ex = exc8;
 			}
 
 			try
@@ -614,7 +605,6 @@ namespace EldeRia.EldeRia
 			}
 			catch (Exception exc9)
 			{
-				Exception ex = exc9;
 			}
 
 		}
@@ -716,7 +706,7 @@ namespace EldeRia.EldeRia
 					int hr2 = factory.CreateInstance(null, ref iidDispatch, out inst);
 					// The factory is released right after use; only the created instance is
 					// returned to the caller.
-					try { Marshal.FinalReleaseComObject(factory); } catch (Exception exc1) { Exception ex2 = exc1; }
+					try { Marshal.FinalReleaseComObject(factory); } catch (Exception exc1) { }
 					if (hr2 != 0)
 					{
 						return null;
@@ -725,7 +715,6 @@ namespace EldeRia.EldeRia
 				}
 				catch (Exception exc2)
 				{
-					Exception ex = exc2;
 					result = null;
 				}
 				return result;
@@ -766,7 +755,6 @@ namespace EldeRia.EldeRia
 				}
 				catch (Exception exc1)
 				{
-					Exception exQA = exc1;
 				}
 				return result;
 			}
@@ -812,7 +800,6 @@ namespace EldeRia.EldeRia
 				}
 				catch (Exception exc2)
 				{
-					Exception exQA2 = exc2;
 				}
 			}
 
@@ -834,7 +821,6 @@ namespace EldeRia.EldeRia
 				}
 				catch (Exception exc3)
 				{
-					Exception exQA3 = exc3;
 				}
 			}
 
@@ -867,7 +853,6 @@ namespace EldeRia.EldeRia
 				}
 				catch (Exception exc4)
 				{
-					Exception exQA4 = exc4;
 				}
 			}
 
@@ -897,7 +882,6 @@ namespace EldeRia.EldeRia
 								}
 								catch (Exception exc5)
 								{
-									Exception exQA5 = exc5;
 								}
 							}
 						}
@@ -905,7 +889,6 @@ namespace EldeRia.EldeRia
 				}
 				catch (Exception exc6)
 				{
-					Exception exQA6 = exc6;
 				}
 			}
 		}

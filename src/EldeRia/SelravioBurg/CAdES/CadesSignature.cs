@@ -218,10 +218,10 @@ namespace EldeRia.SelravioBurg.CAdES
                 }
                 else
                 {
-                    var _with1 = chain.ChainElements.GetEnumerator();
-                    while (_with1.MoveNext())
+                    var chainEnumerator = chain.ChainElements.GetEnumerator();
+                    while (chainEnumerator.MoveNext())
                     {
-                        X509ChainElement element = _with1.Current;
+                        X509ChainElement element = chainEnumerator.Current;
                         collectionCerts.Add(parser.ReadCertificate(element.Certificate.RawData));
                     }
                 }
@@ -235,14 +235,14 @@ namespace EldeRia.SelravioBurg.CAdES
                 {
                     // The CRL is embedded only when the download returns at least one byte and the
                     // VB error object shows no error. Otherwise no CRL is included.
-                    byte[] crlBytes1 = DigitalCertificate.get_Crl_BA_fromURL(ref signerCert);
+                    byte[] crlBytes = DigitalCertificate.get_Crl_BA_fromURL(ref signerCert);
                     Information.Err().Clear();
-                    if (crlBytes1.Length > 0)
+                    if (crlBytes.Length > 0)
                     {
                         if (Information.Err().Number == 0)
                         {
                             crlList = new System.Collections.Generic.List<byte[]>();
-                            crlList.Add(crlBytes1);
+                            crlList.Add(crlBytes);
                         }
                         else
                         {
@@ -284,7 +284,7 @@ namespace EldeRia.SelravioBurg.CAdES
                 }
                 // No signed or unsigned attributes are given, so the BouncyCastle path adds no
                 // document name, description or signing time.
-                sGen.AddSigner(signerCert, parser.ReadCertificate(signerCert.RawData), digestOid.Value, (AttributeTable)null, (AttributeTable)null);
+                sGen.AddSigner(signerCert, parser.ReadCertificate(signerCert.RawData), digestOid.Value, null, null);
 
                 _CadesBouncyCastleSignature = sGen.Generate(signerCert, true, _PKCS7_DATA_, new CmsProcessableByteArray(msg), Encapsulate, crlList).GetEncoded();
 
@@ -598,10 +598,10 @@ namespace EldeRia.SelravioBurg.CAdES
                     // signer.Certificates, puts the chain into the message as built by GetChain.
                     signer.IncludeOption = X509IncludeOption.EndCertOnly;
 
-                    var _with2 = _Chain.ChainElements.GetEnumerator();
-                    while (_with2.MoveNext())
+                    var chainEnumerator = _Chain.ChainElements.GetEnumerator();
+                    while (chainEnumerator.MoveNext())
                     {
-                        X509ChainElement element = _with2.Current;
+                        X509ChainElement element = chainEnumerator.Current;
                         signer.Certificates.Add(element.Certificate);
                     }
                 }
@@ -817,7 +817,7 @@ namespace EldeRia.SelravioBurg.CAdES
                                 {
 
                                     signerToTSA = signer;
-                                    signatureToTSA = (byte[])signerToTSA.GetSignature();
+                                    signatureToTSA = signerToTSA.GetSignature();
 
                                 }
                             }
@@ -993,7 +993,7 @@ namespace EldeRia.SelravioBurg.CAdES
                     }
                 }
 
-                signatureToTSA = (byte[])signerToTSA.GetSignature();
+                signatureToTSA = signerToTSA.GetSignature();
 
                 // The imprint is the hash of the signature value, using the timestamp settings'
                 // algorithm. If the server call fails, tsToken is empty, and reading it below

@@ -154,7 +154,6 @@ namespace EldeRia.SelravioBurg.CAdES
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 processSignedFile(File.ReadAllBytes(signedFile));
                 ProjectData.ClearProjectError();
             }
@@ -179,7 +178,6 @@ namespace EldeRia.SelravioBurg.CAdES
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 CmsProcessableByteArray cmsProcessableByteArray = new CmsProcessableByteArray(signedArray);
                 ProjectData.ClearProjectError();
             }
@@ -191,7 +189,6 @@ namespace EldeRia.SelravioBurg.CAdES
             catch (Exception exception3)
             {
                 ProjectData.SetProjectError(exception3);
-                Exception exception2 = exception3;
                 if (orgdata != null && orgdata.Length > 0)
                 {
                     UnsignedDocument = orgdata;
@@ -208,7 +205,7 @@ namespace EldeRia.SelravioBurg.CAdES
                 try
                 {
                     attribute = signer.SignedAttributes[new DerObjectIdentifier("1.3.6.1.4.1.311.88.2.1")];
-                    Pkcs9DocumentName pkcs = new Pkcs9DocumentName(((Asn1Encodable)attribute.AttrValues[0]).GetEncoded());
+                    Pkcs9DocumentName pkcs = new Pkcs9DocumentName(attribute.AttrValues[0].GetEncoded());
                     if (string.IsNullOrEmpty(pkcs.DocumentName) == false)
                     {
                         DocumentName = pkcs.DocumentName;
@@ -217,14 +214,13 @@ namespace EldeRia.SelravioBurg.CAdES
                 catch (Exception exception5)
                 {
                     ProjectData.SetProjectError(exception5);
-                    Exception exception4 = exception5;
                     ProjectData.ClearProjectError();
                 }
 
                 try
                 {
                     attribute = signer.SignedAttributes[new DerObjectIdentifier("1.3.6.1.4.1.311.88.2.2")];
-                    Pkcs9DocumentDescription pkcs = new Pkcs9DocumentDescription(((Asn1Encodable)attribute.AttrValues[0]).GetEncoded());
+                    Pkcs9DocumentDescription pkcs = new Pkcs9DocumentDescription(attribute.AttrValues[0].GetEncoded());
                     if (string.IsNullOrEmpty(pkcs.DocumentDescription) == false)
                     {
                         item.SignatureReason = pkcs.DocumentDescription;
@@ -233,34 +229,31 @@ namespace EldeRia.SelravioBurg.CAdES
                 catch (Exception exception7)
                 {
                     ProjectData.SetProjectError(exception7);
-                    Exception exception6 = exception7;
                     ProjectData.ClearProjectError();
                 }
 
                 try
                 {
                     attribute = signer.SignedAttributes[CmsAttributes.SigningTime];
-                    Pkcs9SigningTime ss = new Pkcs9SigningTime(((Asn1Encodable)attribute.AttrValues[0]).GetEncoded());
+                    Pkcs9SigningTime ss = new Pkcs9SigningTime(attribute.AttrValues[0].GetEncoded());
                     item.SignatureTime = ss.SigningTime;
                 }
                 catch (Exception exception9)
                 {
                     ProjectData.SetProjectError(exception9);
-                    Exception exception8 = exception9;
                     item.SignatureTime = DateTime.MinValue;
                     ProjectData.ClearProjectError();
                 }
                 try
                 {
                     attribute = signer.UnsignedAttributes[new DerObjectIdentifier(_ID_TIME_STAMP_TOKEN_)];
-                    global::EldeRia.SelravioBurg.Timestamping.TimestampInfo timestampInfo = new global::EldeRia.SelravioBurg.Timestamping.TimestampInfo(((Asn1Encodable)attribute.AttrValues[0]).GetEncoded());
+                    global::EldeRia.SelravioBurg.Timestamping.TimestampInfo timestampInfo = new global::EldeRia.SelravioBurg.Timestamping.TimestampInfo(attribute.AttrValues[0].GetEncoded());
                     item.TimestampInfo = timestampInfo;
                     item.SignatureIsTimestamped = true;
                 }
                 catch (Exception exception11)
                 {
                     ProjectData.SetProjectError(exception11);
-                    Exception exception10 = exception11;
                     item.SignatureIsTimestamped = false;
                     ProjectData.ClearProjectError();
                 }
@@ -279,7 +272,6 @@ namespace EldeRia.SelravioBurg.CAdES
                         catch (Exception exception13)
                         {
                             ProjectData.SetProjectError(exception13);
-                            Exception exception12 = exception13;
                             item.SignatureIsValid = false;
                             ProjectData.ClearProjectError();
                         }
@@ -287,7 +279,6 @@ namespace EldeRia.SelravioBurg.CAdES
                 catch (Exception exception15)
                 {
                     ProjectData.SetProjectError(exception15);
-                    Exception exception14 = exception15;
                     ProjectData.ClearProjectError();
                 }
                 try
@@ -297,7 +288,6 @@ namespace EldeRia.SelravioBurg.CAdES
                 catch (Exception exception17)
                 {
                     ProjectData.SetProjectError(exception17);
-                    Exception exception16 = exception17;
                     ProjectData.ClearProjectError();
                 }
                 signatureInfos.Add(item);

@@ -140,7 +140,6 @@ namespace EldeRia.SelravioBurg.Timestamping
                     catch (Exception exception3)
                     {
                         ProjectData.SetProjectError(exception3);
-                        Exception exception2 = exception3;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -153,7 +152,6 @@ namespace EldeRia.SelravioBurg.Timestamping
                     catch (Exception exception5)
                     {
                         ProjectData.SetProjectError(exception5);
-                        Exception exception4 = exception5;
                         ProjectData.ClearProjectError();
                     }
                     CertReq = true;
