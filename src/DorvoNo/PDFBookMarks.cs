@@ -35,10 +35,7 @@ namespace DorvoNo
         {
             get
             {
-                int PDFBookmarksRet = default;
-                PDFBookmarksRet = Bookmarks;
-
-                return PDFBookmarksRet;
+                return Bookmarks;
             }
         }
 
@@ -143,7 +140,6 @@ namespace DorvoNo
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception CatchException1 = ex;
                     IndexRet = null;
                     ProjectData.ClearProjectError();
                 }
@@ -183,10 +179,7 @@ namespace DorvoNo
         {
             get
             {
-                string WebLinkRet = default;
-                WebLinkRet = Web_link;
-
-                return WebLinkRet;
+                return Web_link;
             }
 
             set
@@ -199,10 +192,7 @@ namespace DorvoNo
         {
             get
             {
-                int PageRet = default;
-                PageRet = PDF_Page;
-
-                return PageRet;
+                return PDF_Page;
             }
 
             set
@@ -215,10 +205,7 @@ namespace DorvoNo
         {
             get
             {
-                int IDRet = default;
-                IDRet = PDF_ID;
-
-                return IDRet;
+                return PDF_ID;
             }
 
             set

@@ -37,7 +37,7 @@ namespace DorvoNo
         private Pen[] LinePen;
         private RichTextBoxEx LastBox;
         private string PDFPath;
-        private string Vlock;
+        private string mouseUpLock;
         private string HLock;
         private int StartYMove;
         private int StartXMove;
@@ -46,8 +46,8 @@ namespace DorvoNo
         private int Current_Page;
         private bool Jump2Top;
         private string resetVscrollbarLock;
-        private object tsender;
-        private EventArgs te;
+        private object pendingMouseUpSender;
+        private EventArgs pendingMouseUpArgs;
         private bool UsePosition;
         private string RightButtonPos;
         private Point LastPageMenuPos;
@@ -389,14 +389,14 @@ namespace DorvoNo
         {
             get
             {
-                int PaGes = 0;
-                PaGes = pdf.Pages;
+                int pageCount = 0;
+                pageCount = pdf.Pages;
                 // A nonzero VB error number makes Pages report 0. The error is cleared either way
                 // so the next read starts fresh.
                 if (Information.Err().Number != 0)
-                    PaGes = 0;
+                    pageCount = 0;
                 Information.Err().Clear();
-                return PaGes;
+                return pageCount;
             }
         }
 
@@ -459,7 +459,6 @@ namespace DorvoNo
                 // All exceptions end here and are dropped. The VB error state is set and cleared,
                 // so nothing is left pending in Err.
                 ProjectData.SetProjectError(ex);
-                Exception e1 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -524,20 +523,20 @@ namespace DorvoNo
                     }
                 }
 
-                // Vlock holds the string "true" while this block runs, so a nested mouse-up does
+                // mouseUpLock holds the string "true" while this block runs, so a nested mouse-up does
                 // not scroll again. The block is skipped while a rectangle exists, was just
                 // created, or holds the mouse.
-                if (Operators.CompareString(Vlock, "true", false) != 0 & NoPageMoveWhenRectCreation == false & MouseInRect == false)
+                if (Operators.CompareString(mouseUpLock, "true", false) != 0 & NoPageMoveWhenRectCreation == false & MouseInRect == false)
                 {
-                    Vlock = "true";
+                    mouseUpLock = "true";
                     // Unless RightButtonPos reads "wasdouble", the mouse-up is kept and
                     // PDF_MouseUp fires from the timer. This delay lets a following click mark the
                     // pair as a double click first. For example, DoubleClickSpeed 500 gives a 550
                     // ms wait.
                     if (Operators.CompareString(RightButtonPos, "wasdouble", false) != 0)
                     {
-                        tsender = sender;
-                        te = e;
+                        pendingMouseUpSender = sender;
+                        pendingMouseUpArgs = e;
                         RightDoubleClickTimer.Interval = checked(DoubleClickSpeed + 50);
                         RightDoubleClickTimer.Enabled = true;
                     }
@@ -579,15 +578,14 @@ namespace DorvoNo
                                 NewPage(HScrollBar1.Value, pdf.Pages);
                         }
                     }
-                    Vlock = "";
+                    mouseUpLock = "";
                 }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e1 = ex;
                 ProjectData.ClearProjectError();
-                Vlock = "";
+                mouseUpLock = "";
             }
             // Clear any VB error so a later read of Pages does not report 0 from an error left
             // over from here.
@@ -622,7 +620,6 @@ namespace DorvoNo
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e1 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -644,7 +641,6 @@ namespace DorvoNo
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e1 = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -654,7 +650,7 @@ namespace DorvoNo
             // Disable first so each queued mouse-up raises PDF_MouseUp once.
             RightDoubleClickTimer.Enabled = false;
             if (PDF_MouseUpEvent != null)
-                PDF_MouseUpEvent(tsender, (MouseEventArgs)te);
+                PDF_MouseUpEvent(pendingMouseUpSender, (MouseEventArgs)pendingMouseUpArgs);
         }
         public double PanelWidth
         {

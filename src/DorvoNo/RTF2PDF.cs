@@ -47,7 +47,6 @@ namespace DorvoNo
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception eKerr = ex;
 				rtb.Text = StringHelper.ByteArrayToTextString(ref RTF);
 				rtb.SelectAll();
 				rtb.SelectionFont = tmpfont;
@@ -93,9 +92,8 @@ namespace DorvoNo
 		{
 			// The box's own Rtf is taken as the source, so any formatting in the box is
 			// passed on.
-			RichTextBox rtb = RTFObject;
-			var tmp = rtb.Rtf;
-			byte[] RTF = StringHelper.TextStringToByteArray(ref tmp);
+			var rtfText = RTFObject.Rtf;
+			byte[] RTF = StringHelper.TextStringToByteArray(ref rtfText);
 			// Unset sizes take the box's current size, and fall back to 595 x 842 only if that is
 			// also below 1.
 			if (WidthPoints < 1)

@@ -19,7 +19,7 @@ namespace DorvoNo
 			{
                 string tmpStr = "";
                 SerializedProperties ser = new SerializedProperties(1);
-				byte[] zeroByte = new byte[0];
+				byte[] compressedBytes = new byte[0];
 				byte[] SourceBytes = new byte[0];
         // Info must be above 0, or DeSerialize rejects the container.
         ser.Info = 1;
@@ -30,12 +30,12 @@ namespace DorvoNo
 				tmpStr = writer.ToString();
 				writer.Close();
 				SourceBytes = StringHelper.TextStringToByteArray(ref tmpStr);
-				zeroByte = Compress.CompressByte(SourceBytes);
+				compressedBytes = Compress.CompressByte(SourceBytes);
 				// The compressed form is kept only if it is shorter than the XML and longer than 1
 				// byte; otherwise the raw XML is stored.
-				if (zeroByte.Length < SourceBytes.Length & zeroByte.Length > 1)
+				if (compressedBytes.Length < SourceBytes.Length & compressedBytes.Length > 1)
 				{
-					result = zeroByte;
+					result = compressedBytes;
 				}
 				else
 				{
@@ -45,7 +45,6 @@ namespace DorvoNo
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception eKerr = ex;
 				result = null;
 				ProjectData.ClearProjectError();
 			}
@@ -98,7 +97,6 @@ namespace DorvoNo
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception eKerr = ex;
 				// Any failure, including malformed XML, returns false instead of throwing.
 				result = false;
 				ProjectData.ClearProjectError();

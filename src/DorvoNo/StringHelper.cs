@@ -24,7 +24,6 @@ namespace DorvoNo
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception eKerr = ex;
 					ProjectData.ClearProjectError();
 				}
 				return rte.Rtf;
@@ -46,7 +45,6 @@ namespace DorvoNo
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception eKerr = ex;
 				result = null;
 				ProjectData.ClearProjectError();
 			}

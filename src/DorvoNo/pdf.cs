@@ -115,15 +115,14 @@ namespace DorvoNo
         /// </summary>
         public int get_X(long PageNumber = 1L)
         {
-            long num = 1L;
-            int result2;
+            long selectedPage = 1L;
             if (Conversions.ToBoolean(Operators.ConditionalCompareObjectGreater(RuntimeHelpers.GetObjectValue(PageNumber), NewLateBinding.LateGet(this.QP, null, "pagecount", new object[0], null, null, null), false)))
             {
                 PageNumber = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "pagecount", new object[0], null, null, null));
             }
             // The currently selected page is saved here and reselected below, so a width query
             // never leaves the engine on a different page.
-            num = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "SelectedPage", new object[0], null, null, null));
+            selectedPage = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "SelectedPage", new object[0], null, null, null));
             object[] array = new object[]
             {
                 PageNumber
@@ -139,21 +138,20 @@ namespace DorvoNo
             {
                 PageNumber = (long)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(long));
             }
-            long num3 = 0L;
+            long width = 0L;
             // Only a result of exactly 1 counts as a successful selection; any other result leaves
             // the width at 0.
             if (Operators.ConditionalCompareObjectEqual(selected, 1, false))
             {
-                object obj = NewLateBinding.LateGet(this.QP, null, "GetPageBox", new object[]
+                width = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "GetPageBox", new object[]
                 {
                     2,
                     2
-                }, null, null, null);
-                num3 = Conversions.ToLong(obj);
+                }, null, null, null));
             }
             array = new object[]
             {
-                num
+                selectedPage
             };
             array2 = new bool[]
             {
@@ -162,13 +160,12 @@ namespace DorvoNo
             NewLateBinding.LateCall(this.QP, null, "SelectPage", array, null, null, array2, true);
             if (array2[0])
             {
-                num = (long)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(long));
+                selectedPage = (long)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(long));
             }
             // Current_Page records the requested page, not the page that was selected before the
             // call.
             this.Current_Page = checked((int)PageNumber);
-            result2 = checked((int)num3);
-            return result2;
+            return checked((int)width);
         }
 
         /// <summary>
@@ -177,13 +174,12 @@ namespace DorvoNo
         /// </summary>
         public int get_Y(long PageNumber = 1L)
         {
-            long num = 1L;
-            int result2;
+            long selectedPage = 1L;
             if (Conversions.ToBoolean(Operators.ConditionalCompareObjectGreater(RuntimeHelpers.GetObjectValue(PageNumber), NewLateBinding.LateGet(this.QP, null, "pagecount", new object[0], null, null, null), false)))
             {
                 PageNumber = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "pagecount", new object[0], null, null, null));
             }
-            num = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "SelectedPage", new object[0], null, null, null));
+            selectedPage = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "SelectedPage", new object[0], null, null, null));
             object[] array = new object[]
             {
                 PageNumber
@@ -197,19 +193,18 @@ namespace DorvoNo
             {
                 PageNumber = (long)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(long));
             }
-            long num3 = 0L;
+            long height = 0L;
             if (Operators.ConditionalCompareObjectEqual(selected, 1, false))
             {
-                object obj = NewLateBinding.LateGet(this.QP, null, "GetPageBox", new object[]
+                height = Conversions.ToLong(NewLateBinding.LateGet(this.QP, null, "GetPageBox", new object[]
                 {
                     2,
                     3
-                }, null, null, null);
-                num3 = Conversions.ToLong(obj);
+                }, null, null, null));
             }
             array = new object[]
             {
-                num
+                selectedPage
             };
             array2 = new bool[]
             {
@@ -218,10 +213,9 @@ namespace DorvoNo
             NewLateBinding.LateCall(this.QP, null, "SelectPage", array, null, null, array2, true);
             if (array2[0])
             {
-                num = (long)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(long));
+                selectedPage = (long)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(long));
             }
-            result2 = checked((int)num3);
-            return result2;
+            return checked((int)height);
         }
 
         /// <summary>
@@ -243,28 +237,28 @@ namespace DorvoNo
                 Bitmap bitmap = new Bitmap(10, 10, PixelFormat.Format32bppArgb);
                 // Derives the DPI from that resolution. For example, at 96 dpi a width of 1224 on
                 // a 612-point page gives 96 * 2 = 192 DPI.
-                long num = checked((long)Math.Round((double)Graphics.FromImage(bitmap).DpiX * ((double)width / (double)this.get_X(PageNumber))));
-                num = Conversion.Int(num);
+                long dpi = checked((long)Math.Round((double)Graphics.FromImage(bitmap).DpiX * ((double)width / (double)this.get_X(PageNumber))));
+                dpi = Conversion.Int(dpi);
                 bitmap = null;
-                Bitmap bitmap2;
+                Bitmap pageBitmap;
                 // The cache is reused only when the DPI, page and path all match, the path is
                 // neither "mem" nor empty, and the DPI is non-zero. In-memory documents are
                 // therefore re-rendered on every call.
-                if (this.RenderCache.DPI == num & Operators.CompareString(this.RenderCache.PDFPath, this.PDFFile, false) == 0 & Operators.CompareString(this.RenderCache.PDFPath, "mem", false) != 0 & Operators.CompareString(this.RenderCache.PDFPath, "", false) != 0 & this.RenderCache.Page == PageNumber & this.RenderCache.DPI != 0L)
+                if (this.RenderCache.DPI == dpi & Operators.CompareString(this.RenderCache.PDFPath, this.PDFFile, false) == 0 & Operators.CompareString(this.RenderCache.PDFPath, "mem", false) != 0 & Operators.CompareString(this.RenderCache.PDFPath, "", false) != 0 & this.RenderCache.Page == PageNumber & this.RenderCache.DPI != 0L)
                 {
-                    bitmap2 = this.RenderCache.bmp;
+                    pageBitmap = this.RenderCache.bmp;
                 }
                 else
                 {
                     // Points are 1/72 inch, so the pixel size is points * DPI / 72. With the
                     // example above, 612 * 192 / 72 = 1632.
-                    bitmap2 = checked(new Bitmap((int)Conversion.Int((double)this.get_X(PageNumber) * ((double)num / 72.0)), (int)Conversion.Int((double)this.get_Y(PageNumber) * ((double)num / 72.0)), PixelFormat.Format32bppArgb));
-                    Graphics graphics = Graphics.FromImage(bitmap2);
-                    bool flag = false;
+                    pageBitmap = checked(new Bitmap((int)Conversion.Int((double)this.get_X(PageNumber) * ((double)dpi / 72.0)), (int)Conversion.Int((double)this.get_Y(PageNumber) * ((double)dpi / 72.0)), PixelFormat.Format32bppArgb));
+                    Graphics graphics = Graphics.FromImage(pageBitmap);
+                    bool rendered = false;
                     try
                     {
                         IntPtr hdc = graphics.GetHdc();
-                        flag = this.Render2DC(hdc, num, PageNumber);
+                        rendered = this.Render2DC(hdc, dpi, PageNumber);
                         // The HDC must be released before the Graphics object is disposed. If
                         // rendering throws, the finally block still disposes it.
                         graphics.ReleaseHdc();
@@ -276,11 +270,11 @@ namespace DorvoNo
                             graphics.Dispose();
                         }
                     }
-                    if (!flag)
+                    if (!rendered)
                     {
                         // A failed render returns null and leaves the previous cache entry
                         // unchanged.
-                        bitmap2 = null;
+                        pageBitmap = null;
                     }
                     else
                     {
@@ -288,15 +282,15 @@ namespace DorvoNo
                         // share the same instance with the cache.
                         this.RenderCache.bmp = null;
                         Information.Err().Clear();
-                        this.RenderCache.bmp = bitmap2;
-                        this.RenderCache.DPI = num;
+                        this.RenderCache.bmp = pageBitmap;
+                        this.RenderCache.DPI = dpi;
                         this.RenderCache.Page = PageNumber;
                         this.RenderCache.PDFPath = this.PDFFile;
                         this.Current_Page = checked((int)PageNumber);
                     }
                 }
-                result = bitmap2;
-                bitmap2 = null;
+                result = pageBitmap;
+                pageBitmap = null;
             }
             else
             {
@@ -323,13 +317,11 @@ namespace DorvoNo
             // stored password whenever one exists, even if the value assigned was empty.
             set
             {
-				bool flag = Operators.CompareString(value, "", false) != 0;
-				if (flag)
+				if (Operators.CompareString(value, "", false) != 0)
 				{
 					this.pass = value;
 				}
-				bool flag2 = Operators.CompareString(this.pass, "", false) != 0;
-				if (flag2)
+				if (Operators.CompareString(this.pass, "", false) != 0)
 				{
 					OpenPassEventHandler openPassEventHandler = this.OpenPass;
 					if (openPassEventHandler != null)
@@ -368,8 +360,8 @@ namespace DorvoNo
         /// </summary>
         private void ChangeCreator(ref byte[] PDF_Data)
         {
-            byte[] array = null;
-            object objectValue = RuntimeHelpers.GetObjectValue(this[""]);
+            byte[] savedData = null;
+            object engine = RuntimeHelpers.GetObjectValue(this[""]);
             Information.Err().Clear();
             object[] array2 = new object[]
             {
@@ -382,35 +374,35 @@ namespace DorvoNo
                 false
             };
             // The byte array is passed by reference, so the engine may write back a changed array.
-            object loaded = NewLateBinding.LateGet(objectValue, null, "LoadFromVariant", array2, null, null, array3);
+            object loaded = NewLateBinding.LateGet(engine, null, "LoadFromVariant", array2, null, null, array3);
             if (array3[0])
             {
                 PDF_Data = (byte[])Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array2[0]), typeof(byte[]));
             }
             if (Operators.ConditionalCompareObjectEqual(loaded, 1, false))
             {
-                this.NormalisePDFPages(ref objectValue);
-                NewLateBinding.LateCall(objectValue, null, "SetInformation", new object[]
+                this.NormalisePDFPages(ref engine);
+                NewLateBinding.LateCall(engine, null, "SetInformation", new object[]
                 {
                     1,
                     "Selravio PDF Reader"
                 }, null, null, null, true);
-                NewLateBinding.LateCall(objectValue, null, "SetInformation", new object[]
+                NewLateBinding.LateCall(engine, null, "SetInformation", new object[]
                 {
                     5,
                     "Selravio PDF Reader"
                 }, null, null, null, true);
-                NewLateBinding.LateCall(objectValue, null, "SetInformation", new object[]
+                NewLateBinding.LateCall(engine, null, "SetInformation", new object[]
                 {
                     6,
                     "Selravio PDF Reader"
                 }, null, null, null, true);
-                array = (byte[])NewLateBinding.LateGet(objectValue, null, "SaveToVariant", new object[0], null, null, null);
+                savedData = (byte[])NewLateBinding.LateGet(engine, null, "SaveToVariant", new object[0], null, null, null);
                 // The result replaces the input only when it is longer than 100 bytes, so an empty
                 // or failed save keeps the original data.
-                if (checked(array.Length) > 100)
+                if (checked(savedData.Length) > 100)
                 {
-                    PDF_Data = array;
+                    PDF_Data = savedData;
                 }
             }
             Information.Err().Clear();
@@ -423,14 +415,14 @@ namespace DorvoNo
         private string get_OCRText(string TiffPath)
         {
             string result;
-            object obj = null;
+            object modiDocument = null;
             result = "";
             // The extension check is case-insensitive and matches only the end of the path.
             if (Operators.CompareString(TiffPath, "", false) != 0 && (Operators.CompareString(Strings.Right(Strings.LCase(TiffPath), 5), ".tiff", false) == 0 | Operators.CompareString(Strings.Right(Strings.LCase(TiffPath), 4), ".tif", false) == 0 | Operators.CompareString(Strings.Right(Strings.LCase(TiffPath), 4), ".fax", false) == 0))
             {
                 try
                 {
-                    obj = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("MODI.Document", ""));
+                    modiDocument = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("MODI.Document", ""));
                     object[] array = new object[]
                     {
                         TiffPath
@@ -439,23 +431,22 @@ namespace DorvoNo
                     {
                         true
                     };
-                    bool[] array3 = array2;
-                    NewLateBinding.LateCall(obj, null, "Create", array, null, null, array2, true);
-                    if (array3[0])
+                    NewLateBinding.LateCall(modiDocument, null, "Create", array, null, null, array2, true);
+                    if (array2[0])
                     {
                         TiffPath = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[0]), typeof(string));
                     }
-                    NewLateBinding.LateCall(obj, null, "OCR", new object[0], null, null, null, true);
-                    string text = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(obj, null, "Images", new object[]
+                    NewLateBinding.LateCall(modiDocument, null, "OCR", new object[0], null, null, null, true);
+                    string ocrText = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(modiDocument, null, "Images", new object[]
                     {
                         0
                     }, null, null, null)), null, "Layout", new object[0], null, null, null), null, "Text", new object[0], null, null, null));
                     // The document is closed and the reference released, followed by a forced
                     // collection, so the COM object lets go of the file promptly.
-                    NewLateBinding.LateCall(obj, null, "close", new object[0], null, null, null, true);
-                    obj = null;
+                    NewLateBinding.LateCall(modiDocument, null, "close", new object[0], null, null, null, true);
+                    modiDocument = null;
                     GC.Collect();
-                    result = text;
+                    result = ocrText;
                 }
                 catch (Exception projectError)
                 {

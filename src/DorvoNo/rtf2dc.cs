@@ -52,9 +52,7 @@ namespace DorvoNo
 
         public static int ImprimeRtfBox(System.IntPtr hDc, ref RichTextBox rtfBox, int FirstChar = 0, int LastChar = -1, float zoom = 1f)
         {
-            int ImprimeRtfBoxRet = default;
             var lNextCharToPrint = default(int);
-            CHARRANGE rtfrange;
             RECT rect, page;
             FORMATRANGE fmtrng = default;
             long ret;
@@ -80,8 +78,6 @@ namespace DorvoNo
             page.Top = rect.Top;
             page.Right = rect.Right;
             page.Bottom = rect.Bottom;
-            rtfrange.cpMin = FirstChar;
-            rtfrange.cpMax = LastChar;
             fmtrng.hdc = hDc;
             // The same device context is used for both measuring and drawing.
             fmtrng.hdcTarget = hDc;
@@ -95,11 +91,10 @@ namespace DorvoNo
             LParam = Marshal.AllocCoTaskMem(Marshal.SizeOf<rtf2dc.FORMATRANGE>(fmtrng));
             Marshal.StructureToPtr(fmtrng, LParam, false);
             {
-                var withBlock = rtfBox;
                 WParam = EM_FORMATRANGE;
                 // A nonzero wParam makes the control render the text, not only measure it.
                 wLParam = new IntPtr(-1);
-                ret = (long)SendMessage(withBlock.Handle, (int)WParam, wLParam, LParam);
+                ret = (long)SendMessage(rtfBox.Handle, (int)WParam, wLParam, LParam);
             }
 
             // to print the next part....
@@ -115,9 +110,7 @@ namespace DorvoNo
             // remove memory used by process
             Marshal.FreeCoTaskMem(LParam);
 
-            ImprimeRtfBoxRet = lNextCharToPrint;
-
-            return ImprimeRtfBoxRet;
+            return lNextCharToPrint;
         }
     }
 }
