@@ -586,9 +586,10 @@ namespace EldeRia.EldeRia
                 {
                     try
                     {
-                        // An existing output is replaced, but not the input itself: signed in place, the
-                        // copy fails and the signature goes into the input file.
-                        File.Copy(InputPDFFile, OutputPDFFile, Operators.CompareString(Path.GetFullPath(InputPDFFile), Path.GetFullPath(OutputPDFFile), true) != 0);
+                        // An existing output is replaced; signed in place, the signature goes into the
+                        // input file, so nothing is copied.
+                        if (Operators.CompareString(Path.GetFullPath(InputPDFFile), Path.GetFullPath(OutputPDFFile), true) != 0)
+                            File.Copy(InputPDFFile, OutputPDFFile, true);
                     }
                     catch (Exception copyError)
                     {
