@@ -2016,7 +2016,8 @@ namespace AlviNia
                 if (ApiHelper.InitializeSecurityDescriptor(ref sd, 1) == 0)
                     throw new Exception("InitializeSecurityDescriptor failed: " + ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
 
-                if (ApiHelper.SetSecurityDescriptorDacl(ref sd, 1, new IntPtr(0), 0) == 0)
+                // Without a DACL in the descriptor the object gets the default DACL of the creator's token.
+                if (ApiHelper.SetSecurityDescriptorDacl(ref sd, 0, new IntPtr(0), 0) == 0)
                     throw new Exception("SetSecurityDescriptorDacl failed: " + ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
 
                 ApiHelper.SECURITY_ATTRIBUTES sa;
@@ -2210,7 +2211,8 @@ namespace AlviNia
                     if (ApiHelper.InitializeSecurityDescriptor(ref sd, 1) == 0)
                         throw new Exception("InitializeSecurityDescriptor failed: " + ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
 
-                    if (ApiHelper.SetSecurityDescriptorDacl(ref sd, 1, new IntPtr(0), 0) == 0)
+                    // Without a DACL in the descriptor the object gets the default DACL of the creator's token.
+                    if (ApiHelper.SetSecurityDescriptorDacl(ref sd, 0, new IntPtr(0), 0) == 0)
                         throw new Exception("SetSecurityDescriptorDacl failed: " + ApiHelper.GetWin32ErrorMessage(Marshal.GetLastWin32Error()));
 
                     ApiHelper.SECURITY_ATTRIBUTES sa;

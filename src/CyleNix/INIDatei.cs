@@ -9,6 +9,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Collections;
 using System.Text.RegularExpressions;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace CyleNix
@@ -2030,6 +2031,7 @@ namespace CyleNix
 
                                     // Deserialize
                                     var lcFormatter = new BinaryFormatter();
+                                    lcFormatter.Binder = new PrimitiveTypesBinder();
                                     var lcRtn = lcFormatter.Deserialize(objStream);
 
                                     // Close stream
@@ -2134,6 +2136,17 @@ namespace CyleNix
                 FormatLKEY(ref lcKey);
                 return string.Concat(m_strCacheName, "mutex_", lcKey);
             }                 // GetMutexName
+
+            private sealed class PrimitiveTypesBinder : SerializationBinder
+            {
+                public override Type BindToType(string assemblyName, string typeName)
+                {
+                    Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                    if (type != null && (type == typeof(string) || type.IsPrimitive))
+                        return type;
+                    throw new SerializationException("Type not allowed in cache: " + typeName);
+                }
+            }
 
 
 
