@@ -38,7 +38,7 @@ namespace AlviNia
             /// is an input, and nothing written to it reaches the caller.
             /// </summary>
             [DispId(3)]
-            void TradePaymentTerm(int Index, ref string Description, [Optional, DefaultParameterValue("")] ref string ActualDiscountAmount, [Optional, DefaultParameterValue("")] ref string CalculationPercent, [Optional, DefaultParameterValue("")] ref string DirectDebitMandateID, [Optional, DefaultParameterValue("")] ref string BasisDateTime, [Optional, DefaultParameterValue("")] ref string BasisPeriod, [Optional, DefaultParameterValue("")] ref string DueDate, string DiscountBasisAmount = "");
+            void TradePaymentTerm(int Index, ref string Description, [Optional, DefaultParameterValue("")] ref string ActualDiscountAmount, [Optional, DefaultParameterValue("")] ref string CalculationPercent, [Optional, DefaultParameterValue("")] ref string DirectDebitMandateID, [Optional, DefaultParameterValue("")] ref string BasisDateTime, [Optional, DefaultParameterValue("")] ref string BasisPeriod, [Optional, DefaultParameterValue("")] ref string DueDate, [Optional, DefaultParameterValue("")] ref string DiscountBasisAmount);
 
             [DispId(7)]
             iXML.TradeItem get_SingleTradeItem(int Trade_Item_ID);
@@ -440,7 +440,7 @@ namespace AlviNia
             int LogisticsServiceChargesCount();
 
             [DispId(111)]
-            void GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, string TypeCode, ref string CategoryCode, ref string ApplicablePercent);
+            void GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, ref string TypeCode, ref string CategoryCode, ref string ApplicablePercent);
 
             [DispId(112)]
             void AddLogisticsServiceCharge(string Description, string AppliedAmount, string AppliedAmountCurrencyID, string TypeCode, string CategoryCode, string ApplicablePercent);

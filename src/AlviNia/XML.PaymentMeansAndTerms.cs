@@ -782,14 +782,14 @@ namespace AlviNia
 			return result;
 		}
 
-		void iXML.GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, string TypeCode, ref string CategoryCode, ref string ApplicablePercent)
+		void iXML.GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, ref string TypeCode, ref string CategoryCode, ref string ApplicablePercent)
 		{
-			GetLogisticsServiceCharge(Index, ref Description, ref AppliedAmount, ref AppliedAmountCurrencyID, TypeCode, ref CategoryCode, ref ApplicablePercent);
+			GetLogisticsServiceCharge(Index, ref Description, ref AppliedAmount, ref AppliedAmountCurrencyID, ref TypeCode, ref CategoryCode, ref ApplicablePercent);
 		}
 
-		void XML._XML.GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, string TypeCode, ref string CategoryCode, ref string ApplicablePercent)
+		void XML._XML.GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, ref string TypeCode, ref string CategoryCode, ref string ApplicablePercent)
 		{
-			GetLogisticsServiceCharge(Index, ref Description, ref AppliedAmount, ref AppliedAmountCurrencyID, TypeCode, ref CategoryCode, ref ApplicablePercent);
+			GetLogisticsServiceCharge(Index, ref Description, ref AppliedAmount, ref AppliedAmountCurrencyID, ref TypeCode, ref CategoryCode, ref ApplicablePercent);
 		}
 
 		/// <summary>
@@ -801,7 +801,7 @@ namespace AlviNia
 		/// <param name="TypeCode"></param>
 		/// <param name="CategoryCode"></param>
 		/// <param name="ApplicablePercent"></param>
-		public virtual void GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, string TypeCode, ref string CategoryCode, ref string ApplicablePercent)
+		public virtual void GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, ref string TypeCode, ref string CategoryCode, ref string ApplicablePercent)
 		{
 			try
 			{

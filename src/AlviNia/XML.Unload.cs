@@ -134,7 +134,7 @@ namespace AlviNia
                 string LicKey = LicenseKey;
                 // The version is fixed, and it is held in a local because SaveXML takes it by ref.
                 var ver = iXML.ZUGFeRDVersion.xInvoice;
-                this.SaveXML(FilePath, LicKey, ref ver);
+                return this.SaveXML(FilePath, LicKey, ref ver);
             }
             catch (Exception ex)
             {
@@ -146,8 +146,7 @@ namespace AlviNia
                     Last_Error = "Save_XMLDoc error: " + ex.Message;
             }
 
-            // Returns false whether or not SaveXML threw, so only Last_Error tells success from
-            // failure.
+            // Reached only when SaveXML threw; Last_Error tells why.
             return false;
         }
 

@@ -166,7 +166,7 @@ namespace AlviNia
         /// negative index passes the bounds test, throws inside the try and leaves all outputs
         /// empty. The optional ref parameters let COM and VB callers leave out the trailing ones.
         /// </summary>
-        public virtual void TradePaymentTerm(int Index, ref string Description, [Optional][DefaultParameterValue("")] ref string ActualDiscountAmount, [Optional][DefaultParameterValue("")] ref string CalculationPercent, [Optional][DefaultParameterValue("")] ref string DirectDebitMandateID, [Optional][DefaultParameterValue("")] ref string BasisDateTime, [Optional][DefaultParameterValue("")] ref string BasisPeriod, [Optional][DefaultParameterValue("")] ref string DueDate, string DiscountBasisAmount = "")
+        public virtual void TradePaymentTerm(int Index, ref string Description, [Optional][DefaultParameterValue("")] ref string ActualDiscountAmount, [Optional][DefaultParameterValue("")] ref string CalculationPercent, [Optional][DefaultParameterValue("")] ref string DirectDebitMandateID, [Optional][DefaultParameterValue("")] ref string BasisDateTime, [Optional][DefaultParameterValue("")] ref string BasisPeriod, [Optional][DefaultParameterValue("")] ref string DueDate, [Optional][DefaultParameterValue("")] ref string DiscountBasisAmount)
         {
             try
             {
@@ -261,14 +261,14 @@ namespace AlviNia
         /// The explicit interface members forward to the public virtual method. An override in a
         /// derived class is therefore also what COM callers reach through iXML and _XML.
         /// </summary>
-        void iXML.TradePaymentTerm(int Index, ref string Description, ref string ActualDiscountAmount, ref string CalculationPercent, ref string DirectDebitMandateID, ref string BasisDateTime, ref string BasisPeriod, ref string DueDate, string DiscountBasisAmount)
+        void iXML.TradePaymentTerm(int Index, ref string Description, ref string ActualDiscountAmount, ref string CalculationPercent, ref string DirectDebitMandateID, ref string BasisDateTime, ref string BasisPeriod, ref string DueDate, ref string DiscountBasisAmount)
         {
-            this.TradePaymentTerm(Index, ref Description, ref ActualDiscountAmount, ref CalculationPercent, ref DirectDebitMandateID, ref BasisDateTime, ref BasisPeriod, ref DueDate, DiscountBasisAmount);
+            this.TradePaymentTerm(Index, ref Description, ref ActualDiscountAmount, ref CalculationPercent, ref DirectDebitMandateID, ref BasisDateTime, ref BasisPeriod, ref DueDate, ref DiscountBasisAmount);
         }
 
-        void _XML.TradePaymentTerm(int Index, ref string Description, ref string ActualDiscountAmount, ref string CalculationPercent, ref string DirectDebitMandateID, ref string BasisDateTime, ref string BasisPeriod, ref string DueDate, string DiscountBasisAmount)
+        void _XML.TradePaymentTerm(int Index, ref string Description, ref string ActualDiscountAmount, ref string CalculationPercent, ref string DirectDebitMandateID, ref string BasisDateTime, ref string BasisPeriod, ref string DueDate, ref string DiscountBasisAmount)
         {
-            this.TradePaymentTerm(Index, ref Description, ref ActualDiscountAmount, ref CalculationPercent, ref DirectDebitMandateID, ref BasisDateTime, ref BasisPeriod, ref DueDate, DiscountBasisAmount);
+            this.TradePaymentTerm(Index, ref Description, ref ActualDiscountAmount, ref CalculationPercent, ref DirectDebitMandateID, ref BasisDateTime, ref BasisPeriod, ref DueDate, ref DiscountBasisAmount);
         }
 
         public int get_LastAddedTrade_ItemID()

@@ -602,7 +602,7 @@ namespace AlviNia
         void removeTradePaymentTerms();
         void AddTradePaymentTerms(string Description, string DueDate, string DueDateFormat, string DirectDebitMandateID, string PeriodUnit, string Period, string DiscountPercent, string DiscountAmount, string BasisOfDiscountAmount);
         int LogisticsServiceChargesCount();
-        void GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, string TypeCode, ref string CategoryCode, ref string ApplicablePercent);
+        void GetLogisticsServiceCharge(int Index, ref string Description, ref string AppliedAmount, ref string AppliedAmountCurrencyID, ref string TypeCode, ref string CategoryCode, ref string ApplicablePercent);
         void AddItemIncludedTradeTax(int ItemIndex, string CalculatedAmount, string TypeCode, string CategoryCode, string RateApplicablePercent, string ExemptionReason, string ExemptionReasonCode);
         int SpecifiedAdvancePaymentCount();
         void TradeItemTaxValues(int ItemNo, ref string ApplicablePercent, ref string CalculatedAmount, ref string TypeCode, ref string CategoryCode, ref string Reason);
@@ -623,7 +623,7 @@ namespace AlviNia
         iXML.ElectronicAddressSchemes ElectronicAddressSchemeFromString(string s);
         string ElectronicAddressSchemeToString(iXML.ElectronicAddressSchemes eas);
         void getDocumentNote(int Index, ref string Content, ref string ContentCode, ref string SubjectCode);
-        void TradePaymentTerm(int Index, ref string Description, ref string ActualDiscountAmount, ref string CalculationPercent, ref string DirectDebitMandateID, ref string BasisDateTime, ref string BasisPeriod, ref string DueDate, string DiscountBasisAmount);
+        void TradePaymentTerm(int Index, ref string Description, ref string ActualDiscountAmount, ref string CalculationPercent, ref string DirectDebitMandateID, ref string BasisDateTime, ref string BasisPeriod, ref string DueDate, ref string DiscountBasisAmount);
         void remove_URIUniversalCommunication();
         void WriteLineItemOriginTradeCountry(int Index, string ID);
         void addDesignatedProductClassification(int Index, string ClassCode, string listID, string listVersionID, string ClassName);

@@ -102,6 +102,7 @@ namespace Tests
             // The schema's order: line items first, then agreement, delivery, settlement.
             var tx = d.SelectSingleNode("//rsm:SupplyChainTradeTransaction", ns);
             Assert.Equal("ApplicableHeaderTradeSettlement", tx.LastChild.LocalName);
+            Assert.True(x.Save_XMLDoc(XmlPath("xmldoc"), ""), x.LastError);
         }
 
         [Fact]
@@ -201,8 +202,8 @@ namespace Tests
             y.getTotals(ref netto, ref total, ref due, ref taxable, ref tax, ref discount, ref prepaid, ref rounding, ref charge, ref cur);
             Assert.Equal(new[] { "320.00", "357.00", "357.00", "300.00", "57.00", "20.00", "EUR" }, new[] { netto, total, due, taxable, tax, discount, cur });
             Assert.Equal(1, y.PaymentTermsCount());
-            string desc = "", amount = "", percent = "", mandate = "", basisDate = "", period = "", dueDate = "";
-            y.TradePaymentTerm(0, ref desc, ref amount, ref percent, ref mandate, ref basisDate, ref period, ref dueDate, "");
+            string desc = "", amount = "", percent = "", mandate = "", basisDate = "", period = "", dueDate = "", basis = "";
+            y.TradePaymentTerm(0, ref desc, ref amount, ref percent, ref mandate, ref basisDate, ref period, ref dueDate, ref basis);
             Assert.Equal("Zahlbar in 14 Tagen", desc);
             Assert.Equal("20240329", dueDate);
             var items = y.get_Invoice_TradeItems();
@@ -219,6 +220,20 @@ namespace Tests
             string again = XmlPath("roundtrip2");
             Assert.True(y.SaveXML(again, "", ref v), y.LastError);
             Assert.Equal(Load(path).DocumentElement.OuterXml, Load(again).DocumentElement.OuterXml);
+        }
+
+        [Fact]
+        public void DiscountBasisAndLogisticsChargeTaxType_AreHandedBack()
+        {
+            var x = Licensed();
+            x.AddTradePaymentTerms("2 % Skonto", "", "", "", "", "", "2", "6.40", "320.00");
+            x.AddLogisticsServiceCharge("Fracht", "10.00", "EUR", "VAT", "S", "19");
+            string desc = "", amount = "", percent = "", mandate = "", basisDate = "", period = "", dueDate = "", basis = "";
+            x.TradePaymentTerm(0, ref desc, ref amount, ref percent, ref mandate, ref basisDate, ref period, ref dueDate, ref basis);
+            Assert.Equal(new[] { "6.40", "320.00" }, new[] { amount, basis });
+            string chargeText = "", chargeAmount = "", currency = "", typeCode = "", category = "", rate = "";
+            x.GetLogisticsServiceCharge(0, ref chargeText, ref chargeAmount, ref currency, ref typeCode, ref category, ref rate);
+            Assert.Equal(new[] { "Fracht", "10.00", "VAT", "S" }, new[] { chargeText, chargeAmount, typeCode, category });
         }
 
         [Fact]
