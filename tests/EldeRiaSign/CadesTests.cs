@@ -73,6 +73,15 @@ namespace Tests
             Assert.Empty(cms);
             Assert.Contains("private key", error);
 
+            // Without a PIN both signing paths fail, and the reason is kept.
+            error = "";
+            Assert.Empty(signer.ApplyDigitalSignature(Document, "", "", ref error));
+            Assert.NotEqual("", error);
+            signer.SignatureStandard = SignatureStandard.AdvancedSignature;
+            error = "";
+            Assert.Empty(signer.ApplyDigitalSignature(Document, "", "", ref error));
+            Assert.NotEqual("", error);
+
             error = "";
             Assert.Empty(new CadesSignature().ApplyDigitalSignature(Document, "", "", ref error));
             Assert.Equal("Certificate not defined", error);

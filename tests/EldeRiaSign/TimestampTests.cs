@@ -70,6 +70,14 @@ namespace Tests
             var info = Assert.Single(new CadesVerify(stamped).Signatures);
             Assert.True(info.SignatureIsValid);
             Assert.True(info.SignatureIsTimestamped);
+
+            // A request that does not ask for the TSA certificate is answered as well.
+            byte[] hash = System.Security.Cryptography.SHA256.Create().ComputeHash(Document);
+            byte[] request = new TimeStampRequestGenerator().Generate(TspAlgorithms.Sha256, hash).GetEncoded();
+            error = "";
+            byte[] token = EldeRia.SelravioBurg.Timestamping.CreateTimestamp.CreateTimeStamp(request, TestCertificates.TsaPfxPath, "", TestCertificates.Password, ref error, true);
+            Assert.Equal("", error);
+            Assert.Equal(hash, new TimeStampToken(new Org.BouncyCastle.Cms.CmsSignedData(token)).TimeStampInfo.GetMessageImprintDigest());
         }
 
         [Fact]

@@ -444,6 +444,7 @@ namespace EldeRia.SelravioBurg.CAdES
                     {
                         algOID = "2.16.840.1.101.3.4.2.3";
                     }
+                    digestValue = Org.BouncyCastle.Security.DigestUtilities.CalculateDigest(DigestUtilities.GetAlgorithmName(new Org.BouncyCastle.Asn1.DerObjectIdentifier(algOID)), cert.RawData);
                     EssCertIDv2 ec_idv2 = new EssCertIDv2(new Org.BouncyCastle.Asn1.X509.AlgorithmIdentifier(algOID), digestValue);
                     SigningCertificateV2 sc_v2 = new SigningCertificateV2(new EssCertIDv2[] { ec_idv2 });
                     _GetESSCertIDv2Signature = new AsnEncodedData(new System.Security.Cryptography.Oid(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASigningCertificateV2.Id), new DerSet(sc_v2).GetEncoded());
@@ -714,12 +715,14 @@ namespace EldeRia.SelravioBurg.CAdES
                 }
 
                 // Only AdvancedSignature goes straight to BouncyCastle. Other standards use
-                // SignedCms, and BouncyCastle serves as the fallback if that throws.
+                // SignedCms, and BouncyCastle serves as the fallback if that fails.
                 if (SignatureStandard != SignatureStandard.AdvancedSignature)
                 {
                     try
                     {
                         _SignMsg = Pkcs7NetSignature(msg, ref signerCert, DocumentName, DocumentDescription, ref LastError, Encapsulate);
+                        if (_SignMsg.Length == 0)
+                            throw new CryptographicException(LastError);
                         LastError = "";
                     }
                     catch (Exception exc)
@@ -728,6 +731,8 @@ namespace EldeRia.SelravioBurg.CAdES
                         try
                         {
                             _SignMsg = CadesBouncyCastleSignature(msg, signerCert, ref LastError, IncludeCRL, Encapsulate);
+                            if (_SignMsg.Length == 0)
+                                throw new CryptographicException(LastError);
                             LastError = "";
                         }
                         catch (Exception deExc)
@@ -741,6 +746,8 @@ namespace EldeRia.SelravioBurg.CAdES
                     try
                     {
                         _SignMsg = CadesBouncyCastleSignature(msg, signerCert, ref LastError, IncludeCRL, Encapsulate);
+                        if (_SignMsg.Length == 0)
+                            throw new CryptographicException(LastError);
                         LastError = "";
                     }
                     catch (Exception exc)

@@ -126,15 +126,12 @@ namespace EldeRia.SelravioBurg.Timestamping
 
                     try
                     {
-                        if (Request.CertReq)
+                        CertReq = Request.CertReq;
+                        Request.GetMessageImprintDigest();
+                        string MessageImprintAlgOid = Request.MessageImprintAlgOid;
+                        if (Operators.CompareString(Strings.Trim(MessageImprintAlgOid), "", false) != 0)
                         {
-                            CertReq = true;
-                            Request.GetMessageImprintDigest();
-                            string MessageImprintAlgOid = Request.MessageImprintAlgOid;
-                            if (Operators.CompareString(Strings.Trim(MessageImprintAlgOid), "", false) != 0)
-                            {
-                                method = MessageImprintAlgOid;
-                            }
+                            method = MessageImprintAlgOid;
                         }
                     }
                     catch (Exception exception3)
