@@ -34,8 +34,7 @@ namespace AlviNia
             /// <summary>
             /// Results come back through the ref parameters. C# allows no default values on ref
             /// parameters, so the optional ones use Optional plus DefaultParameterValue, which lets
-            /// late-bound callers leave them out. DiscountBasisAmount alone is passed by value: it
-            /// is an input, and nothing written to it reaches the caller.
+            /// late-bound callers leave them out.
             /// </summary>
             [DispId(3)]
             void TradePaymentTerm(int Index, ref string Description, [Optional, DefaultParameterValue("")] ref string ActualDiscountAmount, [Optional, DefaultParameterValue("")] ref string CalculationPercent, [Optional, DefaultParameterValue("")] ref string DirectDebitMandateID, [Optional, DefaultParameterValue("")] ref string BasisDateTime, [Optional, DefaultParameterValue("")] ref string BasisPeriod, [Optional, DefaultParameterValue("")] ref string DueDate, [Optional, DefaultParameterValue("")] ref string DiscountBasisAmount);

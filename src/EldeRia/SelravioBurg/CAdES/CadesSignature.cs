@@ -420,8 +420,6 @@ namespace EldeRia.SelravioBurg.CAdES
             AsnEncodedData _GetESSCertIDv2Signature = null;
             try
             {
-                byte[] digestValue = Org.BouncyCastle.Security.DigestUtilities.CalculateDigest(DigestUtilities.GetAlgorithmName(new Org.BouncyCastle.Asn1.DerObjectIdentifier(_ID_SHA1_OID_)), cert.RawData);
-
                 // SHA-1 produces a v1 SigningCertificate attribute. The other algorithms produce
                 // SigningCertificateV2, carrying the algorithm identifier. On any error the method
                 // returns null.
@@ -444,7 +442,7 @@ namespace EldeRia.SelravioBurg.CAdES
                     {
                         algOID = "2.16.840.1.101.3.4.2.3";
                     }
-                    digestValue = Org.BouncyCastle.Security.DigestUtilities.CalculateDigest(DigestUtilities.GetAlgorithmName(new Org.BouncyCastle.Asn1.DerObjectIdentifier(algOID)), cert.RawData);
+                    byte[] digestValue = Org.BouncyCastle.Security.DigestUtilities.CalculateDigest(DigestUtilities.GetAlgorithmName(new Org.BouncyCastle.Asn1.DerObjectIdentifier(algOID)), cert.RawData);
                     EssCertIDv2 ec_idv2 = new EssCertIDv2(new Org.BouncyCastle.Asn1.X509.AlgorithmIdentifier(algOID), digestValue);
                     SigningCertificateV2 sc_v2 = new SigningCertificateV2(new EssCertIDv2[] { ec_idv2 });
                     _GetESSCertIDv2Signature = new AsnEncodedData(new System.Security.Cryptography.Oid(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASigningCertificateV2.Id), new DerSet(sc_v2).GetEncoded());
@@ -452,6 +450,7 @@ namespace EldeRia.SelravioBurg.CAdES
                 }
                 else
                 {
+                    byte[] digestValue = Org.BouncyCastle.Security.DigestUtilities.CalculateDigest(DigestUtilities.GetAlgorithmName(new Org.BouncyCastle.Asn1.DerObjectIdentifier(_ID_SHA1_OID_)), cert.RawData);
                     SigningCertificate sc_v1 = new SigningCertificate(new EssCertID(digestValue));
                     _GetESSCertIDv2Signature = new AsnEncodedData(new System.Security.Cryptography.Oid(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASigningCertificate.Id), new DerSet(sc_v1).GetEncoded());
                 }
